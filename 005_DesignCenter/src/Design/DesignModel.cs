@@ -1,0 +1,89 @@
+using ProtoBuf;
+using System;
+using System.Linq;
+using Canvas;
+using System.IO;
+using Canvas.DrawTools;
+using System.Windows.Forms;
+
+namespace DesignCenter.Design
+{
+    /// <summary>
+    /// 设计文件
+    /// </summary>
+    public class DesignModel : DataModel
+    { 
+        /// <summary>
+        /// 注册图形工具
+        /// </summary>
+        protected override void InitDrawToolsType()
+        {
+            // Base registrations run first, so an entry here replaces any base entry with the same
+            // ObjectType key.
+            base.InitDrawToolsType();
+            m_toolTypes[MyDrawTools.Frame.ObjectType] = typeof(Frame);
+            m_toolTypes[MyDrawTools.FrameCorner.ObjectType] = typeof(FrameCorner);
+            m_toolTypes[MyDrawTools.FrameArc.ObjectType] = typeof(FrameArc);
+            m_toolTypes[MyDrawTools.FrameLadder.ObjectType] = typeof(FrameLadder);
+            m_toolTypes[MyDrawTools.Bar.ObjectType] = typeof(Bar);
+            m_toolTypes[MyDrawTools.Mullion.ObjectType] = typeof(Mullion);
+            m_toolTypes[MyDrawTools.Glass.ObjectType] = typeof(Glass);
+            m_toolTypes[MyDrawTools.Heterotype.ObjectType] = typeof(Heterotype);
+            m_toolTypes[MyDrawTools.LeafWindow.ObjectType] = typeof(LeafWindow);
+            m_toolTypes[MyDrawTools.Bead.ObjectType] = typeof(Bead);
+            m_toolTypes[MyDrawTools.Flip.ObjectType] = typeof(Flip);
+            m_toolTypes[MyDrawTools.Sash.ObjectType] = typeof(Sash);
+            m_toolTypes[MyDrawTools.DoubleLeaf.ObjectType] = typeof(DoubleLeaf);
+            m_toolTypes[MyDrawTools.DoubleScreenLeaf.ObjectType] = typeof(DoubleScreenLeaf);
+            m_toolTypes[MyDrawTools.Corner.ObjectType] = typeof(Corner);
+            m_toolTypes[MyDrawTools.Couple.ObjectType] = typeof(Couple);
+            m_toolTypes[MyDrawTools.GuardBar.ObjectType] = typeof(GuardBar);
+            m_toolTypes[MyDrawTools.ScreenLeaf.ObjectType] = typeof(ScreenLeaf);
+            m_toolTypes[MyDrawTools.Wall.ObjectType] = typeof(Wall);
+            m_toolTypes[MyDrawTools.FlyScreen.ObjectType] = typeof(FlyScreen);
+            m_toolTypes[MyDrawTools.Tooltip.ObjectType] = typeof(Tooltip);
+            m_toolTypes[MyDrawTools.FoldLeaf.ObjectType] = typeof(FoldLeaf);
+        }
+ 
+        /// <summary>
+        /// 序列化model
+        /// </summary>
+        /// <exception cref="InvalidOperationException"/>
+        public byte[] SerializeModel()
+        {
+            using (MemoryStream stream = new MemoryStream())
+            { 
+                ProtoBuf.Serializer.Serialize(stream, this);
+                // ToArray copies the written bytes out before the using block disposes the stream.
+                return stream.ToArray();
+            }
+        }
+
+        /// <summary>
+        /// 反序列化model
+        /// </summary>
+        /// <exception cref="InvalidOperationException" />
+        /// <exception cref="ProtoBuf.ProtoException" />
+        public void DeserializeModel(byte[] content)
+        {
+            // A null input leaves the current drawing as it is. Any other input clears it first,
+            // so a failed parse leaves it empty.
+            if (content == null) return;
+            this.ClearAllObject();
+            using (MemoryStream stream = new MemoryStream(content))
+            { 
+                // This builds a separate model, and only the objects on its active layer are
+                // carried over.
+                DesignModel target = ProtoBuf.Serializer.Deserialize<DesignModel>(stream);
+                foreach (IDrawObject obj in target.ActiveLayer.Objects)
+                { 
+                    // Objects still point at the temporary model's layer, so they are repointed to
+                    // this one. Objects not derived from DrawObjectBase are added without this.
+                    if (obj is DrawObjectBase)
+                        (obj as DrawObjectBase).Layer = this.ActiveLayer as DrawingLayer; 
+                    (this.ActiveLayer as DrawingLayer).AddObject(obj);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,213 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Canvas.MyDrawTools;
+using CydeTo;
+using CydeTo.DataTools;
+using CydeTo.Forms;
+using CydeTo.Services.CcCenterService;
+using CydeTo.Services.CcCenterService.DTO;
+using CydeTo.SocketCore;
+using CydeTo.Time;
+using DevExpress.XtraEditors;
+using DevExpress.XtraPrinting.Native;
+
+namespace Canvas.Extension
+{
+    /// <summary>
+    /// BOM表自动计算工具
+    /// </summary>
+    public partial class FrameBomCalculator
+    {
+        /// <summary>
+        /// 获取 BOM表自动计算结果
+        /// </summary>
+        public async Task<OrderOutitemMapper> CreateOrderOutitemMapper()
+        {
+            LogWriter.LogWrite("FillOutItemMapper start");
+            string oldContainerFrameGuid = null;
+            // Every output list is cleared first so repeated calls do not accumulate rows from an
+            // earlier calculation.
+            _outItemBomList.Clear();
+            _outItemGlassList.Clear();
+            _outItemAddonList.Clear();
+            _ccFormulaValidList.Clear();
+            _processStepPriceDatas.Clear();
+            _outItemTagDatas.Clear();
+            try
+            {
+                foreach (var frame in _designModel.WindowFrames)
+                {
+                    //计算 型材
+                    await _FillOutitemBom(_colorInfo, frame);
+                    // 填充 玻璃
+                    FillOutItemGlass(frame);
+                    //填充 DOOR 的系统配件 
+                    await _FillOutitemAddon(frame);
+
+                    _FillLockHandle(frame);
+                    // Leaf handle locks are added only when the center function check returns Type
+                    // 0.
+                    if ((await CcCenterService.GetGetCheckFunctionOutput(CenterFunctionKey.Function_BalanceClass_HandleLockSale, false)).Type == 0)
+                    {
+                        _FillLeafHandleLock(frame);
+                    }
+                    _FillOutitemGasket(frame);
+                    // oldContainerFrameGuid is written inside this loop and also read by the
+                    // glass, addon and tag passes below. Reordering these passes changes which
+                    // "@container" rows get isUse = 0.
+                    _outItemBomList.Where(a => a.part_code == "@atta").ForEach(a =>
+                    {
+                        if (oldContainerFrameGuid != frame.Guid && a.parent_code == "@container")
+                        {
+                            a.isUse = 0;
+                        }
+                        oldContainerFrameGuid = frame.Guid;
+                    });
+
+                    _outItemGlassList.Where(a => a.parentCode == "@container").ForEach(a =>
+                    {
+                        if (oldContainerFrameGuid != frame.Guid)
+                        {
+                            a.isUse = 0;
+                        }
+                    });
+                    _outItemAddonList.Where(a => a.parentCode == "@container").ForEach(a =>
+                    {
+                        if (oldContainerFrameGuid != frame.Guid)
+                        {
+                            a.isUse = 0;
+                        }
+                    });
+                    //标签 
+                    _outItemTagDatas.Where(a => a.part_code == "@container").ForEach(a =>
+                    {
+                        if (oldContainerFrameGuid != frame.Guid)
+                        {
+                            a.isUse = 0;
+                        }
+                    });
+                }
+
+                _FillTag(_designModel.WindowFrames);
+                _FillProcessStepPrice(_designModel.WindowFrames);
+                _FillSeparator();
+                await FillOutitemAddonDefault(_designModel.WindowFrames);
+                // Wall-container rows are attached to the first frame's Guid, or to "" when there
+                // are no frames.
+                _FillWallContainerItemBom(_designModel.WindowFrames.Any() ? _designModel.WindowFrames.First().Guid : "");
+
+                // Sorting happens before the shape fill so appended shapes follow the frame order.
+                _outItemBomList = _outItemBomList.SortOutitemBom(_designModel.WindowFrames);
+                //没有派生表达式的需要把形状插入
+                if (_designModel.WindowFrames != null && _designModel.WindowFrames.FirstOrDefault() != null)
+                {
+                    _outItemBomList.Where(a => !a.IsSystem).ForEach(FillAppendProfile);
+                    _outItemGlassList.Where(a => !a.IsSystem).ForEach(FillGlassShape);
+                    _outItemAddonList.Where(a => !a.IsSystem).ForEach(FillassAddonShape);
+                    _outItemTagDatas.Where(a => !a.IsSystem).ForEach(FillAppendTag);
+                }
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, Program.Vendor);
+            }
+
+            // For each product_seq_id only one process-step row survives: the first row whose
+            // quantity equals the group's maximum. Rows with lower quantities for the same step
+            // are dropped, and ties keep the earliest row.
+            _processStepPriceDatas = _processStepPriceDatas.GroupBy(b => b.product_seq_id)
+                        .Select(c => c.Where(d => d.quantity == c.Max(e => e.quantity)).First()).ToList();
+            //如果会员---关闭自动标签
+            if (Program.CurrentUserEntity.Parameters.cc_vipCustomer == 8)
+            {
+                var tagsList = new List<OutitemTagData>();
+                foreach (var item in _outItemTagDatas)
+                {
+                    // Each tag is expanded into one row per unit. A quantity of 3 yields three
+                    // rows with quantity "1". int.Parse throws on a non-numeric quantity, and zero
+                    // or a negative value yields no rows.
+                    int count = int.Parse(item.quantity);
+                    for (int i = 0; i < count; i++)
+                    {
+                        var tag = new OutitemTagData
+                        {
+                            tag_name = item.tag_name,
+                            condition = "true",
+                            unit_quantity = (1.0 / _count).ToString("0.00#"),
+                            quantity = "1",
+                            cc_code = item.cc_code,
+                            frame_guid = item.frame_guid,
+                            format1 = item.format1 ?? "",
+                            format2 = item.format2 ?? "",
+                            note = item.note,
+                            customer_note = item.customer_note,
+                            format3 = item.format3,
+                            format4 = item.format4,
+                        };
+                        tagsList.Add(tag);
+                    }
+                }
+                _outItemTagDatas = tagsList;
+            }
+            else
+            {
+                // Tags sharing name, code, format1 and format2 collapse into the first row, which
+                // keeps its own note fields. Its quantity becomes the sum, e.g. 2 + 3 gives "5".
+                // int.Parse throws on a non-numeric quantity.
+                _outItemTagDatas = _outItemTagDatas.GroupBy(a => new { a.tag_name
+                    , a.cc_code
+                    , a.format1
+                    , a.format2
+                }).Select(b =>
+                {
+                    b.First().quantity = b.Sum(c => int.Parse(c.quantity)).ToString();
+                    return b.First();
+                }).ToList();
+            }
+
+            // Glass rows merge only when code, visible size, description, type, unit and parent
+            // all match. Quantities and effect counts are summed and the highest price is kept, so
+            // 2 panes at 100 and 1 at 120 become 3 at 120.
+            _outItemGlassList = _outItemGlassList.GroupBy(a => new
+            {
+                a.glassCcCode
+                ,
+                a.visX
+                ,
+                a.visY
+                ,
+                a.glassDesc
+                ,
+                a.glass_type
+                ,
+                a.unitcode
+                ,
+                a.parentCode
+            }).Select(b =>
+            {
+                b.First()._quantity = b.Sum(c => c._quantity);
+                b.First()._effectCount = b.Sum(c => c._effectCount);
+                b.First().price = b.Max(d => d.price);
+                return b.First();
+            }).ToList();
+
+            // Solution items are read once and reused for every BOM row.
+            var solutionItems = ProfileSolutionItemHelper.ProfileSolutionItemDatas;
+            _outItemBomList.ForEach(a => _FillOutitemBom(a, solutionItems));
+            _outItemAddonList.ForEach(FillOutitemAddon);
+            LogWriter.LogWrite("FillOutItemMapper end");
+
+            OrderOutitemMapper vo = new OrderOutitemMapper
+            {
+                OutitemBomList = _outItemBomList.ToList(),
+                OutitemGlassList = _outItemGlassList.ToList(),
+                OutitemAddonList = _outItemAddonList.ToList(),
+                ProcessStepPriceList = _processStepPriceDatas.ToList(),
+                OutitemTagList = _outItemTagDatas.ToList()
+            };
+            return vo;
+        }
+    }
+}

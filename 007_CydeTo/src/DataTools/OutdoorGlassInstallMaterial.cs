@@ -1,0 +1,15 @@
+using System.ComponentModel;
+
+namespace CydeTo.DataTools {
+    public enum OutdoorGlassInstallMaterial {
+        /// <summary>
+        /// None has an empty Description, so it shows blank.
+        /// </summary>
+        [Description("")]
+        None = 0,
+        [Description("胶条")]
+        Rubber = 1,
+        [Description("玻璃胶")]
+        GlassCement = 2
+    }
+}

@@ -1,0 +1,32 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
+namespace CydeTo.DataTools
+{
+    public class ParamDataHelper
+    {
+        public event Action OnLoadDataCompleted;
+
+        public List<ParamData> ParamData
+        {
+            get { return DataLoaderFactory.Instance.GetLoader<ParamData>().Items; }
+        }
+
+        /// <summary>
+        /// Returns at once, raising OnLoadDataCompleted, when ParamData is non-null and no reload
+        /// is forced; otherwise awaits the ScriptData loader, not the ParamData one.
+        /// </summary>
+        public async Task LoadData(bool forceLoad = false)
+        {
+            if (this.ParamData != null && forceLoad == false)
+            {
+                // Null check skips the call when nothing has subscribed.
+                if (this.OnLoadDataCompleted != null) { this.OnLoadDataCompleted(); }
+                return;
+            }
+
+            await DataLoaderFactory.Instance.GetLoader<ScriptData>().Load(forceLoad);
+        }
+    }
+}

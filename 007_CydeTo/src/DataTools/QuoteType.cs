@@ -1,0 +1,13 @@
+using System.ComponentModel;
+
+namespace CydeTo.DataTools {
+    public enum QuoteType {
+        /// <summary>
+        /// Zero is a system quote and one a quote entered by hand.
+        /// </summary>
+        [Description("系统报价")]
+        SystemQuote = 0,
+        [Description("手动报价")]
+        CustomQuote = 1
+    }
+}

@@ -1,0 +1,11 @@
+namespace CydeTo.DataTools
+{
+    /// <summary>
+    /// Zero is System, so an unset field of this type reads as System.
+    /// </summary>
+    public enum Settingtype
+    {
+        System = 0,
+        Custom,
+    }
+}
