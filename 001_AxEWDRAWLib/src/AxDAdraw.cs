@@ -581,121 +581,121 @@ namespace AxEWDRAWLib
         {
             // The delegate is null when no handler is attached, so the call is skipped rather than
             // throwing.
-            if (this.a != null)
+            if (this.ClickEventEvent != null)
             {
-                this.a(sender, e);
+                this.ClickEventEvent(sender, e);
             }
         }
 
         internal void RaiseOnDblClick(object sender, EventArgs e)
         {
-            if (this.c != null)
+            if (this.DblClickEvent != null)
             {
-                this.c(sender, e);
+                this.DblClickEvent(sender, e);
             }
         }
 
         internal void RaiseOnMouseMoveEvent(object sender, _DAdrawEvents_MouseMoveEvent e)
         {
-            if (this.d != null)
+            if (this.MouseMoveEventEvent != null)
             {
-                this.d(sender, e);
+                this.MouseMoveEventEvent(sender, e);
             }
         }
 
         internal void RaiseOnMouseDownEvent(object sender, _DAdrawEvents_MouseDownEvent e)
         {
-            if (this.f != null)
+            if (this.MouseDownEventEvent != null)
             {
-                this.f(sender, e);
+                this.MouseDownEventEvent(sender, e);
             }
         }
 
         internal void RaiseOnMouseUpEvent(object sender, _DAdrawEvents_MouseUpEvent e)
         {
-            if (this.h != null)
+            if (this.MouseUpEventEvent != null)
             {
-                this.h(sender, e);
+                this.MouseUpEventEvent(sender, e);
             }
         }
 
         internal void RaiseOnKeyDownEvent(object sender, _DAdrawEvents_KeyDownEvent e)
         {
-            if (this.i != null)
+            if (this.KeyDownEventEvent != null)
             {
-                this.i(sender, e);
+                this.KeyDownEventEvent(sender, e);
             }
         }
 
         internal void RaiseOnKeyUpEvent(object sender, _DAdrawEvents_KeyUpEvent e)
         {
-            if (this.j != null)
+            if (this.KeyUpEventEvent != null)
             {
-                this.j(sender, e);
+                this.KeyUpEventEvent(sender, e);
             }
         }
 
         internal void RaiseOnGetProcInfo(object sender, _DAdrawEvents_GetProcInfoEvent e)
         {
-            if (this.k != null)
+            if (this.GetProcInfoEvent != null)
             {
-                this.k(sender, e);
+                this.GetProcInfoEvent(sender, e);
             }
         }
 
         internal void RaiseOnViewMouseMove(object sender, _DAdrawEvents_ViewMouseMoveEvent e)
         {
-            if (this.l != null)
+            if (this.ViewMouseMoveEvent != null)
             {
-                this.l(sender, e);
+                this.ViewMouseMoveEvent(sender, e);
             }
         }
 
         internal void RaiseOnViewMouseDown(object sender, _DAdrawEvents_ViewMouseDownEvent e)
         {
-            if (this.m != null)
+            if (this.ViewMouseDownEvent != null)
             {
-                this.m(sender, e);
+                this.ViewMouseDownEvent(sender, e);
             }
         }
 
         internal void RaiseOnViewMouseUp(object sender, _DAdrawEvents_ViewMouseUpEvent e)
         {
-            if (this.n != null)
+            if (this.ViewMouseUpEvent != null)
             {
-                this.n(sender, e);
+                this.ViewMouseUpEvent(sender, e);
             }
         }
 
         internal void RaiseOnAfterInit(object sender, EventArgs e)
         {
-            if (this.o != null)
+            if (this.AfterInitEvent != null)
             {
-                this.o(sender, e);
+                this.AfterInitEvent(sender, e);
             }
         }
 
         internal void RaiseOnViewKeyUp(object sender, _DAdrawEvents_ViewKeyUpEvent e)
         {
-            if (this.p != null)
+            if (this.ViewKeyUpEvent != null)
             {
-                this.p(sender, e);
+                this.ViewKeyUpEvent(sender, e);
             }
         }
 
         internal void RaiseOnViewKeyDown(object sender, _DAdrawEvents_ViewKeyDownEvent e)
         {
-            if (this.q != null)
+            if (this.ViewKeyDownEvent != null)
             {
-                this.q(sender, e);
+                this.ViewKeyDownEvent(sender, e);
             }
         }
 
         internal void RaiseOnMouseDownOver(object sender, _DAdrawEvents_MouseDownOverEvent e)
         {
-            if (this.s != null)
+            if (this.MouseDownOverEvent != null)
             {
-                this.s(sender, e);
+                this.MouseDownOverEvent(sender, e);
             }
         }
     }

@@ -1,9 +1,11 @@
+using System.Configuration;
+
 namespace com.zenravan.oauth2
 {
     public class OAuthConfig
     {
         /// <summary>
-        /// The base address in these presets has no trailing slash.
+        /// The base address in these presets has no trailing slash; the setting "ucenter" replaces it.
         /// </summary>
         public string baseUri { get; set; }
 
@@ -22,7 +24,7 @@ namespace com.zenravan.oauth2
         {
             return new OAuthConfig()
             {
-                baseUri = "https://ucenter.example",
+                baseUri = ConfigurationManager.AppSettings["ucenter"] ?? "https://ucenter.example",
                 client_id = "YOUR_CLIENT_ID",
                 client_secret = "YOUR_CLIENT_SECRET",
                 adminUserName = "admin.user",
@@ -37,7 +39,7 @@ namespace com.zenravan.oauth2
         {
             return new OAuthConfig()
             {
-                baseUri = "https://ucenter.example",
+                baseUri = ConfigurationManager.AppSettings["ucenter"] ?? "https://ucenter.example",
                 client_id = "YOUR_CLIENT_ID",
                 client_secret = "YOUR_CLIENT_SECRET",
                 adminUserName = "admin@mail.example",

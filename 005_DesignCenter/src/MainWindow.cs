@@ -1,0 +1,40 @@
+using System;
+using System.Windows.Forms;
+using CydeTo.MainFrame;
+
+namespace DesignCenter
+{
+    /// <summary>
+    /// The program's main window: the modules and tabs open in it as child windows, through its
+    /// navigator, from the Modules menu.
+    /// </summary>
+    public class MainWindow : Form
+    {
+        /// <summary>
+        /// The menu's entries: a caption and the module or tab it opens.
+        /// </summary>
+        private static readonly Tuple<string, string, Type>[] Modules =
+        {
+        };
+
+        public MainWindow()
+        {
+            Text = CydeTo.Program.Vendor;
+            IsMdiContainer = true;
+            WindowState = FormWindowState.Maximized;
+            ModulesNavigator = new ModulesNavigator(this);
+            var menu = new MenuStrip();
+            var modules = new ToolStripMenuItem("Modules");
+            foreach (var entry in Modules)
+            {
+                var module = entry;
+                modules.DropDownItems.Add(module.Item1, null, (s, e) => ModulesNavigator.OpenModule(new ModuleTagObject(module.Item2, module.Item3)));
+            }
+            menu.Items.Add(modules);
+            MainMenuStrip = menu;
+            Controls.Add(menu);
+        }
+
+        public ModulesNavigator ModulesNavigator { get; private set; }
+    }
+}
