@@ -7,7 +7,7 @@ using DevExpress.XtraReports.Service.Native.EditActionInvokers;
 namespace DevExpress.XtraReports.Service {
     public static class EditActionInvokerFactory {
         static readonly Dictionary<Type, Type> Registrations;
-        static IServiceProvider ServiceProvider { get { return ServiceContainer.DefaultContainer.Current; } }
+        static IServiceProvider ServiceProvider { get { return Xpf.Printing.Service.Native.ServiceContainer.DefaultContainer.Current; } }
 
         static EditActionInvokerFactory() {
             Registrations = new Dictionary<Type, Type>();

@@ -4,10 +4,8 @@ using DevExpress.Data.XtraReports.ServiceModel.DataContracts;
 using DevExpress.Data.XtraReports.Wizard;
 using DevExpress.DocumentServices.ServiceModel.DataContracts;
 using DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer;
-using DevExpress.Printing.Core.Native;
 using DevExpress.Utils;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraPrinting.Native;
 using DevExpress.XtraPrinting.XamlExport;
 using DevExpress.Xpo;
@@ -28,11 +26,7 @@ using System.ServiceModel;
 using System.ServiceModel.Activation;
 using DevExpress.Xpf.Printing.Service.Native.Services.BinaryStore;
 using DevExpress.Xpf.Printing.Service;
-using DevExpress.XtraReports.Service.Native.DataSources;
-using DevExpress.Data.Filtering;
-using Intervals = DevExpress.XtraReports.Native.Intervals;
 using System.ComponentModel;
-using DevExpress.XtraReports.Serialization;
 namespace DevExpress.XtraReports.Service {
     /// <summary>
     /// WCF facade. Every public operation forwards to the intermediate service, passing this where

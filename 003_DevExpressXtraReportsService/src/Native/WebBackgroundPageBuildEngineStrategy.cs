@@ -1,5 +1,4 @@
 using DevExpress.Utils;
-using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraPrinting.Native;
 using DevExpress.XtraReports.Native;
 using DevExpress.XtraReports.UI;

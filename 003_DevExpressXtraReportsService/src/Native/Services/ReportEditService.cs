@@ -1,3 +1,4 @@
+using DevExpress.DocumentServices.ServiceModel.DataContracts;
 using DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer;
 using DevExpress.Utils;
 using DevExpress.XtraPrinting;
@@ -18,11 +19,9 @@ namespace DevExpress.XtraReports.Service.Native.Services {
     using DevExpress.Xpf.Printing.Service.Native.Services.Transient;
     using DevExpress.Xpf.Printing.Service.Native.Services.BinaryStore;
     using System.Runtime.Serialization;
-    using DevExpress.Xpf.Printing.Service.Native.Services.BinaryData;
     using DevExpress.DocumentServices.ServiceModel;
     using DevExpress.XtraReports.Service.Native.DAL;
     using DevExpress.XtraReports.Service.Native.Services;
-    using CollectionExtensions = DevExpress.XtraReports.Native.CollectionExtensions;
     using DevExpress.Xpf.Printing.Service;
     /// <summary>
     /// Produces design-mode XAML for a report in a designer session, applies client edit actions,

@@ -1,0 +1,10 @@
+// Stand-in for the event data of that name: only the members that the report service calls.
+using System;
+namespace DevExpress.Data.Browsing.Design {
+    public partial class GetDataSourceDisplayNameEventArgs : EventArgs {
+        public GetDataSourceDisplayNameEventArgs(string dataSourceDisplayName) {
+            DataSourceDisplayName = dataSourceDisplayName;
+        }
+        public string DataSourceDisplayName { get; private set; }
+    }
+}

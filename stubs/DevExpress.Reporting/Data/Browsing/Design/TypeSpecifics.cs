@@ -1,0 +1,36 @@
+// Stand-in for the enum of that name: only the members that the report service calls.
+namespace DevExpress.Data.Browsing.Design {
+    public enum TypeSpecifics {
+        None,
+        Default,
+        Simple,
+        String,
+        Int,
+        Float,
+        Bool,
+        DateTime,
+        Enum,
+        Image,
+        PictureEdit,
+        Text,
+        WideText,
+        Multiline,
+        PanelText,
+        PasswordText,
+        UnknownObject,
+        Table,
+        List,
+        ListSource,
+        Array,
+        Bag,
+        Key,
+        KeyValue,
+        Parameters,
+        CalcBool,
+        CalcDateTime,
+        CalcDefault,
+        CalcFloat,
+        CalcInt,
+        CalcString
+    }
+}

@@ -1,0 +1,15 @@
+// Stand-in for the identifier contract of that name: only the members that the report service calls.
+using System;
+using System.Runtime.Serialization;
+namespace DevExpress.DocumentServices.ServiceModel.DataContracts {
+    [DataContract]
+    public partial class DocumentId {
+        public DocumentId() { }
+        public DocumentId(string value) { Value = value; }
+        [DataMember]
+        public string Value { get; set; }
+        public static DocumentId GenerateNew() { return new DocumentId(Guid.NewGuid().ToString("N")); }
+        public override bool Equals(object obj) { DocumentId other = obj as DocumentId; return other != null && other.Value == Value; }
+        public override int GetHashCode() { return Value == null ? 0 : Value.GetHashCode(); }
+    }
+}

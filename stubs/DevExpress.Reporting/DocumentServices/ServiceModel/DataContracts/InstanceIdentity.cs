@@ -1,0 +1,8 @@
+// Stand-in for the data contract of that name: only the members that the report service calls.
+using System.Runtime.Serialization;
+namespace DevExpress.DocumentServices.ServiceModel.DataContracts {
+    [DataContract]
+    [KnownType(typeof(ReportNameIdentity))]
+    public abstract partial class InstanceIdentity {
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the enum of that name: only the members that the report service calls.
+namespace DevExpress.DocumentServices.ServiceModel.DataContracts {
+    public enum PageCompatibility {
+        Silverlight,
+        WPF
+    }
+}

@@ -1,0 +1,15 @@
+// Stand-in for the identifier contract of that name: only the members that the report service calls.
+using System;
+using System.Runtime.Serialization;
+namespace DevExpress.DocumentServices.ServiceModel.DataContracts {
+    [DataContract]
+    public partial class ReportSessionId {
+        public ReportSessionId() { }
+        public ReportSessionId(string value) { Value = value; }
+        [DataMember]
+        public string Value { get; set; }
+        public static ReportSessionId GenerateNew() { return new ReportSessionId(Guid.NewGuid().ToString("N")); }
+        public override bool Equals(object obj) { ReportSessionId other = obj as ReportSessionId; return other != null && other.Value == Value; }
+        public override int GetHashCode() { return Value == null ? 0 : Value.GetHashCode(); }
+    }
+}

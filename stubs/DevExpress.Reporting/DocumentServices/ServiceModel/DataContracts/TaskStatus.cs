@@ -1,0 +1,8 @@
+// Stand-in for the enum of that name: only the members that the report service calls.
+namespace DevExpress.DocumentServices.ServiceModel.DataContracts {
+    public enum TaskStatus {
+        InProgress,
+        Complete,
+        Fault
+    }
+}

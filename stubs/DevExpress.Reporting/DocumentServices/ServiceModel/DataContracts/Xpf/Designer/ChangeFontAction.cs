@@ -1,0 +1,15 @@
+// Stand-in for the data contract of that name: only the members that the report service calls.
+using System.Runtime.Serialization;
+using DevExpress.XtraPrinting;
+using DevExpress.Printing.Core;
+namespace DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer {
+    [DataContract]
+    public partial class ChangeFontAction : EditActionBase {
+        [DataMember]
+        public string FontFamilyName { get; set; }
+        [DataMember]
+        public float? FontSize { get; set; }
+        [DataMember]
+        public int? FontStyle { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for the data contract of that name: only the members that the report service calls.
+using System.Runtime.Serialization;
+using DevExpress.XtraPrinting;
+using DevExpress.Printing.Core;
+namespace DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer {
+    [DataContract]
+    public partial class ChangeImageAction : EditActionBase {
+        [DataMember]
+        public byte[] Image { get; set; }
+    }
+}

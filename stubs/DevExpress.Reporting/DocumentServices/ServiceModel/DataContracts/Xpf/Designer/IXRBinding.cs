@@ -1,0 +1,6 @@
+// Stand-in for the binding interface of that name: only the members that the report service calls.
+namespace DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer {
+    public partial interface IXRBinding {
+        string DataMember { get; }
+    }
+}

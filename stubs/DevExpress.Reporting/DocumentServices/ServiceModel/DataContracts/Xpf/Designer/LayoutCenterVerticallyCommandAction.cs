@@ -1,0 +1,7 @@
+// Stand-in for the data contract of that name: only the members that the report service calls.
+using System.Runtime.Serialization;
+namespace DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer {
+    [DataContract]
+    public partial class LayoutCenterVerticallyCommandAction : ExecuteCommandAction {
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for the data contract of that name: only the members that the report service calls.
+using System.Runtime.Serialization;
+using DevExpress.DocumentServices.ServiceModel.DataContracts;
+namespace DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer {
+    [DataContract]
+    public partial class ReportDesignerPage {
+        [DataMember]
+        public ReportSessionId ReportSessionId { get; set; }
+        [DataMember]
+        public string Xaml { get; set; }
+        [DataMember]
+        public string Watermark { get; set; }
+        [DataMember]
+        public string PageData { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+// Stand-in for the data contract of that name: only the members that the report service calls.
+using System.Runtime.Serialization;
+using DevExpress.XtraPrinting;
+using DevExpress.Printing.Core;
+namespace DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer {
+    [DataContract]
+    public partial class ResizeControlAction : EditActionBase {
+        [DataMember]
+        public double OffsetX { get; set; }
+        [DataMember]
+        public double OffsetY { get; set; }
+        [DataMember]
+        public float WidthChange { get; set; }
+        [DataMember]
+        public float HeightChange { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for the data contract of that name: only the members that the report service calls.
+using System.Runtime.Serialization;
+namespace DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer {
+    [DataContract]
+    public partial class XRBindingProxy {
+        [DataMember]
+        public DataSourceId DataSource { get; set; }
+        [DataMember]
+        public string DataMember { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for the URL resolver of that name (the web host it reads is not rebuilt): only the members that the report service calls.
+using System;
+namespace DevExpress.Utils {
+    public partial class UrlResolver {
+        protected virtual object Server { get { return null; } }
+        protected virtual Uri Url { get { return null; } }
+    }
+}

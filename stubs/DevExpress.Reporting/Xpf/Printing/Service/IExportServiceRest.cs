@@ -1,0 +1,7 @@
+// Stand-in for the REST export-service contract: only the members that the report service calls.
+using System.ServiceModel;
+namespace DevExpress.Xpf.Printing.Service {
+    [ServiceContract]
+    public partial interface IExportServiceRest {
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the interface of that name: only the members that the report service calls.
+using DevExpress.Xpo;
+namespace DevExpress.Xpf.Printing.Service.Native.Services.BinaryStore {
+    public partial interface IBinaryDataStorageService {
+        void Clean(string[] externalKeys, UnitOfWork session);
+    }
+}

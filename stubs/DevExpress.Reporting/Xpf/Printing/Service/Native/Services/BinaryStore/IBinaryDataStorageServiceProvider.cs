@@ -1,0 +1,6 @@
+// Stand-in for the interface of that name: only the members that the report service calls.
+namespace DevExpress.Xpf.Printing.Service.Native.Services.BinaryStore {
+    public partial interface IBinaryDataStorageServiceProvider {
+        IBinaryDataStorageService GetService();
+    }
+}

@@ -1,0 +1,5 @@
+// Stand-in for the configuration of the export service: only the members that the report service calls.
+namespace DevExpress.Xpf.Printing.Service.Native.Services {
+    public partial class ConfigurationService : IConfigurationService {
+    }
+}

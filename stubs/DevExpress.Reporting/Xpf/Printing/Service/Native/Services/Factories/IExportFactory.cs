@@ -1,0 +1,7 @@
+// Stand-in for the interface of that name: only the members that the report service calls.
+using DevExpress.XtraPrinting.XamlExport;
+namespace DevExpress.Xpf.Printing.Service.Native.Services.Factories {
+    public partial interface IExportFactory {
+        IXamlPagesExporter CreateXamlPagesExporter();
+    }
+}

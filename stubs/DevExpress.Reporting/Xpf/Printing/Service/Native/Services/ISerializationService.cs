@@ -1,0 +1,13 @@
+// Stand-in for the export-service interface of that name: only the members that the report service calls.
+using System;
+using System.Drawing;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraPrinting.Drawing;
+using DevExpress.XtraPrinting.Native;
+namespace DevExpress.Xpf.Printing.Service.Native.Services {
+    public partial interface ISerializationService {
+        string Serialize(object value);
+        Watermark DeserializeWatermark(string value);
+        PageData DeserializePageData(string value);
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the endpoint lookup of the export service (no web host here: no endpoint): only the members that the report service calls.
+using System;
+namespace DevExpress.Xpf.Printing.Service.Native.Services {
+    public partial class OperationEndpointService : IOperationEndpointService {
+        public Uri GetEndpointUri<TContract>() {
+            return null;
+        }
+    }
+}

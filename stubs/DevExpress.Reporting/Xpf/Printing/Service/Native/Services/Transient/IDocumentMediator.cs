@@ -1,0 +1,8 @@
+// Stand-in for the interface of that name: only the members that the report service calls.
+using System;
+using DevExpress.DocumentServices.ServiceModel.DataContracts;
+namespace DevExpress.Xpf.Printing.Service.Native.Services.Transient {
+    public partial interface IDocumentMediator : IEntityMediator<DocumentId, StoredDocument>, IDisposable {
+        RequestingAction DocumentRequestingAction { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the enum of that name: only the members that the report service calls.
+namespace DevExpress.Xpf.Printing.Service.Native.Services.Transient {
+    public enum MediatorInitialization {
+        Create,
+        Load
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the stored-document record of the export service: only the members that the report service calls.
+using DevExpress.DocumentServices.ServiceModel.DataContracts;
+namespace DevExpress.Xpf.Printing.Service.Native.Services.Transient {
+    public partial class StoredDocument {
+        public TaskStatus Status { get; set; }
+    }
+}

@@ -1,0 +1,5 @@
+// Stand-in for the line export service of the XAML exporter (a renderer, not rebuilt): only the members that the report service calls.
+namespace DevExpress.XtraPrinting.Native {
+    public partial class ClientXRLineExportService : IClientXRLineExportService {
+    }
+}

@@ -1,0 +1,5 @@
+// Stand-in for the shape export service of the XAML exporter: only the members that the report service calls.
+namespace DevExpress.XtraPrinting.Native {
+    public partial interface IClientXRShapeExportService {
+    }
+}

@@ -1,0 +1,19 @@
+// Stand-in for the page settings contract of that name: only the members that the report service calls.
+using System.Drawing.Printing;
+using System.Runtime.Serialization;
+namespace DevExpress.XtraPrinting.Native {
+    [DataContract]
+    public partial class PageData {
+        public PageData() { }
+        public PageData(MarginsF margins, PaperKind paperKind, bool landscape) {
+            MarginsF = margins; PaperKind = paperKind; Landscape = landscape;
+        }
+        [DataMember]
+        public MarginsF MarginsF { get; set; }
+        [DataMember]
+        public PaperKind PaperKind { get; set; }
+        [DataMember]
+        public bool Landscape { get; set; }
+        public Margins Margins { get { return MarginsF.Round(); } }
+    }
+}

@@ -1,0 +1,6 @@
+// Stand-in for the interface of that name: only the members that the report service calls.
+namespace DevExpress.XtraPrinting.Preview {
+    public partial interface IBackgroundService {
+        void PerformAction();
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for the event data of the exporter: only the members that the report service calls.
+using System;
+namespace DevExpress.XtraPrinting.XamlExport {
+    public partial class CustomPropertiesEventArgs : EventArgs {
+        public object Obj { get; set; }
+        public XamlWriter Writer { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for the XAML exporter (a renderer, not rebuilt): only the members that the report service calls.
+using System;
+namespace DevExpress.XtraPrinting.XamlExport {
+    public partial class XamlExporter {
+        public bool IsDesignMode { get; set; }
+        public bool EmbedImagesToXaml { get; set; } = true;
+        public event EventHandler<CustomPropertiesEventArgs> WriteCustomProperties;
+        public event EventHandler<ImageResolveEventArgs> ImageResolve;
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for the designer helper that sets a control bounds: only the members that the report service calls.
+using System.Drawing;
+using DevExpress.XtraReports.UI;
+namespace DevExpress.XtraReports.Design {
+    public static partial class ControlBoundsSetter {
+        public static void SetBounds(XRControl control, RectangleF bounds, object changeService) {
+            control.BoundsF = bounds;
+        }
+    }
+}

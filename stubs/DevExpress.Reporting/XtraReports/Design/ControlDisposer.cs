@@ -1,0 +1,10 @@
+// Stand-in for the designer helper that deletes a control: only the members that the report service calls.
+using DevExpress.XtraReports.UI;
+namespace DevExpress.XtraReports.Design {
+    public static partial class ControlDisposer {
+        public static void ProcessControl(XRControl control) {
+            control.Parent = null;
+            control.Dispose();
+        }
+    }
+}

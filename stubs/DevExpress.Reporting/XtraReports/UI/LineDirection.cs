@@ -1,0 +1,9 @@
+// Stand-in for the enum of that name: only the members that the report service calls.
+namespace DevExpress.XtraReports.UI {
+    public enum LineDirection {
+        Horizontal,
+        Vertical,
+        Slant,
+        BackSlant
+    }
+}

@@ -1,0 +1,6 @@
+// Stand-in for the table control (not rendered): only the members that the report service calls.
+namespace DevExpress.XtraReports.UI {
+    public partial class XRTable : XRControl {
+        public XRControlCollection Rows { get { return Controls; } }
+    }
+}

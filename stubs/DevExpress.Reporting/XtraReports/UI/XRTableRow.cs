@@ -1,0 +1,6 @@
+// Stand-in for the table row control (not rendered): only the members that the report service calls.
+namespace DevExpress.XtraReports.UI {
+    public partial class XRTableRow : XRControl {
+        public XRControlCollection Cells { get { return Controls; } }
+    }
+}
