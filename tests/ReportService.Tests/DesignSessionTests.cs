@@ -30,5 +30,17 @@ namespace ReportService.Tests {
 
             Assert.Equal(new PointF(110, 70), label.LocationF);
         }
+
+        [Fact]
+        public void BuiltDocumentIsPrintedThroughTheService() {
+            HostReportService service = new HostReportService { Report = new XtraReport { Name = "Invoice" } };
+
+            DocumentId documentId = service.StartBuild(new ReportNameIdentity("Invoice"), new ReportBuildArgs());
+            Assert.Equal(TaskStatus.Complete, service.GetBuildStatus(documentId).Status);
+            PrintId printId = service.StartPrint(documentId, PageCompatibility.WPF);
+
+            Assert.Equal(TaskStatus.Complete, service.GetPrintStatus(printId).Status);
+            Assert.NotNull(service.GetPrintDocument(printId));
+        }
     }
 }

@@ -29,6 +29,13 @@ namespace DevExpress.XtraReports.Service.Native.ServiceContainer {
             container.RegisterType<IReportSessionContainerService, InMemoryReportSessionContainerService>();
             container.RegisterType<IReportEditService, ReportEditService>();
             container.RegisterType<IReportFactory, ReportFactory>();
+            container.RegisterType<IDALService, DALService>();
+            container.RegisterType<IDocumentMediatorFactory, DocumentMediatorFactory>();
+            container.RegisterType<XRDocumentStoreService, XRDocumentStoreService>();
+            container.RegisterType<IDocumentBuildFactory, DocumentBuildFactory>();
+            container.RegisterType<IDocumentBuildService, DocumentBuildService>();
+            container.RegisterType<IPrintFactory, PrintFactory>();
+            container.RegisterType<IDocumentPrintService, DocumentPrintService>();
             container.RegisterType<IIntermediateReportService, IntermediateReportService>();
             return container;
         }

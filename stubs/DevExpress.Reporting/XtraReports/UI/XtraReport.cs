@@ -39,6 +39,12 @@ namespace DevExpress.XtraReports.UI {
         }
         public void CreateLayoutViewDocument() { }
         /// <summary>
+        /// The renderer is not rebuilt: the document gets one blank page.
+        /// </summary>
+        public void CreateDocument() {
+            PrintingSystem.Document.PageCount = 1;
+        }
+        /// <summary>
         /// The layout is written as XML of the control tree: each control's class, name, text and bounds.
         /// </summary>
         public void SaveLayoutToXml(Stream stream) {

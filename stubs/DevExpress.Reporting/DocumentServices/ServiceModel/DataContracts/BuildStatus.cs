@@ -3,5 +3,11 @@ using System.Runtime.Serialization;
 namespace DevExpress.DocumentServices.ServiceModel.DataContracts {
     [DataContract]
     public partial class BuildStatus {
+        [DataMember]
+        public TaskStatus Status { get; set; }
+        [DataMember]
+        public int PageCount { get; set; }
+        [DataMember]
+        public ServiceFault Fault { get; set; }
     }
 }

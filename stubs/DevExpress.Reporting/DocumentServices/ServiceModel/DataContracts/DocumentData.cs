@@ -3,5 +3,7 @@ using System.Runtime.Serialization;
 namespace DevExpress.DocumentServices.ServiceModel.DataContracts {
     [DataContract]
     public partial class DocumentData {
+        [DataMember]
+        public int PageCount { get; set; }
     }
 }

@@ -3,5 +3,9 @@ using System.Runtime.Serialization;
 namespace DevExpress.DocumentServices.ServiceModel.DataContracts {
     [DataContract]
     public partial class PrintStatus {
+        [DataMember]
+        public TaskStatus Status { get; set; }
+        [DataMember]
+        public ServiceFault Fault { get; set; }
     }
 }

@@ -3,5 +3,7 @@ using System.Runtime.Serialization;
 namespace DevExpress.DocumentServices.ServiceModel.DataContracts {
     [DataContract]
     public partial class ReportBuildArgs {
+        [DataMember]
+        public object CustomArgs { get; set; }
     }
 }

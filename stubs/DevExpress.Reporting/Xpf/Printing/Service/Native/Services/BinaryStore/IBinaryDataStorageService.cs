@@ -2,6 +2,8 @@
 using DevExpress.Xpo;
 namespace DevExpress.Xpf.Printing.Service.Native.Services.BinaryStore {
     public partial interface IBinaryDataStorageService {
+        string Save(byte[] data);
+        byte[] Load(string key);
         void Clean(string[] externalKeys, UnitOfWork session);
     }
 }
