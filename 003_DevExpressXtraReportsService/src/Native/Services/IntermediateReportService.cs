@@ -21,8 +21,8 @@ namespace DevExpress.XtraReports.Service.Native.Services {
     /// <summary>
     /// What ReportService forwards to. A report is found, in this order, by the host's custom
     /// identity handling, the identity resolvers, the report resolvers, the host's CreateReportByName
-    /// and last as a report class name; a stored layout, from a report store or the host, then
-    /// replaces its own. Design sessions live in the session container; built documents and print
+    /// and last as a report class name, or, for a name the wizard gave, as a new report; a stored
+    /// layout, from a report store or the host, then replaces its own. Design sessions live in the session container; built documents and print
     /// jobs in the build and print services.
     /// </summary>
     public class IntermediateReportService : IIntermediateReportService {
@@ -62,9 +62,12 @@ namespace DevExpress.XtraReports.Service.Native.Services {
                 return report;
             reportName = nameIdentity.Value;
             string name = reportName;
-            report = extensionsFactory.GetReportResolvers().Select(x => x.Resolve(name, getParameters)).FirstOrDefault(x => x != null)
-                ?? functionality.CreateReportByName(reportName)
-                ?? reportFactory.Create(reportName);
+            if(IsWizardGeneratedReportName(reportName, functionality))
+                report = new XtraReport();
+            else
+                report = extensionsFactory.GetReportResolvers().Select(x => x.Resolve(name, getParameters)).FirstOrDefault(x => x != null)
+                    ?? functionality.CreateReportByName(reportName)
+                    ?? reportFactory.Create(reportName);
             if(report != null) {
                 byte[] layout = LoadLayout(reportName, functionality);
                 if(layout != null)
@@ -82,6 +85,13 @@ namespace DevExpress.XtraReports.Service.Native.Services {
             RegisterDataSources(report, reportName, functionality);
             FillDataSources(report, reportName, isDesignActive, functionality);
             return report;
+        }
+        /// <summary>
+        /// A report that the wizard added has no class: it is a new report with its stored layout.
+        /// </summary>
+        bool IsWizardGeneratedReportName(string reportName, IDelegateOverriddenFunctionalityReportService functionality) {
+            return extensionsFactory.GetWizardReportNameGenerators().Any(x => x.IsGenerated(reportName))
+                || functionality.IsWizardGeneratedReportName(reportName);
         }
         byte[] LoadLayout(string reportName, IDelegateOverriddenFunctionalityReportService functionality) {
             return extensionsFactory.GetDesignerReportStores().Select(x => x.LoadLayout(reportName)).FirstOrDefault(x => x != null)
