@@ -6,14 +6,13 @@ namespace DevExpress.XtraPrinting.Native {
     public partial class PageData {
         public PageData() { }
         public PageData(MarginsF margins, PaperKind paperKind, bool landscape) {
-            MarginsF = margins; PaperKind = paperKind; Landscape = landscape;
+            Margins = margins; PaperKind = paperKind; Landscape = landscape;
         }
         [DataMember]
-        public MarginsF MarginsF { get; set; }
+        public MarginsF Margins { get; set; }
         [DataMember]
         public PaperKind PaperKind { get; set; }
         [DataMember]
         public bool Landscape { get; set; }
-        public Margins Margins { get { return MarginsF.Round(); } }
     }
 }

@@ -1,7 +1,6 @@
 using System.IO;
 using System.Linq;
 using System.ServiceModel;
-using System.Text;
 using DevExpress.DocumentServices.ServiceModel.DataContracts;
 using DevExpress.Utils;
 using DevExpress.Xpf.Printing.Service.Native.Services;
@@ -85,7 +84,7 @@ namespace DevExpress.XtraReports.Service.Native.Services.Domain {
         /// </summary>
         public byte[] GetPages(DocumentId documentId, int[] pageIndexes, PageCompatibility compatibility) {
             string[] pages = pageIndexes.Select(i => GetPage(documentId, i, compatibility)).ToArray();
-            return Encoding.UTF8.GetBytes(serializationService.Serialize(pages));
+            return serializationService.Serialize(pages);
         }
         public DocumentData GetDocumentData(DocumentId documentId) {
             return new DocumentData { PageCount = GetDocumentOrFault(documentId).PageCount };

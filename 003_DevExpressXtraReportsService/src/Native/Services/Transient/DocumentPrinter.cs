@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Text;
 using DevExpress.DocumentServices.ServiceModel.DataContracts;
 using DevExpress.Utils;
 using DevExpress.Xpf.Printing.Service.Native.Services;
@@ -50,7 +49,7 @@ namespace DevExpress.XtraReports.Service.Native.Services.Transient {
                     }
                     foreach(IDocumentPrintInterceptor interceptor in extensionsFactory.GetDocumentPrintInterceptors())
                         interceptor.InvokeAfter(pages);
-                    mediator.Content = new MemoryStream(Encoding.UTF8.GetBytes(serializationService.Serialize(pages)));
+                    mediator.Content = new MemoryStream(serializationService.Serialize(pages));
                     mediator.Entity.Status = TaskStatus.Complete;
                 } catch(Exception e) {
                     mediator.Entity.Status = TaskStatus.Fault;

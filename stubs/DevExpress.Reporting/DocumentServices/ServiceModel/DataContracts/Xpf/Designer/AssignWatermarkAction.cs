@@ -6,6 +6,6 @@ namespace DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer {
     [DataContract]
     public partial class AssignWatermarkAction : EditActionBase {
         [DataMember]
-        public string Watermark { get; set; }
+        public byte[] Watermark { get; set; }
     }
 }

@@ -6,6 +6,6 @@ namespace DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer {
     [DataContract]
     public partial class ChangePageSettingsAction : EditActionBase {
         [DataMember]
-        public string SerializedPageData { get; set; }
+        public byte[] SerializedPageData { get; set; }
     }
 }

@@ -9,8 +9,8 @@ namespace DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer {
         [DataMember]
         public string Xaml { get; set; }
         [DataMember]
-        public string Watermark { get; set; }
+        public byte[] Watermark { get; set; }
         [DataMember]
-        public string PageData { get; set; }
+        public byte[] PageData { get; set; }
     }
 }

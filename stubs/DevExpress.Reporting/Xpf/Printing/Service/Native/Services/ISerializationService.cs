@@ -3,8 +3,8 @@ using DevExpress.XtraPrinting.Drawing;
 using DevExpress.XtraPrinting.Native;
 namespace DevExpress.Xpf.Printing.Service.Native.Services {
     public partial interface ISerializationService {
-        string Serialize(object value);
-        Watermark DeserializeWatermark(string value);
-        PageData DeserializePageData(string value);
+        byte[] Serialize(object value);
+        Watermark DeserializeWatermark(byte[] value);
+        PageData DeserializePageData(byte[] value);
     }
 }

@@ -2,7 +2,7 @@
 using System;
 using System.Drawing.Printing;
 using System.Runtime.Serialization;
-namespace DevExpress.XtraPrinting {
+namespace DevExpress.XtraPrinting.Native {
     [DataContract]
     public partial class MarginsF {
         public MarginsF() { }
@@ -17,8 +17,8 @@ namespace DevExpress.XtraPrinting {
         public float Top { get; set; }
         [DataMember]
         public float Bottom { get; set; }
-        public Margins Round() {
-            return new Margins((int)Math.Round(Left), (int)Math.Round(Right), (int)Math.Round(Top), (int)Math.Round(Bottom));
+        public static implicit operator Margins(MarginsF margins) {
+            return new Margins((int)Math.Round(margins.Left), (int)Math.Round(margins.Right), (int)Math.Round(margins.Top), (int)Math.Round(margins.Bottom));
         }
     }
 }
