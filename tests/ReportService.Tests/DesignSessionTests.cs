@@ -1,4 +1,7 @@
+using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
+using DevExpress.Data.Browsing.Design;
 using DevExpress.DocumentServices.ServiceModel.DataContracts;
 using DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer;
 using DevExpress.XtraPrinting.XamlExport;
@@ -8,20 +11,38 @@ using Xunit;
 
 namespace ReportService.Tests {
     public class DesignSessionTests {
+        public class Order {
+            public string Customer { get; set; }
+            public decimal Total { get; set; }
+        }
         class HostReportService : DevExpress.XtraReports.Service.ReportService {
             public XtraReport Report;
+            public byte[] StoredLayout;
             protected override XtraReport CreateReportByName(string reportName) {
                 return reportName == "Invoice" ? Report : null;
             }
+            protected override void RegisterDataSources(XtraReport report, string reportName) {
+                report.DataSource = new List<Order>();
+            }
+            protected override void SaveReportLayout(string reportName, byte[] layoutData) {
+                StoredLayout = layoutData;
+            }
+            protected override byte[] LoadReportLayout(string reportName) {
+                return StoredLayout;
+            }
+        }
+        static XtraReport CreateInvoice() {
+            XtraReport report = new XtraReport { Name = "Invoice" };
+            DetailBand detail = new DetailBand { Name = "detail" };
+            detail.Controls.Add(new XRLabel { Name = "total", LocationF = new PointF(10, 20), SizeF = new SizeF(100, 23) });
+            report.Bands.Add(detail);
+            return report;
         }
 
         [Fact]
         public void MoveActionThroughTheServiceMovesTheControlOfTheSessionReport() {
-            XtraReport report = new XtraReport { Name = "Invoice" };
-            DetailBand detail = new DetailBand { Name = "detail" };
-            XRLabel label = new XRLabel { Name = "total", LocationF = new PointF(10, 20), SizeF = new SizeF(100, 23) };
-            detail.Controls.Add(label);
-            report.Bands.Add(detail);
+            XtraReport report = CreateInvoice();
+            XRControl label = report.FindControl("total", false);
             HostReportService service = new HostReportService { Report = report };
 
             ReportDesignerPage page = service.StartDesign(new ReportNameIdentity("Invoice"), XamlCompatibility.Silverlight);
@@ -41,6 +62,32 @@ namespace ReportService.Tests {
 
             Assert.Equal(TaskStatus.Complete, service.GetPrintStatus(printId).Status);
             Assert.NotNull(service.GetPrintDocument(printId));
+        }
+    
+
+        [Fact]
+        public void SavedLayoutIsWhatTheNextSessionOpens() {
+            HostReportService service = new HostReportService { Report = CreateInvoice() };
+            ReportSessionId first = service.StartDesign(new ReportNameIdentity("Invoice"), XamlCompatibility.WPF).ReportSessionId;
+            service.InvokeReportEditing(first, new EditActionBase[] { new MoveControlAction { ControlName = "total", OffsetX = 96, OffsetY = 0 } });
+            service.SaveReport(first);
+            service.ClearReport(first);
+
+            service.Report = CreateInvoice();
+            service.StartDesign(new ReportNameIdentity("Invoice"), XamlCompatibility.WPF);
+
+            Assert.Equal(110f, service.Report.FindControl("total", false).LocationF.X);
+        }
+
+        [Fact]
+        public void FieldListShowsTheFieldsOfTheReportDataSource() {
+            HostReportService service = new HostReportService { Report = CreateInvoice() };
+            ReportSessionId session = service.StartDesign(new ReportNameIdentity("Invoice"), XamlCompatibility.WPF).ReportSessionId;
+
+            DataSourceInformation dataSource = service.GetDataSourcesForFieldList(session).Single();
+            var fields = service.GetItemPropertiesForFieldList(dataSource.Id, null);
+
+            Assert.Equal(new[] { "Customer:String", "Total:Float" }, fields.Select(f => f.Name + ":" + f.Specifics));
         }
     }
 }

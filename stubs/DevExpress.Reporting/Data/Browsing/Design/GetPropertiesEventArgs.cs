@@ -1,11 +1,10 @@
 // Stand-in for the event data of that name: only the members that the report service calls.
 using System;
-using System.ComponentModel;
 namespace DevExpress.Data.Browsing.Design {
     public partial class GetPropertiesEventArgs : EventArgs {
-        public GetPropertiesEventArgs(PropertyDescriptor[] properties) {
+        public GetPropertiesEventArgs(IPropertyDescriptor[] properties) {
             Properties = properties;
         }
-        public PropertyDescriptor[] Properties { get; private set; }
+        public IPropertyDescriptor[] Properties { get; private set; }
     }
 }

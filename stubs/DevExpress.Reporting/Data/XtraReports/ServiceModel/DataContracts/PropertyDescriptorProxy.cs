@@ -1,17 +1,18 @@
 // Stand-in for the data contract of that name: only the members that the report service calls.
-using System.ComponentModel;
 using System.Runtime.Serialization;
+using DevExpress.Data.Browsing.Design;
 namespace DevExpress.Data.XtraReports.ServiceModel.DataContracts {
     [DataContract]
-    public partial class PropertyDescriptorProxy {
-        public static PropertyDescriptorProxy CreateFrom(PropertyDescriptor property) {
-            return new PropertyDescriptorProxy { Name = property.Name, DisplayName = property.DisplayName, PropertyTypeName = property.PropertyType.FullName };
+    public partial class PropertyDescriptorProxy : IPropertyDescriptor {
+        public PropertyDescriptorProxy() { }
+        public static PropertyDescriptorProxy CreateFrom(IPropertyDescriptor property) {
+            return new PropertyDescriptorProxy { Name = property.Name, DisplayName = property.DisplayName, Specifics = property.Specifics };
         }
         [DataMember]
         public string Name { get; set; }
         [DataMember]
         public string DisplayName { get; set; }
         [DataMember]
-        public string PropertyTypeName { get; set; }
+        public TypeSpecifics Specifics { get; set; }
     }
 }

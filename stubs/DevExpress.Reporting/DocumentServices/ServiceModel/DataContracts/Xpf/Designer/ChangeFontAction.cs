@@ -10,6 +10,6 @@ namespace DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer {
         [DataMember]
         public float? FontSize { get; set; }
         [DataMember]
-        public int? FontStyle { get; set; }
+        public System.Drawing.FontStyle? FontStyle { get; set; }
     }
 }

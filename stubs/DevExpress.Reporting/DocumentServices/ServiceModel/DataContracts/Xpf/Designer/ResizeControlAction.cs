@@ -6,9 +6,9 @@ namespace DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer {
     [DataContract]
     public partial class ResizeControlAction : EditActionBase {
         [DataMember]
-        public double OffsetX { get; set; }
+        public float OffsetX { get; set; }
         [DataMember]
-        public double OffsetY { get; set; }
+        public float OffsetY { get; set; }
         [DataMember]
         public float WidthChange { get; set; }
         [DataMember]

@@ -8,15 +8,7 @@ namespace DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer {
         [DataMember]
         public int FillColorARGB { get; set; }
         [DataMember]
-        public int Fillet { get; set; }
-        [DataMember]
         public int LineWidth { get; set; }
-        [DataMember]
-        public int NumberOfSides { get; set; }
-        [DataMember]
-        public string ShapeKind { get; set; }
-        [DataMember]
-        public int StarPointCount { get; set; }
         [DataMember]
         public bool StretchShape { get; set; }
     }
