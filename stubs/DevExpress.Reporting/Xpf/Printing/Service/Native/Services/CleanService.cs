@@ -5,10 +5,12 @@ using DevExpress.Xpf.Printing.Service.Native.Services.BinaryStore;
 using DevExpress.Xpf.Printing.Service.Native.Services.Factories;
 namespace DevExpress.Xpf.Printing.Service.Native.Services {
     public partial class CleanService : ICleanService {
+        readonly IDALService dalService;
         public CleanService(IDALService dalService, IConfigurationService configurationService, IXpfServiceExtensionsFactory extensionsFactory, IBinaryDataStorageServiceProvider binaryDataStorageServiceProvider) {
+            this.dalService = dalService;
         }
         public void Clean(DateTime criteria) {
-            UnitOfWork session = new UnitOfWork();
+            UnitOfWork session = dalService.CreateUnitOfWork();
             CleanCore(criteria, session);
             session.CommitChanges();
         }
