@@ -1,0 +1,10 @@
+// Stand-in for the event data of that name: only the members that the report service calls.
+using System;
+namespace DevExpress.Data.Browsing.Design {
+    public partial class GetPropertiesEventArgs : EventArgs {
+        public GetPropertiesEventArgs(IPropertyDescriptor[] properties) {
+            Properties = properties;
+        }
+        public IPropertyDescriptor[] Properties { get; private set; }
+    }
+}

@@ -1,0 +1,6 @@
+// Stand-in for the export-service interface of that name: only the members that the report service calls.
+namespace DevExpress.Xpf.Printing.Service.Native.Services {
+    public partial interface ILoggingService {
+        void Error(string message);
+    }
+}

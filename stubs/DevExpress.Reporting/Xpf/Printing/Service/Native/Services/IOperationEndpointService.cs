@@ -1,0 +1,7 @@
+// Stand-in for the export-service interface of that name: only the members that the report service calls.
+using System;
+namespace DevExpress.Xpf.Printing.Service.Native.Services {
+    public partial interface IOperationEndpointService {
+        Uri GetEndpointUri<TContract>();
+    }
+}

@@ -1,0 +1,5 @@
+// Stand-in for the export-service interface of that name: only the members that the report service calls.
+namespace DevExpress.Xpf.Printing.Service.Native.Services {
+    public partial interface IPollingService {
+    }
+}

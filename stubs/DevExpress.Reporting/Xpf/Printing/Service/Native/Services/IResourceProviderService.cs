@@ -1,0 +1,8 @@
+// Stand-in for the export-service interface of that name: only the members that the report service calls.
+using System.Drawing;
+using DevExpress.XtraPrinting;
+namespace DevExpress.Xpf.Printing.Service.Native.Services {
+    public partial interface IResourceProviderService {
+        string AddImage(PrintingSystemBase context, Image image);
+    }
+}
