@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Threading.Tasks;
 
 namespace CydeTo.DataTools {
@@ -9,5 +10,14 @@ namespace CydeTo.DataTools {
         Type Type { get; }
 
         Task Load(bool force);
+    }
+
+    /// <summary>
+    /// A loader of T: Items stays null until the first Load.
+    /// </summary>
+    public interface IDataLoader<T> : IDataLoader {
+        List<T> Items { get; }
+
+        new Task Load(bool force = false);
     }
 }

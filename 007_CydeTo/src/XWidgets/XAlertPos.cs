@@ -9,6 +9,8 @@ namespace XWidgets
 		/// Numbered from 1, so a default of 0 is neither position.
 		/// </summary>
 		CursPos = 1,
-		ScreenCenter = 2
+		ScreenCenter = 2,
+		Center = 3,
+		Middle = 4
 	}
 }

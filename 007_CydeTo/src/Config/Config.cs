@@ -1,0 +1,35 @@
+using System;
+
+namespace CydeTo.Config
+{
+    /// <summary>
+    /// The settings of the signed-in company: its registration, domain and the addresses it was registered with.
+    /// </summary>
+    public class Config
+    {
+        public static Config Instance { get; } = new Config();
+
+        /// <summary>
+        /// Zero or less: not registered, or the head office.
+        /// </summary>
+        public int registerId { get; set; }
+
+        public int DomainId { get; set; }
+
+        /// <summary>
+        /// "localhost" marks a local run.
+        /// </summary>
+        public string Company { get; set; }
+
+        public string WinccUrl { get; set; }
+
+        public string WinccPath { get; set; }
+
+        public string FineReportHttpUrl { get; set; }
+
+        /// <summary>
+        /// Set by the annual-fee check; null means no end date.
+        /// </summary>
+        public DateTime? ValidDate { get; set; }
+    }
+}

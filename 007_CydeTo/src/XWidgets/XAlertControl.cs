@@ -1,0 +1,42 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace XWidgets
+{
+    /// <summary>
+    /// A short notice that shows itself for a few seconds and closes on its own.
+    /// </summary>
+    public class XAlertControl : Form
+    {
+        private readonly Timer _timer = new Timer { Interval = 3000 };
+
+        private XAlertControl(string text, string caption)
+        {
+            FormBorderStyle = FormBorderStyle.FixedToolWindow;
+            ShowInTaskbar = false;
+            TopMost = true;
+            StartPosition = FormStartPosition.Manual;
+            Size = new Size(300, 120);
+            Text = caption;
+            Controls.Add(new Label { Text = text, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter });
+            _timer.Tick += (s, e) => Close();
+        }
+
+        public static void Alert(Form owner, string text, string caption, XAlertPos pos)
+        {
+            var alert = new XAlertControl(text, caption);
+            var area = Screen.PrimaryScreen.WorkingArea;
+            if (pos == XAlertPos.CursPos)
+                alert.Location = Cursor.Position;
+            else
+                alert.Location = new Point(area.Left + (area.Width - alert.Width) / 2, area.Top + (area.Height - alert.Height) / 2);
+            alert.FormClosed += (s, e) => alert._timer.Dispose();
+            alert._timer.Start();
+            if (owner != null && !owner.IsDisposed)
+                alert.Show(owner);
+            else
+                alert.Show();
+        }
+    }
+}
