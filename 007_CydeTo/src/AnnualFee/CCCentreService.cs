@@ -1,9 +1,6 @@
 using CydeTo.Config;
 using CydeTo.DataTools;
-using CydeTo.Entity;
-using CydeTo.Enum;
 using CydeTo.Model;
-using CydeTo.Singleton;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;

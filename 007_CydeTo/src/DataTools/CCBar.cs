@@ -6,7 +6,6 @@ using System;
 using Newtonsoft.Json;
 using DevExpress.XtraPrinting.Native;
 using System.Linq;
-using GlassDataModel;
 using CydeTo;
 
 namespace CydeTo.DataTools

@@ -1,6 +1,4 @@
 using CydeTo.Config;
-using CydeTo.Monitor;
-using CydeTo.Update;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;

@@ -1,9 +1,7 @@
 using DevExpress.XtraGrid.Columns;
-using CutGLib.ExtensionGLib;
 using CydeTo.Config;
 using System.Windows.Forms;
 using Aliyun.OSS.Util;
-using CydeTo.Update;
 
 namespace CydeTo.DataTools
 {

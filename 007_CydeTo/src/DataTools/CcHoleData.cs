@@ -1,5 +1,3 @@
-using CydeTo.Calculators;
-using CydeTo.Exceptions;
 using ProtoBuf;
 
 namespace CydeTo.DataTools

@@ -1,9 +1,5 @@
-using CydeTo.Calculators;
 using CydeTo.DataTools;
 using CydeTo.Extensions;
-using CydeTo.Http;
-using CydeTo.Interface;
-using CydeTo.Network.Service;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

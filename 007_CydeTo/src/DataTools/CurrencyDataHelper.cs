@@ -1,4 +1,3 @@
-using CydeTo.Utility;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;

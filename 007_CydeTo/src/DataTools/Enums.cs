@@ -75,6 +75,9 @@ namespace CydeTo.DataTools
         [DescriptionAttribute("90-90")] Cut90 = 0,
         [DescriptionAttribute("45-45")] Cut45,
         [DescriptionAttribute("90-45")] Cut9045,
+        [DescriptionAttribute("J45")] J45,
+        [DescriptionAttribute("斜切")] MiterCut,
+        [DescriptionAttribute("角切")] CornerCut,
     }
 
     [TypeConverter(typeof(EnumDescConverter))]
@@ -130,6 +133,14 @@ namespace CydeTo.DataTools
         [DescriptionAttribute("框梃")] Frame,
         [DescriptionAttribute("玻扇")] Leaf,
         [DescriptionAttribute("纱扇")] ScreenLeaf,
+        [DescriptionAttribute("翼")] Wing,
+        [DescriptionAttribute("固定")] Fixed,
+        [DescriptionAttribute("固定配件")] Fixing,
+        [DescriptionAttribute("辅助型材")] AuxBar,
+        [DescriptionAttribute("折叠纱")] FoldScreen,
+        [DescriptionAttribute("生产")] Produce,
+        [DescriptionAttribute("组装")] Assembling,
+        [DescriptionAttribute("分段加工")] STAGING_PROCESS,
     }
     /// <summary>
     /// 隔热条类型
@@ -369,5 +380,12 @@ namespace CydeTo.DataTools
         /// 切割完成
         /// </summary>
         [DescriptionAttribute("切割完成")] HaveCut = 3,
+        /// <summary>
+        /// 全部: the filter value that stands for every state, never stored itself
+        /// </summary>
+        [DescriptionAttribute("全部")] 全部 = -1,
+        [DescriptionAttribute("待切割")] 待切 = PendingCut,
+        [DescriptionAttribute("切割完成")] 已切 = HaveCut,
+        [DescriptionAttribute("停用")] 停用 = 4,
     }
 }

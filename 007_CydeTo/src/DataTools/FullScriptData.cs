@@ -1,4 +1,3 @@
-using CutGLib.ExtensionGLib;
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using CydeTo.DataTools.MaterialCC;

@@ -15,7 +15,7 @@ namespace CydeTo.DataTools
 
         /// <summary>
         /// Returns at once, raising OnLoadDataCompleted, when ParamData is non-null and no reload
-        /// is forced; otherwise awaits the ScriptData loader, not the ParamData one.
+        /// is forced; otherwise awaits the ParamData loader.
         /// </summary>
         public async Task LoadData(bool forceLoad = false)
         {
@@ -26,7 +26,7 @@ namespace CydeTo.DataTools
                 return;
             }
 
-            await DataLoaderFactory.Instance.GetLoader<ScriptData>().Load(forceLoad);
+            await DataLoaderFactory.Instance.GetLoader<ParamData>().Load(forceLoad);
         }
     }
 }

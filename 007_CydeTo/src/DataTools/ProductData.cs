@@ -1,4 +1,3 @@
-using CydeTo.DataTools.WebApis;
 using System;
 using System.Net.Http;
 using System.Net.Http.Headers;

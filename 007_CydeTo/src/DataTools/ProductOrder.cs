@@ -1,4 +1,3 @@
-using CydeTo.DataTools.WebApis;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

@@ -4,7 +4,6 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Threading;
 using System.Threading.Tasks;
-using Microsoft.Threading.Tasks;
 using com.zenravan.oauth2.Extensions;
 using Newtonsoft.Json;
 

@@ -1072,5 +1072,68 @@ namespace CydeTo.Localization {
                 return ResourceManager.GetString("VerifyError", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 已存在同名数据，确定要覆盖吗？.
+        /// </summary>
+        public static string ConfirmCover {
+            get {
+                return ResourceManager.GetString("ConfirmCover", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 复制方案失败！.
+        /// </summary>
+        public static string CopySolutionFaildMsg {
+            get {
+                return ResourceManager.GetString("CopySolutionFaildMsg", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 确定要复制该{0}吗？.
+        /// </summary>
+        public static string CopySolutionMsg {
+            get {
+                return ResourceManager.GetString("CopySolutionMsg", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 下载报表模板失败！.
+        /// </summary>
+        public static string DownLoadReportTemplateError {
+            get {
+                return ResourceManager.GetString("DownLoadReportTemplateError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 加载{0}数据失败：{1}.
+        /// </summary>
+        public static string LoadDataError {
+            get {
+                return ResourceManager.GetString("LoadDataError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 订单状态更新失败！.
+        /// </summary>
+        public static string OrderStatusUpdateFailed {
+            get {
+                return ResourceManager.GetString("OrderStatusUpdateFailed", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 从服务器下载报表失败！.
+        /// </summary>
+        public static string ServerReportDrowloadFailed {
+            get {
+                return ResourceManager.GetString("ServerReportDrowloadFailed", resourceCulture);
+            }
+        }
     }
 }

@@ -16,10 +16,7 @@ using CydeTo.Extensions.OssApi;
 using CydeTo.Localization;
 using System.IO;
 using CydeTo.Properties;
-using CydeTo.Controls;
-using CydeTo.Resources;
 using DevExpress.XtraBars.Ribbon;
-using CydeTo.SystemConfig;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraPrinting;
 using CydeTo.Extensions;
@@ -28,20 +25,15 @@ using DevExpress.XtraReports.UserDesigner;
 using DevExpress.Utils.Drawing;
 using System.Drawing.Drawing2D;
 using DevExpress.XtraEditors.Controls;
-using CydeTo.DataTools.DataStat;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using Microsoft.Win32;
-using Microsoft.Threading.Tasks;
 using CydeTo.Utils;
 using System.Runtime.Caching;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraPrinting.Preview;
 using CydeTo.Report;
-using CydeTo.Models;
-using ImageResizer;
 using System.Drawing.Imaging;
-using CydeTo.UserAccount;
 
 #endregion
 namespace CydeTo.Report

@@ -12,9 +12,7 @@ using DevExpress.XtraBars.Docking2010.Customization;
 using DevExpress.XtraEditors.Filtering.Templates;
 using DevExpress.XtraPrinting.Preview;
 using DevExpress.XtraReports.UI;
-using CydeTo.Aliyun;
 using CydeTo.MainFrame;
-using Message;
 using CydeTo;
 using com.zenravan.oauth2;
 using DevExpress.XtraBars;
@@ -23,7 +21,6 @@ using DevExpress.XtraEditors.Filtering;
 using CydeTo.DataTools;
 using CydeTo.MainFrame.Control;
 using CydeTo.Extensions;
-using CydeTo.Extensions.AliyunMnsApi;
 using CydeTo.Extensions.OssApi;
 #endregion
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using CydeTo.DataTools;
 using CydeTo.DataTools.MaterialCC;
-using CutGLib;
 using System.Threading.Tasks;
 
 namespace CydeTo.Services

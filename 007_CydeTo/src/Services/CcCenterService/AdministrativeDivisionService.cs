@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Threading.Tasks;
-using CydeTo.CacheFactory;
 using CydeTo.Config;
 using CydeTo.Extensions;
 using CydeTo.Services.CcCenterService.DTO;

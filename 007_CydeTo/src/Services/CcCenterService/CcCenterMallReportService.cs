@@ -6,8 +6,6 @@ using System.Text;
 using System.Threading.Tasks;
 using CydeTo.Services.CcCenterService.DTO;
 using CydeTo.Config;
-using CydeTo.Controls.ProductTag;
-using Usual.HttpSDK;
 
 namespace CydeTo.Services.CcCenterService
 {

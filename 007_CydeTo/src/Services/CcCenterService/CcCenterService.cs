@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using CydeTo.Config;
 using CydeTo.Extensions;
 using CydeTo.Services.CcCenterService.DTO;
-using Microsoft.Runtime.CompilerServices;
 using Newtonsoft.Json;
 
 namespace CydeTo.Services.CcCenterService

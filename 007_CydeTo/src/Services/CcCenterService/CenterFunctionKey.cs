@@ -355,5 +355,26 @@ namespace CydeTo.Services.CcCenterService
         [CenterFunctionKeyAttribute("109", "半成品加工")]
         SemiFinishedProcessing = 0x6A,
         #endregion
+
+        [CenterFunctionKeyAttribute("110", "折叠百叶扇")]
+        FoldLouverLeaf = 0x6B,
+
+        [CenterFunctionKeyAttribute("111", "执手锁具销售")]
+        Function_BalanceClass_HandleLockSale = 0x6C,
+
+        [CenterFunctionKeyAttribute("112", "百叶窗")]
+        LouverSash = 0x6D,
+
+        [CenterFunctionKeyAttribute("113", "中空百叶")]
+        MuntinLouver = 0x6E,
+
+        [CenterFunctionKeyAttribute("114", "扇属性修改")]
+        SashChangeProperty = 0x6F,
+
+        [CenterFunctionKeyAttribute("115", "俯视图点位")]
+        ShowPointFeatureOfTopView = 0x70,
+
+        [CenterFunctionKeyAttribute("116", "订单中心")]
+        center_window_ccorder = 0x71,
     }
 }

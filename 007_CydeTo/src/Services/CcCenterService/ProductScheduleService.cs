@@ -72,7 +72,7 @@ namespace CydeTo.Services.CcCenterService
                     using (HttpResponseMessage response = await httpClient.GetAsync(sb.ToString()))
                     {
                         response.EnsureSuccessStatusCode();
-                        CydeTo.Model.ABPAjaxResponseBase<DTO.PagedResultDto<List<CCProductSchedule>>> dto = await response.Content.ReadAsAsync<CydeTo.Model.ABPAjaxResponseBase<DTO.PagedResultDto<List<CCProductSchedule>>>>();
+                        DTO.ABPAjaxResponseBase<DTO.PagedResultDto<List<CCProductSchedule>>> dto = await response.Content.ReadAsAsync<DTO.ABPAjaxResponseBase<DTO.PagedResultDto<List<CCProductSchedule>>>>();
                         if (dto == null || !dto.success)
                         {
                             return new DTO.PagedResultDto<List<CCProductSchedule>>();

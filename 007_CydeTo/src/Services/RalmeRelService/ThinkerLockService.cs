@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
-using Microsoft.Threading.Tasks;
 using Newtonsoft.Json;
 using System.Drawing;
 using CydeTo.DataTools;

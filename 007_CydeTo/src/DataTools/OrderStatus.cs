@@ -1,0 +1,30 @@
+using System.ComponentModel;
+
+namespace CydeTo.DataTools
+{
+    /// <summary>
+    /// Where an order stands; the orders store the member's name as text.
+    /// </summary>
+    public enum OrderStatus
+    {
+        [Description("未发送")] not_sent = 0,
+        [Description("已保存")] Saved = 1,
+        [Description("已审核")] Checked = 2,
+        [Description("部门审批")] DepartmentApprove = 3,
+        [Description("已确认")] Confirmed = 4,
+        [Description("订单已确认")] had_confirm = 5,
+        [Description("已生产")] Producted = 6,
+        [Description("已完成")] Completed = 7
+    }
+
+    /// <summary>
+    /// Where an order that a dealer sends stands.
+    /// </summary>
+    public enum SenderOrderStatus
+    {
+        [Description("待发送")] pending = 0,
+        [Description("已发送")] sent = 1,
+        [Description("已审核")] verify = 2,
+        [Description("未通过")] not_verify = 3
+    }
+}

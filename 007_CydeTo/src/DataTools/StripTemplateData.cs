@@ -1,0 +1,18 @@
+using System.Drawing;
+using Newtonsoft.Json;
+
+namespace CydeTo.DataTools
+{
+    /// <summary>
+    /// A grille (strip) template, with its thumbnail once loaded.
+    /// </summary>
+    public class StripTemplateData
+    {
+        public int id { get; set; }
+        public string name { get; set; }
+        public string thumb_url { get; set; }
+
+        [JsonIgnore]
+        public Image image { get; set; }
+    }
+}
