@@ -40,7 +40,7 @@ namespace CydeTo.MathUtil
             return IsEqual(a ?? 0, b ?? 0);
         }
 
-        public static double Round(double value, int digits)
+        public static double Round(this double value, int digits)
         {
             return Math.Round(value, digits, MidpointRounding.AwayFromZero);
         }
@@ -48,7 +48,7 @@ namespace CydeTo.MathUtil
         /// <summary>
         /// Rounds up at the given number of decimals: 1.231 at 2 gives 1.24.
         /// </summary>
-        public static double Ceiling(double value, int digits)
+        public static double Ceiling(this double value, int digits)
         {
             var factor = Math.Pow(10, digits);
             return Math.Ceiling(Math.Round(value * factor, 6)) / factor;
