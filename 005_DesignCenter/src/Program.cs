@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Windows.Forms;
 
 namespace DesignCenter
@@ -15,19 +16,23 @@ namespace DesignCenter
 
         public static bool LanguageIsUS { get { return CydeTo.Program.LanguageIsUS; } }
 
+        public static CydeTo.UserEntity CurrentUserEntity { get { return CydeTo.Program.CurrentUserEntity; } }
+
         [STAThread]
         public static void Main()
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(CreateMainWindow());
+            Application.Run(Start());
         }
 
         /// <summary>
-        /// Creates the main window and makes it the one every part opens its modules in.
+        /// Loads the user that the settings name from the main server, then creates the main window
+        /// and makes it the one every part opens its modules in.
         /// </summary>
-        public static MainWindow CreateMainWindow()
+        public static MainWindow Start()
         {
+            CydeTo.Program.CurrentUserEntity = CydeTo.UserEntity.Load(ConfigurationManager.AppSettings["user"]).Result;
             MainWindow = new MainWindow();
             CydeTo.Program.MainForm = MainWindow;
             CydeTo.Program.ModulesNavigator = MainWindow.ModulesNavigator;

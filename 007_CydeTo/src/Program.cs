@@ -12,6 +12,11 @@ namespace CydeTo
     {
         public static string Vendor = "DesignCenter";
 
+        /// <summary>
+        /// The signed-in user; the start loads it from the main server.
+        /// </summary>
+        public static UserEntity CurrentUserEntity;
+
         public static bool LanguageIsUS;
 
         public static Form MainForm;
