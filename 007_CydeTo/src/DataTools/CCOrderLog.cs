@@ -1,7 +1,6 @@
 using DevExpress.XtraGrid.Columns;
 using CydeTo.Config;
 using System.Windows.Forms;
-using Aliyun.OSS.Util;
 
 namespace CydeTo.DataTools
 {
