@@ -4,9 +4,10 @@ using System.Linq;
 using Canvas;
 using System.IO;
 using Canvas.DrawTools;
+using Canvas.MyDrawTools;
 using System.Windows.Forms;
 
-namespace DesignCenter.Design
+namespace Canvas
 {
     /// <summary>
     /// 设计文件
@@ -22,27 +23,9 @@ namespace DesignCenter.Design
             // ObjectType key.
             base.InitDrawToolsType();
             m_toolTypes[MyDrawTools.Frame.ObjectType] = typeof(Frame);
-            m_toolTypes[MyDrawTools.FrameCorner.ObjectType] = typeof(FrameCorner);
-            m_toolTypes[MyDrawTools.FrameArc.ObjectType] = typeof(FrameArc);
-            m_toolTypes[MyDrawTools.FrameLadder.ObjectType] = typeof(FrameLadder);
             m_toolTypes[MyDrawTools.Bar.ObjectType] = typeof(Bar);
             m_toolTypes[MyDrawTools.Mullion.ObjectType] = typeof(Mullion);
             m_toolTypes[MyDrawTools.Glass.ObjectType] = typeof(Glass);
-            m_toolTypes[MyDrawTools.Heterotype.ObjectType] = typeof(Heterotype);
-            m_toolTypes[MyDrawTools.LeafWindow.ObjectType] = typeof(LeafWindow);
-            m_toolTypes[MyDrawTools.Bead.ObjectType] = typeof(Bead);
-            m_toolTypes[MyDrawTools.Flip.ObjectType] = typeof(Flip);
-            m_toolTypes[MyDrawTools.Sash.ObjectType] = typeof(Sash);
-            m_toolTypes[MyDrawTools.DoubleLeaf.ObjectType] = typeof(DoubleLeaf);
-            m_toolTypes[MyDrawTools.DoubleScreenLeaf.ObjectType] = typeof(DoubleScreenLeaf);
-            m_toolTypes[MyDrawTools.Corner.ObjectType] = typeof(Corner);
-            m_toolTypes[MyDrawTools.Couple.ObjectType] = typeof(Couple);
-            m_toolTypes[MyDrawTools.GuardBar.ObjectType] = typeof(GuardBar);
-            m_toolTypes[MyDrawTools.ScreenLeaf.ObjectType] = typeof(ScreenLeaf);
-            m_toolTypes[MyDrawTools.Wall.ObjectType] = typeof(Wall);
-            m_toolTypes[MyDrawTools.FlyScreen.ObjectType] = typeof(FlyScreen);
-            m_toolTypes[MyDrawTools.Tooltip.ObjectType] = typeof(Tooltip);
-            m_toolTypes[MyDrawTools.FoldLeaf.ObjectType] = typeof(FoldLeaf);
         }
  
         /// <summary>

@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using Canvas.DrawTools;
+using Canvas.MyDrawTools;
+using ProtoBuf;
+
+namespace Canvas
+{
+    /// <summary>
+    /// 图层：按加入顺序保存图元
+    /// </summary>
+    [ProtoContract]
+    public class DrawingLayer : ICanvasLayer
+    {
+        private List<IDrawObject> m_objects = new List<IDrawObject>();
+
+        public event Action<DrawingLayer> ContentChanged;
+
+        public DrawingLayer()
+        {
+            Id = "0";
+            Color = Color.Black;
+            Width = 0;
+            Visible = true;
+        }
+
+        public DrawingLayer(string id, Color color, float width) : this()
+        {
+            Id = id;
+            Color = color;
+            Width = width;
+        }
+
+        [ProtoMember(1)]
+        public string Id { get; set; }
+
+        [ProtoMember(2)]
+        public float Width { get; set; }
+
+        [ProtoMember(3)]
+        public bool Visible { get; set; }
+
+        public Color Color { get; set; }
+
+        [ProtoMember(4)]
+        private int ColorArgb
+        {
+            get { return Color.ToArgb(); }
+            set { Color = Color.FromArgb(value); }
+        }
+
+        /// <summary>
+        /// 序列化用：图元以其基类保存，类型由 DataModel 注册的子类型区分
+        /// </summary>
+        [ProtoMember(5, OverwriteList = true)]
+        private List<DrawObjectBase> SerializedObjects
+        {
+            get { return m_objects.OfType<DrawObjectBase>().ToList(); }
+            set
+            {
+                m_objects = new List<IDrawObject>();
+                if (value == null) return;
+                foreach (var obj in value)
+                {
+                    obj.Layer = this;
+                    m_objects.Add((IDrawObject)obj);
+                }
+            }
+        }
+
+        public IEnumerable<IDrawObject> Objects
+        {
+            get { return m_objects; }
+        }
+
+        public List<IDrawObject> GetDrawObjects()
+        {
+            return m_objects;
+        }
+
+        public List<Frame> WindowFrames
+        {
+            get { return m_objects.OfType<Frame>().ToList(); }
+        }
+
+        public void AddObject(IDrawObject drawobject)
+        {
+            if (drawobject == null || m_objects.Contains(drawobject)) return;
+            if (drawobject is DrawObjectBase)
+                ((DrawObjectBase)drawobject).Layer = this;
+            m_objects.Add(drawobject);
+            TriggerContentChanged();
+        }
+
+        public void DeleteObjects(IEnumerable<IDrawObject> objects)
+        {
+            var removed = objects.ToList();
+            m_objects.RemoveAll(removed.Contains);
+            TriggerContentChanged();
+        }
+
+        /// <summary>
+        /// 用另一图层的图元替换本图层的图元
+        /// </summary>
+        public void CopyFrom(DrawingLayer layer)
+        {
+            m_objects = new List<IDrawObject>();
+            foreach (var obj in layer.Objects)
+            {
+                if (obj is DrawObjectBase)
+                    ((DrawObjectBase)obj).Layer = this;
+                m_objects.Add(obj);
+            }
+            TriggerContentChanged();
+        }
+
+        public void TriggerContentChanged()
+        {
+            ContentChanged?.Invoke(this);
+        }
+
+        public void Draw(ICanvas canvas, RectangleF unitrect)
+        {
+            foreach (var obj in m_objects.ToList())
+                obj.Draw(canvas, unitrect);
+        }
+    }
+}

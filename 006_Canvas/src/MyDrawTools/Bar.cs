@@ -1,0 +1,210 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using Canvas.DrawTools;
+using ProtoBuf;
+
+namespace Canvas.MyDrawTools
+{
+    /// <summary>
+    /// 一根水平或竖直的杆件：P1 到 P2 是中线，BarWidth 是型材宽度
+    /// </summary>
+    [ProtoContract]
+    public class Bar : DrawObjectBase, IDrawObject, IBar
+    {
+        public static string ObjectType
+        {
+            get { return "bar"; }
+        }
+
+        public Bar()
+        {
+            BarWidth = 60;
+        }
+
+        public Bar(UnitPoint p1, UnitPoint p2, double barWidth, BarPosition position, IDrawObject owner)
+        {
+            P1 = p1;
+            P2 = p2;
+            BarWidth = barWidth;
+            Position = position;
+            Owner = owner;
+        }
+
+        [ProtoMember(1)]
+        public UnitPoint P1 { get; set; }
+
+        [ProtoMember(2)]
+        public UnitPoint P2 { get; set; }
+
+        [ProtoMember(3)]
+        public double BarWidth { get; set; }
+
+        [ProtoMember(4)]
+        public BarPosition Position { get; set; }
+
+        public IDrawObject Owner { get; set; }
+
+        public List<IGrowableDrawObject> UpGrowables { get; } = new List<IGrowableDrawObject>();
+        public List<IGrowableDrawObject> DownGrowables { get; } = new List<IGrowableDrawObject>();
+        public List<IGrowableDrawObject> LeftGrowables { get; } = new List<IGrowableDrawObject>();
+        public List<IGrowableDrawObject> RightGrowables { get; } = new List<IGrowableDrawObject>();
+
+        public bool IsHorizontal()
+        {
+            return Math.Abs(P2.X - P1.X) >= Math.Abs(P2.Y - P1.Y);
+        }
+
+        public bool IsVertical()
+        {
+            return !IsHorizontal();
+        }
+
+        public double Left
+        {
+            get { return IsHorizontal() ? Math.Min(P1.X, P2.X) : P1.X - BarWidth / 2; }
+        }
+
+        public double Right
+        {
+            get { return IsHorizontal() ? Math.Max(P1.X, P2.X) : P1.X + BarWidth / 2; }
+        }
+
+        public double Bottom
+        {
+            get { return IsHorizontal() ? P1.Y - BarWidth / 2 : Math.Min(P1.Y, P2.Y); }
+        }
+
+        public double Top
+        {
+            get { return IsHorizontal() ? P1.Y + BarWidth / 2 : Math.Max(P1.Y, P2.Y); }
+        }
+
+        public double LeftA { get { return Left; } }
+        public double RightA { get { return Right; } }
+        public double TopA { get { return Top; } }
+        public double BottomA { get { return Bottom; } }
+
+        public double Length
+        {
+            get { return HitUtil.Distance(P1, P2); }
+        }
+
+        public double ActualLength
+        {
+            get { return Length; }
+        }
+
+        /// <summary>
+        /// 设计单位的矩形：X 是左边，Y 是上边
+        /// </summary>
+        public RectangleF GetUnitRect()
+        {
+            return new RectangleF((float)Left, (float)Top, (float)(Right - Left), (float)(Top - Bottom));
+        }
+
+        public virtual string Id
+        {
+            get { return ObjectType; }
+        }
+
+        public UnitPoint RepeatStartingPoint
+        {
+            get { return P1; }
+        }
+
+        public override void InitializeFromModel(ICanvas canvas, UnitPoint point, DrawingLayer layer, ISnapPoint snap)
+        {
+            Width = layer.Width;
+            Color = layer.Color;
+            P1 = P2 = point;
+        }
+
+        public virtual IDrawObject Clone()
+        {
+            var clone = new Bar(P1, P2, BarWidth, Position, Owner);
+            clone.Copy(this);
+            return clone;
+        }
+
+        public virtual bool PointInObject(ICanvas canvas, UnitPoint point)
+        {
+            return point.X >= Left && point.X <= Right && point.Y >= Bottom && point.Y <= Top;
+        }
+
+        public virtual bool ObjectInRectangle(ICanvas canvas, RectangleF rect, bool anyPoint)
+        {
+            return UnitRect.InRect(rect, GetUnitRect(), anyPoint);
+        }
+
+        public virtual void Draw(ICanvas canvas, RectangleF unitrect)
+        {
+            RectangleF rc = ScreenUtils.ToScreen(canvas, GetUnitRect());
+            canvas.Graphics.FillRectangle(Highlighted ? Brushes.LightSkyBlue : Brushes.Gainsboro, rc);
+            Pen pen = Selected ? DrawUtils.SelectedPen : canvas.CreatePen(Color, Width);
+            canvas.Graphics.DrawRectangle(pen, rc.X, rc.Y, rc.Width, rc.Height);
+        }
+
+        public RectangleF GetBoundingRect(ICanvas canvas)
+        {
+            return ScreenUtils.ToScreen(canvas, GetUnitRect());
+        }
+
+        public void OnMouseMove(ICanvas canvas, UnitPoint point)
+        {
+        }
+
+        public virtual eDrawObjectMouseDown OnMouseDown(ICanvas canvas, UnitPoint point, ISnapPoint snappoint)
+        {
+            return eDrawObjectMouseDown.Done;
+        }
+
+        public void OnMouseUp(ICanvas canvas, UnitPoint point, ISnapPoint snappoint)
+        {
+        }
+
+        public void OnKeyDown(ICanvas canvas, KeyEventArgs e)
+        {
+        }
+
+        public INodePoint NodePoint(ICanvas canvas, UnitPoint point)
+        {
+            return null;
+        }
+
+        public ISnapPoint SnapPoint(ICanvas canvas, UnitPoint point, List<IDrawObject> otherobj, Type[] runningsnaptypes, Type usersnaptype)
+        {
+            return null;
+        }
+
+        public virtual void Move(UnitPoint offset)
+        {
+            P1 = P1.Move(offset.X, offset.Y);
+            P2 = P2.Move(offset.X, offset.Y);
+        }
+
+        public virtual string GetInfoAsString()
+        {
+            return string.Format("{0}: {1} - {2}, {3:0.#}", Id, P1.PosAsString, P2.PosAsString, Length);
+        }
+    }
+
+    /// <summary>
+    /// 设计单位矩形(Y 是上边)的包含与相交
+    /// </summary>
+    internal static class UnitRect
+    {
+        public static bool Contains(RectangleF r, UnitPoint p)
+        {
+            return p.X >= r.Left && p.X <= r.Right && p.Y <= r.Top && p.Y >= r.Top - r.Height;
+        }
+
+        public static bool InRect(RectangleF selection, RectangleF obj, bool anyPoint)
+        {
+            bool inside = obj.Left >= selection.Left && obj.Right <= selection.Right && obj.Top <= selection.Top && obj.Top - obj.Height >= selection.Top - selection.Height;
+            if (inside || !anyPoint) return inside;
+            return obj.Left <= selection.Right && obj.Right >= selection.Left && obj.Top >= selection.Top - selection.Height && obj.Top - obj.Height <= selection.Top;
+        }
+    }
+}

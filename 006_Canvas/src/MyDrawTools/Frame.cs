@@ -1,0 +1,264 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using Canvas.DrawTools;
+using ProtoBuf;
+
+namespace Canvas.MyDrawTools
+{
+    /// <summary>
+    /// 窗框：画两点成框，框内由中梃分格，每格一块玻璃
+    /// </summary>
+    [ProtoContract]
+    public class Frame : ClosedObjectBase, IAcceptMullion
+    {
+        public static string ObjectType
+        {
+            get { return "frame"; }
+        }
+
+        public Frame()
+        {
+            Guid = System.Guid.NewGuid().ToString("N");
+            FrameBarWidth = 60;
+        }
+
+        [ProtoMember(1)]
+        public string Guid { get; set; }
+
+        [ProtoMember(2)]
+        public double FrameBarWidth { get; set; }
+
+        public List<Mullion> Mullions { get; } = new List<Mullion>();
+
+        public List<Glass> GlassList { get; } = new List<Glass>();
+
+        public List<Mullion> HorizontalMullions
+        {
+            get { return Mullions.Where(m => m.IsHorizontal()).ToList(); }
+        }
+
+        public List<Mullion> VerticalMullions
+        {
+            get { return Mullions.Where(m => m.IsVertical()).ToList(); }
+        }
+
+        public double FrameWidth
+        {
+            get { return TotalWidth; }
+        }
+
+        public double FrameHeight
+        {
+            get { return TotalHeight; }
+        }
+
+        public override string Id
+        {
+            get { return ObjectType; }
+        }
+
+        public override void InitializeFromModel(ICanvas canvas, UnitPoint point, DrawingLayer layer, ISnapPoint snap)
+        {
+            base.InitializeFromModel(canvas, point, layer, snap);
+            DockingFrame = this;
+        }
+
+        public override void OnMouseMove(ICanvas canvas, UnitPoint point)
+        {
+            m_p2 = point;
+        }
+
+        /// <summary>
+        /// 第一下定一个角，第二下定对角并生成杆件和一块玻璃
+        /// </summary>
+        public override eDrawObjectMouseDown OnMouseDown(ICanvas canvas, UnitPoint point, ISnapPoint snappoint)
+        {
+            m_p2 = point;
+            if (Math.Abs(TotalWidth) <= FrameBarWidth * 2 || Math.Abs(TotalHeight) <= FrameBarWidth * 2)
+                return eDrawObjectMouseDown.Continue;
+            var p1 = new UnitPoint(Math.Min(m_p1.X, m_p2.X), Math.Min(m_p1.Y, m_p2.Y));
+            m_p2 = new UnitPoint(Math.Max(m_p1.X, m_p2.X), Math.Max(m_p1.Y, m_p2.Y));
+            m_p1 = p1;
+            CalcBars(FrameBarWidth);
+            var glass = new Glass();
+            glass.InitializeFromModel(canvas, CenterPoint, Layer, null);
+            glass.GrowFromAnyPoint(this, CenterPoint);
+            AddGlass(glass);
+            return eDrawObjectMouseDown.Done;
+        }
+
+        public UnitPoint CenterPoint
+        {
+            get { return HitUtil.CenterPointFrom2Points(m_p1, m_p2); }
+        }
+
+        private void AddGlass(Glass glass)
+        {
+            GlassList.Add(glass);
+            Layer?.AddObject(glass);
+        }
+
+        /// <summary>
+        /// 框内 p 所在的格子：左右取最近的竖杆，上下取最近的横杆
+        /// </summary>
+        public IContainer FindClosedFromAnyPoint(UnitPoint p, IDrawObject except, IDrawObject requester, IDrawObject other = null)
+        {
+            var bars = Bars.Cast<Bar>().Concat(Mullions).Where(b => b != except).ToList();
+            var left = bars.Where(b => b.IsVertical() && b.Right <= p.X && b.Bottom <= p.Y && b.Top >= p.Y).OrderByDescending(b => b.Right).FirstOrDefault();
+            var right = bars.Where(b => b.IsVertical() && b.Left >= p.X && b.Bottom <= p.Y && b.Top >= p.Y).OrderBy(b => b.Left).FirstOrDefault();
+            var top = bars.Where(b => b.IsHorizontal() && b.Bottom >= p.Y && b.Left <= p.X && b.Right >= p.X).OrderBy(b => b.Bottom).FirstOrDefault();
+            var bottom = bars.Where(b => b.IsHorizontal() && b.Top <= p.Y && b.Left <= p.X && b.Right >= p.X).OrderByDescending(b => b.Top).FirstOrDefault();
+            if (left == null || right == null || top == null || bottom == null)
+                return null;
+            return new ClosedContainer(left, top, right, bottom);
+        }
+
+        public bool HitTest(ICanvas canvas, UnitPoint point)
+        {
+            return UnitRect.Contains(GetUnitRect(), point);
+        }
+
+        /// <summary>
+        /// 在 point 所在的格子里加一根中梃，格子里的玻璃分成两块
+        /// </summary>
+        public IDrawObject AddMullion(Mullion mullion, UnitPoint point)
+        {
+            var container = FindClosedFromAnyPoint(point, mullion, mullion);
+            if (container == null) return null;
+            mullion.DockingFrame = this;
+            mullion.SetContainer(container, point);
+            Mullions.Add(mullion);
+
+            var glass = GlassList.FirstOrDefault(g => g.PointInObject(null, point));
+            if (glass != null)
+            {
+                GlassList.Remove(glass);
+                Layer?.DeleteObjects(new[] { glass });
+            }
+            foreach (var p in mullion.SidePoints(point))
+            {
+                var part = new Glass();
+                part.InitializeFromModel(null, p, Layer, null);
+                part.GrowFromAnyPoint(this, p);
+                AddGlass(part);
+            }
+            return mullion;
+        }
+
+        /// <summary>
+        /// 去掉一根中梃，两侧的玻璃并成一块
+        /// </summary>
+        public void RemoveMullion(Mullion mullion)
+        {
+            if (!Mullions.Remove(mullion)) return;
+            var sides = mullion.SidePoints(mullion.Center).ToList();
+            var glasses = GlassList.Where(g => sides.Any(p => g.PointInObject(null, p))).ToList();
+            foreach (var g in glasses)
+                GlassList.Remove(g);
+            Layer?.DeleteObjects(glasses);
+            var glass = new Glass();
+            glass.InitializeFromModel(null, sides[0], Layer, null);
+            glass.GrowFromAnyPoint(this, sides[0]);
+            AddGlass(glass);
+        }
+
+        public override void Move(UnitPoint offset)
+        {
+            m_p1 = m_p1.Move(offset.X, offset.Y);
+            m_p2 = m_p2.Move(offset.X, offset.Y);
+            CalcBars(FrameBarWidth);
+            foreach (var m in Mullions)
+                m.Move(offset);
+            foreach (var g in GlassList)
+                g.GrowFromAnyPoint(this, g.Center.Move(offset.X, offset.Y));
+        }
+
+        public override IDrawObject Clone()
+        {
+            var frame = new Frame { FrameBarWidth = FrameBarWidth };
+            frame.Copy(this);
+            frame.m_p1 = m_p1;
+            frame.m_p2 = m_p2;
+            frame.CalcBars(FrameBarWidth);
+            return frame;
+        }
+
+        /// <summary>
+        /// 只有落在边框杆件上才算点中框，框内的点属于玻璃和中梃
+        /// </summary>
+        public override bool PointInObject(ICanvas canvas, UnitPoint point)
+        {
+            return Bars.Any(b => b.PointInObject(canvas, point));
+        }
+
+        public override void Draw(ICanvas canvas, RectangleF unitrect)
+        {
+            if (TopBar == null)
+            {
+                // Still being drawn: only the outline follows the mouse.
+                RectangleF rc = ScreenUtils.ToScreen(canvas, GetUnitRect());
+                canvas.Graphics.DrawRectangle(DrawUtils.SelectedPen, rc.X, rc.Y, rc.Width, rc.Height);
+                return;
+            }
+            foreach (var bar in Bars)
+            {
+                bar.Selected = Selected;
+                bar.Draw(canvas, unitrect);
+            }
+        }
+
+        public override ISnapPoint SnapPoint(ICanvas canvas, UnitPoint point, List<IDrawObject> otherobj, Type[] runningsnaptypes, Type usersnaptype)
+        {
+            float threshold = (float)canvas.ToUnit(6);
+            foreach (var corner in new[] { m_p1, m_p2, new UnitPoint(m_p1.X, m_p2.Y), new UnitPoint(m_p2.X, m_p1.Y) })
+                if (HitUtil.PointInPoint(corner, point, threshold))
+                    return new VertextSnapPoint(canvas, this, corner);
+            return null;
+        }
+
+        /// <summary>
+        /// 框在图层中的位置找点所在的框
+        /// </summary>
+        public static Frame FindFrame(ICanvas canvas, DrawingLayer layer, UnitPoint point)
+        {
+            return layer.Objects.OfType<Frame>().LastOrDefault(f => f.HitTest(canvas, point));
+        }
+
+        /// <summary>
+        /// 读入或导入之后，按停靠的框的 Guid 把中梃和玻璃重新挂回框上
+        /// </summary>
+        public static void InitFrames(CanvasCtrl canvas, DrawingLayer layer)
+        {
+            var frames = layer.Objects.OfType<Frame>().ToList();
+            foreach (var frame in frames)
+            {
+                frame.Layer = layer;
+                frame.Color = layer.Color;
+                frame.CalcBars(frame.FrameBarWidth);
+                frame.Mullions.Clear();
+                frame.GlassList.Clear();
+            }
+            foreach (var obj in layer.Objects.OfType<ClosedObjectLite>().Where(o => !(o is Frame)).Concat<ICanDockToFrame>(layer.Objects.OfType<Mullion>()))
+                obj.DockingFrame = frames.FirstOrDefault(f => f.Guid == (obj as Mullion)?.DockingFrameId || f.Guid == (obj as ClosedObjectLite)?.DockingFrameId);
+            foreach (var frame in frames)
+            {
+                var mullions = layer.Objects.OfType<Mullion>().Where(m => m.DockingFrame == frame).ToList();
+                // A mullion rests on those added before it, so they are attached in the order they were added.
+                foreach (var m in mullions)
+                {
+                    var container = frame.FindClosedFromAnyPoint(m.Center, m, m);
+                    if (container != null) m.SetContainer(container, m.Center);
+                    frame.Mullions.Add(m);
+                }
+                foreach (var g in layer.Objects.OfType<Glass>().Where(g => g.DockingFrame == frame))
+                {
+                    g.GrowFromAnyPoint(frame, g.Center);
+                    frame.GlassList.Add(g);
+                }
+            }
+            canvas?.DoInvalidate(true);
+        }
+    }
+}

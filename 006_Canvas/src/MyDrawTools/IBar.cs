@@ -1,0 +1,61 @@
+using System.Collections.Generic;
+
+namespace Canvas.MyDrawTools
+{
+    /// <summary>
+    /// 型材杆件：边框、中梃、扇的边
+    /// </summary>
+    public interface IBar : IDrawObject
+    {
+        UnitPoint P1 { get; }
+        UnitPoint P2 { get; }
+        BarPosition Position { get; }
+        IDrawObject Owner { get; }
+        double Left { get; }
+        double Right { get; }
+        double Top { get; }
+        double Bottom { get; }
+        double LeftA { get; }
+        double RightA { get; }
+        double TopA { get; }
+        double BottomA { get; }
+        List<IGrowableDrawObject> UpGrowables { get; }
+        List<IGrowableDrawObject> DownGrowables { get; }
+        List<IGrowableDrawObject> LeftGrowables { get; }
+        List<IGrowableDrawObject> RightGrowables { get; }
+    }
+
+    /// <summary>
+    /// 长到所在格子(四根杆件之间)的图元：玻璃、扇
+    /// </summary>
+    public interface IGrowableDrawObject : IDrawObject
+    {
+        void GrowToContainer();
+    }
+
+    /// <summary>
+    /// 停靠在框上的图元
+    /// </summary>
+    public interface ICanDockToFrame
+    {
+        Frame DockingFrame { get; set; }
+    }
+
+    public enum BarPosition
+    {
+        Top,
+        Bottom,
+        Left,
+        Right,
+        TopLeft,
+        TopRight,
+        BottomLeft,
+        BottomRight,
+        LeftMiddleBar,
+        RightMiddleBar,
+        IBarUp,
+        IBarDown,
+        IBarLeft,
+        IBarRight,
+    }
+}
