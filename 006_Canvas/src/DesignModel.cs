@@ -26,6 +26,9 @@ namespace Canvas
             m_toolTypes[MyDrawTools.Bar.ObjectType] = typeof(Bar);
             m_toolTypes[MyDrawTools.Mullion.ObjectType] = typeof(Mullion);
             m_toolTypes[MyDrawTools.Glass.ObjectType] = typeof(Glass);
+            m_toolTypes[MyDrawTools.LeafWindow.ObjectType] = typeof(LeafWindow);
+            m_toolTypes[MyDrawTools.Sash.ObjectType] = typeof(Sash);
+            m_toolTypes[MyDrawTools.ScreenLeaf.ObjectType] = typeof(ScreenLeaf);
         }
  
         /// <summary>

@@ -34,23 +34,28 @@ namespace Canvas.Tests
             canvas.Click(1500, 1200);
             canvas.CommandSelectDrawTool(Mullion.ObjectType);
             canvas.Click(700, 500);
+            canvas.CommandSelectDrawTool(Sash.ObjectType);
+            canvas.Click(1100, 500);
+            canvas.CommandEscape();
             return canvas;
         }
 
         [Fact]
-        public void MullionSplitsTheFrameGlassInTwo()
+        public void MullionSplitsTheFrameAndASashTakesOneCell()
         {
             var canvas = DrawFrameWithMullion(new DesignModel());
 
             var frame = canvas.WindowFrames.Single();
             Assert.Equal(1500, frame.FrameWidth);
             Assert.Single(frame.VerticalMullions);
-            var glasses = canvas.GetDrawObjects<Glass>().OrderBy(g => g.P1.X).ToList();
-            Assert.Equal(2, glasses.Count);
-            // Frame bars are 60 wide and the mullion 80, centred at x = 700.
-            Assert.Equal(660 - 60, glasses[0].ActualWidth);
-            Assert.Equal(1440 - 740, glasses[1].ActualWidth);
-            Assert.All(glasses, g => Assert.Equal(1200 - 120, g.ActualHeight));
+            // Frame bars are 60 wide and the mullion 80, centred at x = 700: the cells are 600 and 700 wide.
+            var glass = canvas.GetDrawObjects<Glass>().Single();
+            Assert.Equal(660 - 60, glass.ActualWidth);
+            Assert.Equal(1200 - 120, glass.ActualHeight);
+            // The sash's two leaves, on tracks 1 and 0, overlap by one leaf bar (50).
+            var leaves = frame.SashList.Single().LeafWindows;
+            Assert.Equal(new[] { 740.0, 1440.0 - 375 }, leaves.Select(l => l.P1.X));
+            Assert.All(leaves, l => Assert.Equal(375, l.ActualWidth));
         }
 
         [Fact]
@@ -66,7 +71,8 @@ namespace Canvas.Tests
             var frame = loaded.ActiveLayer.WindowFrames.Single();
             Assert.Equal(1200, frame.FrameHeight);
             Assert.Equal(700, frame.Mullions.Single().P1.X);
-            Assert.Equal(new[] { 600.0, 700.0 }, frame.GlassList.Select(g => g.ActualWidth).OrderBy(w => w));
+            Assert.Equal(600, frame.GlassList.Single().ActualWidth);
+            Assert.Equal(2, frame.SashList.Single().LeafWindows.Count);
         }
     }
 }

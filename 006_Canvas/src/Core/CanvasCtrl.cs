@@ -264,6 +264,14 @@ namespace Canvas
             var selected = m_model.SelectedObjects.ToList();
             if (selected.Count == 0) return;
             m_model.ClearSelectedObjects();
+            // A frame takes what stands in it along; anything else leaves its frame mended.
+            foreach (var obj in selected.ToList())
+            {
+                if (obj is Frame)
+                    selected.AddRange(((Frame)obj).Children);
+                else
+                    (obj as ICanDockToFrame)?.DockingFrame?.RemoveChild(obj);
+            }
             m_model.DeleteObjects(selected);
             DoInvalidate(true);
         }

@@ -17,7 +17,7 @@ namespace Canvas.DrawTools
 
         public virtual float Width { get; set; }
 
-        public DrawingLayer Layer { get; set; }
+        public virtual DrawingLayer Layer { get; set; }
 
         public bool UseLayerWidth { get; set; }
 

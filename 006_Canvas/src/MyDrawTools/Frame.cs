@@ -34,6 +34,16 @@ namespace Canvas.MyDrawTools
 
         public List<Glass> GlassList { get; } = new List<Glass>();
 
+        public List<Sash> SashList { get; } = new List<Sash>();
+
+        /// <summary>
+        /// 框上的全部图元：中梃、玻璃、扇
+        /// </summary>
+        public IEnumerable<IDrawObject> Children
+        {
+            get { return Mullions.Cast<IDrawObject>().Concat(GlassList).Concat(SashList); }
+        }
+
         public List<Mullion> HorizontalMullions
         {
             get { return Mullions.Where(m => m.IsHorizontal()).ToList(); }
@@ -164,6 +174,59 @@ namespace Canvas.MyDrawTools
             AddGlass(glass);
         }
 
+        /// <summary>
+        /// 把扇放进 point 所在的格子，格子里的玻璃去掉
+        /// </summary>
+        public IDrawObject AddSash(Sash sash, UnitPoint point)
+        {
+            if (FindClosedFromAnyPoint(point, null, sash) == null) return null;
+            var glass = GlassList.FirstOrDefault(g => g.PointInObject(null, point));
+            if (glass != null)
+            {
+                GlassList.Remove(glass);
+                Layer?.DeleteObjects(new[] { glass });
+            }
+            sash.GrowFromAnyPoint(this, point);
+            SashList.Add(sash);
+            return sash;
+        }
+
+        /// <summary>
+        /// 删掉框上的一个图元：中梃两侧并格，扇的格子重新装上玻璃
+        /// </summary>
+        public void RemoveChild(IDrawObject obj)
+        {
+            if (obj is Mullion)
+            {
+                RemoveMullion((Mullion)obj);
+            }
+            else if (obj is Sash && SashList.Remove((Sash)obj))
+            {
+                var center = ((Sash)obj).Center;
+                var glass = new Glass();
+                glass.InitializeFromModel(null, center, Layer, null);
+                glass.GrowFromAnyPoint(this, center);
+                AddGlass(glass);
+            }
+            else if (obj is Glass)
+            {
+                GlassList.Remove((Glass)obj);
+            }
+        }
+
+        /// <summary>
+        /// 杆件位置变了之后，中梃先按各自格子重长，然后是玻璃和扇
+        /// </summary>
+        public void RegrowChildren()
+        {
+            foreach (var m in Mullions)
+                m.GrowToContainer();
+            foreach (var g in GlassList)
+                g.GrowToContainer();
+            foreach (var s in SashList)
+                s.GrowToContainer();
+        }
+
         public override void Move(UnitPoint offset)
         {
             m_p1 = m_p1.Move(offset.X, offset.Y);
@@ -173,6 +236,8 @@ namespace Canvas.MyDrawTools
                 m.Move(offset);
             foreach (var g in GlassList)
                 g.GrowFromAnyPoint(this, g.Center.Move(offset.X, offset.Y));
+            foreach (var s in SashList)
+                s.GrowFromAnyPoint(this, s.Center.Move(offset.X, offset.Y));
         }
 
         public override IDrawObject Clone()
@@ -239,6 +304,7 @@ namespace Canvas.MyDrawTools
                 frame.CalcBars(frame.FrameBarWidth);
                 frame.Mullions.Clear();
                 frame.GlassList.Clear();
+                frame.SashList.Clear();
             }
             foreach (var obj in layer.Objects.OfType<ClosedObjectLite>().Where(o => !(o is Frame)).Concat<ICanDockToFrame>(layer.Objects.OfType<Mullion>()))
                 obj.DockingFrame = frames.FirstOrDefault(f => f.Guid == (obj as Mullion)?.DockingFrameId || f.Guid == (obj as ClosedObjectLite)?.DockingFrameId);
@@ -256,6 +322,12 @@ namespace Canvas.MyDrawTools
                 {
                     g.GrowFromAnyPoint(frame, g.Center);
                     frame.GlassList.Add(g);
+                }
+                foreach (var s in layer.Objects.OfType<Sash>().Where(s => s.DockingFrame == frame))
+                {
+                    s.Layer = layer;
+                    s.GrowFromAnyPoint(frame, s.Center);
+                    frame.SashList.Add(s);
                 }
             }
             canvas?.DoInvalidate(true);

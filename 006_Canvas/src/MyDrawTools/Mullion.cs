@@ -112,6 +112,15 @@ namespace Canvas.MyDrawTools
                 SetContainer(ContainerP, Center);
         }
 
+        /// <summary>
+        /// 中梃只沿自身法向移动，框里的格子随之重排
+        /// </summary>
+        public override void Move(UnitPoint offset)
+        {
+            base.Move(IsVertical() ? new UnitPoint(offset.X, 0) : new UnitPoint(0, offset.Y));
+            DockingFrame?.RegrowChildren();
+        }
+
         public override IDrawObject Clone()
         {
             var clone = new Mullion { P1 = P1, P2 = P2, BarWidth = BarWidth, Position = Position };

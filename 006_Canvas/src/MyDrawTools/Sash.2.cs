@@ -26,7 +26,7 @@ using Helper;
 namespace Canvas.MyDrawTools
 {
     [ProtoContract]
-    public class Sash : ClosedObjectLite, IFrameDockable, IAuxBarCaculator, IColorCaculator, ICanDockToFrame, IOpening, IGrowableDrawObject, IDrawObject,
+    public partial class Sash : ClosedObjectLite, IFrameDockable, IAuxBarCaculator, IColorCaculator, ICanDockToFrame, IOpening, IGrowableDrawObject, IDrawObject,
         IHaveDockingFrameId, IHasLeafWindows, IHasScreenLeafs, IHasLeafs, IComponent, IHaveRelation, IHaveHorizontalDimPoints, ISupportReferenceLine, ISupportOverlap, IHaveBars
     {
         /// <summary>

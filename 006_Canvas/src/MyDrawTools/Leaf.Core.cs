@@ -1,0 +1,101 @@
+using System.Drawing;
+using Canvas.DrawTools;
+using ProtoBuf;
+
+namespace Canvas.MyDrawTools
+{
+    /// <summary>
+    /// 扇：四根扇料围着一块玻璃或纱网，落在一条轨道上
+    /// </summary>
+    [ProtoContract]
+    public partial class Leaf : ClosedObjectBase
+    {
+        public Leaf()
+        {
+            LeafBarWidth = 50;
+            HasBead = true;
+        }
+
+        [ProtoMember(1)]
+        public int TrackNo { get; set; }
+
+        [ProtoMember(2)]
+        public double LeafBarWidth { get; set; }
+
+        public bool HasBead { get; set; }
+
+        public UnitPoint P1A
+        {
+            get { return m_p1A; }
+            set { m_p1A = value; }
+        }
+
+        public UnitPoint P2A
+        {
+            get { return m_p2A; }
+            set { m_p2A = value; }
+        }
+
+        public double ActualWidth
+        {
+            get { return m_p2A.X - m_p1A.X; }
+        }
+
+        public double ActualHeight
+        {
+            get { return m_p2A.Y - m_p1A.Y; }
+        }
+
+        public override string Id
+        {
+            get { return "leaf"; }
+        }
+
+        /// <summary>
+        /// 位置改动之后按 P1、P2 重建扇料
+        /// </summary>
+        public void ReCorrectSelfBars()
+        {
+            CalcBars(LeafBarWidth);
+        }
+
+        public override void GrowToContainer()
+        {
+            base.GrowToContainer();
+            ReCorrectSelfBars();
+        }
+
+        public override IDrawObject Clone()
+        {
+            var leaf = (Leaf)MemberwiseClone();
+            leaf.ReCorrectSelfBars();
+            return leaf;
+        }
+
+        protected virtual Color FillColor
+        {
+            get { return Color.FromArgb(90, Color.LightSkyBlue); }
+        }
+
+        public override void Draw(ICanvas canvas, RectangleF unitrect)
+        {
+            if (TopBar == null) ReCorrectSelfBars();
+            var inner = new RectangleF((float)LeftBar.Right, (float)TopBar.Bottom, (float)(RightBar.Left - LeftBar.Right), (float)(TopBar.Bottom - BottomBar.Top));
+            using (var brush = new SolidBrush(FillColor))
+                canvas.Graphics.FillRectangle(brush, ScreenUtils.ToScreen(canvas, inner));
+            foreach (var bar in Bars)
+            {
+                bar.Selected = Selected;
+                bar.Draw(canvas, unitrect);
+            }
+            DrawOpenSymbol(canvas, inner);
+        }
+
+        /// <summary>
+        /// 开启方向的记号
+        /// </summary>
+        protected virtual void DrawOpenSymbol(ICanvas canvas, RectangleF inner)
+        {
+        }
+    }
+}

@@ -1,0 +1,69 @@
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using ProtoBuf;
+
+namespace Canvas.MyDrawTools
+{
+    /// <summary>
+    /// 玻扇：推拉窗里的一扇，朝另一侧推开
+    /// </summary>
+    [ProtoContract]
+    public class LeafWindow : Leaf
+    {
+        public static string ObjectType
+        {
+            get { return "leafWindow"; }
+        }
+
+        [ProtoMember(1)]
+        public bool IsLeftOpen { get; set; }
+
+        public override string Id
+        {
+            get { return ObjectType; }
+        }
+
+        protected override void DrawOpenSymbol(ICanvas canvas, RectangleF inner)
+        {
+            // An arrow across the middle points the way the leaf slides open.
+            float y = inner.Top - inner.Height / 2, from = inner.Left + inner.Width / 4, to = inner.Right - inner.Width / 4;
+            if (IsLeftOpen)
+            {
+                float t = from;
+                from = to;
+                to = t;
+            }
+            using (var pen = new Pen(Color.DimGray, 1.5f) { CustomEndCap = new AdjustableArrowCap(4, 6) })
+                canvas.Graphics.DrawLine(pen, canvas.ToScreen(new UnitPoint(from, y)), canvas.ToScreen(new UnitPoint(to, y)));
+        }
+    }
+
+    /// <summary>
+    /// 纱扇：网格填充的扇
+    /// </summary>
+    [ProtoContract]
+    public class ScreenLeaf : Leaf
+    {
+        public static string ObjectType
+        {
+            get { return "screenLeaf"; }
+        }
+
+        public override string Id
+        {
+            get { return ObjectType; }
+        }
+
+        protected override Color FillColor
+        {
+            get { return Color.FromArgb(60, Color.Gray); }
+        }
+
+        protected override void DrawOpenSymbol(ICanvas canvas, RectangleF inner)
+        {
+            var rc = ScreenUtils.ToScreen(canvas, inner);
+            using (var brush = new HatchBrush(HatchStyle.SmallGrid, Color.FromArgb(90, Color.DimGray), Color.Transparent))
+                canvas.Graphics.FillRectangle(brush, rc);
+        }
+    }
+}
