@@ -57,10 +57,6 @@ namespace Canvas
             BackColor = Color.White;
         }
 
-        protected virtual void InitializeComponent()
-        {
-        }
-
         public DataModel Model
         {
             get { return m_model as DataModel; }

@@ -24,7 +24,10 @@ namespace Canvas.MyDrawTools
         protected UnitPoint m_p2A;
 
         [ProtoMember(3)]
-        public string DockingFrameId { get; set; }
+        public virtual string DockingFrameId { get; set; }
+
+        [ProtoMember(4)]
+        public virtual ComponentType ComponentType { get; set; }
 
         private Frame m_dockingFrame;
 

@@ -36,6 +36,20 @@ namespace Canvas.MyDrawTools
 
         public List<Sash> SashList { get; } = new List<Sash>();
 
+        public ICoupleObject LeftCoupleObject { get; set; }
+
+        public ICoupleObject RightCoupleObject { get; set; }
+
+        public Frame LeftFrame
+        {
+            get { return (LeftCoupleObject as Couple)?.LeftFrame; }
+        }
+
+        public Frame RightFrame
+        {
+            get { return (RightCoupleObject as Couple)?.RightFrame; }
+        }
+
         /// <summary>
         /// 框上的全部图元：中梃、玻璃、扇
         /// </summary>
@@ -92,6 +106,14 @@ namespace Canvas.MyDrawTools
             m_p2 = new UnitPoint(Math.Max(m_p1.X, m_p2.X), Math.Max(m_p1.Y, m_p2.Y));
             m_p1 = p1;
             CalcBars(FrameBarWidth);
+            // A frame drawn against a free side of a couple is joined to it.
+            foreach (var couple in Layer?.Objects.OfType<Couple>() ?? Enumerable.Empty<Couple>())
+            {
+                if (couple.RightFrame == null && Math.Abs(couple.Right - m_p1.X) < 1)
+                    couple.Join(couple.LeftFrame, this);
+                else if (couple.LeftFrame == null && Math.Abs(couple.Left - m_p2.X) < 1)
+                    couple.Join(this, couple.RightFrame);
+            }
             var glass = new Glass();
             glass.InitializeFromModel(canvas, CenterPoint, Layer, null);
             glass.GrowFromAnyPoint(this, CenterPoint);
@@ -305,7 +327,10 @@ namespace Canvas.MyDrawTools
                 frame.Mullions.Clear();
                 frame.GlassList.Clear();
                 frame.SashList.Clear();
+                frame.LeftCoupleObject = frame.RightCoupleObject = null;
             }
+            foreach (var couple in layer.Objects.OfType<Couple>())
+                couple.Join(frames.FirstOrDefault(f => f.Guid == couple.LeftFrameId), frames.FirstOrDefault(f => f.Guid == couple.RightFrameId));
             foreach (var obj in layer.Objects.OfType<ClosedObjectLite>().Where(o => !(o is Frame)).Concat<ICanDockToFrame>(layer.Objects.OfType<Mullion>()))
                 obj.DockingFrame = frames.FirstOrDefault(f => f.Guid == (obj as Mullion)?.DockingFrameId || f.Guid == (obj as ClosedObjectLite)?.DockingFrameId);
             foreach (var frame in frames)

@@ -1,0 +1,71 @@
+using System.Collections.Generic;
+
+namespace Canvas.MyDrawTools
+{
+    /// <summary>
+    /// 停靠在框的格子里、随框的杆件生长的图元
+    /// </summary>
+    public interface IFrameDockable
+    {
+    }
+
+    /// <summary>
+    /// 可开启的部分(扇)
+    /// </summary>
+    public interface IOpening
+    {
+    }
+
+    /// <summary>
+    /// 相邻的扇可以搭接
+    /// </summary>
+    public interface ISupportOverlap
+    {
+    }
+
+    /// <summary>
+    /// 由杆件组成的图元
+    /// </summary>
+    public interface IHaveBars
+    {
+    }
+
+    /// <summary>
+    /// 与其他图元有关联(如扇和它的纱扇)
+    /// </summary>
+    public interface IHaveRelation
+    {
+    }
+
+    /// <summary>
+    /// 保存所停靠的框的 Guid，读入后据此挂回框上
+    /// </summary>
+    public interface IHaveDockingFrameId
+    {
+        string DockingFrameId { get; set; }
+    }
+
+    /// <summary>
+    /// 门窗构件，分门和窗
+    /// </summary>
+    public interface IComponent
+    {
+        ComponentType ComponentType { get; set; }
+    }
+
+    /// <summary>
+    /// 可以提供参考线的图元
+    /// </summary>
+    public interface ISupportReferenceLine
+    {
+    }
+
+    /// <summary>
+    /// 拼接两个框的图元(拼管、转角)
+    /// </summary>
+    public interface ICoupleObject : IDrawObject
+    {
+        double CoupleWidth { get; }
+        List<Frame> Frames { get; }
+    }
+}
