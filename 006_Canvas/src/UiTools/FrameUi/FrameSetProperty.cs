@@ -1,4 +1,5 @@
 using CydeTo.DataTools;
+using Canvas.MyDrawTools;
 namespace Canvas.UiTools.FrameUi {
     /// <summary>
     /// 门窗属性（用于修改所选墙内门窗）
