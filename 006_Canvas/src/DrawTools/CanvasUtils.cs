@@ -117,6 +117,50 @@ namespace Canvas
 
         public static Brush TransparentWhiteBrush = new SolidBrush(Color.FromArgb(128, Color.White));
 
+        public static Color FlyScreenFillColor = Color.FromArgb(60, Color.Gray);
+        public static Color FlyScreenFillColorOut = Color.FromArgb(40, Color.DimGray);
+        public static Color FlyScreenHighlightedColor = Color.FromArgb(90, Color.SteelBlue);
+
+        /// <summary>
+        /// 尺寸线：p1 到 p2 之间平行于它们的线，side 为 -1 画在下方(左方)，1 画在上方(右方)，
+        /// 离开 20 像素；textRect 是文字所在的屏幕矩形，供点击修改尺寸
+        /// </summary>
+        public static void DrawDim(ICanvas canvas, Color color, string text, UnitPoint p1, UnitPoint p2, int side, Font font, out RectangleF textRect, bool extensionLines)
+        {
+            PointF s1 = canvas.ToScreen(p1), s2 = canvas.ToScreen(p2);
+            bool horizontal = Math.Abs(s2.X - s1.X) >= Math.Abs(s2.Y - s1.Y);
+            // Screen Y grows downwards, so "below" is +Y on screen.
+            float dx = horizontal ? 0 : side * 20, dy = horizontal ? -side * 20 : 0;
+            PointF d1 = new PointF(s1.X + dx, s1.Y + dy), d2 = new PointF(s2.X + dx, s2.Y + dy);
+            using (var pen = new Pen(color, 1) { StartCap = LineCap.ArrowAnchor, EndCap = LineCap.ArrowAnchor })
+                canvas.Graphics.DrawLine(pen, d1, d2);
+            if (extensionLines)
+                using (var pen = new Pen(color, 1))
+                {
+                    canvas.Graphics.DrawLine(pen, s1, d1);
+                    canvas.Graphics.DrawLine(pen, s2, d2);
+                }
+            SizeF size = canvas.Graphics.MeasureString(text, font);
+            PointF mid = new PointF((d1.X + d2.X) / 2, (d1.Y + d2.Y) / 2);
+            textRect = horizontal
+                ? new RectangleF(mid.X - size.Width / 2, mid.Y + (side < 0 ? 2 : -size.Height - 2), size.Width, size.Height)
+                : new RectangleF(mid.X + (side < 0 ? -size.Width - 2 : 2), mid.Y - size.Height / 2, size.Width, size.Height);
+            using (var brush = new SolidBrush(color))
+                canvas.Graphics.DrawString(text, font, brush, textRect.Location);
+        }
+
+        /// <summary>
+        /// 执手：贴在杆件的一侧，right 为 true 时画在杆件右边
+        /// </summary>
+        public static void DrawHandle(ICanvas canvas, UnitPoint point, bool right, double profileWidth)
+        {
+            float w = canvas.ToScreen(profileWidth / 2), h = canvas.ToScreen(profileWidth * 2);
+            PointF p = canvas.ToScreen(point);
+            var rect = new RectangleF(right ? p.X : p.X - w, p.Y - h / 2, w, h);
+            canvas.Graphics.FillRectangle(Brushes.DimGray, rect);
+            canvas.Graphics.DrawRectangle(Pens.Black, rect.X, rect.Y, rect.Width, rect.Height);
+        }
+
         public static void DrawNode(ICanvas canvas, UnitPoint nodepoint)
         {
             PointF p = canvas.ToScreen(nodepoint);

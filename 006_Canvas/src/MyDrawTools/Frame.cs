@@ -294,6 +294,14 @@ namespace Canvas.MyDrawTools
                 bar.Selected = Selected;
                 bar.Draw(canvas, unitrect);
             }
+            // Overall width below the frame, and its height on the left unless a frame is coupled there.
+            using (var font = new Font(FontFamily.GenericSansSerif, 9))
+            {
+                RectangleF textRect;
+                DrawUtils.DrawDim(canvas, Color.Black, TotalWidth.ToString("0.#"), m_p1, new UnitPoint(m_p2.X, m_p1.Y), -1, font, out textRect, true);
+                if (LeftCoupleObject == null)
+                    DrawUtils.DrawDim(canvas, Color.Black, TotalHeight.ToString("0.#"), m_p1, new UnitPoint(m_p1.X, m_p2.Y), -1, font, out textRect, true);
+            }
         }
 
         public override ISnapPoint SnapPoint(ICanvas canvas, UnitPoint point, List<IDrawObject> otherobj, Type[] runningsnaptypes, Type usersnaptype)
