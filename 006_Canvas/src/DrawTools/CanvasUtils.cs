@@ -56,9 +56,9 @@ namespace Canvas
         /// <summary>
         /// 线段与 X 轴的夹角，弧度
         /// </summary>
-        public static double LineAngleR(UnitPoint p1, UnitPoint p2)
+        public static double LineAngleR(UnitPoint p1, UnitPoint p2, double startAngle = 0)
         {
-            return Math.Atan2(p2.Y - p1.Y, p2.X - p1.X);
+            return Math.Atan2(p2.Y - p1.Y, p2.X - p1.X) - startAngle;
         }
 
         /// <summary>
@@ -100,6 +100,58 @@ namespace Canvas
             if (len == 0) return lp1;
             double t = Math.Max(0, Math.Min(1, ((p.X - lp1.X) * dx + (p.Y - lp1.Y) * dy) / len));
             return new UnitPoint(lp1.X + t * dx, lp1.Y + t * dy);
+        }
+
+        public static bool CircleHitPoint(UnitPoint center, float radius, UnitPoint point)
+        {
+            return Distance(center, point) <= radius;
+        }
+
+        /// <summary>
+        /// 以 basePoint 为起点，把 point 的方向对齐到 angleStep 度的整数倍，长度不变
+        /// </summary>
+        public static UnitPoint OrthoPointD(UnitPoint basePoint, UnitPoint point, double angleStep)
+        {
+            double length = Distance(basePoint, point);
+            double step = DegressToRadians(angleStep);
+            double angle = Math.Round(LineAngleR(basePoint, point) / step) * step;
+            return new UnitPoint(basePoint.X + length * Math.Cos(angle), basePoint.Y + length * Math.Sin(angle));
+        }
+
+        /// <summary>
+        /// 两条线段是否相交(含端点相接)
+        /// </summary>
+        public static bool LinesIntersect(UnitPoint a1, UnitPoint a2, UnitPoint b1, UnitPoint b2)
+        {
+            double d1 = Cross(b1, b2, a1), d2 = Cross(b1, b2, a2), d3 = Cross(a1, a2, b1), d4 = Cross(a1, a2, b2);
+            if (((d1 > 0 && d2 < 0) || (d1 < 0 && d2 > 0)) && ((d3 > 0 && d4 < 0) || (d3 < 0 && d4 > 0)))
+                return true;
+            return (d1 == 0 && OnSegment(b1, b2, a1)) || (d2 == 0 && OnSegment(b1, b2, a2))
+                || (d3 == 0 && OnSegment(a1, a2, b1)) || (d4 == 0 && OnSegment(a1, a2, b2));
+        }
+
+        /// <summary>
+        /// 线段是否穿过或落在设计单位矩形(Y 是上边)里
+        /// </summary>
+        public static bool LineIntersectWithRect(UnitPoint p1, UnitPoint p2, RectangleF rect)
+        {
+            var lt = new UnitPoint(rect.Left, rect.Top);
+            var rt = new UnitPoint(rect.Right, rect.Top);
+            var lb = new UnitPoint(rect.Left, rect.Top - rect.Height);
+            var rb = new UnitPoint(rect.Right, rect.Top - rect.Height);
+            Func<UnitPoint, bool> inside = p => p.X >= rect.Left && p.X <= rect.Right && p.Y <= rect.Top && p.Y >= rect.Top - rect.Height;
+            return inside(p1) || inside(p2) || LinesIntersect(p1, p2, lt, rt) || LinesIntersect(p1, p2, rt, rb)
+                || LinesIntersect(p1, p2, rb, lb) || LinesIntersect(p1, p2, lb, lt);
+        }
+
+        private static double Cross(UnitPoint o, UnitPoint a, UnitPoint b)
+        {
+            return (a.X - o.X) * (b.Y - o.Y) - (a.Y - o.Y) * (b.X - o.X);
+        }
+
+        private static bool OnSegment(UnitPoint a, UnitPoint b, UnitPoint p)
+        {
+            return p.X >= Math.Min(a.X, b.X) && p.X <= Math.Max(a.X, b.X) && p.Y >= Math.Min(a.Y, b.Y) && p.Y <= Math.Max(a.Y, b.Y);
         }
 
         public static bool IsPointInLine(UnitPoint lp1, UnitPoint lp2, UnitPoint p, float threshold)

@@ -36,4 +36,40 @@ namespace Canvas.DrawTools
         {
         }
     }
+
+    /// <summary>
+    /// 图元的中心
+    /// </summary>
+    public class CenterSnapPoint : SnapPointBase
+    {
+        public CenterSnapPoint(ICanvas canvas, IDrawObject owner, UnitPoint snappoint)
+            : base(canvas, owner, snappoint)
+        {
+        }
+
+        public override void Draw(ICanvas canvas)
+        {
+            RectangleF rc = ScreenUtils.ToScreen(canvas, BoundingRect);
+            canvas.Graphics.DrawEllipse(Pens.Blue, rc.X, rc.Y, rc.Width, rc.Height);
+        }
+    }
+}
+
+namespace Canvas.MyDrawTools
+{
+    /// <summary>
+    /// 参考线：过一点、沿一个方向的直线，用于对齐和标注
+    /// </summary>
+    public class ReferenceSnapLine
+    {
+        public ReferenceSnapLine(UnitPoint point, UnitVector direction)
+        {
+            Point = point;
+            Direction = direction;
+        }
+
+        public UnitPoint Point { get; }
+
+        public UnitVector Direction { get; }
+    }
 }
