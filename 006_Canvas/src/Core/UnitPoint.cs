@@ -28,9 +28,9 @@ namespace Canvas
             get { return double.IsNaN(X) || double.IsNaN(Y); }
         }
 
-        public string PosAsString
+        public string PosAsString()
         {
-            get { return string.Format("{0:0.##}, {1:0.##}", X, Y); }
+            return string.Format("{0:0.##}, {1:0.##}", X, Y);
         }
 
         public UnitPoint Move(double dx, double dy)
@@ -60,7 +60,7 @@ namespace Canvas
 
         public override string ToString()
         {
-            return PosAsString;
+            return PosAsString();
         }
     }
 

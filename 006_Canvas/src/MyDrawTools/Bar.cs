@@ -186,7 +186,7 @@ namespace Canvas.MyDrawTools
 
         public virtual string GetInfoAsString()
         {
-            return string.Format("{0}: {1} - {2}, {3:0.#}", Id, P1.PosAsString, P2.PosAsString, Length);
+            return string.Format("{0}: {1} - {2}, {3:0.#}", Id, P1.PosAsString(), P2.PosAsString(), Length);
         }
     }
 

@@ -19,6 +19,7 @@ namespace Canvas.MyDrawTools
         double RightA { get; }
         double TopA { get; }
         double BottomA { get; }
+        double ActualLength { get; }
         List<IGrowableDrawObject> UpGrowables { get; }
         List<IGrowableDrawObject> DownGrowables { get; }
         List<IGrowableDrawObject> LeftGrowables { get; }

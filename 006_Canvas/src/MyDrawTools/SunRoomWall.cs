@@ -7,7 +7,6 @@ using Canvas.DrawTools;
 using CydeTo.DataTools;
 using CydeTo.MathUtil;
 using ProtoBuf;
-using Canvas.DrawObjects;
 using Canvas.UiTools;
 
 namespace Canvas.MyDrawTools
