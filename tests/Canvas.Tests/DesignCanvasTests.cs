@@ -1,0 +1,78 @@
+using System.Linq;
+using System.Windows.Forms;
+using Canvas;
+using Canvas.MyDrawTools;
+using Xunit;
+
+namespace Canvas.Tests
+{
+    public class DesignCanvasTests
+    {
+        // A canvas at one pixel per millimetre whose clicks go through the control's own mouse handling.
+        private class ClickCanvas : CanvasCtrl
+        {
+            public ClickCanvas(DesignModel model) : base(null, model)
+            {
+                Size = new System.Drawing.Size(1800, 1500);
+                m_screenResolution = 1;
+            }
+
+            public void Click(double x, double y)
+            {
+                var p = ToScreen(new UnitPoint(x, y));
+                var e = new MouseEventArgs(MouseButtons.Left, 1, (int)p.X, (int)p.Y, 0);
+                OnMouseDown(e);
+                OnMouseUp(e);
+            }
+        }
+
+        private static ClickCanvas DrawFrameWithMullion(DesignModel model)
+        {
+            var canvas = new ClickCanvas(model);
+            canvas.CommandSelectDrawTool(Frame.ObjectType);
+            canvas.Click(0, 0);
+            canvas.Click(1500, 1200);
+            canvas.CommandSelectDrawTool(Mullion.ObjectType);
+            canvas.Click(700, 500);
+            canvas.CommandSelectDrawTool(Sash.ObjectType);
+            canvas.Click(1100, 500);
+            canvas.CommandEscape();
+            return canvas;
+        }
+
+        [Fact]
+        public void MullionSplitsTheFrameAndASashTakesOneCell()
+        {
+            var canvas = DrawFrameWithMullion(new DesignModel());
+
+            var frame = canvas.WindowFrames.Single();
+            Assert.Equal(1500, frame.FrameWidth);
+            Assert.Single(frame.VerticalMullions);
+            // Frame bars are 60 wide and the mullion 80, centred at x = 700: the cells are 600 and 700 wide.
+            var glass = canvas.GetDrawObjects<Glass>().Single();
+            Assert.Equal(660 - 60, glass.ActualWidth);
+            Assert.Equal(1200 - 120, glass.ActualHeight);
+            // The sash's two leaves, on tracks 1 and 0, overlap by one leaf bar (50).
+            var leaves = frame.SashList.Single().LeafWindows;
+            Assert.Equal(new[] { 740.0, 1440.0 - 375 }, leaves.Select(l => l.P1.X));
+            Assert.All(leaves, l => Assert.Equal(375, l.ActualWidth));
+        }
+
+        [Fact]
+        public void SavedDesignLoadsToTheSameFrames()
+        {
+            var model = new DesignModel();
+            DrawFrameWithMullion(model);
+
+            var loaded = new DesignModel();
+            loaded.DeserializeModel(model.SerializeModel());
+            Frame.InitFrames(null, loaded.ActiveLayer);
+
+            var frame = loaded.ActiveLayer.WindowFrames.Single();
+            Assert.Equal(1200, frame.FrameHeight);
+            Assert.Equal(700, frame.Mullions.Single().P1.X);
+            Assert.Equal(600, frame.GlassList.Single().ActualWidth);
+            Assert.Equal(2, frame.SashList.Single().LeafWindows.Count);
+        }
+    }
+}
