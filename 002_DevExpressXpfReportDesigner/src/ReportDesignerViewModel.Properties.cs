@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using DevExpress.Xpf.Printing;
 using DevExpress.Xpf.ReportDesigner.Native;
 using DevExpress.Xpf.ReportDesigner.Services.Native;
-using DevExpress.Utils.Internal;
 using System;
 using DevExpress.Xpf.Printing.Native;
 using DevExpress.Xpf.ReportDesigner.ServiceModel;

@@ -5,7 +5,6 @@ using System.Linq.Expressions;
 using DevExpress.Mvvm;
 using System.Windows;
 using System.Drawing;
-using DevExpress.Mvvm.POCO;
 using DevExpress.Utils;
 using DevExpress.Xpf.Core;
 using System.Windows.Media;

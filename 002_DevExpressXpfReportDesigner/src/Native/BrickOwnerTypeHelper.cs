@@ -1,5 +1,4 @@
 using DevExpress.XtraPrinting;
-using DevExpress.XtraReports.Native.ObjectTree;
 using DevExpress.XtraReports.UI;
 using System.Collections.Generic;
 namespace DevExpress.Xpf.ReportDesigner.Native {

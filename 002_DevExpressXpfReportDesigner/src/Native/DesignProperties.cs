@@ -176,13 +176,13 @@ namespace DevExpress.Xpf.ReportDesigner.Native {
 				"LineSpecifics", typeof(string), typeof(DesignProperties), new PropertyMetadata(null));
 		#endregion
 		#region PropertyGetters, PropertySetters
-		public static string GetName(DependencyObject obj) {
+		public static string GetName(this DependencyObject obj) {
 			return (string)obj.GetValue(NameProperty);
 		}
 		public static void SetName(DependencyObject obj, string value) {
 			obj.SetValue(NameProperty, value);
 		}
-		public static BrickOwnerType? GetBrickOwnerType(DependencyObject obj) {
+		public static BrickOwnerType? GetBrickOwnerType(this DependencyObject obj) {
 			return (BrickOwnerType?)obj.GetValue(BrickOwnerTypeProperty);
 		}
 		public static void SetBrickOwnerType(DependencyObject obj, BrickOwnerType? value) {
@@ -200,7 +200,7 @@ namespace DevExpress.Xpf.ReportDesigner.Native {
 		public static void SetRightMarginOffset(DependencyObject obj, double value) {
 			obj.SetValue(RightMarginOffsetProperty, value);
 		}
-		public static string GetDetailPath(DependencyObject obj) {
+		public static string GetDetailPath(this DependencyObject obj) {
 			return (string)obj.GetValue(DetailPathProperty);
 		}
 		public static void SetDetailPath(DependencyObject obj, string value) {
@@ -224,19 +224,19 @@ namespace DevExpress.Xpf.ReportDesigner.Native {
 		public static void SetBottomMarginOffset(DependencyObject obj, double value) {
 			obj.SetValue(BottomMarginOffsetProperty, value);
 		}
-		public static ControlLayoutRules GetControlLayoutRules(DependencyObject obj) {
+		public static ControlLayoutRules GetControlLayoutRules(this DependencyObject obj) {
 			return (ControlLayoutRules)obj.GetValue(ControlLayoutRulesProperty);
 		}
 		public static void SetControlLayoutRules(DependencyObject obj, ControlLayoutRules value) {
 			obj.SetValue(ControlLayoutRulesProperty, value);
 		}
-		public static string GetText(DependencyObject obj) {
+		public static string GetText(this DependencyObject obj) {
 			return (string)obj.GetValue(TextProperty);
 		}
 		public static void SetText(DependencyObject obj, string value) {
 			obj.SetValue(TextProperty, value);
 		}
-		public static bool GetAllowDesign(DependencyObject obj) {
+		public static bool GetAllowDesign(this DependencyObject obj) {
 			return (bool)obj.GetValue(AllowDesignProperty);
 		}
 		public static void SetAllowDesign(DependencyObject obj, bool value) {
@@ -254,7 +254,7 @@ namespace DevExpress.Xpf.ReportDesigner.Native {
 		public static void SetHasImage(DependencyObject obj, bool? value) {
 			obj.SetValue(HasImageProperty, value);
 		}
-		public static FontStyle GetFontStyle(DependencyObject obj) {
+		public static FontStyle GetFontStyle(this DependencyObject obj) {
 			return (FontStyle)obj.GetValue(FontStyleProperty);
 		}
 		public static void SetFontStyle(DependencyObject obj, FontStyle value) {
@@ -266,13 +266,13 @@ namespace DevExpress.Xpf.ReportDesigner.Native {
 		public static void SetControlsUnityName(DependencyObject obj, string value) {
 			obj.SetValue(ControlsUnityNameProperty, value);
 		}
-		public static double GetFontSize(DependencyObject obj) {
+		public static double GetFontSize(this DependencyObject obj) {
 			return (double)obj.GetValue(FontSizeProperty);
 		}
 		public static void SetFontSize(DependencyObject obj, double value) {
 			obj.SetValue(FontSizeProperty, value);
 		}
-		public static string GetFontFamilyName(DependencyObject obj) {
+		public static string GetFontFamilyName(this DependencyObject obj) {
 			return (string)obj.GetValue(FontFamilyNameProperty);
 		}
 		public static void SetFontFamilyName(DependencyObject obj, string value) {
@@ -284,25 +284,25 @@ namespace DevExpress.Xpf.ReportDesigner.Native {
 		public static void SetPaperKind(DependencyObject obj, PaperKind value) {
 			obj.SetValue(PaperKindProperty, value);
 		}
-		public static bool GetLandscape(DependencyObject obj) {
+		public static bool GetLandscape(this DependencyObject obj) {
 			return (bool)obj.GetValue(LandscapeProperty);
 		}
 		public static void SetLandscape(DependencyObject obj, bool value) {
 			obj.SetValue(LandscapeProperty, value);
 		}
-		public static Color GetForeColor(DependencyObject obj) {
+		public static Color GetForeColor(this DependencyObject obj) {
 			return (Color)obj.GetValue(ForeColorProperty);
 		}
 		public static void SetForeColor(DependencyObject obj, Color value) {
 			obj.SetValue(ForeColorProperty, value);
 		}
-		public static Color GetBackColor(DependencyObject obj) {
+		public static Color GetBackColor(this DependencyObject obj) {
 			return (Color)obj.GetValue(BackColorProperty);
 		}
 		public static void SetBackColor(DependencyObject obj, Color value) {
 			obj.SetValue(BackColorProperty, value);
 		}
-		public static TextAlignment GetTextAlignment(DependencyObject obj) {
+		public static TextAlignment GetTextAlignment(this DependencyObject obj) {
 			return (TextAlignment)obj.GetValue(TextAlignmentProperty);
 		}
 		public static void SetTextAlignment(DependencyObject obj, TextAlignment value) {
@@ -323,7 +323,7 @@ namespace DevExpress.Xpf.ReportDesigner.Native {
 		public static void SetCanXRBindOnClient(DependencyObject obj, bool value) {
 			obj.SetValue(CanXRBindOnClientProperty, value);
 		}
-		public static TextEditMode GetTextEditMode(DependencyObject obj) {
+		public static TextEditMode GetTextEditMode(this DependencyObject obj) {
 			return (TextEditMode)obj.GetValue(TextEditModeProperty);
 		}
 		public static void SetTextEditMode(DependencyObject obj, TextEditMode value) {
@@ -341,25 +341,25 @@ namespace DevExpress.Xpf.ReportDesigner.Native {
 		public static void SetXRControlCustomProperties(DependencyObject obj, string value) {
 			obj.SetValue(XRControlCustomPropertiesProperty, value);
 		}
-		public static Color GetBorderColor(DependencyObject obj) {
+		public static Color GetBorderColor(this DependencyObject obj) {
 			return (Color)obj.GetValue(BorderColorProperty);
 		}
 		public static void SetBorderColor(DependencyObject obj, Color value) {
 			obj.SetValue(BorderColorProperty, value);
 		}
-		public static double GetBorderWidth(DependencyObject obj) {
+		public static double GetBorderWidth(this DependencyObject obj) {
 			return (double)obj.GetValue(BorderWidthProperty);
 		}
 		public static void SetBorderWidth(DependencyObject obj, double value) {
 			obj.SetValue(BorderWidthProperty, value);
 		}
-		public static BorderDashStyle GetBorderDashStyle(DependencyObject obj) {
+		public static BorderDashStyle GetBorderDashStyle(this DependencyObject obj) {
 			return (BorderDashStyle)obj.GetValue(BorderDashStyleProperty);
 		}
 		public static void SetBorderDashStyle(DependencyObject obj, BorderDashStyle value) {
 			obj.SetValue(BorderDashStyleProperty, value);
 		}
-		public static BorderSide GetBorderSide(DependencyObject obj) {
+		public static BorderSide GetBorderSide(this DependencyObject obj) {
 			return (BorderSide)obj.GetValue(BorderSideProperty);
 		}
 		public static void SetBorderSide(DependencyObject obj, BorderSide value) {

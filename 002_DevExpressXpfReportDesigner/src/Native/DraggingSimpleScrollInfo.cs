@@ -4,7 +4,6 @@ namespace DevExpress.Xpf.ReportDesigner.Native {
 	using System.Windows;
 	using DevExpress.Xpf.Printing;
 	using DevExpress.Xpf.Printing.Native;
-	using DevExpress.Xpf.Core.ReflectionExtensions;
 	using DevExpress.Xpf.Utils;
 	using DevExpress.Utils;
 	/// <summary>

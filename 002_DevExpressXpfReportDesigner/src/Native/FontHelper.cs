@@ -20,13 +20,13 @@ namespace DevExpress.Xpf.ReportDesigner.Native {
                 fontStyleEnum |= FontStyle.Underline;
            return fontStyleEnum;
         }
-        public static FontWeight GetFontWeightByFontStyleEnum(FontStyle fontStyleEnum) {
+        public static FontWeight GetFontWeightByFontStyleEnum(this FontStyle fontStyleEnum) {
             return !FontStyleHelper.IsBold(fontStyleEnum) ? FontWeights.Normal : FontWeights.Bold;
         }
-        public static System.Windows.FontStyle GetFontStyleByFontStyleEnum(FontStyle fontStyleEnum) {
+        public static System.Windows.FontStyle GetFontStyleByFontStyleEnum(this FontStyle fontStyleEnum) {
             return !FontStyleHelper.IsItalic(fontStyleEnum) ? System.Windows.FontStyles.Normal : System.Windows.FontStyles.Italic;
         }
-        public static TextDecorationCollection GetTextDecorationByFontStyleEnum(FontStyle fontStyleEnum) {
+        public static TextDecorationCollection GetTextDecorationByFontStyleEnum(this FontStyle fontStyleEnum) {
             // Null means no decoration, which the WPF text properties treat as none.
             return !FontStyleHelper.IsUnderline(fontStyleEnum) ? null : System.Windows.TextDecorations.Underline;
         }

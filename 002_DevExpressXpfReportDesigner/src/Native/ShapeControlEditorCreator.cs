@@ -10,7 +10,7 @@ namespace DevExpress.Xpf.ReportDesigner.Native {
         /// A control counts as a shape only when its control type name equals the shape type name.
         /// </summary>
         public static bool CheckIsShape(DependencyObject obj) {
-            var type = obj.GetXRControlTypeName();
+            var type = DesignProperties.GetXRControlTypeName(obj);
             return type == XRControlTypeNames.XRShapeTypeName;
         }
         #region IReportControlEditorCreator Members

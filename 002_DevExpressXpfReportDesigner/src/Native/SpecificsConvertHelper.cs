@@ -1,10 +1,7 @@
 using DevExpress.Data.Utils;
-using DevExpress.Utils.KeyboardHandler;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Core.Native;
-using DevExpress.Xpf.Data;
 using DevExpress.Xpf.Printing;
-using DevExpress.Xpf.ReportDesigner.HtmlPreview.Native;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -7,8 +7,8 @@ namespace DevExpress.Xpf.ReportDesigner.Native {
 	/// Converts alignments between WPF and the printing library. Any value that is not handled
 	/// throws ArgumentException.
 	/// </summary>
-	public class TextAlignmentHelper {
-		public static HorizontalAlignment MapTextAlignmentToHorizontalAlignment(System.Windows.TextAlignment textAlignment) {
+	public static class TextAlignmentHelper {
+		public static HorizontalAlignment MapTextAlignmentToHorizontalAlignment(this System.Windows.TextAlignment textAlignment) {
 			switch (textAlignment) {
 				case System.Windows.TextAlignment.Center:
 					return HorizontalAlignment.Center;
@@ -24,7 +24,7 @@ namespace DevExpress.Xpf.ReportDesigner.Native {
 					throw new ArgumentException("textAlignment");
 			}
 		}
-		public static System.Windows.TextAlignment MapHorizontalAlignmentToTextAlignment(HorizontalAlignment horzAlignment) {
+		public static System.Windows.TextAlignment MapHorizontalAlignmentToTextAlignment(this HorizontalAlignment horzAlignment) {
 			switch (horzAlignment) {
 				case HorizontalAlignment.Center:
 					return System.Windows.TextAlignment.Center;
@@ -41,7 +41,7 @@ namespace DevExpress.Xpf.ReportDesigner.Native {
 		/// <summary>
 		/// The vertical part is dropped: TopLeft, MiddleLeft and BottomLeft all become Left.
 		/// </summary>
-		public static System.Windows.TextAlignment MapPrintingTextAlignmentToTextAlignment(DevExpress.XtraPrinting.TextAlignment printAlignment) {
+		public static System.Windows.TextAlignment MapPrintingTextAlignmentToTextAlignment(this DevExpress.XtraPrinting.TextAlignment printAlignment) {
 			switch (printAlignment) {
 				case DevExpress.XtraPrinting.TextAlignment.BottomCenter:
 				case DevExpress.XtraPrinting.TextAlignment.MiddleCenter:
@@ -66,7 +66,7 @@ namespace DevExpress.Xpf.ReportDesigner.Native {
 		/// <summary>
 		/// Always returns the Middle row, so a round trip turns TopLeft into MiddleLeft.
 		/// </summary>
-		public static DevExpress.XtraPrinting.TextAlignment MapTextAlignmentToPrintingTextAlignment(System.Windows.TextAlignment textAlignment) {
+		public static DevExpress.XtraPrinting.TextAlignment MapTextAlignmentToPrintingTextAlignment(this System.Windows.TextAlignment textAlignment) {
 			switch (textAlignment) {
 				case System.Windows.TextAlignment.Center:
 					return DevExpress.XtraPrinting.TextAlignment.MiddleCenter;

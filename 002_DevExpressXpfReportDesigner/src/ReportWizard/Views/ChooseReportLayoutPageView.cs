@@ -6,7 +6,6 @@ using System.Windows.Markup;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Core;
 using DevExpress.Data.XtraReports;
-using DevExpress.Data.XtraReports.Native;
 using DevExpress.Data.XtraReports.Wizard;
 using DevExpress.Data.XtraReports.Wizard.Views;
 

@@ -46,7 +46,6 @@ namespace DevExpress.Xpf.ReportDesigner.ReportWizard.Views {
 }
 namespace DevExpress.Xpf.ReportDesigner.ReportWizard.Views {
     using DevExpress.Data.XtraReports.DataProviders;
-    using DevExpress.Data.XtraReports.Native;
     using DevExpress.Data.XtraReports.Wizard.Views;
     using System;
     using System.Collections;

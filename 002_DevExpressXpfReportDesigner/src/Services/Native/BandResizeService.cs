@@ -7,9 +7,6 @@ using System.Windows;
 using DevExpress.Utils;
 using DevExpress.Xpf.Utils;
 using DevExpress.Xpf.Core.Native;
-using DevExpress.Xpf.Core.Commands;
-using DevExpress.XtraReports.UserDesigner;
-using DevExpress.Xpf.ReportDesigner.Commands;
 using DevExpress.Xpf.Core;
 
 namespace DevExpress.Xpf.ReportDesigner.Services.Native

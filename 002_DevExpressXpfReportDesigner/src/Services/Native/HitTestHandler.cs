@@ -9,7 +9,6 @@ using DevExpress.Xpf.Core.Native;
 using DevExpress.Xpf.ReportDesigner.Native;
 using System.Collections;
 using DevExpress.XtraPrinting;
-using DevExpress.Xpf.Printing.BrickCollection;
 using DevExpress.Utils;
 
 namespace DevExpress.Xpf.ReportDesigner.Services.Native

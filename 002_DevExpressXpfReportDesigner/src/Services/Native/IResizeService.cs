@@ -1,6 +1,5 @@
 using DevExpress.XtraPrinting.Native;
 using DevExpress.Xpf.ReportDesigner.Native;
-using DevExpress.Xpf.ReportDesigner.UserControls;
 using System;
 using System.Collections.Generic;
 using System.Windows;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows;
 using DevExpress.Utils;
 using DevExpress.Xpf.Core.Native;
+using DevExpress.XtraPrinting.Native;
 using DevExpress.Xpf.ReportDesigner.Native;
 namespace DevExpress.Xpf.ReportDesigner.Services.Native {
     /// <summary>

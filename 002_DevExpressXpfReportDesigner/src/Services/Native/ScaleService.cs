@@ -82,7 +82,7 @@ namespace DevExpress.Xpf.ReportDesigner.Services.Native {
                 var x = 0D;
                 var y = 0D;
 
-                if(MeasureUnit == MeasureUnit.Centimeter) {
+                if(MeasureUnit == MeasureUnit.Cm) {
                     x = ConvertHelper.DeviceIndependentPixelToCm(WorkspaceSizeInPixels.Width);
                     y = ConvertHelper.DeviceIndependentPixelToCm(WorkspaceSizeInPixels.Height);
                 } else {
@@ -112,7 +112,7 @@ namespace DevExpress.Xpf.ReportDesigner.Services.Native {
         int TickCountInOneMeasureUnit {
             // Centimetres get millimetre ticks (10 per unit), and inches get quarter ticks (4 per
             // unit).
-            get { return MeasureUnit == MeasureUnit.Centimeter ? 10 : 4; }
+            get { return MeasureUnit == MeasureUnit.Cm ? 10 : 4; }
         }
 
         /// <summary>
@@ -154,7 +154,7 @@ namespace DevExpress.Xpf.ReportDesigner.Services.Native {
                 tick.TickType = TickType.StandardTick;
                 // Millimetre ticks are kept in the list but hidden, so the indices stay
                 // contiguous.
-                if(MeasureUnit == MeasureUnit.Centimeter)
+                if(MeasureUnit == MeasureUnit.Cm)
                     tick.Visibility = Visibility.Collapsed;
             }
 

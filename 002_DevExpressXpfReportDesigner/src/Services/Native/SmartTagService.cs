@@ -10,9 +10,6 @@ using DevExpress.Xpf.Core.Native;
 using DevExpress.Xpf.Printing;
 using DevExpress.Xpf.Printing.Native;
 using DevExpress.Xpf.ReportDesigner.Native;
-using DevExpress.Xpf.ReportDesigner.ReportPagePreview;
-using DevExpress.Xpf.ReportDesigner.Services.Drag;
-using DevExpress.Xpf.ReportDesigner.Services.Resize;
 
 #endregion
 

@@ -1,0 +1,3 @@
+namespace DevExpress.Xpf.ReportDesigner.Native {
+	public enum TickType { StandardTick, HalfMeasureUnitTick, MeasureUnitTick, MeasureUnitTextTick }
+}

@@ -1,0 +1,3 @@
+namespace DevExpress.Xpf.ReportDesigner.Services.Native {
+	public enum SelectionTypes { Replace, Add, Remove }
+}

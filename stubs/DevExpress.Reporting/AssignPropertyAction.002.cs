@@ -1,0 +1,13 @@
+// Stand-in for DevExpress `DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer.AssignPropertyAction`: only the members that the parts call.
+using System;
+using System.Runtime.Serialization;
+using DevExpress.XtraPrinting;
+using DevExpress.Printing.Core;
+
+namespace DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer {
+    [DataContract]
+    public partial class AssignPropertyAction : EditActionBase {
+        [DataMember] public string PropertyName { get; set; }
+        [DataMember] public object Value { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for DevExpress `DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer.ChangeBordersDashStyleAction`: only the members that the parts call.
+using System;
+using System.Runtime.Serialization;
+using DevExpress.XtraPrinting;
+using DevExpress.Printing.Core;
+
+namespace DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer {
+    [DataContract]
+    public partial class ChangeBordersDashStyleAction : EditActionBase {
+        [DataMember] public BorderDashStyle BorderDashStyle { get; set; }
+    }
+}

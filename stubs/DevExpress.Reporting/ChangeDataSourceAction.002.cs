@@ -1,0 +1,8 @@
+// Stand-in for DevExpress `DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer.ChangeDataSourceAction`: only the members that the parts call.
+using System;
+using System.Runtime.Serialization;
+
+namespace DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer {
+    [DataContract]
+    public partial class ChangeDataSourceAction : EditActionBase { }
+}

@@ -1,0 +1,9 @@
+// Stand-in for DevExpress `DevExpress.Data.XtraReports.DataProviders.DataSourceInfo`: only the members that the parts call.
+using System;
+
+namespace DevExpress.Data.XtraReports.DataProviders {
+    public partial class DataSourceInfo {
+        public string Name { get; set; }
+        public string DisplayName { get; set; }
+    }
+}

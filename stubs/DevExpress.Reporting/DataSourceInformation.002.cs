@@ -1,0 +1,16 @@
+// Stand-in for DevExpress `DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer.DataSourceInformation`: only the members that the parts call.
+using System;
+using System.Runtime.Serialization;
+using DevExpress.Data.Browsing.Design;
+
+namespace DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer {
+    [DataContract]
+    public partial class DataSourceInformation {
+        [DataMember]
+        public DataSourceId Id { get; set; }
+        [DataMember]
+        public string DisplayName { get; set; }
+        [DataMember]
+        public TypeSpecifics Specifics { get; set; }
+    }
+}

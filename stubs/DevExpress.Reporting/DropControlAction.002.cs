@@ -1,0 +1,15 @@
+// Stand-in for DevExpress `DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer.DropControlAction`: only the members that the parts call.
+using System;
+using System.Runtime.Serialization;
+using DevExpress.XtraPrinting;
+using DevExpress.Printing.Core;
+
+namespace DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer {
+    [DataContract]
+    public partial class DropControlAction : EditActionBase {
+        [DataMember] public string ParentName { get; set; }
+        [DataMember] public float Left { get; set; }
+        [DataMember] public float Top { get; set; }
+        [DataMember] public FieldListNodeSpecifics Specifics { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for DevExpress `DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer.DropFieldAction`: only the members that the parts call.
+using System;
+using System.Runtime.Serialization;
+using DevExpress.XtraPrinting;
+using DevExpress.Printing.Core;
+
+namespace DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer {
+    [DataContract]
+    public partial class DropFieldAction : EditActionBase {
+        [DataMember] public string ParentName { get; set; }
+        [DataMember] public float Left { get; set; }
+        [DataMember] public float Top { get; set; }
+        [DataMember] public FieldInfo FieldInfo { get; set; }
+        [DataMember] public FieldInfo[] CellFieldInfos { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for DevExpress `DevExpress.XtraPrinting.GraphicsUnitConverter`: only the members that the parts call.
+using System;
+
+namespace DevExpress.XtraPrinting {
+    public static partial class GraphicsUnitConverter {
+        public static float Convert(float value, float fromDpi, float toDpi) { return value * toDpi / fromDpi; }
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for DevExpress `DevExpress.Data.Browsing.Design.IPropertyDescriptor`: only the members that the parts call.
+using System;
+
+namespace DevExpress.Data.Browsing.Design {
+    public partial interface IPropertyDescriptor {
+        TypeSpecifics Specifics { get; }
+    }
+}

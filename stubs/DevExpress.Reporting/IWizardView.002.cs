@@ -1,0 +1,11 @@
+// Stand-in for DevExpress `DevExpress.Data.WizardFramework.IWizardView`: only the members that the parts call.
+using System;
+
+namespace DevExpress.Data.WizardFramework {
+    public partial interface IWizardView {
+        void SetPageContent(object content);
+        void EnablePrevious(bool enable);
+        void EnableNext(bool enable);
+        void EnableFinish(bool enable);
+    }
+}

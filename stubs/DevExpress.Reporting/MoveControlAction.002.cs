@@ -1,0 +1,13 @@
+// Stand-in for DevExpress `DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer.MoveControlAction`: only the members that the parts call.
+using System;
+using System.Runtime.Serialization;
+using DevExpress.XtraPrinting;
+using DevExpress.Printing.Core;
+
+namespace DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer {
+    [DataContract]
+    public partial class MoveControlAction : EditActionBase {
+        [DataMember] public float OffsetX { get; set; }
+        [DataMember] public float OffsetY { get; set; }
+    }
+}

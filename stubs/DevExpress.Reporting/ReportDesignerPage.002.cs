@@ -1,0 +1,13 @@
+// Stand-in for DevExpress `DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer.ReportDesignerPage`: only the members that the parts call.
+using System;
+using System.Runtime.Serialization;
+
+namespace DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer {
+    [DataContract]
+    public partial class ReportDesignerPage {
+        [DataMember] public ReportSessionId ReportSessionId { get; set; }
+        [DataMember] public string Xaml { get; set; }
+        [DataMember] public byte[] Watermark { get; set; }
+        [DataMember] public byte[] PageData { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for DevExpress `DevExpress.DocumentServices.ServiceModel.DataContracts.ReportNameIdentity`: only the members that the parts call.
+using System;
+using System.Runtime.Serialization;
+
+namespace DevExpress.DocumentServices.ServiceModel.DataContracts {
+    [DataContract]
+    public partial class ReportNameIdentity : InstanceIdentity {
+        public ReportNameIdentity(string value) { Value = value; }
+        [DataMember]
+        public string Value { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for DevExpress `DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer.ReportSessionId`: only the members that the parts call.
+using System;
+using System.Runtime.Serialization;
+
+namespace DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer {
+    [DataContract]
+    public partial class ReportSessionId {
+        [DataMember]
+        public string Value { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for DevExpress `DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer.XRBindingProxy`: only the members that the parts call.
+using System;
+using System.Runtime.Serialization;
+
+namespace DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer {
+    [DataContract]
+    public partial class XRBindingProxy {
+        [DataMember]
+        public DataSourceId DataSource { get; set; }
+        [DataMember]
+        public string DataMember { get; set; }
+    }
+}
