@@ -1,5 +1,4 @@
 // Stand-in for DevExpress `DevExpress.Utils.Localization.Internal.ActiveLocalizerProvider`: only the members that the parts call.
-using System;
 using DevExpress.Utils.Localization;
 
 namespace DevExpress.Utils.Localization.Internal {

@@ -1,5 +1,4 @@
 // Stand-in for DevExpress `DevExpress.XtraPrinting.BorderDashStyle`: only the members that the parts call.
-using System;
 
 namespace DevExpress.XtraPrinting {
     public enum BorderDashStyle { Solid, Dash, Dot, DashDot, DashDotDot, Double }

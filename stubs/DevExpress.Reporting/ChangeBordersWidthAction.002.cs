@@ -1,8 +1,5 @@
 // Stand-in for DevExpress `DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer.ChangeBordersWidthAction`: only the members that the parts call.
-using System;
 using System.Runtime.Serialization;
-using DevExpress.XtraPrinting;
-using DevExpress.Printing.Core;
 
 namespace DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer {
     [DataContract]

@@ -1,5 +1,4 @@
 // Stand-in for DevExpress `DevExpress.Utils.DXColor`: only the members that the parts call.
-using System;
 using System.Drawing;
 
 namespace DevExpress.Utils {

@@ -1,5 +1,4 @@
 // Stand-in for DevExpress `DevExpress.Utils.EmptyReadonlyDictionary`: only the members that the parts call.
-using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 

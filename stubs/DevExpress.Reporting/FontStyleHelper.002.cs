@@ -1,5 +1,4 @@
 // Stand-in for DevExpress `DevExpress.XtraPrinting.Native.FontStyleHelper`: only the members that the parts call.
-using System;
 using System.Drawing;
 
 namespace DevExpress.XtraPrinting.Native {

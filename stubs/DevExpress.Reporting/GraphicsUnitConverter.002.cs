@@ -1,5 +1,4 @@
 // Stand-in for DevExpress `DevExpress.XtraPrinting.GraphicsUnitConverter`: only the members that the parts call.
-using System;
 
 namespace DevExpress.XtraPrinting {
     public static partial class GraphicsUnitConverter {

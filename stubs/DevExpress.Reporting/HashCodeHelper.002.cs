@@ -1,5 +1,4 @@
 // Stand-in for DevExpress `DevExpress.Utils.HashCodeHelper`: only the members that the parts call.
-using System;
 
 namespace DevExpress.Utils {
     public static partial class HashCodeHelper {

@@ -1,5 +1,4 @@
 // Stand-in for DevExpress `DevExpress.Data.Browsing.Design.IPropertyDescriptor`: only the members that the parts call.
-using System;
 
 namespace DevExpress.Data.Browsing.Design {
     public partial interface IPropertyDescriptor {

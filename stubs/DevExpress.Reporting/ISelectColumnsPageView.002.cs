@@ -1,5 +1,4 @@
 // Stand-in for DevExpress `DevExpress.Data.XtraReports.Wizard.Views.ISelectColumnsPageView`: only the members that the parts call.
-using System;
 
 namespace DevExpress.Data.XtraReports.Wizard.Views {
     public partial interface ISelectColumnsPageView { }

@@ -1,5 +1,4 @@
 // Stand-in for DevExpress `DevExpress.Data.Utils.ServiceModel.IServiceClientFactory`: only the members that the parts call.
-using System;
 
 namespace DevExpress.Data.Utils.ServiceModel {
     public partial interface IServiceClientFactory<TClient> {

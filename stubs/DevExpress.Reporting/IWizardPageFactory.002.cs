@@ -1,5 +1,4 @@
 // Stand-in for DevExpress `DevExpress.Data.WizardFramework.IWizardPageFactory`: only the members that the parts call.
-using System;
 
 namespace DevExpress.Data.WizardFramework {
     public partial interface IWizardPageFactory<TModel> { }

@@ -1,5 +1,4 @@
 // Stand-in for DevExpress `DevExpress.Data.WizardFramework.IWizardView`: only the members that the parts call.
-using System;
 
 namespace DevExpress.Data.WizardFramework {
     public partial interface IWizardView {

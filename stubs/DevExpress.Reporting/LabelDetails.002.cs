@@ -1,5 +1,4 @@
 // Stand-in for DevExpress `DevExpress.Data.XtraReports.Labels.LabelDetails`: only the members that the parts call.
-using System;
 
 namespace DevExpress.Data.XtraReports.Labels {
     public partial class LabelDetails {

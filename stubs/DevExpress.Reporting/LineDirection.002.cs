@@ -1,5 +1,4 @@
 // Stand-in for DevExpress `DevExpress.XtraReports.UI.LineDirection`: only the members that the parts call.
-using System;
 
 namespace DevExpress.XtraReports.UI {
     public enum LineDirection { Horizontal, Vertical, Slant, BackSlant }

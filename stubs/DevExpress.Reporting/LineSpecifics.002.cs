@@ -1,5 +1,4 @@
 // Stand-in for DevExpress `DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer.LineSpecifics`: only the members that the parts call.
-using System;
 using System.Runtime.Serialization;
 using System.Drawing.Drawing2D;
 using DevExpress.XtraReports.UI;

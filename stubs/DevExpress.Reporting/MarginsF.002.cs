@@ -1,5 +1,4 @@
 // Stand-in for DevExpress `DevExpress.XtraPrinting.Native.MarginsF`: only the members that the parts call.
-using System;
 
 namespace DevExpress.XtraPrinting.Native {
     public partial class MarginsF {

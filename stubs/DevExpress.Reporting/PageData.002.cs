@@ -1,5 +1,4 @@
 // Stand-in for DevExpress `DevExpress.XtraPrinting.Native.PageData`: only the members that the parts call.
-using System;
 using System.Drawing.Printing;
 
 namespace DevExpress.XtraPrinting.Native {

@@ -1,5 +1,4 @@
 // Stand-in for DevExpress `DevExpress.Utils.Pair`: only the members that the parts call.
-using System;
 
 namespace DevExpress.Utils {
     public partial class Pair<TFirst, TSecond> {

@@ -1,5 +1,4 @@
 // Stand-in for DevExpress `DevExpress.Data.XtraReports.ServiceModel.DataContracts.PropertyDescriptorProxy`: only the members that the parts call.
-using System;
 using System.Runtime.Serialization;
 using DevExpress.Data.Browsing.Design;
 

@@ -1,5 +1,4 @@
 // Stand-in for DevExpress `DevExpress.Data.XtraReports.Wizard.ReportStyleId`: only the members that the parts call.
-using System;
 
 namespace DevExpress.Data.XtraReports.Wizard {
     public enum ReportStyleId { Bold, Casual, Compact, Corporate, Formal }

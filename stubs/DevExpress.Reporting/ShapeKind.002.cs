@@ -1,5 +1,4 @@
 // Stand-in for DevExpress `DevExpress.XtraPrinting.ShapeKind`: only the members that the parts call.
-using System;
 
 namespace DevExpress.XtraPrinting {
     public enum ShapeKind { Rectangle, Ellipse, Line, Arrow, Polygon, Star, Cross, Bracket, Brace }

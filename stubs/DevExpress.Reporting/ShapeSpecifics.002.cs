@@ -1,5 +1,4 @@
 // Stand-in for DevExpress `DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer.ShapeSpecifics`: only the members that the parts call.
-using System;
 using System.Runtime.Serialization;
 using DevExpress.XtraPrinting;
 

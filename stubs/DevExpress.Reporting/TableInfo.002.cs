@@ -1,5 +1,4 @@
 // Stand-in for DevExpress `DevExpress.Data.XtraReports.DataProviders.TableInfo`: only the members that the parts call.
-using System;
 
 namespace DevExpress.Data.XtraReports.DataProviders {
     public partial class TableInfo {

@@ -1,5 +1,4 @@
 // Stand-in for DevExpress `DevExpress.XtraPrinting.TextAlignment`: only the members that the parts call.
-using System;
 
 namespace DevExpress.XtraPrinting {
     public enum TextAlignment { TopLeft = 1, TopCenter = 2, TopRight = 4, MiddleLeft = 16, MiddleCenter = 32, MiddleRight = 64, BottomLeft = 256, BottomCenter = 512, BottomRight = 1024, TopJustify = 8, MiddleJustify = 128, BottomJustify = 2048 }

@@ -1,5 +1,4 @@
 // Stand-in for DevExpress `DevExpress.Data.XtraReports.Wizard.Presenters.WelcomePage`: only the members that the parts call.
-using System;
 using DevExpress.Data.XtraReports.Wizard;
 
 namespace DevExpress.Data.XtraReports.Wizard.Presenters {

@@ -1,5 +1,4 @@
 // Stand-in for DevExpress `DevExpress.Utils.Localization.XtraResXLocalizer`: only the members that the parts call.
-using System;
 using System.Resources;
 
 namespace DevExpress.Utils.Localization {
