@@ -8,6 +8,6 @@ namespace DevExpress.Printing.Core {
         CalcDefault = 1024, CalcString = 2048, CalcInt = 4096, CalcFloat = 8192, CalcBool = 16384, CalcDateTime = 32768,
         Field = 65536, Group = 131072, NonDraggable = 262144,
         BandLabel = 524288, BandMark = 1048576, BandPictureBox = 2097152, BandShape = 4194304, BandLine = 8388608,
-        XRLabel = BandLabel, XRCheckBox = BandMark, XRPictureBox = BandPictureBox, XRShape = BandShape, XRLine = BandLine
+        XRLabel = Field | BandLabel, XRCheckBox = Field | BandMark, XRPictureBox = Field | BandPictureBox, XRShape = Field | BandShape, XRLine = Field | BandLine
     }
 }

@@ -1,7 +1,7 @@
-// Stand-in for DevExpress `DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer.ReportSessionId`: only the members that the parts call.
+// Stand-in for DevExpress `DevExpress.DocumentServices.ServiceModel.DataContracts.ReportSessionId`: only the members that the parts call.
 using System.Runtime.Serialization;
 
-namespace DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer {
+namespace DevExpress.DocumentServices.ServiceModel.DataContracts {
     [DataContract]
     public partial class ReportSessionId {
         [DataMember]
