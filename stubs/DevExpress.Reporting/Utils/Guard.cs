@@ -1,4 +1,4 @@
-// Stand-in for the argument checks of the utility library: only the members that the report service calls.
+// Stand-in for the argument checks of the utility library: only the members that the parts call.
 using System;
 namespace DevExpress.Utils {
     public static partial class Guard {

@@ -1,4 +1,4 @@
-// Stand-in for the URL resolver of that name (the web host it reads is not rebuilt): only the members that the report service calls.
+// Stand-in for the URL resolver of that name (the web host it reads is not rebuilt): only the members that the parts call.
 using System;
 namespace DevExpress.Utils {
     public partial class UrlResolver {

@@ -1,4 +1,4 @@
-// Stand-in for the unit of work of the persistence library (no database here): only the members that the report service calls.
+// Stand-in for the unit of work of the persistence library (no database here): only the members that the parts call.
 using System;
 using System.Collections;
 using System.Collections.Generic;

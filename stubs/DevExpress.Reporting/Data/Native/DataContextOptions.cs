@@ -1,4 +1,4 @@
-// Stand-in for the data-context options: only the members that the report service calls.
+// Stand-in for the data-context options: only the members that the parts call.
 namespace DevExpress.Data.Native {
     public partial class DataContextOptions {
         public DataContextOptions(bool suppressListFilling, bool useDisplayName) {

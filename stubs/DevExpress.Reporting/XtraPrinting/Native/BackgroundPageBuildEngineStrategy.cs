@@ -1,4 +1,4 @@
-// Stand-in for the page-build strategy (the page builder is a renderer, not rebuilt): only the members that the report service calls.
+// Stand-in for the page-build strategy (the page builder is a renderer, not rebuilt): only the members that the parts call.
 using System;
 using DevExpress.Utils;
 namespace DevExpress.XtraPrinting.Native {

@@ -1,4 +1,4 @@
-// Stand-in for the margins type of that name: only the members that the report service calls.
+// Stand-in for the margins type of that name: only the members that the parts call.
 using System;
 using System.Drawing.Printing;
 using System.Runtime.Serialization;
@@ -6,6 +6,7 @@ namespace DevExpress.XtraPrinting.Native {
     [DataContract]
     public partial class MarginsF {
         public MarginsF() { }
+        public MarginsF(float left, float right, float top, float bottom) { Left = left; Right = right; Top = top; Bottom = bottom; }
         public MarginsF(Margins margins) {
             Left = margins.Left; Right = margins.Right; Top = margins.Top; Bottom = margins.Bottom;
         }

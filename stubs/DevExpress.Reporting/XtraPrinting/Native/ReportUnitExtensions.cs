@@ -1,4 +1,4 @@
-// Stand-in for the report-unit helpers of the printing library: only the members that the report service calls.
+// Stand-in for the report-unit helpers of the printing library: only the members that the parts call.
 using DevExpress.XtraReports.UI;
 namespace DevExpress.XtraPrinting.Native {
     public static partial class ReportUnitExtensions {

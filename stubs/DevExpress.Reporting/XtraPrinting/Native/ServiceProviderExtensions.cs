@@ -1,4 +1,4 @@
-// Stand-in for the service-provider helpers of the printing library: only the members that the report service calls.
+// Stand-in for the service-provider helpers of the printing library: only the members that the parts call.
 using System;
 namespace DevExpress.XtraPrinting.Native {
     public static partial class ServiceProviderExtensions {

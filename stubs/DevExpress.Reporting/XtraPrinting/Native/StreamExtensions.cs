@@ -1,4 +1,4 @@
-// Stand-in for the stream helpers of the printing library: only the members that the report service calls.
+// Stand-in for the stream helpers of the printing library: only the members that the parts call.
 using System.IO;
 using System.Text;
 namespace DevExpress.XtraPrinting.Native {

@@ -1,4 +1,4 @@
-// Stand-in for the designer helper that deletes a control: only the members that the report service calls.
+// Stand-in for the designer helper that deletes a control: only the members that the parts call.
 using DevExpress.XtraReports.UI;
 namespace DevExpress.XtraReports.Design {
     public static partial class ControlDisposer {

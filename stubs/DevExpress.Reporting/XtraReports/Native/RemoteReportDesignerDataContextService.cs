@@ -1,4 +1,4 @@
-// Stand-in for the data-context service of the remote designer: only the members that the report service calls.
+// Stand-in for the data-context service of the remote designer: only the members that the parts call.
 using DevExpress.Data.Browsing;
 using DevExpress.Data.Browsing.Design;
 using DevExpress.Data.Native;

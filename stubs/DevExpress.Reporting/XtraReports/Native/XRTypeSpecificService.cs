@@ -1,4 +1,4 @@
-// Stand-in for the type classifier of the field list: only the members that the report service calls.
+// Stand-in for the type classifier of the field list: only the members that the parts call.
 using System;
 using System.Collections;
 using System.ComponentModel;

@@ -1,4 +1,4 @@
-// Stand-in for the style-priority flags of a report control: only the members that the report service calls.
+// Stand-in for the style-priority flags of a report control: only the members that the parts call.
 namespace DevExpress.XtraReports.UI {
     public partial class StylePriority {
         public StylePriority() {

@@ -1,4 +1,4 @@
-// Stand-in for the binding collection of a report control: only the members that the report service calls.
+// Stand-in for the binding collection of a report control: only the members that the parts call.
 using System.Collections.ObjectModel;
 using System.Linq;
 namespace DevExpress.XtraReports.UI {

@@ -1,4 +1,4 @@
-// Stand-in for the report control base (its layout and rendering are not rebuilt): only the members that the report service calls.
+// Stand-in for the report control base (its layout and rendering are not rebuilt): only the members that the parts call.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -45,7 +45,6 @@ namespace DevExpress.XtraReports.UI {
         public float WidthF { get { return bounds.Width; } set { bounds.Width = value; } }
         public float HeightF { get { return bounds.Height; } set { bounds.Height = value; } }
         public float LeftF { get { return bounds.Left; } }
-        public float TopF { get { return bounds.Top; } }
         public float RightF { get { return bounds.Right; } }
         public float BottomF { get { return bounds.Bottom; } }
         public XtraReport RootReport {

@@ -1,4 +1,4 @@
-// Stand-in for the report class (its document builder is a renderer, not rebuilt): only the members that the report service calls.
+// Stand-in for the report class (its document builder is a renderer, not rebuilt): only the members that the parts call.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Stand-in for the event data of that name: only the members that the report service calls.
+// Stand-in for the event data of that name: only the members that the parts call.
 using System;
 namespace DevExpress.Data.Browsing.Design {
     public partial class GetPropertiesEventArgs : EventArgs {

@@ -1,4 +1,4 @@
-// Stand-in for the export service base (document export is a renderer, not rebuilt): only the members that the report service calls.
+// Stand-in for the export service base (document export is a renderer, not rebuilt): only the members that the parts call.
 using System;
 using DevExpress.Xpf.Printing.Service.Native.Services;
 namespace DevExpress.Xpf.Printing.Service {

@@ -1,4 +1,4 @@
-// Stand-in for the data-source enumerator of that name: only the members that the report service calls.
+// Stand-in for the data-source enumerator of that name: only the members that the parts call.
 using System.Collections.Generic;
 using DevExpress.XtraReports.UI;
 namespace DevExpress.XtraReports.Native.Data {

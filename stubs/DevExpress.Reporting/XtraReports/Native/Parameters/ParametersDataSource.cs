@@ -1,4 +1,4 @@
-// Stand-in for the parameter data source of that name: only the members that the report service calls.
+// Stand-in for the parameter data source of that name: only the members that the parts call.
 using System.Collections.Generic;
 namespace DevExpress.XtraReports.Native.Parameters {
     public partial class ParametersDataSource {

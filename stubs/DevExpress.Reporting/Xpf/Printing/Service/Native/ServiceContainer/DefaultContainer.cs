@@ -1,4 +1,4 @@
-// Stand-in for the default service container of the export service: only the members that the report service calls.
+// Stand-in for the default service container of the export service: only the members that the parts call.
 using System;
 namespace DevExpress.Xpf.Printing.Service.Native.ServiceContainer {
     public static partial class DefaultContainer {

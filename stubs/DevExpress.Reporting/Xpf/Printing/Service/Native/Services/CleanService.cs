@@ -1,4 +1,4 @@
-// Stand-in for the store cleaner of the export service: only the members that the report service calls.
+// Stand-in for the store cleaner of the export service: only the members that the parts call.
 using System;
 using DevExpress.Xpo;
 using DevExpress.Xpf.Printing.Service.Native.Services.BinaryStore;

@@ -1,4 +1,4 @@
-// Stand-in for the default logger of the export service: only the members that the report service calls.
+// Stand-in for the default logger of the export service: only the members that the parts call.
 using System.Diagnostics;
 namespace DevExpress.Xpf.Printing.Service.Native.Services {
     public static partial class DefaultLogger {

@@ -1,4 +1,4 @@
-// Stand-in for the export-service interface of that name: only the members that the report service calls.
+// Stand-in for the export-service interface of that name: only the members that the parts call.
 using System;
 namespace DevExpress.Xpf.Printing.Service.Native.Services {
     public partial interface IOperationEndpointService {

@@ -1,4 +1,4 @@
-// Stand-in for the document store of the export service (kept in memory): only the members that the report service calls.
+// Stand-in for the document store of the export service (kept in memory): only the members that the parts call.
 using System.Collections.Concurrent;
 using System.Linq;
 using DevExpress.Xpo;

@@ -1,4 +1,4 @@
-// Stand-in for the stored-document record of the export service: only the members that the report service calls.
+// Stand-in for the stored-document record of the export service: only the members that the parts call.
 using DevExpress.DocumentServices.ServiceModel.DataContracts;
 namespace DevExpress.Xpf.Printing.Service.Native.Services.Transient {
     public partial class StoredDocument {

@@ -1,0 +1,5 @@
+// Stand-in for DevExpress `DevExpress.Data.XtraReports.Wizard.Views.IChooseReportTypePageView`: only the members that the parts call.
+
+namespace DevExpress.Data.XtraReports.Wizard.Views {
+    public partial interface IChooseReportTypePageView { }
+}
