@@ -1,4 +1,4 @@
-// Stand-in for the delegate of that name: only the members that the report service calls.
+// Stand-in for the delegate of that name: only the members that the parts call.
 namespace DevExpress.Utils {
     public delegate void Action0();
 }

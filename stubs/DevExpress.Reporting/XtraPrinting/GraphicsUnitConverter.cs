@@ -1,4 +1,4 @@
-// Stand-in for the unit converter of that name: only the members that the report service calls.
+// Stand-in for the unit converter of that name: only the members that the parts call.
 using System;
 using System.Drawing;
 namespace DevExpress.XtraPrinting {

@@ -1,4 +1,4 @@
-// Stand-in for the event data of the exporter: only the members that the report service calls.
+// Stand-in for the event data of the exporter: only the members that the parts call.
 using System;
 namespace DevExpress.XtraPrinting.XamlExport {
     public partial class CustomPropertiesEventArgs : EventArgs {

@@ -1,4 +1,4 @@
-// Stand-in for the XAML exporter (a renderer, not rebuilt): only the members that the report service calls.
+// Stand-in for the XAML exporter (a renderer, not rebuilt): only the members that the parts call.
 using System;
 namespace DevExpress.XtraPrinting.XamlExport {
     public partial class XamlExporter {

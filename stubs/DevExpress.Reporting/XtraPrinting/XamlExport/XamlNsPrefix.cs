@@ -1,4 +1,4 @@
-// Stand-in for the enum of that name: only the members that the report service calls.
+// Stand-in for the enum of that name: only the members that the parts call.
 namespace DevExpress.XtraPrinting.XamlExport {
     public enum XamlNsPrefix {
         dxren

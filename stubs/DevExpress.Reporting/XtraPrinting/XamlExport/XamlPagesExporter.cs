@@ -1,4 +1,4 @@
-// Stand-in for the XAML page exporter (a renderer, not rebuilt: it writes an empty page): only the members that the report service calls.
+// Stand-in for the XAML page exporter (a renderer, not rebuilt: it writes an empty page): only the members that the parts call.
 using System.IO;
 using System.Xml;
 using DevExpress.XtraPrinting;

@@ -1,4 +1,4 @@
-// Stand-in for the XAML writer of the exporter: only the members that the report service calls.
+// Stand-in for the XAML writer of the exporter: only the members that the parts call.
 using System.Xml;
 namespace DevExpress.XtraPrinting.XamlExport {
     public partial class XamlWriter {

@@ -1,4 +1,4 @@
-// Stand-in for the designer helper that sets a control bounds: only the members that the report service calls.
+// Stand-in for the designer helper that sets a control bounds: only the members that the parts call.
 using System.Drawing;
 using DevExpress.XtraReports.UI;
 namespace DevExpress.XtraReports.Design {

@@ -1,4 +1,4 @@
-// Stand-in for the named data-source registry of a report: only the members that the report service calls.
+// Stand-in for the named data-source registry of a report: only the members that the parts call.
 using System.Collections.Generic;
 namespace DevExpress.XtraReports.Native {
     public partial class NamedDataSourceContainer : INamedDataSourceContainer {

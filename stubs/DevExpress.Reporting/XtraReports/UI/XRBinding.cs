@@ -1,4 +1,4 @@
-// Stand-in for the data binding of a report control: only the members that the report service calls.
+// Stand-in for the data binding of a report control: only the members that the parts call.
 using DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer;
 namespace DevExpress.XtraReports.UI {
     public partial class XRBinding : IXRBinding {

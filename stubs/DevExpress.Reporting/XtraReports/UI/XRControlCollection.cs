@@ -1,4 +1,4 @@
-// Stand-in for the control collection of a report control: only the members that the report service calls.
+// Stand-in for the control collection of a report control: only the members that the parts call.
 using System.Collections.ObjectModel;
 namespace DevExpress.XtraReports.UI {
     public partial class XRControlCollection : Collection<XRControl> {

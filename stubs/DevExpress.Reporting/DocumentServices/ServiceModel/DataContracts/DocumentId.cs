@@ -1,4 +1,4 @@
-// Stand-in for the identifier contract of that name: only the members that the report service calls.
+// Stand-in for the identifier contract of that name: only the members that the parts call.
 using System;
 using System.Runtime.Serialization;
 namespace DevExpress.DocumentServices.ServiceModel.DataContracts {

@@ -1,4 +1,4 @@
-// Stand-in for the data contract of that name: only the members that the report service calls.
+// Stand-in for the data contract of that name: only the members that the parts call.
 using System.Runtime.Serialization;
 namespace DevExpress.DocumentServices.ServiceModel.DataContracts {
     [DataContract]

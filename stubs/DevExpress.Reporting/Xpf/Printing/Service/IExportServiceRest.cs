@@ -1,4 +1,4 @@
-// Stand-in for the REST export-service contract: only the members that the report service calls.
+// Stand-in for the REST export-service contract: only the members that the parts call.
 using System.ServiceModel;
 namespace DevExpress.Xpf.Printing.Service {
     [ServiceContract]

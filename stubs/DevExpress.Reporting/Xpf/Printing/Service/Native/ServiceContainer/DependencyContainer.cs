@@ -1,4 +1,4 @@
-// Stand-in for the service container of the export service: only the members that the report service calls.
+// Stand-in for the service container of the export service: only the members that the parts call.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Stand-in for the configuration of the export service: only the members that the report service calls.
+// Stand-in for the configuration of the export service: only the members that the parts call.
 namespace DevExpress.Xpf.Printing.Service.Native.Services {
     public partial class ConfigurationService : IConfigurationService {
     }

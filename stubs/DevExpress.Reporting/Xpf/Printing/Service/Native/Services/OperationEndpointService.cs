@@ -1,4 +1,4 @@
-// Stand-in for the endpoint lookup of the export service (no web host here: no endpoint): only the members that the report service calls.
+// Stand-in for the endpoint lookup of the export service (no web host here: no endpoint): only the members that the parts call.
 using System;
 namespace DevExpress.Xpf.Printing.Service.Native.Services {
     public partial class OperationEndpointService : IOperationEndpointService {

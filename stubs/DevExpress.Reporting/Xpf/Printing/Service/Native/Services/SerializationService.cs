@@ -1,4 +1,4 @@
-// Stand-in for the contract serializer of the export service: only the members that the report service calls.
+// Stand-in for the contract serializer of the export service: only the members that the parts call.
 using System.IO;
 using System.Runtime.Serialization;
 using DevExpress.XtraPrinting.Drawing;

@@ -1,4 +1,4 @@
-// Stand-in for the binary store of the export service (kept in memory): only the members that the report service calls.
+// Stand-in for the binary store of the export service (kept in memory): only the members that the parts call.
 using System;
 using System.Collections.Concurrent;
 using DevExpress.Xpo;

@@ -1,4 +1,4 @@
-// Stand-in for the mediator factory of the export service: only the members that the report service calls.
+// Stand-in for the mediator factory of the export service: only the members that the parts call.
 using System.Linq;
 using DevExpress.Xpo;
 using DevExpress.DocumentServices.ServiceModel.DataContracts;
