@@ -21,6 +21,7 @@ namespace DesignCenter
         {
             Text = CydeTo.Program.Vendor;
             IsMdiContainer = true;
+            Size = new System.Drawing.Size(1200, 800);
             WindowState = FormWindowState.Maximized;
             ModulesNavigator = new ModulesNavigator(this);
             var menu = new MenuStrip();
