@@ -30,6 +30,8 @@ namespace CydeTo.DataTools
             Register(new DataLoader<ParamData>("api/Param/Getparam"));
             Register(new DataLoader<CcHoleSetting>("api/CCHoleSetting/Getcc_hole_setting"));
             Register(new DataLoader<FixtureDeviceData>("api/CCFixtureDevice/Getcc_fixture_device"));
+            Register(new DataLoader<GlassData>("api/CCGlass/Getcc_glass"));
+            Register(new DataLoader<AddonData>("api/CCAddon/Getcc_addon"));
             Register(new DataLoader<CCGlassType>("api/CCGlassType/Getcc_glass_type"));
             Register(new DataLoader<GlassValidation>("api/CCGlass/GetValidations"));
             Register(new DataLoader<CCLockSolutionItem>("api/CCLockSolutionItem/Getcc_lock_solution_item"));
