@@ -1,0 +1,180 @@
+using System.Collections.Generic;
+
+namespace CydeTo.DataTools
+{
+    /// <summary>
+    /// One profile row of an order's bill of materials.
+    /// </summary>
+    public class OutitemBomData
+    {
+        public int id { get; set; }
+        public int order_id { get; set; }
+        public int? profile_id { get; set; }
+        public int? ccbar_id { get; set; }
+        public int? step_id { get; set; }
+        public string frame_guid { get; set; }
+        public string code { get; set; }
+        public string name { get; set; }
+        public string color { get; set; }
+        public string theory_color { get; set; }
+        public string wh_id { get; set; }
+        public string note { get; set; }
+        public string mark { get; set; }
+        public string tag_name { get; set; }
+        public string anchor { get; set; }
+        public string cut_angle { get; set; }
+        public string theory_cut_angle { get; set; }
+        public string processing { get; set; }
+        public string formula { get; set; }
+        public string formula_tooltip { get; set; }
+        public string format1 { get; set; }
+        public string format2 { get; set; }
+        public string woodmaterial { get; set; }
+        public string is_welding { get; set; }
+        public string produce_method { get; set; }
+        public BarType profile_type { get; set; }
+        public BomUsage bar_usage { get; set; }
+        public MaterialType material_type { get; set; }
+        public double length { get; set; }
+        public double theory_length { get; set; }
+        public double total_length { get; set; }
+        public double? area { get; set; }
+        public double? coating_area { get; set; }
+        public int count { get; set; }
+        public int cir_seg_corner { get; set; }
+        public bool optimizerable { get; set; }
+        public bool rationale { get; set; }
+        public bool? obj_type { get; set; }
+        public bool? disable { get; set; }
+        public List<OutitemBomItemData> cc_outitem_bom_item { get; set; }
+    }
+
+    /// <summary>
+    /// A part of a bill-of-materials profile row.
+    /// </summary>
+    public class OutitemBomItemData
+    {
+        public int id { get; set; }
+        public string code { get; set; }
+        public string name { get; set; }
+        public string color { get; set; }
+        public double? cost { get; set; }
+        public double? rebate_money { get; set; }
+        public double? weight { get; set; }
+    }
+
+    /// <summary>
+    /// One glass row of an order's bill of materials.
+    /// </summary>
+    public class OutitemGlassData
+    {
+        public int id { get; set; }
+        public int order_id { get; set; }
+        public int? glass_id { get; set; }
+        public int? step_id { get; set; }
+        public string guid { get; set; }
+        public string frame_guid { get; set; }
+        public string addon_id { get; set; }
+        public string cc_code { get; set; }
+        public string code { get; set; }
+        public string name { get; set; }
+        public string spec { get; set; }
+        public string color { get; set; }
+        public string unit { get; set; }
+        public string note { get; set; }
+        public string tag_name { get; set; }
+        public string location { get; set; }
+        public string status { get; set; }
+        public string design_name { get; set; }
+        public string separator_name { get; set; }
+        public string glass_pattern_code { get; set; }
+        public string glass_combination { get; set; }
+        public string glass_design_info { get; set; }
+        public string glass_file { get; set; }
+        public string shape { get; set; }
+        public string format1 { get; set; }
+        public string format2 { get; set; }
+        public string HeightFormulaString { get; set; }
+        public string WidthFormulaString { get; set; }
+        public GlassType glass_type { get; set; }
+        public InstallMode install_mode { get; set; }
+        public double width { get; set; }
+        public double height { get; set; }
+        public double theory_width { get; set; }
+        public double theory_height { get; set; }
+        public double thick { get; set; }
+        public double? price { get; set; }
+        public double? cost { get; set; }
+        public double? rebate { get; set; }
+        public double? rebate_money { get; set; }
+        public double? weight { get; set; }
+        public double? quantity { get; set; }
+        public int count { get; set; }
+        public int seq { get; set; }
+        public int order { get; set; }
+        public bool is_fixed { get; set; }
+        public bool is_steel { get; set; }
+        public bool is_calc { get; set; }
+        public bool is_factory_merge { get; set; }
+        public bool? disable { get; set; }
+        public byte[] image { get; set; }
+    }
+
+    /// <summary>
+    /// One addon row of an order's bill of materials.
+    /// </summary>
+    public class OutitemAddonData
+    {
+        public int id { get; set; }
+        public int order_id { get; set; }
+        public int? step_id { get; set; }
+        public int frame_index { get; set; }
+        public string frame_guid { get; set; }
+        public string addon_id { get; set; }
+        public string cc_code { get; set; }
+        public string code { get; set; }
+        public string name { get; set; }
+        public string spec { get; set; }
+        public string color { get; set; }
+        public string theory_color { get; set; }
+        public string unit { get; set; }
+        public string note { get; set; }
+        public string tag_name { get; set; }
+        public string location { get; set; }
+        public string requirement { get; set; }
+        public string format1 { get; set; }
+        public string format2 { get; set; }
+        public AddonType type { get; set; }
+        public double? quantity { get; set; }
+        public double? theory_quantity { get; set; }
+        public double? price { get; set; }
+        public double? cost { get; set; }
+        public double? rebate_money { get; set; }
+        public double? weight { get; set; }
+        public double? width { get; set; }
+        public double? height { get; set; }
+        public int count { get; set; }
+        public int order { get; set; }
+        public bool is_factory_install { get; set; }
+        public bool optimizerable { get; set; }
+        public bool? disable { get; set; }
+    }
+
+    /// <summary>
+    /// One priced line of an order: a script money item and what it came to.
+    /// </summary>
+    public class OutitemMoneyData
+    {
+        public int id { get; set; }
+        public int order_id { get; set; }
+        public int? script_money_id { get; set; }
+        public string name { get; set; }
+        public string enable_condition { get; set; }
+        public double? price { get; set; }
+        public double? quantity { get; set; }
+        public double? discount { get; set; }
+        public double? money { get; set; }
+        public int count { get; set; }
+        public bool is_auto { get; set; }
+    }
+}
