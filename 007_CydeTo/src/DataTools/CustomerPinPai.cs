@@ -46,5 +46,9 @@ namespace CydeTo.DataTools
         public bool imageIsChange { get; set; }
 
         public string agent_logo_path { get; set; }
+
+        public int? agency_id { get; set; }
+
+        public int? parent_id { get; set; }
     }
 }

@@ -368,7 +368,7 @@ namespace CydeTo.Report
         public void SetPinPaiFristLibrary()
         {
 
-            var cusPinPaiData = new CustomPinPaiHelper();
+            var cusPinPaiData = new CustomerPinPaiHelper(true);
             cusPinPaiData.OnErrorOccurred += ex => XtraMessageBox.Show(string.Format(MessageInfo.LoadErrorMsg, CommonWords.Brand) + ex, Program.Vendor);
             cusPinPaiData.OnLoadDataCompleted += () =>
             {
