@@ -23,6 +23,7 @@ namespace CydeTo.DataTools
             Register(new DataLoader<ProfileSolutionItemData>("api/CCProfileSolutionItem/Getcc_profile_solution_item"));
             Register(new DataLoader<AddonSolutionData>("api/CCAddonSolution/Getcc_addon_solution"));
             Register(new DataLoader<ProductType>("api/CCProductType/Getcc_product_type"));
+            Register(new DataLoader<PendingOrderProcess>("api/PendingOrderProcess/GetPendingOrderProcess"));
             Register(new DataLoader<ProductSeriesData>("api/CCProductSeries/Getcc_product_series"));
             Register(new DataLoader<ProfileItemData>("api/CCProfileItem/Getcc_profile_item"));
             Register(new DataLoader<CCScriptMoneyTypeData>("api/CCScriptMoneyType/Getcc_script_money_type"));

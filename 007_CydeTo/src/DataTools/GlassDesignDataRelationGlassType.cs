@@ -7,7 +7,6 @@ namespace CydeTo.DataTools
     {
         public enum Factory_Type
         {
-            None = 0,
             生产 = 1
         }
 
@@ -20,12 +19,12 @@ namespace CydeTo.DataTools
             var parts = (content ?? string.Empty).Split('|');
             int value;
             id = int.TryParse(parts[0], out value) ? value : 0;
-            FactoryType = parts.Length > 1 && int.TryParse(parts[1], out value) ? (Factory_Type)value : Factory_Type.None;
+            FactoryType = parts.Length > 1 && int.TryParse(parts[1], out value) ? (Factory_Type)value : 0;
         }
 
         public string Serialize()
         {
-            return FactoryType == Factory_Type.None ? id.ToString() : id + "|" + (int)FactoryType;
+            return FactoryType == 0 ? id.ToString() : id + "|" + (int)FactoryType;
         }
     }
 }

@@ -27,6 +27,7 @@ namespace CydeTo.DataTools
         public string thumb_url { get; set; }
         public string image_url { get; set; }
         public CCOrderData CCOrder { get; set; }
+        public FinanceOrderGroup FinanceOrderGroup { get; set; }
     }
 
     /// <summary>
@@ -51,6 +52,14 @@ namespace CydeTo.DataTools
         public byte[] content { get; set; }
         public string content_data_url { get; set; }
         public DateTime? create_time { get; set; }
+
+        /// <summary>
+        /// The actions that move a design order along its workflow.
+        /// </summary>
+        public enum CheckType
+        {
+            Check = 0
+        }
     }
 
     /// <summary>

@@ -110,7 +110,6 @@ namespace CydeTo.DataTools
     /// </summary>
     public enum GoogleGroupSashAreaSolution
     {
-        None = 0,
         Bridge = 1,
         GlassPress = 2
     }
