@@ -177,4 +177,85 @@ namespace CydeTo.DataTools
         public int count { get; set; }
         public bool is_auto { get; set; }
     }
+
+    /// <summary>
+    /// One label row of an order.
+    /// </summary>
+    public class OutitemTagData
+    {
+        public int id { get; set; }
+        public int order_id { get; set; }
+        public int? step_id { get; set; }
+        public string frame_guid { get; set; }
+        public string tag_name { get; set; }
+        public string cc_code { get; set; }
+        public string color { get; set; }
+        public string condition { get; set; }
+        public string note { get; set; }
+        public string customer_note { get; set; }
+        public string format1 { get; set; }
+        public string format2 { get; set; }
+        public string format3 { get; set; }
+        public string format4 { get; set; }
+        public double? quantity { get; set; }
+        public double? unit_quantity { get; set; }
+        public bool? disable { get; set; }
+    }
+
+    /// <summary>
+    /// One cost line of an order.
+    /// </summary>
+    public class OutitemCostData
+    {
+        public int id { get; set; }
+        public int order_id { get; set; }
+        public string name { get; set; }
+        public string note { get; set; }
+        public string tip { get; set; }
+        public double? price { get; set; }
+        public double? quantity { get; set; }
+        public double? money { get; set; }
+        public int priority { get; set; }
+    }
+
+    /// <summary>
+    /// One priced line of an order at the end user's prices.
+    /// </summary>
+    public class OutitemMoneyEndUserData : OutitemMoneyData
+    {
+    }
+
+    /// <summary>
+    /// An order with all its output: the design order, the bill of materials, the prices and labels.
+    /// </summary>
+    public class OrderOutitemMapper
+    {
+        public int OrderId { get; set; }
+        public OrderData Order { get; set; }
+        public CCOrderData CadOrder { get; set; }
+        public CustomerData Customer { get; set; }
+        public List<OrderAttrData> OrderAttrs { get; set; }
+        public List<OutitemBomData> OutitemBomList { get; set; }
+        public List<OutitemGlassData> OutitemGlassList { get; set; }
+        public List<OutitemAddonData> OutitemAddonList { get; set; }
+        public List<OutitemMoneyData> OutitemMoneyList { get; set; }
+        public List<OutitemMoneyEndUserData> OutitemMoneyEndUserList { get; set; }
+        public List<OutitemCostData> OutitemCostList { get; set; }
+        public List<OutitemTagData> OutitemTagList { get; set; }
+        public List<ProcessStepPriceData> ProcessStepPriceList { get; set; }
+        public List<OrderOutitemMapper> SubOrders { get; set; }
+    }
+
+    /// <summary>
+    /// The price of one process step of an order.
+    /// </summary>
+    public class ProcessStepPriceData
+    {
+        public int id { get; set; }
+        public int order_id { get; set; }
+        public string name { get; set; }
+        public double? step_price { get; set; }
+        public double? quantity { get; set; }
+        public double? son_count { get; set; }
+    }
 }

@@ -9,21 +9,209 @@ namespace CydeTo.DataTools
     {
         public int id { get; set; }
         public string name { get; set; }
+        public string english { get; set; }
         public int? group_id { get; set; }
         public int? series_id { get; set; }
+        public int? solution_id { get; set; }
+        public bool is_use_double_color { get; set; }
+        public ScriptParameter Parameter { get; set; }
     }
 
     /// <summary>
-    /// A script with its details.
+    /// The settings of a script.
+    /// </summary>
+    public class ScriptParameter
+    {
+        /// <summary>
+        /// Which area the analysis uses, e.g. "实际面积".
+        /// </summary>
+        public string AreaAnalysisFormula { get; set; }
+    }
+
+    /// <summary>
+    /// A script with all that belongs to it.
     /// </summary>
     public class ScriptInfoData
     {
         public ScriptData Script { get; set; }
+        public List<ScriptVarData> Variables { get; set; }
+        public List<ScriptTagData> Tags { get; set; }
+        public List<ScriptValidationData> Validations { get; set; }
+        public List<ScriptMoneyData> ScriptMonies { get; set; }
+        public List<ScriptCostData> Costs { get; set; }
+        public List<OrderFormatData> OrderFormats { get; set; }
+        public List<ScriptMinAreaData> MinAreas { get; set; }
     }
 
     public class ScriptGroupData
     {
         public int id { get; set; }
         public string name { get; set; }
+    }
+
+    /// <summary>
+    /// A variable of a script, plain or a table of items.
+    /// </summary>
+    public class ScriptVarData
+    {
+        public int id { get; set; }
+        public string name { get; set; }
+        public int tb_type { get; set; }
+        public int priority { get; set; }
+        public List<ScriptTbVarItem> ScriptTbVarItems { get; set; }
+    }
+
+    public class ScriptTbVarItem
+    {
+        public int id { get; set; }
+        public int row { get; set; }
+        public int col { get; set; }
+        public string value { get; set; }
+        public string formula { get; set; }
+    }
+
+    /// <summary>
+    /// A label the script prints on the parts it names.
+    /// </summary>
+    public class ScriptTagData
+    {
+        public int id { get; set; }
+        public string tag_name { get; set; }
+        public string condition { get; set; }
+        public string quantity { get; set; }
+        public string note { get; set; }
+        public string format1 { get; set; }
+        public string format2 { get; set; }
+        public string format3 { get; set; }
+        public string format4 { get; set; }
+        public int calculation { get; set; }
+    }
+
+    /// <summary>
+    /// A check the script runs on a design.
+    /// </summary>
+    public class ScriptValidationData
+    {
+        public int id { get; set; }
+        public string name { get; set; }
+        public string formula { get; set; }
+        public string prompt_msg { get; set; }
+        public int calc_method { get; set; }
+        public int priority { get; set; }
+    }
+
+    /// <summary>
+    /// A price line of a script and how it is counted.
+    /// </summary>
+    public class ScriptMoneyData
+    {
+        public enum ScriptMoneyDataCalcMethod
+        {
+            Default = 0,
+            Global,
+            Frame,
+            Sash,
+            SASH,
+            Opening,
+            OPENING,
+            Couple,
+            COUPLE,
+            COUPLE_ANY,
+            Addon,
+            ASH,
+            AntiTheftFrame,
+            ANTITHEFT,
+            BATCH,
+            SQUARE,
+            SquareBar,
+            GLASS_TOTAL,
+            TotalGlassMonry,
+            UNIT_SETTING
+        }
+
+        public int id { get; set; }
+        public string name { get; set; }
+        public string Variable { get; set; }
+        public string price { get; set; }
+        public string quantity { get; set; }
+        public string print_condition { get; set; }
+        public string tag { get; set; }
+        public ScriptMoneyDataCalcMethod calc_method { get; set; }
+    }
+
+    /// <summary>
+    /// A cost line of a script.
+    /// </summary>
+    public class ScriptCostData
+    {
+        public int id { get; set; }
+        public string name { get; set; }
+        public string price { get; set; }
+        public string quantity { get; set; }
+        public int priority { get; set; }
+    }
+
+    /// <summary>
+    /// A smallest area the script bills, by name (e.g. "固玻最小面积").
+    /// </summary>
+    public class ScriptMinAreaData
+    {
+        public int id { get; set; }
+        public string name { get; set; }
+        public double value { get; set; }
+    }
+
+    /// <summary>
+    /// A field of an order's form: its label, choices and rules.
+    /// </summary>
+    public class OrderFormatData
+    {
+        public int id { get; set; }
+        public int? script_id { get; set; }
+        public string key { get; set; }
+        public string name { get; set; }
+        public string label { get; set; }
+        public string english { get; set; }
+        public string auto_value { get; set; }
+        public string auto_value_english { get; set; }
+        public string combox_list { get; set; }
+        public string combox_english { get; set; }
+        public string condition_list { get; set; }
+        public string price_list { get; set; }
+        public string note_list { get; set; }
+        public string enable_condition { get; set; }
+        public string thumb_url { get; set; }
+        public string role { get; set; }
+        public int rule_type { get; set; }
+        public int priority { get; set; }
+        public bool editable { get; set; }
+        public bool is_digital { get; set; }
+        public bool is_hide_for_agency { get; set; }
+    }
+
+    /// <summary>
+    /// A value an order gives one field of its form.
+    /// </summary>
+    public class OrderAttrData
+    {
+        public int id { get; set; }
+        public int? order_id { get; set; }
+        public string key { get; set; }
+        public string key_english { get; set; }
+        public string name { get; set; }
+        public string label { get; set; }
+        public string value { get; set; }
+        public string value_english { get; set; }
+        public string status { get; set; }
+        public string status_label { get; set; }
+        public byte[] image { get; set; }
+    }
+
+    public class OrderFormatItem
+    {
+        public string key { get; set; }
+        public string key_english { get; set; }
+        public string value { get; set; }
+        public byte[] image { get; set; }
     }
 }
