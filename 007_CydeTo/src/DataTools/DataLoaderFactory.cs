@@ -36,6 +36,13 @@ namespace CydeTo.DataTools
             Register(new DataLoader<FixtureDeviceData>("api/CCFixtureDevice/Getcc_fixture_device"));
             Register(new DataLoader<GlassData>("api/CCGlass/Getcc_glass"));
             Register(new DataLoader<AddonData>("api/CCAddon/Getcc_addon"));
+            Register(new CCColorLoader());
+            Register(new DataLoader<AddonRelationData>("api/CCAddonRelation/Getcc_addon_relation"));
+            Register(new DataLoader<AddonProfileRelationData>("api/CCAddonProfileRelation/Getcc_addon_profile_relation"));
+            Register(new DataLoader<AddonSolutionItemData>("api/CCAddonSolutionItem/Getcc_addon_solution_item"));
+            Register(new DataLoader<GlassDesignData>("api/CCGlassDesign/Getcc_glass_design"));
+            Register(new DataLoader<StripAddoData>("api/Strips/GetStripAddonData"));
+            Register(new DataLoader<StripGlassData>("api/Strips/GetStripGlassData"));
             Register(new DataLoader<CCGlassType>("api/CCGlassType/Getcc_glass_type"));
             Register(new DataLoader<GlassValidation>("api/CCGlass/GetValidations"));
             Register(new DataLoader<CCLockSolutionItem>("api/CCLockSolutionItem/Getcc_lock_solution_item"));

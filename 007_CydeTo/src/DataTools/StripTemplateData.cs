@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing;
 using Newtonsoft.Json;
 
@@ -11,6 +12,9 @@ namespace CydeTo.DataTools
         public int id { get; set; }
         public string name { get; set; }
         public string thumb_url { get; set; }
+
+        public List<StripAddoData> StripAddons { get; set; }
+        public List<StripGlassData> StripGlasses { get; set; }
 
         [JsonIgnore]
         public Image image { get; set; }
