@@ -55,7 +55,7 @@ namespace CydeTo.AnalysisService
     /// </summary>
     public class AnalysisService
     {
-        private const string LoggerUrl = "http://host001.stats.example:8089/windowccprofile/";
+        private static readonly string LoggerUrl = Config.Config.Setting("statsLogger", "http://host001.stats.example:8089/windowccprofile/");
 
         /// <summary>
         /// Sends one record tagged by the enum's integer value. tag_key stays null, so the server

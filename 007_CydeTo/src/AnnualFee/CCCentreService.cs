@@ -22,7 +22,7 @@ namespace CydeTo.AnnualFee
 
         static CCCentreService()
         {
-            baseUrl = "http://host001.example:8089/windowccprofile/";
+            baseUrl = Config.Config.Setting("profileCentre", "http://host001.example:8089/windowccprofile/");
         }
 
         /// <summary>

@@ -23,7 +23,7 @@ namespace CydeTo.AnnualFee
                 {
                     client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
                     client.DefaultRequestHeaders.TryAddWithoutValidation("Content-Type", "application/json; charset=utf-8");
-                    HttpResponseMessage response = await client.PostAsJsonAsync("http://pay.example/api/pay/unifiedorder", model);
+                    HttpResponseMessage response = await client.PostAsJsonAsync(Config.Config.Setting("payGateway", "http://pay.example/api/pay/unifiedorder"), model);
                     response.EnsureSuccessStatusCode();
                     string data = await response.Content.ReadAsStringAsync();
                     return data;

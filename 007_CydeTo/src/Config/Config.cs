@@ -10,6 +10,15 @@ namespace CydeTo.Config
         public static Config Instance { get; } = new Config();
 
         /// <summary>
+        /// The appSettings value under key; defaultValue when it is missing or blank.
+        /// </summary>
+        public static string Setting(string key, string defaultValue)
+        {
+            var value = System.Configuration.ConfigurationManager.AppSettings[key];
+            return string.IsNullOrWhiteSpace(value) ? defaultValue : value;
+        }
+
+        /// <summary>
         /// Zero or less: not registered, or the head office.
         /// </summary>
         public int registerId { get; set; }

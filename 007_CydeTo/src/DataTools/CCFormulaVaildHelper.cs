@@ -22,7 +22,7 @@ namespace CydeTo.DataTools
             public string data { get; set; }
             public DateTime createdate { get; set; }
         }
-        const string LoggerUrl="http://logger.example:8089/windowccprofile/";
+        static readonly string LoggerUrl = Config.Config.Setting("formulaLogger", "http://logger.example:8089/windowccprofile/");
 
         /// <summary>
         /// Only customer, formula and data are filled in. id and order_id stay 0, order_code stays

@@ -14,7 +14,7 @@ namespace CydeTo.Helper
         /// <summary>
         /// php项目服务器地址
         /// </summary>
-        public static string PhpApiWeb = Program.CurrentUserEntity.Parameters.cc_subversion == "test" ? "http://op-api-test.example" : "http://op-api.example";
+        public static string PhpApiWeb = Program.CurrentUserEntity.Parameters.cc_subversion == "test" ? Config.Config.Setting("opApiTest", "http://op-api-test.example") : Config.Config.Setting("opApi", "http://op-api.example");
         public static string PHPAccessToken = "";
 
         //登录地址

@@ -17,7 +17,7 @@ namespace CydeTo.MaterialLogService
 {
     public static class MaterialLogService
     {
-        private const string CcOpenCenterUrl = "http://opencenter.example:8001/";
+        private static readonly string CcOpenCenterUrl = Config.Config.Setting("openCenter", "http://opencenter.example:8001/");
 
         public static void AddLog
             (this HttpRequestMessage req, int objectId, string objectName, string extraWords, ActionGroupEnum actionGroup, string actionKey, string actionName, string comment, object data, string objectDir = "")

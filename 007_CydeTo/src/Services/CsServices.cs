@@ -13,7 +13,7 @@ namespace CydeTo.Services
         /// Evaluated once, on first use of this class, so the current user must be set before any
         /// call, and later changes to cc_subversion have no effect.
         /// </summary>
-        private static string _baseUrl = Program.CurrentUserEntity.Parameters.cc_subversion == "test" ? "http://api-test.example/" : "http://api.example/";
+        private static string _baseUrl = Program.CurrentUserEntity.Parameters.cc_subversion == "test" ? Config.Config.Setting("mallApiTest", "http://api-test.example/") : Config.Config.Setting("mallApi", "http://api.example/");
 
         private class CSResult
         {

@@ -9,7 +9,7 @@ namespace CydeTo.Services.CcCenterService
     {
         protected static async Task<string> GetUrl()
         {
-            const string tUri = @"http://host001.example:8001/";
+            string tUri = Config.Config.Setting("ccCenter", @"http://host001.example:8001/");
 
             // Local runs never contact the server.
             if (Config.Config.Instance.Company == "localhost")

@@ -4,7 +4,7 @@ namespace CydeTo.Services.CcCommonApiServices
     {
         protected static string GetUrl(bool IsClient = true)
         {
-            return "http://profile-api.example:8089/windowccprofile/";
+            return Config.Config.Setting("commonApi", "http://profile-api.example:8089/windowccprofile/");
         }
     }
 }

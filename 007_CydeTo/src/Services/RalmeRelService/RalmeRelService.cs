@@ -18,7 +18,7 @@ namespace CydeTo.Services.RalmeRelService
         {
             // The constructor replaces the field's initial address, so every instance uses this
             // host.
-            _baseUrl = "http://api.ralmerel.example/";
+            _baseUrl = Config.Config.Setting("ralmerel", "http://api.ralmerel.example/");
         }
         /// <summary>
         /// 根据domain_id获取服务器注册信息

@@ -14,7 +14,7 @@ namespace CydeTo.Services.RalmeRelService
         private string _baseUrl = "http://pdc.colorcards.example/";
         public ThinkerLockService()
         {
-            _baseUrl = "http://pdc.colorcards.example/";
+            _baseUrl = Config.Config.Setting("colorCards", "http://pdc.colorcards.example/");
         }
 
         /// <summary>
