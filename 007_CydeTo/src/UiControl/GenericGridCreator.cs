@@ -85,7 +85,7 @@ namespace CydeTo.UiControl
 
         public void GetData()
         {
-            var list = GetDataEvent(Filter, page_size, page_num, out row_count) as List<T> ?? new List<T>();
+            var list = GetDataEvent(Filter, page_size, page_num, ref row_count) as List<T> ?? new List<T>();
             data_list.AddRange(list);
             grid.RefreshDataSource();
         }

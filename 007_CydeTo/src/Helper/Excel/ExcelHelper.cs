@@ -113,7 +113,7 @@ namespace CydeTo.Helper.Excel
                     cell.SetCellValue(cellHeard[headList[i]]);
 
                     HSSFCellStyle headStyle = (HSSFCellStyle)workbook.CreateCellStyle();
-                    headStyle.Alignment = HorizontalAlignment.Center;
+                    headStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
                     HSSFFont font = (HSSFFont)workbook.CreateFont();
                     font.Boldweight = 32767;
                     headStyle.SetFont(font);
@@ -180,7 +180,7 @@ namespace CydeTo.Helper.Excel
                     subtitle.SetCellValue(sheetName);
                     sheet.AddMergedRegion(new CellRangeAddress(0, 0, 0, cellHeard.Count));
                     HSSFCellStyle headStyle = (HSSFCellStyle)workbook.CreateCellStyle();
-                    headStyle.Alignment = HorizontalAlignment.Center;
+                    headStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
                     HSSFFont font = (HSSFFont)workbook.CreateFont();
                     font.Boldweight = 32767;
                     font.FontHeightInPoints = 12;
