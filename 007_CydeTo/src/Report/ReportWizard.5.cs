@@ -275,7 +275,7 @@ namespace CydeTo.Report
             {
                 XtraMessageBox.Show(string.Format(Localization.MessageInfo.LoadDataError,
                        Localization.CommonWords.CustomerBrand,
-                       a.Message), Utils.Vendor,
+                       a.Message), Program.Vendor,
                        MessageBoxButtons.OK, MessageBoxIcon.Error);
             });
             pinpaiData.OnLoadDataCompleted += new Action(() =>

@@ -1,0 +1,36 @@
+using System.Text;
+
+namespace CydeTo.Utils
+{
+    public static class Util
+    {
+        /// <summary>
+        /// The number in text, or defaultValue when it holds none.
+        /// </summary>
+        public static double ToDouble(string text, double defaultValue)
+        {
+            double value;
+            return double.TryParse(text, out value) ? value : defaultValue;
+        }
+
+        /// <summary>
+        /// The text with full-width characters turned into their half-width forms.
+        /// </summary>
+        public static string ToDBC(string text)
+        {
+            if (string.IsNullOrEmpty(text))
+                return text;
+            var result = new StringBuilder(text.Length);
+            foreach (var c in text)
+            {
+                if (c == '\u3000')
+                    result.Append(' ');
+                else if (c > '\uFF00' && c < '\uFF5F')
+                    result.Append((char)(c - 0xFEE0));
+                else
+                    result.Append(c);
+            }
+            return result.ToString();
+        }
+    }
+}
