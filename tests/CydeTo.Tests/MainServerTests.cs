@@ -91,6 +91,17 @@ public class MainServerTests : IDisposable
     }
 
     [Fact]
+    public async Task ScriptInfoComesFromTheCacheUntilAReloadIsForced()
+    {
+        Answer("/api/Scripts/GetScriptInfoData?scriptId=3", "{\"Script\":{\"id\":3,\"name\":\"平开窗\"}}");
+        Assert.Equal("平开窗", (await ScriptInfoDataHelper.GetScriptInfoById(3)).Script.name);
+        Answer("/api/Scripts/GetScriptInfoData?scriptId=3", "{\"Script\":{\"id\":3,\"name\":\"推拉窗\"}}");
+        Assert.Equal("平开窗", (await ScriptInfoDataHelper.GetScriptInfoById(3)).Script.name);
+        Assert.Equal("推拉窗", (await ScriptInfoDataHelper.GetScriptInfoById(3, true)).Script.name);
+        Assert.Single(ScriptInfoDataHelper.ScriptInfoDatas, s => s.Script.id == 3);
+    }
+
+    [Fact]
     public async Task ResponseDataTellsSuccessAndFailure()
     {
         Answer("/api/Common/Ping", "{\"IsSuccess\":true,\"data\":{\"id\":3,\"name\":\"总部\"}}");

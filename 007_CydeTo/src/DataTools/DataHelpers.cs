@@ -129,4 +129,64 @@ namespace CydeTo.DataTools
             }
         }
     }
+
+    public class AddonDataHelper : LoaderDataHelper<AddonData>
+    {
+        public static List<AddonData> AddonDatas => Loader.Items;
+    }
+
+    public class AddonSolutionItemHelper : LoaderDataHelper<AddonSolutionItemData>
+    {
+        public static List<AddonSolutionItemData> AddonSolutionItemDatas => Loader.Items;
+    }
+
+    public class GlassDataHelper : LoaderDataHelper<GlassData>
+    {
+        public static List<GlassData> GlassDatas => Loader.Items;
+    }
+
+    public class OrderFormatDataHelper : LoaderDataHelper<OrderFormatData>
+    {
+        public static List<OrderFormatData> OrderFormatDatas => Loader.Items;
+
+        /// <summary>
+        /// The image as PNG bytes; null for no image.
+        /// </summary>
+        public byte[] ImageToBytes(System.Drawing.Image image)
+        {
+            if (image == null)
+                return null;
+            using (var stream = new System.IO.MemoryStream())
+            {
+                image.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                return stream.ToArray();
+            }
+        }
+    }
+
+    /// <summary>
+    /// Scripts with all their parts (api/Scripts/GetScriptInfoData), each fetched once.
+    /// </summary>
+    public class ScriptInfoDataHelper
+    {
+        public static List<ScriptInfoData> ScriptInfoDatas { get; } = new List<ScriptInfoData>();
+
+        /// <summary>
+        /// The script with the id, from the ones fetched before unless forceLoad; null when there is none.
+        /// </summary>
+        public static async Task<ScriptInfoData> GetScriptInfoById(int? id, bool forceLoad = false)
+        {
+            if (id == null)
+                return null;
+            var cached = ScriptInfoDatas.Find(s => s.Script != null && s.Script.id == id);
+            if (cached != null && !forceLoad)
+                return cached;
+            var item = await MyHttpClient.GetAsyncData2<ScriptInfoData>("api/Scripts/GetScriptInfoData?scriptId=" + id);
+            if (item == null)
+                return cached;
+            ScriptInfoDatas.Remove(cached);
+            ScriptInfoDatas.Add(item);
+            return item;
+        }
+    }
 }
