@@ -8,6 +8,10 @@ namespace CydeTo.DataTools {
         [Description("系统报价")]
         SystemQuote = 0,
         [Description("手动报价")]
-        CustomQuote = 1
+        CustomQuote = 1,
+        [Description("系统报价")]
+        Auto = SystemQuote,
+        [Description("手动报价")]
+        Manual = CustomQuote
     }
 }

@@ -7,5 +7,7 @@ namespace CydeTo.DataTools
     {
         System = 0,
         Custom,
+        SystemGenar = System,
+        Standard_text = Custom,
     }
 }

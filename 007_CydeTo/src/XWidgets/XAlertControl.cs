@@ -27,10 +27,13 @@ namespace XWidgets
         {
             var alert = new XAlertControl(text, caption);
             var area = Screen.PrimaryScreen.WorkingArea;
-            if (pos == XAlertPos.CursPos)
+            var name = pos.ToString().ToLowerInvariant();
+            if (pos == XAlertPos.CursPos || pos == XAlertPos.NextToMouse)
                 alert.Location = Cursor.Position;
             else
-                alert.Location = new Point(area.Left + (area.Width - alert.Width) / 2, area.Top + (area.Height - alert.Height) / 2);
+                alert.Location = new Point(
+                    name.Contains("left") ? area.Left : name.Contains("right") ? area.Right - alert.Width : area.Left + (area.Width - alert.Width) / 2,
+                    name.Contains("bottom") ? area.Bottom - alert.Height : name.Contains("top") ? area.Top : area.Top + (area.Height - alert.Height) / 2);
             alert.FormClosed += (s, e) => alert._timer.Dispose();
             alert._timer.Start();
             if (owner != null && !owner.IsDisposed)

@@ -11,6 +11,16 @@ namespace XWidgets
 		CursPos = 1,
 		ScreenCenter = 2,
 		Center = 3,
-		Middle = 4
+		Middle = 4,
+		CenterScreen = 5,
+		MiddleCenter = 6,
+		MIDLECENTER = 7,
+		MiddleBottom = 8,
+		BottomCenter = 9,
+		BottomLeft = 10,
+		BottomRight = 11,
+		bottomRight = 12,
+		TopCenter = 13,
+		NextToMouse = 14
 	}
 }
