@@ -35,7 +35,7 @@ namespace CydeTo.WebHelper
             return versionNode != null && versionNode.InnerText != version ;
         }
 
-        public static int GetUserId(HttpRequestMessage req)
+        public static int GetUserId(this HttpRequestMessage req)
         {
             var userinfo = GetHeaderValue(req, "UserInfo");
 
@@ -48,7 +48,7 @@ namespace CydeTo.WebHelper
             return result;
         }
 
-        public static int GetRegisterId(HttpRequestMessage req)
+        public static int GetRegisterId(this HttpRequestMessage req)
         {
             string id = GetHeaderValue(req, "RegisterId");
 
@@ -61,7 +61,7 @@ namespace CydeTo.WebHelper
             return result;
         }
 
-        public static int GetDomainId(HttpRequestMessage req)
+        public static int GetDomainId(this HttpRequestMessage req)
         {
             string domainId = GetHeaderValue(req, "DomainId");
 
@@ -74,17 +74,17 @@ namespace CydeTo.WebHelper
             return result;
         }
 
-        public static string GetUserName(HttpRequestMessage req)
+        public static string GetUserName(this HttpRequestMessage req)
         {
             return GetHeaderValue(req, "UserName", true);
         }
 
-        public static string GetMachineName(HttpRequestMessage req)
+        public static string GetMachineName(this HttpRequestMessage req)
         {
             return GetHeaderValue(req, "MachineName", true);
         }
 
-        public static string GetCompany(HttpRequestMessage req)
+        public static string GetCompany(this HttpRequestMessage req)
         {
             return GetHeaderValue(req, "Company", true);
         }
