@@ -42,6 +42,10 @@ namespace CydeTo.DataTools
         public string order_code { get; set; }
         public string product_name { get; set; }
         public CCOrderStatus status { get; set; }
+        public string order_status { get; set; }
+        public QuoteType quote_type { get; set; }
+        public AgentOrderStatus agent_status { get; set; }
+        public CCOrderSource source { get; set; }
         public int? order_confirm_log_id { get; set; }
         public string image_url { get; set; }
         public string thumb_url { get; set; }
