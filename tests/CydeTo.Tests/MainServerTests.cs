@@ -91,6 +91,17 @@ public class MainServerTests : IDisposable
     }
 
     [Fact]
+    public async Task ScriptInfoComesFromTheCacheUntilAReloadIsForced()
+    {
+        Answer("/api/Scripts/GetScriptInfoData?scriptId=3", "{\"Script\":{\"id\":3,\"name\":\"平开窗\"}}");
+        Assert.Equal("平开窗", (await ScriptInfoDataHelper.GetScriptInfoById(3)).Script.name);
+        Answer("/api/Scripts/GetScriptInfoData?scriptId=3", "{\"Script\":{\"id\":3,\"name\":\"推拉窗\"}}");
+        Assert.Equal("平开窗", (await ScriptInfoDataHelper.GetScriptInfoById(3)).Script.name);
+        Assert.Equal("推拉窗", (await ScriptInfoDataHelper.GetScriptInfoById(3, true)).Script.name);
+        Assert.Single(ScriptInfoDataHelper.ScriptInfoDatas, s => s.Script.id == 3);
+    }
+
+    [Fact]
     public async Task ResponseDataTellsSuccessAndFailure()
     {
         Answer("/api/Common/Ping", "{\"IsSuccess\":true,\"data\":{\"id\":3,\"name\":\"总部\"}}");
@@ -99,6 +110,16 @@ public class MainServerTests : IDisposable
         Assert.Equal("总部", ok.data.name);
         var missing = await MyHttpClient.GetAsyncResponseData<CompanyData>("api/Common/Nothing", "");
         Assert.False(missing.IsSuccess);
+    }
+
+    [Fact]
+    public async Task AnnualFeeCheckTellsExpiryByTheServersDate()
+    {
+        Answer("/api/Common/ValidateValidData/7", "{\"IsSuccess\":true,\"data\":{\"currentDateTime\":\"2026-03-02T10:00:00\",\"validDate\":\"2026-03-01T00:00:00\"}}");
+        var model = await CydeTo.AnnualFee.CCCentreService.QueryValidateDateModel(7);
+        Assert.True(model.IsExpired);
+        Assert.Equal(new DateTime(2026, 3, 1), CydeTo.Config.Config.Instance.ValidDate);
+        Assert.Null(await CydeTo.AnnualFee.CCCentreService.QueryValidateDateModel(8));
     }
 
     [Fact]

@@ -23,6 +23,10 @@ namespace CydeTo.DataTools
             Register(new DataLoader<ProfileSolutionItemData>("api/CCProfileSolutionItem/Getcc_profile_solution_item"));
             Register(new DataLoader<AddonSolutionData>("api/CCAddonSolution/Getcc_addon_solution"));
             Register(new DataLoader<ProductType>("api/CCProductType/Getcc_product_type"));
+            Register(new DataLoader<PendingOrderProcess>("api/PendingOrderProcess/GetPendingOrderProcess"));
+            Register(new DataLoader<ProductSeriesData>("api/CCProductSeries/Getcc_product_series"));
+            Register(new DataLoader<ProfileItemData>("api/CCProfileItem/Getcc_profile_item"));
+            Register(new DataLoader<CCScriptMoneyTypeData>("api/CCScriptMoneyType/Getcc_script_money_type"));
             Register(new DataLoader<ScriptData>("api/Scripts/GetScriptData"));
             Register(new DataLoader<ScriptGroupData>("api/Scripts/GetScriptGroupData"));
             Register(new DataLoader<ScriptSolutionRelation>("api/ScriptSolutionRelation/GetScriptSolutionRelation"));
@@ -30,6 +34,16 @@ namespace CydeTo.DataTools
             Register(new DataLoader<ParamData>("api/Param/Getparam"));
             Register(new DataLoader<CcHoleSetting>("api/CCHoleSetting/Getcc_hole_setting"));
             Register(new DataLoader<FixtureDeviceData>("api/CCFixtureDevice/Getcc_fixture_device"));
+            Register(new DataLoader<GlassData>("api/CCGlass/Getcc_glass"));
+            Register(new DataLoader<AddonData>("api/CCAddon/Getcc_addon"));
+            Register(new CCColorLoader());
+            Register(new DataLoader<OrderFormatData>("api/OrderFormat/GetOrderFormat"));
+            Register(new DataLoader<AddonRelationData>("api/CCAddonRelation/Getcc_addon_relation"));
+            Register(new DataLoader<AddonProfileRelationData>("api/CCAddonProfileRelation/Getcc_addon_profile_relation"));
+            Register(new DataLoader<AddonSolutionItemData>("api/CCAddonSolutionItem/Getcc_addon_solution_item"));
+            Register(new DataLoader<GlassDesignData>("api/CCGlassDesign/Getcc_glass_design"));
+            Register(new DataLoader<StripAddoData>("api/Strips/GetStripAddonData"));
+            Register(new DataLoader<StripGlassData>("api/Strips/GetStripGlassData"));
             Register(new DataLoader<CCGlassType>("api/CCGlassType/Getcc_glass_type"));
             Register(new DataLoader<GlassValidation>("api/CCGlass/GetValidations"));
             Register(new DataLoader<CCLockSolutionItem>("api/CCLockSolutionItem/Getcc_lock_solution_item"));

@@ -27,6 +27,7 @@ namespace CydeTo.DataTools
         public string thumb_url { get; set; }
         public string image_url { get; set; }
         public CCOrderData CCOrder { get; set; }
+        public FinanceOrderGroup FinanceOrderGroup { get; set; }
     }
 
     /// <summary>
@@ -41,6 +42,10 @@ namespace CydeTo.DataTools
         public string order_code { get; set; }
         public string product_name { get; set; }
         public CCOrderStatus status { get; set; }
+        public string order_status { get; set; }
+        public QuoteType quote_type { get; set; }
+        public AgentOrderStatus agent_status { get; set; }
+        public CCOrderSource source { get; set; }
         public int? order_confirm_log_id { get; set; }
         public string image_url { get; set; }
         public string thumb_url { get; set; }
@@ -51,6 +56,14 @@ namespace CydeTo.DataTools
         public byte[] content { get; set; }
         public string content_data_url { get; set; }
         public DateTime? create_time { get; set; }
+
+        /// <summary>
+        /// The actions that move a design order along its workflow.
+        /// </summary>
+        public enum CheckType
+        {
+            Check = 0
+        }
     }
 
     /// <summary>
