@@ -36,6 +36,16 @@ namespace Canvas.MyDrawTools
 
         public List<Sash> SashList { get; } = new List<Sash>();
 
+        /// <summary>
+        /// 直接装在框格里的扇(平开扇、纱扇)
+        /// </summary>
+        public List<Leaf> LeafList { get; } = new List<Leaf>();
+
+        public List<LeafWindow> LeafWindowList
+        {
+            get { return LeafList.OfType<LeafWindow>().ToList(); }
+        }
+
         public ICoupleObject LeftCoupleObject { get; set; }
 
         public ICoupleObject RightCoupleObject { get; set; }
@@ -55,7 +65,7 @@ namespace Canvas.MyDrawTools
         /// </summary>
         public IEnumerable<IDrawObject> Children
         {
-            get { return Mullions.Cast<IDrawObject>().Concat(GlassList).Concat(SashList); }
+            get { return Mullions.Cast<IDrawObject>().Concat(GlassList).Concat(SashList).Concat(LeafList); }
         }
 
         public List<Mullion> HorizontalMullions
@@ -197,20 +207,36 @@ namespace Canvas.MyDrawTools
         }
 
         /// <summary>
-        /// 把扇放进 point 所在的格子，格子里的玻璃去掉
+        /// 把推拉扇放进 point 所在的格子，格子里的玻璃去掉
         /// </summary>
         public IDrawObject AddSash(Sash sash, UnitPoint point)
         {
-            if (FindClosedFromAnyPoint(point, null, sash) == null) return null;
+            if (!AddOpening(sash, point)) return null;
+            SashList.Add(sash);
+            return sash;
+        }
+
+        /// <summary>
+        /// 把扇直接放进 point 所在的格子，格子里的玻璃去掉
+        /// </summary>
+        public IDrawObject AddLeaf(Leaf leaf, UnitPoint point)
+        {
+            if (!AddOpening(leaf, point)) return null;
+            LeafList.Add(leaf);
+            return leaf;
+        }
+
+        private bool AddOpening(ClosedObjectLite opening, UnitPoint point)
+        {
+            if (FindClosedFromAnyPoint(point, null, opening) == null) return false;
             var glass = GlassList.FirstOrDefault(g => g.PointInObject(null, point));
             if (glass != null)
             {
                 GlassList.Remove(glass);
                 Layer?.DeleteObjects(new[] { glass });
             }
-            sash.GrowFromAnyPoint(this, point);
-            SashList.Add(sash);
-            return sash;
+            opening.GrowFromAnyPoint(this, point);
+            return true;
         }
 
         /// <summary>
@@ -222,9 +248,9 @@ namespace Canvas.MyDrawTools
             {
                 RemoveMullion((Mullion)obj);
             }
-            else if (obj is Sash && SashList.Remove((Sash)obj))
+            else if (obj is Sash && SashList.Remove((Sash)obj) || obj is Leaf && LeafList.Remove((Leaf)obj))
             {
-                var center = ((Sash)obj).Center;
+                var center = HitUtil.CenterPointFrom2Points(((ClosedObjectLite)obj).P1, ((ClosedObjectLite)obj).P2);
                 var glass = new Glass();
                 glass.InitializeFromModel(null, center, Layer, null);
                 glass.GrowFromAnyPoint(this, center);
@@ -247,6 +273,8 @@ namespace Canvas.MyDrawTools
                 g.GrowToContainer();
             foreach (var s in SashList)
                 s.GrowToContainer();
+            foreach (var l in LeafList)
+                l.GrowToContainer();
         }
 
         public override void Move(UnitPoint offset)
@@ -260,6 +288,8 @@ namespace Canvas.MyDrawTools
                 g.GrowFromAnyPoint(this, g.Center.Move(offset.X, offset.Y));
             foreach (var s in SashList)
                 s.GrowFromAnyPoint(this, s.Center.Move(offset.X, offset.Y));
+            foreach (var l in LeafList)
+                l.GrowFromAnyPoint(this, HitUtil.CenterPointFrom2Points(l.P1, l.P2).Move(offset.X, offset.Y));
         }
 
         public override IDrawObject Clone()
@@ -335,6 +365,7 @@ namespace Canvas.MyDrawTools
                 frame.Mullions.Clear();
                 frame.GlassList.Clear();
                 frame.SashList.Clear();
+                frame.LeafList.Clear();
                 frame.LeftCoupleObject = frame.RightCoupleObject = null;
             }
             foreach (var couple in layer.Objects.OfType<Couple>())
@@ -361,6 +392,11 @@ namespace Canvas.MyDrawTools
                     s.Layer = layer;
                     s.GrowFromAnyPoint(frame, s.Center);
                     frame.SashList.Add(s);
+                }
+                foreach (var l in layer.Objects.OfType<Leaf>().Where(l => l.DockingFrame == frame))
+                {
+                    l.GrowFromAnyPoint(frame, HitUtil.CenterPointFrom2Points(l.P1, l.P2));
+                    frame.LeafList.Add(l);
                 }
             }
             canvas?.DoInvalidate(true);

@@ -24,6 +24,9 @@ namespace Canvas.MyDrawTools
 
         public bool HasBead { get; set; }
 
+        [ProtoMember(3)]
+        public LeafSourceType LeafSourceType { get; set; }
+
         public UnitPoint P1A
         {
             get { return m_p1A; }
@@ -63,6 +66,17 @@ namespace Canvas.MyDrawTools
         {
             base.GrowToContainer();
             ReCorrectSelfBars();
+        }
+
+        /// <summary>
+        /// 用户点出的扇放进点所在的框格
+        /// </summary>
+        public override eDrawObjectMouseDown OnMouseDown(ICanvas canvas, UnitPoint point, ISnapPoint snappoint)
+        {
+            var frame = Frame.FindFrame(canvas, Layer, point);
+            if (frame == null || frame.AddLeaf(this, point) == null)
+                return eDrawObjectMouseDown.FinishCommand_RemoveObject;
+            return eDrawObjectMouseDown.DoneRepeat;
         }
 
         public override IDrawObject Clone()

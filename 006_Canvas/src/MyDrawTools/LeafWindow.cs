@@ -25,7 +25,19 @@ namespace Canvas.MyDrawTools
 
         protected override void DrawOpenSymbol(ICanvas canvas, RectangleF inner)
         {
-            // An arrow across the middle points the way the leaf slides open.
+            if (LeafSourceType != LeafSourceType.SashLeaf)
+            {
+                // A casement: two lines from the opening side meet at the middle of the hinge side.
+                float top = inner.Top, bottom = inner.Top - inner.Height, mid = inner.Top - inner.Height / 2;
+                float hinge = IsLeftOpen ? inner.Left : inner.Right, open = IsLeftOpen ? inner.Right : inner.Left;
+                using (var pen = new Pen(Color.DimGray, 1) { DashStyle = DashStyle.Dash })
+                {
+                    canvas.Graphics.DrawLine(pen, canvas.ToScreen(new UnitPoint(open, top)), canvas.ToScreen(new UnitPoint(hinge, mid)));
+                    canvas.Graphics.DrawLine(pen, canvas.ToScreen(new UnitPoint(open, bottom)), canvas.ToScreen(new UnitPoint(hinge, mid)));
+                }
+                return;
+            }
+            // A sliding leaf: an arrow across the middle points the way it slides open.
             float y = inner.Top - inner.Height / 2, from = inner.Left + inner.Width / 4, to = inner.Right - inner.Width / 4;
             if (IsLeftOpen)
             {

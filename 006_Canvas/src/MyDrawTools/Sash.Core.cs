@@ -96,12 +96,12 @@ namespace Canvas.MyDrawTools
             for (int i = 0; i < count && i + 1 < parts.Length; i++)
             {
                 string token = parts[i + 1].Substring(i.ToString().Length);
-                LeafWindows.Add(new LeafWindow { TrackNo = int.Parse(token.Substring(0, 1)), Color = Color, Width = Width, Layer = Layer, DockingFrame = DockingFrame });
+                LeafWindows.Add(new LeafWindow { LeafSourceType = LeafSourceType.SashLeaf, TrackNo = int.Parse(token.Substring(0, 1)), Color = Color, Width = Width, Layer = Layer, DockingFrame = DockingFrame });
             }
             for (int i = count + 1; i < parts.Length; i++)
             {
                 string token = parts[i].Substring((i - 1).ToString().Length);
-                ScreenLeafs.Add(new ScreenLeaf { TrackNo = int.Parse(token.Substring(0, 1)), Color = Color, Width = Width, Layer = Layer, DockingFrame = DockingFrame });
+                ScreenLeafs.Add(new ScreenLeaf { LeafSourceType = LeafSourceType.SashLeaf, TrackNo = int.Parse(token.Substring(0, 1)), Color = Color, Width = Width, Layer = Layer, DockingFrame = DockingFrame });
             }
             // A leaf opens away from a neighbour on a higher track.
             for (int i = 0; i < LeafWindows.Count; i++)
