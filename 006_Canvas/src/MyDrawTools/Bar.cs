@@ -44,6 +44,23 @@ namespace Canvas.MyDrawTools
         [ProtoMember(4)]
         public BarPosition Position { get; set; }
 
+        private UnitPoint? m_p1A, m_p2A;
+
+        /// <summary>
+        /// 实际(下料)端点；没有另设时就是 P1、P2
+        /// </summary>
+        public UnitPoint P1A
+        {
+            get { return m_p1A ?? P1; }
+            set { m_p1A = value; }
+        }
+
+        public UnitPoint P2A
+        {
+            get { return m_p2A ?? P2; }
+            set { m_p2A = value; }
+        }
+
         public IDrawObject Owner { get; set; }
 
         public List<IGrowableDrawObject> UpGrowables { get; } = new List<IGrowableDrawObject>();
@@ -93,7 +110,7 @@ namespace Canvas.MyDrawTools
 
         public double ActualLength
         {
-            get { return Length; }
+            get { return HitUtil.Distance(P1A, P2A); }
         }
 
         /// <summary>
@@ -180,6 +197,8 @@ namespace Canvas.MyDrawTools
 
         public virtual void Move(UnitPoint offset)
         {
+            P1A = P1A.Move(offset.X, offset.Y);
+            P2A = P2A.Move(offset.X, offset.Y);
             P1 = P1.Move(offset.X, offset.Y);
             P2 = P2.Move(offset.X, offset.Y);
         }

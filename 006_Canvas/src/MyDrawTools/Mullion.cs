@@ -10,7 +10,7 @@ namespace Canvas.MyDrawTools
     /// 中梃：把框内的一个格子分成两格
     /// </summary>
     [ProtoContract]
-    public class Mullion : Bar, ICanDockToFrame, IGrowableDrawObject
+    public partial class Mullion : Bar, ICanDockToFrame, IGrowableDrawObject
     {
         public new static string ObjectType
         {
@@ -38,6 +38,34 @@ namespace Canvas.MyDrawTools
         }
 
         public IContainer ContainerP { get; private set; }
+
+        /// <summary>
+        /// 中梃两端所抵的杆件：竖中梃是下、上，横中梃是左、右
+        /// </summary>
+        public IBar ContainerP1Bar
+        {
+            get { return ContainerP == null ? null : IsVertical() ? ContainerP.Bottom : ContainerP.Left; }
+        }
+
+        public IBar ContainerP2Bar
+        {
+            get { return ContainerP == null ? null : IsVertical() ? ContainerP.Top : ContainerP.Right; }
+        }
+
+        /// <summary>
+        /// 中梃到底：两端穿过所抵的杆件
+        /// </summary>
+        [ProtoMember(2)]
+        public bool IsBilateralSeal { get; set; }
+
+        /// <summary>
+        /// 加强挺
+        /// </summary>
+        [ProtoMember(3)]
+        public bool IsBackerMullion { get; set; }
+
+        [ProtoMember(4)]
+        public bool IsBackerMullionBottom { get; set; }
 
         public override string Id
         {
@@ -73,17 +101,18 @@ namespace Canvas.MyDrawTools
         {
             ContainerP = container;
             double l = container.Left.Right, r = container.Right.Left, b = container.Bottom.Top, t = container.Top.Bottom;
+            // A mullion that is already laid keeps its direction.
             bool vertical = P1 != P2 ? IsVertical() : Math.Abs(point.X - (l + r) / 2) / (r - l) <= Math.Abs(point.Y - (b + t) / 2) / (t - b);
             if (vertical)
             {
-                P1 = new UnitPoint(point.X, b);
-                P2 = new UnitPoint(point.X, t);
+                P1 = P1A = new UnitPoint(point.X, IsBilateralSeal ? container.Bottom.BottomA : container.Bottom.TopA);
+                P2 = P2A = new UnitPoint(point.X, IsBilateralSeal ? container.Top.TopA : container.Top.BottomA);
                 Position = BarPosition.IBarUp;
             }
             else
             {
-                P1 = new UnitPoint(l, point.Y);
-                P2 = new UnitPoint(r, point.Y);
+                P1 = P1A = new UnitPoint(IsBilateralSeal ? container.Left.LeftA : container.Left.RightA, point.Y);
+                P2 = P2A = new UnitPoint(IsBilateralSeal ? container.Right.RightA : container.Right.LeftA, point.Y);
                 Position = BarPosition.IBarLeft;
             }
         }
