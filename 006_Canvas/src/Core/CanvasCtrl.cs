@@ -42,6 +42,7 @@ namespace Canvas
         private bool m_dragging;
         private Rectangle m_selectionRect = Rectangle.Empty;
         private ISnapPoint m_snappoint;
+        private INodePoint m_editNode;
 
         public CanvasCtrl()
             : this(null, new DataModel())
@@ -247,6 +248,8 @@ namespace Canvas
 
         public virtual void CommandEscape()
         {
+            m_editNode?.Cancel();
+            m_editNode = null;
             m_newObject = null;
             m_snappoint = null;
             m_commandType = eCommandType.select;
@@ -350,6 +353,13 @@ namespace Canvas
             }
             if (m_commandType == eCommandType.select)
             {
+                // A node of a selected object is dragged rather than the object picked.
+                m_editNode = m_model.SelectedObjects.Select(o => o.NodePoint(m_canvaswrapper, mousepoint)).FirstOrDefault(n => n != null);
+                if (m_editNode != null)
+                {
+                    m_commandType = eCommandType.editNode;
+                    return;
+                }
                 // The last object drawn at the point lies on top, so a click picks it.
                 var hit = m_model.GetHitObjects(m_canvaswrapper, mousepoint);
                 var top = hit.LastOrDefault();
@@ -371,6 +381,11 @@ namespace Canvas
             if (m_commandType == eCommandType.pan)
             {
                 m_panOffset = new PointF(m_panOffset.X + e.X - m_lastMouse.X, PanOffsetY + e.Y - m_lastMouse.Y);
+                DoInvalidate(true);
+            }
+            else if (m_commandType == eCommandType.editNode && e.Button == MouseButtons.Left)
+            {
+                m_editNode.SetPosition(mousepoint);
                 DoInvalidate(true);
             }
             else if (m_commandType == eCommandType.move && e.Button == MouseButtons.Left)
@@ -397,7 +412,13 @@ namespace Canvas
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
-            if (m_commandType == eCommandType.pan || m_commandType == eCommandType.move)
+            if (m_commandType == eCommandType.editNode)
+            {
+                m_editNode.Finish();
+                m_editNode = null;
+                DoInvalidate(true);
+            }
+            if (m_commandType == eCommandType.pan || m_commandType == eCommandType.move || m_commandType == eCommandType.editNode)
                 m_commandType = eCommandType.select;
             if (m_dragging && !m_selectionRect.IsEmpty)
             {

@@ -191,15 +191,22 @@ namespace Canvas.MyDrawTools
         protected void CalcBars(double barWidth)
         {
             double half = barWidth / 2;
-            BottomBar = new Bar(new UnitPoint(m_p1.X, m_p1.Y + half), new UnitPoint(m_p2.X, m_p1.Y + half), barWidth, BarPosition.Bottom, this);
-            TopBar = new Bar(new UnitPoint(m_p1.X, m_p2.Y - half), new UnitPoint(m_p2.X, m_p2.Y - half), barWidth, BarPosition.Top, this);
-            LeftBar = new Bar(new UnitPoint(m_p1.X + half, m_p1.Y), new UnitPoint(m_p1.X + half, m_p2.Y), barWidth, BarPosition.Left, this);
-            RightBar = new Bar(new UnitPoint(m_p2.X - half, m_p1.Y), new UnitPoint(m_p2.X - half, m_p2.Y), barWidth, BarPosition.Right, this);
-            foreach (var bar in Bars)
-            {
-                bar.Color = Color;
-                bar.Width = Width;
-            }
+            // Bars are kept and moved, so whatever grew against them keeps its container.
+            BottomBar = PlaceBar(BottomBar, new UnitPoint(m_p1.X, m_p1.Y + half), new UnitPoint(m_p2.X, m_p1.Y + half), barWidth, BarPosition.Bottom);
+            TopBar = PlaceBar(TopBar, new UnitPoint(m_p1.X, m_p2.Y - half), new UnitPoint(m_p2.X, m_p2.Y - half), barWidth, BarPosition.Top);
+            LeftBar = PlaceBar(LeftBar, new UnitPoint(m_p1.X + half, m_p1.Y), new UnitPoint(m_p1.X + half, m_p2.Y), barWidth, BarPosition.Left);
+            RightBar = PlaceBar(RightBar, new UnitPoint(m_p2.X - half, m_p1.Y), new UnitPoint(m_p2.X - half, m_p2.Y), barWidth, BarPosition.Right);
+        }
+
+        private Bar PlaceBar(Bar bar, UnitPoint p1, UnitPoint p2, double barWidth, BarPosition position)
+        {
+            bar = bar ?? new Bar(p1, p2, barWidth, position, this);
+            bar.P1 = bar.P1A = p1;
+            bar.P2 = bar.P2A = p2;
+            bar.BarWidth = barWidth;
+            bar.Color = Color;
+            bar.Width = Width;
+            return bar;
         }
     }
 

@@ -284,12 +284,39 @@ namespace Canvas.MyDrawTools
             CalcBars(FrameBarWidth);
             foreach (var m in Mullions)
                 m.Move(offset);
-            foreach (var g in GlassList)
-                g.GrowFromAnyPoint(this, g.Center.Move(offset.X, offset.Y));
-            foreach (var s in SashList)
-                s.GrowFromAnyPoint(this, s.Center.Move(offset.X, offset.Y));
-            foreach (var l in LeafList)
-                l.GrowFromAnyPoint(this, HitUtil.CenterPointFrom2Points(l.P1, l.P2).Move(offset.X, offset.Y));
+            RegrowChildren();
+        }
+
+        /// <summary>
+        /// 改变框的外形：杆件就地重排，中梃、玻璃和扇跟着重长
+        /// </summary>
+        public void SetCorners(UnitPoint p1, UnitPoint p2)
+        {
+            m_p1 = p1;
+            m_p2 = p2;
+            CalcBars(FrameBarWidth);
+            RegrowChildren();
+        }
+
+        /// <summary>
+        /// 选中的框四角各有一个可拖动的节点
+        /// </summary>
+        public override INodePoint NodePoint(ICanvas canvas, UnitPoint point)
+        {
+            float threshold = (float)canvas.ToUnit(6);
+            var corners = Corners;
+            for (int i = 0; i < corners.Length; i++)
+                if (HitUtil.PointInPoint(corners[i], point, threshold))
+                    return new FrameNodePoint(this, i);
+            return null;
+        }
+
+        /// <summary>
+        /// 左下、右下、右上、左上
+        /// </summary>
+        public UnitPoint[] Corners
+        {
+            get { return new[] { m_p1, new UnitPoint(m_p2.X, m_p1.Y), m_p2, new UnitPoint(m_p1.X, m_p2.Y) }; }
         }
 
         public override IDrawObject Clone()
@@ -324,6 +351,9 @@ namespace Canvas.MyDrawTools
                 bar.Selected = Selected;
                 bar.Draw(canvas, unitrect);
             }
+            if (Selected)
+                foreach (var corner in Corners)
+                    DrawUtils.DrawNode(canvas, corner);
             // Overall width below the frame, and its height on the left unless a frame is coupled there.
             using (var font = new Font(FontFamily.GenericSansSerif, 9))
             {
@@ -400,6 +430,69 @@ namespace Canvas.MyDrawTools
                 }
             }
             canvas?.DoInvalidate(true);
+        }
+    }
+
+    /// <summary>
+    /// 框的一个角：拖动时对角不动，框不小于两根边框加 10
+    /// </summary>
+    public class FrameNodePoint : INodePoint
+    {
+        private readonly Frame m_frame;
+        private readonly int m_corner;
+        private readonly UnitPoint m_originP1, m_originP2;
+        private UnitPoint m_endP1, m_endP2;
+
+        public FrameNodePoint(Frame frame, int corner)
+        {
+            m_frame = frame;
+            m_corner = corner;
+            m_originP1 = m_endP1 = frame.P1;
+            m_originP2 = m_endP2 = frame.P2;
+        }
+
+        public IDrawObject GetClone()
+        {
+            return m_frame;
+        }
+
+        public IDrawObject GetOriginal()
+        {
+            return m_frame;
+        }
+
+        public void SetPosition(UnitPoint pos)
+        {
+            double min = m_frame.FrameBarWidth * 2 + 10;
+            double left = m_originP1.X, bottom = m_originP1.Y, right = m_originP2.X, top = m_originP2.Y;
+            if (m_corner == 0 || m_corner == 3) left = Math.Min(pos.X, right - min); else right = Math.Max(pos.X, left + min);
+            if (m_corner == 0 || m_corner == 1) bottom = Math.Min(pos.Y, top - min); else top = Math.Max(pos.Y, bottom + min);
+            m_endP1 = new UnitPoint(left, bottom);
+            m_endP2 = new UnitPoint(right, top);
+            m_frame.SetCorners(m_endP1, m_endP2);
+        }
+
+        public void Cancel()
+        {
+            m_frame.SetCorners(m_originP1, m_originP2);
+        }
+
+        public void Finish()
+        {
+        }
+
+        public void Undo()
+        {
+            m_frame.SetCorners(m_originP1, m_originP2);
+        }
+
+        public void Redo()
+        {
+            m_frame.SetCorners(m_endP1, m_endP2);
+        }
+
+        public void OnKeyDown(ICanvas canvas, System.Windows.Forms.KeyEventArgs e)
+        {
         }
     }
 }
