@@ -62,13 +62,14 @@ namespace Canvas
             }
         }
 
-        // Subtype tags above the members' own numbers, the same for a type on every run.
+        // Subtype tags above the members' own numbers and past the range protobuf reserves
+        // (19000-19999), the same for a type on every run.
         private static int StableFieldNumber(string name)
         {
             uint hash = 2166136261;
             foreach (char c in name)
                 hash = (hash ^ c) * 16777619;
-            return 1000 + (int)(hash % 500000);
+            return 20000 + (int)(hash % 500000);
         }
 
         public static IDrawObject NewDrawObject(string objecttype)
