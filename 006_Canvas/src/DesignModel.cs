@@ -28,6 +28,8 @@ namespace Canvas
             m_toolTypes[MyDrawTools.Glass.ObjectType] = typeof(Glass);
             m_toolTypes[MyDrawTools.LeafWindow.ObjectType] = typeof(LeafWindow);
             m_toolTypes[MyDrawTools.Sash.ObjectType] = typeof(Sash);
+            m_toolTypes[MyDrawTools.DoubleLeaf.ObjectType] = typeof(DoubleLeaf);
+            m_toolTypes[MyDrawTools.DoubleScreenLeaf.ObjectType] = typeof(DoubleScreenLeaf);
             m_toolTypes[MyDrawTools.Corner.ObjectType] = typeof(Corner);
             m_toolTypes[MyDrawTools.Couple.ObjectType] = typeof(Couple);
             m_toolTypes[MyDrawTools.ScreenLeaf.ObjectType] = typeof(ScreenLeaf);

@@ -34,12 +34,33 @@ namespace Canvas.MyDrawTools
 
         public List<Glass> GlassList { get; } = new List<Glass>();
 
-        public List<Sash> SashList { get; } = new List<Sash>();
+        /// <summary>
+        /// 装在框格里、代替玻璃的开启部分：推拉扇、平开扇、对开扇
+        /// </summary>
+        private readonly List<ClosedObjectLite> m_openings = new List<ClosedObjectLite>();
+
+        public List<Sash> SashList
+        {
+            get { return m_openings.OfType<Sash>().ToList(); }
+        }
 
         /// <summary>
         /// 直接装在框格里的扇(平开扇、纱扇)
         /// </summary>
-        public List<Leaf> LeafList { get; } = new List<Leaf>();
+        public List<Leaf> LeafList
+        {
+            get { return m_openings.OfType<Leaf>().ToList(); }
+        }
+
+        public List<DoubleLeaf> DoubleLeafList
+        {
+            get { return m_openings.OfType<DoubleLeaf>().ToList(); }
+        }
+
+        public List<DoubleScreenLeaf> DoubleScreenLeafList
+        {
+            get { return m_openings.OfType<DoubleScreenLeaf>().ToList(); }
+        }
 
         public List<LeafWindow> LeafWindowList
         {
@@ -65,7 +86,7 @@ namespace Canvas.MyDrawTools
         /// </summary>
         public IEnumerable<IDrawObject> Children
         {
-            get { return Mullions.Cast<IDrawObject>().Concat(GlassList).Concat(SashList).Concat(LeafList); }
+            get { return Mullions.Cast<IDrawObject>().Concat(GlassList).Concat(m_openings); }
         }
 
         public List<Mullion> HorizontalMullions
@@ -207,28 +228,11 @@ namespace Canvas.MyDrawTools
         }
 
         /// <summary>
-        /// 把推拉扇放进 point 所在的格子，格子里的玻璃去掉
+        /// 把扇放进 point 所在的格子，格子里的玻璃去掉
         /// </summary>
-        public IDrawObject AddSash(Sash sash, UnitPoint point)
+        public IDrawObject AddOpening(ClosedObjectLite opening, UnitPoint point)
         {
-            if (!AddOpening(sash, point)) return null;
-            SashList.Add(sash);
-            return sash;
-        }
-
-        /// <summary>
-        /// 把扇直接放进 point 所在的格子，格子里的玻璃去掉
-        /// </summary>
-        public IDrawObject AddLeaf(Leaf leaf, UnitPoint point)
-        {
-            if (!AddOpening(leaf, point)) return null;
-            LeafList.Add(leaf);
-            return leaf;
-        }
-
-        private bool AddOpening(ClosedObjectLite opening, UnitPoint point)
-        {
-            if (FindClosedFromAnyPoint(point, null, opening) == null) return false;
+            if (FindClosedFromAnyPoint(point, null, opening) == null) return null;
             var glass = GlassList.FirstOrDefault(g => g.PointInObject(null, point));
             if (glass != null)
             {
@@ -236,7 +240,8 @@ namespace Canvas.MyDrawTools
                 Layer?.DeleteObjects(new[] { glass });
             }
             opening.GrowFromAnyPoint(this, point);
-            return true;
+            m_openings.Add(opening);
+            return opening;
         }
 
         /// <summary>
@@ -248,7 +253,7 @@ namespace Canvas.MyDrawTools
             {
                 RemoveMullion((Mullion)obj);
             }
-            else if (obj is Sash && SashList.Remove((Sash)obj) || obj is Leaf && LeafList.Remove((Leaf)obj))
+            else if (obj is ClosedObjectLite && m_openings.Remove((ClosedObjectLite)obj))
             {
                 var center = HitUtil.CenterPointFrom2Points(((ClosedObjectLite)obj).P1, ((ClosedObjectLite)obj).P2);
                 var glass = new Glass();
@@ -271,10 +276,8 @@ namespace Canvas.MyDrawTools
                 m.GrowToContainer();
             foreach (var g in GlassList)
                 g.GrowToContainer();
-            foreach (var s in SashList)
-                s.GrowToContainer();
-            foreach (var l in LeafList)
-                l.GrowToContainer();
+            foreach (var o in m_openings)
+                o.GrowToContainer();
         }
 
         public override void Move(UnitPoint offset)
@@ -394,8 +397,7 @@ namespace Canvas.MyDrawTools
                 frame.CalcBars(frame.FrameBarWidth);
                 frame.Mullions.Clear();
                 frame.GlassList.Clear();
-                frame.SashList.Clear();
-                frame.LeafList.Clear();
+                frame.m_openings.Clear();
                 frame.LeftCoupleObject = frame.RightCoupleObject = null;
             }
             foreach (var couple in layer.Objects.OfType<Couple>())
@@ -417,16 +419,11 @@ namespace Canvas.MyDrawTools
                     g.GrowFromAnyPoint(frame, g.Center);
                     frame.GlassList.Add(g);
                 }
-                foreach (var s in layer.Objects.OfType<Sash>().Where(s => s.DockingFrame == frame))
+                foreach (var o in layer.Objects.OfType<ClosedObjectLite>().Where(o => o.DockingFrame == frame && !(o is Frame) && !(o is Glass)))
                 {
-                    s.Layer = layer;
-                    s.GrowFromAnyPoint(frame, s.Center);
-                    frame.SashList.Add(s);
-                }
-                foreach (var l in layer.Objects.OfType<Leaf>().Where(l => l.DockingFrame == frame))
-                {
-                    l.GrowFromAnyPoint(frame, HitUtil.CenterPointFrom2Points(l.P1, l.P2));
-                    frame.LeafList.Add(l);
+                    o.Layer = layer;
+                    o.GrowFromAnyPoint(frame, HitUtil.CenterPointFrom2Points(o.P1, o.P2));
+                    frame.m_openings.Add(o);
                 }
             }
             canvas?.DoInvalidate(true);

@@ -74,9 +74,31 @@ namespace Canvas.MyDrawTools
         public override eDrawObjectMouseDown OnMouseDown(ICanvas canvas, UnitPoint point, ISnapPoint snappoint)
         {
             var frame = Frame.FindFrame(canvas, Layer, point);
-            if (frame == null || frame.AddLeaf(this, point) == null)
+            if (frame == null || frame.AddOpening(this, point) == null)
                 return eDrawObjectMouseDown.FinishCommand_RemoveObject;
             return eDrawObjectMouseDown.DoneRepeat;
+        }
+
+        /// <summary>
+        /// 两扇左右平分 p1、p2 之间的位置(对开扇)
+        /// </summary>
+        internal static void LayOutPair(Leaf left, Leaf right, UnitPoint p1, UnitPoint p2, UnitPoint p1A, UnitPoint p2A, Frame frame, Color color)
+        {
+            double mid = (p1.X + p2.X) / 2, midA = (p1A.X + p2A.X) / 2;
+            left.P1 = p1;
+            left.P2 = new UnitPoint(mid, p2.Y);
+            left.P1A = p1A;
+            left.P2A = new UnitPoint(midA, p2A.Y);
+            right.P1 = new UnitPoint(mid, p1.Y);
+            right.P2 = p2;
+            right.P1A = new UnitPoint(midA, p1A.Y);
+            right.P2A = p2A;
+            foreach (var leaf in new[] { left, right })
+            {
+                leaf.DockingFrame = frame;
+                leaf.Color = color;
+                leaf.ReCorrectSelfBars();
+            }
         }
 
         public override IDrawObject Clone()

@@ -123,7 +123,7 @@ namespace Canvas.MyDrawTools
         public override eDrawObjectMouseDown OnMouseDown(ICanvas canvas, UnitPoint point, ISnapPoint snappoint)
         {
             var frame = Frame.FindFrame(canvas, Layer, point);
-            if (frame == null || frame.AddSash(this, point) == null)
+            if (frame == null || frame.AddOpening(this, point) == null)
                 return eDrawObjectMouseDown.FinishCommand_RemoveObject;
             Selected = false;
             return eDrawObjectMouseDown.DoneRepeat;

@@ -1,0 +1,170 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using Canvas.DrawTools;
+using ProtoBuf;
+
+namespace Canvas.MyDrawTools
+{
+    /// <summary>
+    /// 对开扇：一个框格里左右两扇，各在外侧装铰链，从中间打开
+    /// </summary>
+    [ProtoContract]
+    public class DoubleLeaf : ClosedObjectLite, IHasLeafWindows, IOpening
+    {
+        public static string ObjectType
+        {
+            get { return "doubleLeaf"; }
+        }
+
+        public DoubleLeaf()
+        {
+            LeafWindows = new List<LeafWindow>
+            {
+                new LeafWindow { LeafSourceType = LeafSourceType.DoubleLeaf, IsLeftOpen = true },
+                new LeafWindow { LeafSourceType = LeafSourceType.DoubleLeaf },
+            };
+        }
+
+        public List<LeafWindow> LeafWindows { get; private set; }
+
+        public List<Leaf> Leafs
+        {
+            get { return LeafWindows.Cast<Leaf>().ToList(); }
+        }
+
+        public override string Id
+        {
+            get { return ObjectType; }
+        }
+
+        public override DrawingLayer Layer
+        {
+            get { return base.Layer; }
+            set
+            {
+                base.Layer = value;
+                Leafs.ForEach(l => l.Layer = value);
+            }
+        }
+
+        public override eDrawObjectMouseDown OnMouseDown(ICanvas canvas, UnitPoint point, ISnapPoint snappoint)
+        {
+            var frame = Frame.FindFrame(canvas, Layer, point);
+            if (frame == null || frame.AddOpening(this, point) == null)
+                return eDrawObjectMouseDown.FinishCommand_RemoveObject;
+            return eDrawObjectMouseDown.DoneRepeat;
+        }
+
+        /// <summary>
+        /// 两扇平分格子的宽度
+        /// </summary>
+        public override void GrowToContainer()
+        {
+            base.GrowToContainer();
+            Leaf.LayOutPair(LeafWindows[0], LeafWindows[1], m_p1, m_p2, m_p1A, m_p2A, DockingFrame, Color);
+        }
+
+        public override bool PointInObject(ICanvas canvas, UnitPoint point)
+        {
+            return Leafs.Any(l => l.PointInObject(canvas, point));
+        }
+
+        public override void Draw(ICanvas canvas, RectangleF unitrect)
+        {
+            foreach (var leaf in Leafs)
+            {
+                leaf.Selected = Selected;
+                leaf.Draw(canvas, unitrect);
+            }
+        }
+
+        public override IDrawObject Clone()
+        {
+            var clone = new DoubleLeaf();
+            clone.Copy(this);
+            return clone;
+        }
+    }
+
+    /// <summary>
+    /// 对开纱扇：一个框格里左右两扇纱扇
+    /// </summary>
+    [ProtoContract]
+    public class DoubleScreenLeaf : ClosedObjectLite, IHasScreenLeafs, IOpening
+    {
+        public static string ObjectType
+        {
+            get { return "doubleScreenLeaf"; }
+        }
+
+        public DoubleScreenLeaf()
+        {
+            ScreenLeafs = new List<ScreenLeaf>
+            {
+                new ScreenLeaf { LeafSourceType = LeafSourceType.DoubleLeaf },
+                new ScreenLeaf { LeafSourceType = LeafSourceType.DoubleLeaf },
+            };
+        }
+
+        public List<ScreenLeaf> ScreenLeafs { get; private set; }
+
+        public List<Leaf> Leafs
+        {
+            get { return ScreenLeafs.Cast<Leaf>().ToList(); }
+        }
+
+        public override string Id
+        {
+            get { return ObjectType; }
+        }
+
+        public override DrawingLayer Layer
+        {
+            get { return base.Layer; }
+            set
+            {
+                base.Layer = value;
+                Leafs.ForEach(l => l.Layer = value);
+            }
+        }
+
+        public override eDrawObjectMouseDown OnMouseDown(ICanvas canvas, UnitPoint point, ISnapPoint snappoint)
+        {
+            var frame = Frame.FindFrame(canvas, Layer, point);
+            if (frame == null || frame.AddOpening(this, point) == null)
+                return eDrawObjectMouseDown.FinishCommand_RemoveObject;
+            return eDrawObjectMouseDown.DoneRepeat;
+        }
+
+        /// <summary>
+        /// 两扇平分格子的宽度
+        /// </summary>
+        public override void GrowToContainer()
+        {
+            base.GrowToContainer();
+            Leaf.LayOutPair(ScreenLeafs[0], ScreenLeafs[1], m_p1, m_p2, m_p1A, m_p2A, DockingFrame, Color);
+        }
+
+        public override bool PointInObject(ICanvas canvas, UnitPoint point)
+        {
+            return Leafs.Any(l => l.PointInObject(canvas, point));
+        }
+
+        public override void Draw(ICanvas canvas, RectangleF unitrect)
+        {
+            foreach (var leaf in Leafs)
+            {
+                leaf.Selected = Selected;
+                leaf.Draw(canvas, unitrect);
+            }
+        }
+
+        public override IDrawObject Clone()
+        {
+            var clone = new DoubleScreenLeaf();
+            clone.Copy(this);
+            return clone;
+        }
+    }
+}
