@@ -2,17 +2,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using CCWin.Sys;
 using System.Xml.Serialization;
-using CCWin.SysDialogs;
 using System.Drawing.Imaging;
-using CCWin.SysDirectory;
-using CCWin.SysMenu;
-using CCWin.SysterPrices;
-using CCWin.SysPrice;
-using CCWin.SysProduct;
-using CCWin.SysGlass;
-using DevExpress.XtraBars.Helpers;
 
 namespace Canvas.Design
 {

@@ -3,17 +3,8 @@ using System.Windows.Forms;
 using System.Drawing.Imaging;
 using System.ComponentModel;
 using System.Collections.Generic;
-using DevExpressDraw = DevExpress.XtraPrinting.Drawing;
-using DevExpress.XtraPrinting.Drawing;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using DevExpress.Data.Utils;
-using CCWin;
-using CCWin.SkinClass;
-using CCWin.SkinControl;
-using CCWin.SkinToolTip;
-using CCWin.Win32;
-using CCWin.Win32.Const;
 using System.Windows.Forms.Layout;
 namespace Canvas.Design
 {

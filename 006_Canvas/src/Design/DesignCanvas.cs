@@ -4,10 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using CydeTo;
 using CydeTo.DataTools;
-using CydeTo.Info;
 using CydeTo.Localization;
-using Canvas.Design.Tools;
-using Canvas.Info;
 using Canvas.MyDrawTools;
 using Canvas.UiTools.FrameUi;
 using CydeTo.Services.CcCenterService;
@@ -15,7 +12,6 @@ using CydeTo.Services.CcCenterService.DTO;
 using CydeTo.Extensions;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using Canvas.Design.Forms;
 using Canvas.UiTools;
 
 namespace Canvas.Design

@@ -2,13 +2,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 
-using PartialDrawings;
-using Geom = PartialDrawings.Geometry;
 
 
-using CCWin.SkinControl;
 using DevExpress.XtraBars;
-using CanvasCalcDLL;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
