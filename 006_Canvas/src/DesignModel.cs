@@ -1,6 +1,7 @@
 using ProtoBuf;
 using System;
 using System.Linq;
+using System.Collections.Generic;
 using Canvas;
 using System.IO;
 using Canvas.DrawTools;
@@ -35,6 +36,14 @@ namespace Canvas
             m_toolTypes[MyDrawTools.ScreenLeaf.ObjectType] = typeof(ScreenLeaf);
         }
  
+        /// <summary>
+        /// 当前图层上的框
+        /// </summary>
+        public List<Frame> WindowFrames
+        {
+            get { return ActiveLayer.WindowFrames; }
+        }
+
         /// <summary>
         /// 序列化model
         /// </summary>

@@ -143,6 +143,15 @@ namespace Canvas
         }
 
         /// <summary>
+        /// 平移，使设计单位的一点落在画布中央
+        /// </summary>
+        public void SetCenter(UnitPoint center)
+        {
+            m_panOffset = new PointF((float)(ClientRectangle.Width / 2 - center.X * m_screenResolution), (float)(ClientRectangle.Height / 2 + center.Y * m_screenResolution));
+            DoInvalidate(true);
+        }
+
+        /// <summary>
         /// 缩放并平移，使全部图元显示在画布中
         /// </summary>
         public void ZoomToFit()

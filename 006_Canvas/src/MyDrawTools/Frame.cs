@@ -99,6 +99,32 @@ namespace Canvas.MyDrawTools
             get { return Mullions.Where(m => m.IsVertical()).ToList(); }
         }
 
+        /// <summary>
+        /// 俯视图中这个框与上一个框的夹角，0 为同一直线
+        /// </summary>
+        [ProtoMember(3)]
+        public double FirstFrameAngleForTopView { get; set; }
+
+        public double TopY
+        {
+            get { return m_p2.Y; }
+        }
+
+        public double BottomY
+        {
+            get { return m_p1.Y; }
+        }
+
+        public double ActualWidth
+        {
+            get { return TotalWidth; }
+        }
+
+        public UnitPoint Center
+        {
+            get { return CenterPoint; }
+        }
+
         public double FrameWidth
         {
             get { return TotalWidth; }
