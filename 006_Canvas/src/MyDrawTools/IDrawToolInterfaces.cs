@@ -68,4 +68,32 @@ namespace Canvas.MyDrawTools
         double CoupleWidth { get; }
         List<Frame> Frames { get; }
     }
+
+    /// <summary>
+    /// 可旋转、镜像的图元
+    /// </summary>
+    public interface ISupportTransform
+    {
+    }
+
+    /// <summary>
+    /// 可并组、可分割的扇
+    /// </summary>
+    public interface IDivideGroup
+    {
+    }
+
+    /// <summary>
+    /// 有标准尺寸的扇
+    /// </summary>
+    public interface IStandardLeaf
+    {
+    }
+
+    /// <summary>
+    /// 填在格子里的材料：玻璃、纱网、蜂窝板
+    /// </summary>
+    public interface IFillable
+    {
+    }
 }
