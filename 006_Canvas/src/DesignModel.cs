@@ -31,6 +31,7 @@ namespace Canvas
             m_toolTypes[MyDrawTools.Sash.ObjectType] = typeof(Sash);
             m_toolTypes[MyDrawTools.DoubleLeaf.ObjectType] = typeof(DoubleLeaf);
             m_toolTypes[MyDrawTools.DoubleScreenLeaf.ObjectType] = typeof(DoubleScreenLeaf);
+            m_toolTypes[MyDrawTools.FoldLeaf.ObjectType] = typeof(FoldLeaf);
             m_toolTypes[MyDrawTools.Corner.ObjectType] = typeof(Corner);
             m_toolTypes[MyDrawTools.Couple.ObjectType] = typeof(Couple);
             m_toolTypes[MyDrawTools.ScreenLeaf.ObjectType] = typeof(ScreenLeaf);

@@ -15,7 +15,9 @@ namespace Canvas
     [ProtoContract]
     public class DataModel : IModel
     {
-        protected static Dictionary<string, Type> m_toolTypes = new Dictionary<string, Type>();
+        // Tools are selected by MenuName and registered by ObjectType, which differ only in the
+        // case of the first letter ("Sash" and "sash").
+        protected static Dictionary<string, Type> m_toolTypes = new Dictionary<string, Type>(StringComparer.OrdinalIgnoreCase);
 
         private static readonly HashSet<Type> s_protoTypes = new HashSet<Type>();
 

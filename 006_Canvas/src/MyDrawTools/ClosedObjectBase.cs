@@ -29,6 +29,16 @@ namespace Canvas.MyDrawTools
         [ProtoMember(4)]
         public virtual ComponentType ComponentType { get; set; }
 
+        public virtual string ContainerId { get; set; }
+
+        /// <summary>
+        /// 组成这个图元的扇等部件
+        /// </summary>
+        public virtual List<IDrawObject> GetComponets()
+        {
+            return new List<IDrawObject>();
+        }
+
         private Frame m_dockingFrame;
 
         public Frame DockingFrame

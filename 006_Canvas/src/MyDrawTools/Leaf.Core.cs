@@ -27,6 +27,41 @@ namespace Canvas.MyDrawTools
         [ProtoMember(3)]
         public LeafSourceType LeafSourceType { get; set; }
 
+        /// <summary>
+        /// 向左开(铰链在左)；否则向右开
+        /// </summary>
+        [ProtoMember(4)]
+        public bool IsLeftOpen { get; set; }
+
+        public bool IsRightOpen
+        {
+            get { return !IsLeftOpen; }
+        }
+
+        /// <summary>
+        /// 一组扇里装执手的那一扇
+        /// </summary>
+        [ProtoMember(5)]
+        public bool Active { get; set; }
+
+        [ProtoMember(6)]
+        public int ActiveNumber { get; set; }
+
+        /// <summary>
+        /// 扇所属的推拉窗、对开扇或折叠扇
+        /// </summary>
+        public IDrawObject Owner { get; set; }
+
+        public double Left
+        {
+            get { return m_p1.X; }
+        }
+
+        public double Right
+        {
+            get { return m_p2.X; }
+        }
+
         public UnitPoint P1A
         {
             get { return m_p1A; }

@@ -15,9 +15,6 @@ namespace Canvas.MyDrawTools
             get { return "leafWindow"; }
         }
 
-        [ProtoMember(1)]
-        public bool IsLeftOpen { get; set; }
-
         public override string Id
         {
             get { return ObjectType; }
