@@ -140,12 +140,6 @@ namespace Canvas.MyDrawTools
             get { return ObjectType; }
         }
 
-        public override void InitializeFromModel(ICanvas canvas, UnitPoint point, DrawingLayer layer, ISnapPoint snap)
-        {
-            base.InitializeFromModel(canvas, point, layer, snap);
-            DockingFrame = this;
-        }
-
         public override void OnMouseMove(ICanvas canvas, UnitPoint point)
         {
             m_p2 = point;
