@@ -61,7 +61,7 @@ namespace Canvas.MyDrawTools
         {
             var frame = Frame.FindFrame(canvas, Layer, point);
             if (frame == null) return eDrawObjectMouseDown.FinishCommand_RemoveObject;
-            bool right = point.X > frame.CenterPoint.X;
+            bool right = point.X > frame.Center.X;
             if ((right ? frame.RightCoupleObject : frame.LeftCoupleObject) != null)
                 return eDrawObjectMouseDown.FinishCommand_RemoveObject;
             double x = right ? frame.P2.X + BarWidth / 2 : frame.P1.X - BarWidth / 2;

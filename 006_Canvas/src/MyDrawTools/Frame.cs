@@ -122,7 +122,7 @@ namespace Canvas.MyDrawTools
 
         public UnitPoint Center
         {
-            get { return CenterPoint; }
+            get { return HitUtil.CenterPointFrom2Points(m_p1, m_p2); }
         }
 
         public double FrameWidth
@@ -166,15 +166,10 @@ namespace Canvas.MyDrawTools
                     couple.Join(this, couple.RightFrame);
             }
             var glass = new Glass();
-            glass.InitializeFromModel(canvas, CenterPoint, Layer, null);
-            glass.GrowFromAnyPoint(this, CenterPoint);
+            glass.InitializeFromModel(canvas, Center, Layer, null);
+            glass.GrowFromAnyPoint(this, Center);
             AddGlass(glass);
             return eDrawObjectMouseDown.Done;
-        }
-
-        public UnitPoint CenterPoint
-        {
-            get { return HitUtil.CenterPointFrom2Points(m_p1, m_p2); }
         }
 
         private void AddGlass(Glass glass)
@@ -210,41 +205,94 @@ namespace Canvas.MyDrawTools
         {
             var container = FindClosedFromAnyPoint(point, mullion, mullion);
             if (container == null) return null;
+            var before = CellIds();
             mullion.DockingFrame = this;
             mullion.SetContainer(container, point);
             Mullions.Add(mullion);
-
-            var glass = GlassList.FirstOrDefault(g => g.PointInObject(null, point));
-            if (glass != null)
-            {
-                GlassList.Remove(glass);
-                Layer?.DeleteObjects(new[] { glass });
-            }
-            foreach (var p in mullion.SidePoints(point))
-            {
-                var part = new Glass();
-                part.InitializeFromModel(null, p, Layer, null);
-                part.GrowFromAnyPoint(this, p);
-                AddGlass(part);
-            }
+            RefreshGlass(before);
             return mullion;
         }
 
         /// <summary>
-        /// 去掉一根中梃，两侧的玻璃并成一块
+        /// 去掉一根中梃，连同抵在它上面的中梃和它旁边的扇；合并出的格子装上一块玻璃
         /// </summary>
         public void RemoveMullion(Mullion mullion)
         {
-            if (!Mullions.Remove(mullion)) return;
-            var sides = mullion.SidePoints(mullion.Center).ToList();
-            var glasses = GlassList.Where(g => sides.Any(p => g.PointInObject(null, p))).ToList();
-            foreach (var g in glasses)
-                GlassList.Remove(g);
-            Layer?.DeleteObjects(glasses);
-            var glass = new Glass();
-            glass.InitializeFromModel(null, sides[0], Layer, null);
-            glass.GrowFromAnyPoint(this, sides[0]);
-            AddGlass(glass);
+            if (!Mullions.Contains(mullion)) return;
+            var before = CellIds();
+            var removed = new List<IDrawObject>();
+            var bars = new HashSet<IBar> { mullion };
+            Mullions.Remove(mullion);
+            removed.Add(mullion);
+            // A mullion resting on a removed one goes too, and so on down.
+            for (var dependent = Mullions.FirstOrDefault(m => m.ContainerP != null && m.ContainerP.Bars.Any(bars.Contains)); dependent != null;
+                 dependent = Mullions.FirstOrDefault(m => m.ContainerP != null && m.ContainerP.Bars.Any(bars.Contains)))
+            {
+                Mullions.Remove(dependent);
+                bars.Add(dependent);
+                removed.Add(dependent);
+            }
+            foreach (var opening in m_openings.Where(o => new[] { o.ContainerLeftBar, o.ContainerRightBar, o.ContainerTopBar, o.ContainerBottomBar }.Any(bars.Contains)).ToList())
+            {
+                m_openings.Remove(opening);
+                removed.Add(opening);
+            }
+            Layer?.DeleteObjects(removed.Where(o => o != mullion));
+            RefreshGlass(before);
+        }
+
+        /// <summary>
+        /// 框内全部格子：在相邻杆件边线之间取中点试探
+        /// </summary>
+        private List<IContainer> Cells()
+        {
+            var bars = Bars.Cast<Bar>().Concat(Mullions).ToList();
+            var xs = bars.SelectMany(b => new[] { b.Left, b.Right }).Distinct().OrderBy(x => x).ToList();
+            var ys = bars.SelectMany(b => new[] { b.Bottom, b.Top }).Distinct().OrderBy(y => y).ToList();
+            var cells = new Dictionary<string, IContainer>();
+            for (int i = 1; i < xs.Count; i++)
+                for (int j = 1; j < ys.Count; j++)
+                {
+                    var p = new UnitPoint((xs[i - 1] + xs[i]) / 2, (ys[j - 1] + ys[j]) / 2);
+                    if (bars.Any(b => b.PointInObject(null, p))) continue;
+                    var cell = FindClosedFromAnyPoint(p, null, null);
+                    if (cell != null && !cells.ContainsKey(cell.Id)) cells.Add(cell.Id, cell);
+                }
+            return cells.Values.ToList();
+        }
+
+        private HashSet<string> CellIds()
+        {
+            return new HashSet<string>(Cells().Select(c => c.Id));
+        }
+
+        /// <summary>
+        /// 分格变了之后：不再是一个格子的玻璃去掉，新出现且空着的格子装上玻璃
+        /// </summary>
+        private void RefreshGlass(HashSet<string> before)
+        {
+            var cells = Cells();
+            var ids = new HashSet<string>(cells.Select(c => c.Id));
+            foreach (var g in GlassList.ToList())
+            {
+                var cell = FindClosedFromAnyPoint(g.Center, null, g);
+                g.GrowToContainer();
+                if (cell == null || !ids.Contains(g.CellId) || g.CellId != cell.Id)
+                {
+                    GlassList.Remove(g);
+                    Layer?.DeleteObjects(new[] { g });
+                }
+            }
+            foreach (var cell in cells.Where(c => !before.Contains(c.Id)))
+            {
+                var center = HitUtil.CenterPointFrom2Points(cell.Vertrices.First(), cell.Vertrices.ElementAt(2));
+                if (GlassList.Any(g => g.CellId == cell.Id) || m_openings.Any(o => o.PointInObject(null, center)))
+                    continue;
+                var glass = new Glass();
+                glass.InitializeFromModel(null, center, Layer, null);
+                glass.GrowFromAnyPoint(this, center);
+                AddGlass(glass);
+            }
         }
 
         /// <summary>

@@ -28,6 +28,18 @@ namespace Canvas.MyDrawTools
             get { return ObjectType; }
         }
 
+        /// <summary>
+        /// 所在格子的标识(四边的位置)
+        /// </summary>
+        public string CellId
+        {
+            get
+            {
+                if (ContainerLeftBar == null || ContainerRightBar == null || ContainerTopBar == null || ContainerBottomBar == null) return null;
+                return new ClosedContainer(ContainerLeftBar, ContainerTopBar, ContainerRightBar, ContainerBottomBar).Id;
+            }
+        }
+
         public UnitPoint Center
         {
             get { return HitUtil.CenterPointFrom2Points(m_p1, m_p2); }
