@@ -1,15 +1,11 @@
 using System;
 using System.Collections.Generic;
-using System.Windows;
-using System.Windows.Controls;
 using ProtoBuf;
 using System.Linq;
 using CydeTo;
-using CydeTo.DataBases;
 using CydeTo.DataTools;
 using CydeTo.Extensions;
 using Canvas.MyDrawTools;
-using Canvas.Tools;
 
 namespace Canvas.MyDrawTools
 {
