@@ -1,6 +1,7 @@
 using ProtoBuf;
 using System;
 using System.Linq;
+using System.Collections.Generic;
 using Canvas;
 using System.IO;
 using Canvas.DrawTools;
@@ -28,11 +29,22 @@ namespace Canvas
             m_toolTypes[MyDrawTools.Glass.ObjectType] = typeof(Glass);
             m_toolTypes[MyDrawTools.LeafWindow.ObjectType] = typeof(LeafWindow);
             m_toolTypes[MyDrawTools.Sash.ObjectType] = typeof(Sash);
+            m_toolTypes[MyDrawTools.DoubleLeaf.ObjectType] = typeof(DoubleLeaf);
+            m_toolTypes[MyDrawTools.DoubleScreenLeaf.ObjectType] = typeof(DoubleScreenLeaf);
+            m_toolTypes[MyDrawTools.FoldLeaf.ObjectType] = typeof(FoldLeaf);
             m_toolTypes[MyDrawTools.Corner.ObjectType] = typeof(Corner);
             m_toolTypes[MyDrawTools.Couple.ObjectType] = typeof(Couple);
             m_toolTypes[MyDrawTools.ScreenLeaf.ObjectType] = typeof(ScreenLeaf);
         }
  
+        /// <summary>
+        /// 当前图层上的框
+        /// </summary>
+        public List<Frame> WindowFrames
+        {
+            get { return ActiveLayer.WindowFrames; }
+        }
+
         /// <summary>
         /// 序列化model
         /// </summary>

@@ -34,7 +34,38 @@ namespace Canvas.MyDrawTools
 
         public List<Glass> GlassList { get; } = new List<Glass>();
 
-        public List<Sash> SashList { get; } = new List<Sash>();
+        /// <summary>
+        /// 装在框格里、代替玻璃的开启部分：推拉扇、平开扇、对开扇
+        /// </summary>
+        private readonly List<ClosedObjectLite> m_openings = new List<ClosedObjectLite>();
+
+        public List<Sash> SashList
+        {
+            get { return m_openings.OfType<Sash>().ToList(); }
+        }
+
+        /// <summary>
+        /// 直接装在框格里的扇(平开扇、纱扇)
+        /// </summary>
+        public List<Leaf> LeafList
+        {
+            get { return m_openings.OfType<Leaf>().ToList(); }
+        }
+
+        public List<DoubleLeaf> DoubleLeafList
+        {
+            get { return m_openings.OfType<DoubleLeaf>().ToList(); }
+        }
+
+        public List<DoubleScreenLeaf> DoubleScreenLeafList
+        {
+            get { return m_openings.OfType<DoubleScreenLeaf>().ToList(); }
+        }
+
+        public List<LeafWindow> LeafWindowList
+        {
+            get { return LeafList.OfType<LeafWindow>().ToList(); }
+        }
 
         public ICoupleObject LeftCoupleObject { get; set; }
 
@@ -55,7 +86,7 @@ namespace Canvas.MyDrawTools
         /// </summary>
         public IEnumerable<IDrawObject> Children
         {
-            get { return Mullions.Cast<IDrawObject>().Concat(GlassList).Concat(SashList); }
+            get { return Mullions.Cast<IDrawObject>().Concat(GlassList).Concat(m_openings); }
         }
 
         public List<Mullion> HorizontalMullions
@@ -66,6 +97,32 @@ namespace Canvas.MyDrawTools
         public List<Mullion> VerticalMullions
         {
             get { return Mullions.Where(m => m.IsVertical()).ToList(); }
+        }
+
+        /// <summary>
+        /// 俯视图中这个框与上一个框的夹角，0 为同一直线
+        /// </summary>
+        [ProtoMember(3)]
+        public double FirstFrameAngleForTopView { get; set; }
+
+        public double TopY
+        {
+            get { return m_p2.Y; }
+        }
+
+        public double BottomY
+        {
+            get { return m_p1.Y; }
+        }
+
+        public double ActualWidth
+        {
+            get { return TotalWidth; }
+        }
+
+        public UnitPoint Center
+        {
+            get { return HitUtil.CenterPointFrom2Points(m_p1, m_p2); }
         }
 
         public double FrameWidth
@@ -81,12 +138,6 @@ namespace Canvas.MyDrawTools
         public override string Id
         {
             get { return ObjectType; }
-        }
-
-        public override void InitializeFromModel(ICanvas canvas, UnitPoint point, DrawingLayer layer, ISnapPoint snap)
-        {
-            base.InitializeFromModel(canvas, point, layer, snap);
-            DockingFrame = this;
         }
 
         public override void OnMouseMove(ICanvas canvas, UnitPoint point)
@@ -115,15 +166,10 @@ namespace Canvas.MyDrawTools
                     couple.Join(this, couple.RightFrame);
             }
             var glass = new Glass();
-            glass.InitializeFromModel(canvas, CenterPoint, Layer, null);
-            glass.GrowFromAnyPoint(this, CenterPoint);
+            glass.InitializeFromModel(canvas, Center, Layer, null);
+            glass.GrowFromAnyPoint(this, Center);
             AddGlass(glass);
             return eDrawObjectMouseDown.Done;
-        }
-
-        public UnitPoint CenterPoint
-        {
-            get { return HitUtil.CenterPointFrom2Points(m_p1, m_p2); }
         }
 
         private void AddGlass(Glass glass)
@@ -159,58 +205,111 @@ namespace Canvas.MyDrawTools
         {
             var container = FindClosedFromAnyPoint(point, mullion, mullion);
             if (container == null) return null;
+            var before = CellIds();
             mullion.DockingFrame = this;
             mullion.SetContainer(container, point);
             Mullions.Add(mullion);
-
-            var glass = GlassList.FirstOrDefault(g => g.PointInObject(null, point));
-            if (glass != null)
-            {
-                GlassList.Remove(glass);
-                Layer?.DeleteObjects(new[] { glass });
-            }
-            foreach (var p in mullion.SidePoints(point))
-            {
-                var part = new Glass();
-                part.InitializeFromModel(null, p, Layer, null);
-                part.GrowFromAnyPoint(this, p);
-                AddGlass(part);
-            }
+            RefreshGlass(before);
             return mullion;
         }
 
         /// <summary>
-        /// 去掉一根中梃，两侧的玻璃并成一块
+        /// 去掉一根中梃，连同抵在它上面的中梃和它旁边的扇；合并出的格子装上一块玻璃
         /// </summary>
         public void RemoveMullion(Mullion mullion)
         {
-            if (!Mullions.Remove(mullion)) return;
-            var sides = mullion.SidePoints(mullion.Center).ToList();
-            var glasses = GlassList.Where(g => sides.Any(p => g.PointInObject(null, p))).ToList();
-            foreach (var g in glasses)
-                GlassList.Remove(g);
-            Layer?.DeleteObjects(glasses);
-            var glass = new Glass();
-            glass.InitializeFromModel(null, sides[0], Layer, null);
-            glass.GrowFromAnyPoint(this, sides[0]);
-            AddGlass(glass);
+            if (!Mullions.Contains(mullion)) return;
+            var before = CellIds();
+            var removed = new List<IDrawObject>();
+            var bars = new HashSet<IBar> { mullion };
+            Mullions.Remove(mullion);
+            removed.Add(mullion);
+            // A mullion resting on a removed one goes too, and so on down.
+            for (var dependent = Mullions.FirstOrDefault(m => m.ContainerP != null && m.ContainerP.Bars.Any(bars.Contains)); dependent != null;
+                 dependent = Mullions.FirstOrDefault(m => m.ContainerP != null && m.ContainerP.Bars.Any(bars.Contains)))
+            {
+                Mullions.Remove(dependent);
+                bars.Add(dependent);
+                removed.Add(dependent);
+            }
+            foreach (var opening in m_openings.Where(o => new[] { o.ContainerLeftBar, o.ContainerRightBar, o.ContainerTopBar, o.ContainerBottomBar }.Any(bars.Contains)).ToList())
+            {
+                m_openings.Remove(opening);
+                removed.Add(opening);
+            }
+            Layer?.DeleteObjects(removed.Where(o => o != mullion));
+            RefreshGlass(before);
+        }
+
+        /// <summary>
+        /// 框内全部格子：在相邻杆件边线之间取中点试探
+        /// </summary>
+        private List<IContainer> Cells()
+        {
+            var bars = Bars.Cast<Bar>().Concat(Mullions).ToList();
+            var xs = bars.SelectMany(b => new[] { b.Left, b.Right }).Distinct().OrderBy(x => x).ToList();
+            var ys = bars.SelectMany(b => new[] { b.Bottom, b.Top }).Distinct().OrderBy(y => y).ToList();
+            var cells = new Dictionary<string, IContainer>();
+            for (int i = 1; i < xs.Count; i++)
+                for (int j = 1; j < ys.Count; j++)
+                {
+                    var p = new UnitPoint((xs[i - 1] + xs[i]) / 2, (ys[j - 1] + ys[j]) / 2);
+                    if (bars.Any(b => b.PointInObject(null, p))) continue;
+                    var cell = FindClosedFromAnyPoint(p, null, null);
+                    if (cell != null && !cells.ContainsKey(cell.Id)) cells.Add(cell.Id, cell);
+                }
+            return cells.Values.ToList();
+        }
+
+        private HashSet<string> CellIds()
+        {
+            return new HashSet<string>(Cells().Select(c => c.Id));
+        }
+
+        /// <summary>
+        /// 分格变了之后：不再是一个格子的玻璃去掉，新出现且空着的格子装上玻璃
+        /// </summary>
+        private void RefreshGlass(HashSet<string> before)
+        {
+            var cells = Cells();
+            var ids = new HashSet<string>(cells.Select(c => c.Id));
+            foreach (var g in GlassList.ToList())
+            {
+                var cell = FindClosedFromAnyPoint(g.Center, null, g);
+                g.GrowToContainer();
+                if (cell == null || !ids.Contains(g.CellId) || g.CellId != cell.Id)
+                {
+                    GlassList.Remove(g);
+                    Layer?.DeleteObjects(new[] { g });
+                }
+            }
+            foreach (var cell in cells.Where(c => !before.Contains(c.Id)))
+            {
+                var center = HitUtil.CenterPointFrom2Points(cell.Vertrices.First(), cell.Vertrices.ElementAt(2));
+                if (GlassList.Any(g => g.CellId == cell.Id) || m_openings.Any(o => o.PointInObject(null, center)))
+                    continue;
+                var glass = new Glass();
+                glass.InitializeFromModel(null, center, Layer, null);
+                glass.GrowFromAnyPoint(this, center);
+                AddGlass(glass);
+            }
         }
 
         /// <summary>
         /// 把扇放进 point 所在的格子，格子里的玻璃去掉
         /// </summary>
-        public IDrawObject AddSash(Sash sash, UnitPoint point)
+        public IDrawObject AddOpening(ClosedObjectLite opening, UnitPoint point)
         {
-            if (FindClosedFromAnyPoint(point, null, sash) == null) return null;
+            if (FindClosedFromAnyPoint(point, null, opening) == null) return null;
             var glass = GlassList.FirstOrDefault(g => g.PointInObject(null, point));
             if (glass != null)
             {
                 GlassList.Remove(glass);
                 Layer?.DeleteObjects(new[] { glass });
             }
-            sash.GrowFromAnyPoint(this, point);
-            SashList.Add(sash);
-            return sash;
+            opening.GrowFromAnyPoint(this, point);
+            m_openings.Add(opening);
+            return opening;
         }
 
         /// <summary>
@@ -222,9 +321,9 @@ namespace Canvas.MyDrawTools
             {
                 RemoveMullion((Mullion)obj);
             }
-            else if (obj is Sash && SashList.Remove((Sash)obj))
+            else if (obj is ClosedObjectLite && m_openings.Remove((ClosedObjectLite)obj))
             {
-                var center = ((Sash)obj).Center;
+                var center = HitUtil.CenterPointFrom2Points(((ClosedObjectLite)obj).P1, ((ClosedObjectLite)obj).P2);
                 var glass = new Glass();
                 glass.InitializeFromModel(null, center, Layer, null);
                 glass.GrowFromAnyPoint(this, center);
@@ -245,8 +344,8 @@ namespace Canvas.MyDrawTools
                 m.GrowToContainer();
             foreach (var g in GlassList)
                 g.GrowToContainer();
-            foreach (var s in SashList)
-                s.GrowToContainer();
+            foreach (var o in m_openings)
+                o.GrowToContainer();
         }
 
         public override void Move(UnitPoint offset)
@@ -256,10 +355,39 @@ namespace Canvas.MyDrawTools
             CalcBars(FrameBarWidth);
             foreach (var m in Mullions)
                 m.Move(offset);
-            foreach (var g in GlassList)
-                g.GrowFromAnyPoint(this, g.Center.Move(offset.X, offset.Y));
-            foreach (var s in SashList)
-                s.GrowFromAnyPoint(this, s.Center.Move(offset.X, offset.Y));
+            RegrowChildren();
+        }
+
+        /// <summary>
+        /// 改变框的外形：杆件就地重排，中梃、玻璃和扇跟着重长
+        /// </summary>
+        public void SetCorners(UnitPoint p1, UnitPoint p2)
+        {
+            m_p1 = p1;
+            m_p2 = p2;
+            CalcBars(FrameBarWidth);
+            RegrowChildren();
+        }
+
+        /// <summary>
+        /// 选中的框四角各有一个可拖动的节点
+        /// </summary>
+        public override INodePoint NodePoint(ICanvas canvas, UnitPoint point)
+        {
+            float threshold = (float)canvas.ToUnit(6);
+            var corners = Corners;
+            for (int i = 0; i < corners.Length; i++)
+                if (HitUtil.PointInPoint(corners[i], point, threshold))
+                    return new FrameNodePoint(this, i);
+            return null;
+        }
+
+        /// <summary>
+        /// 左下、右下、右上、左上
+        /// </summary>
+        public UnitPoint[] Corners
+        {
+            get { return new[] { m_p1, new UnitPoint(m_p2.X, m_p1.Y), m_p2, new UnitPoint(m_p1.X, m_p2.Y) }; }
         }
 
         public override IDrawObject Clone()
@@ -294,6 +422,9 @@ namespace Canvas.MyDrawTools
                 bar.Selected = Selected;
                 bar.Draw(canvas, unitrect);
             }
+            if (Selected)
+                foreach (var corner in Corners)
+                    DrawUtils.DrawNode(canvas, corner);
             // Overall width below the frame, and its height on the left unless a frame is coupled there.
             using (var font = new Font(FontFamily.GenericSansSerif, 9))
             {
@@ -334,7 +465,7 @@ namespace Canvas.MyDrawTools
                 frame.CalcBars(frame.FrameBarWidth);
                 frame.Mullions.Clear();
                 frame.GlassList.Clear();
-                frame.SashList.Clear();
+                frame.m_openings.Clear();
                 frame.LeftCoupleObject = frame.RightCoupleObject = null;
             }
             foreach (var couple in layer.Objects.OfType<Couple>())
@@ -356,14 +487,77 @@ namespace Canvas.MyDrawTools
                     g.GrowFromAnyPoint(frame, g.Center);
                     frame.GlassList.Add(g);
                 }
-                foreach (var s in layer.Objects.OfType<Sash>().Where(s => s.DockingFrame == frame))
+                foreach (var o in layer.Objects.OfType<ClosedObjectLite>().Where(o => o.DockingFrame == frame && !(o is Frame) && !(o is Glass)))
                 {
-                    s.Layer = layer;
-                    s.GrowFromAnyPoint(frame, s.Center);
-                    frame.SashList.Add(s);
+                    o.Layer = layer;
+                    o.GrowFromAnyPoint(frame, HitUtil.CenterPointFrom2Points(o.P1, o.P2));
+                    frame.m_openings.Add(o);
                 }
             }
             canvas?.DoInvalidate(true);
+        }
+    }
+
+    /// <summary>
+    /// 框的一个角：拖动时对角不动，框不小于两根边框加 10
+    /// </summary>
+    public class FrameNodePoint : INodePoint
+    {
+        private readonly Frame m_frame;
+        private readonly int m_corner;
+        private readonly UnitPoint m_originP1, m_originP2;
+        private UnitPoint m_endP1, m_endP2;
+
+        public FrameNodePoint(Frame frame, int corner)
+        {
+            m_frame = frame;
+            m_corner = corner;
+            m_originP1 = m_endP1 = frame.P1;
+            m_originP2 = m_endP2 = frame.P2;
+        }
+
+        public IDrawObject GetClone()
+        {
+            return m_frame;
+        }
+
+        public IDrawObject GetOriginal()
+        {
+            return m_frame;
+        }
+
+        public void SetPosition(UnitPoint pos)
+        {
+            double min = m_frame.FrameBarWidth * 2 + 10;
+            double left = m_originP1.X, bottom = m_originP1.Y, right = m_originP2.X, top = m_originP2.Y;
+            if (m_corner == 0 || m_corner == 3) left = Math.Min(pos.X, right - min); else right = Math.Max(pos.X, left + min);
+            if (m_corner == 0 || m_corner == 1) bottom = Math.Min(pos.Y, top - min); else top = Math.Max(pos.Y, bottom + min);
+            m_endP1 = new UnitPoint(left, bottom);
+            m_endP2 = new UnitPoint(right, top);
+            m_frame.SetCorners(m_endP1, m_endP2);
+        }
+
+        public void Cancel()
+        {
+            m_frame.SetCorners(m_originP1, m_originP2);
+        }
+
+        public void Finish()
+        {
+        }
+
+        public void Undo()
+        {
+            m_frame.SetCorners(m_originP1, m_originP2);
+        }
+
+        public void Redo()
+        {
+            m_frame.SetCorners(m_endP1, m_endP2);
+        }
+
+        public void OnKeyDown(ICanvas canvas, System.Windows.Forms.KeyEventArgs e)
+        {
         }
     }
 }

@@ -24,6 +24,44 @@ namespace Canvas.MyDrawTools
 
         public bool HasBead { get; set; }
 
+        [ProtoMember(3)]
+        public LeafSourceType LeafSourceType { get; set; }
+
+        /// <summary>
+        /// 向左开(铰链在左)；否则向右开
+        /// </summary>
+        [ProtoMember(4)]
+        public bool IsLeftOpen { get; set; }
+
+        public bool IsRightOpen
+        {
+            get { return !IsLeftOpen; }
+        }
+
+        /// <summary>
+        /// 一组扇里装执手的那一扇
+        /// </summary>
+        [ProtoMember(5)]
+        public bool Active { get; set; }
+
+        [ProtoMember(6)]
+        public int ActiveNumber { get; set; }
+
+        /// <summary>
+        /// 扇所属的推拉窗、对开扇或折叠扇
+        /// </summary>
+        public IDrawObject Owner { get; set; }
+
+        public double Left
+        {
+            get { return m_p1.X; }
+        }
+
+        public double Right
+        {
+            get { return m_p2.X; }
+        }
+
         public UnitPoint P1A
         {
             get { return m_p1A; }
@@ -63,6 +101,39 @@ namespace Canvas.MyDrawTools
         {
             base.GrowToContainer();
             ReCorrectSelfBars();
+        }
+
+        /// <summary>
+        /// 用户点出的扇放进点所在的框格
+        /// </summary>
+        public override eDrawObjectMouseDown OnMouseDown(ICanvas canvas, UnitPoint point, ISnapPoint snappoint)
+        {
+            var frame = Frame.FindFrame(canvas, Layer, point);
+            if (frame == null || frame.AddOpening(this, point) == null)
+                return eDrawObjectMouseDown.FinishCommand_RemoveObject;
+            return eDrawObjectMouseDown.DoneRepeat;
+        }
+
+        /// <summary>
+        /// 两扇左右平分 p1、p2 之间的位置(对开扇)
+        /// </summary>
+        internal static void LayOutPair(Leaf left, Leaf right, UnitPoint p1, UnitPoint p2, UnitPoint p1A, UnitPoint p2A, Frame frame, Color color)
+        {
+            double mid = (p1.X + p2.X) / 2, midA = (p1A.X + p2A.X) / 2;
+            left.P1 = p1;
+            left.P2 = new UnitPoint(mid, p2.Y);
+            left.P1A = p1A;
+            left.P2A = new UnitPoint(midA, p2A.Y);
+            right.P1 = new UnitPoint(mid, p1.Y);
+            right.P2 = p2;
+            right.P1A = new UnitPoint(midA, p1A.Y);
+            right.P2A = p2A;
+            foreach (var leaf in new[] { left, right })
+            {
+                leaf.DockingFrame = frame;
+                leaf.Color = color;
+                leaf.ReCorrectSelfBars();
+            }
         }
 
         public override IDrawObject Clone()
