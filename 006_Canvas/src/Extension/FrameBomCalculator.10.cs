@@ -23,7 +23,7 @@ namespace Canvas.Extension
         /// <summary>
         /// 获取 BOM表自动计算结果
         /// </summary>
-        public async Task<OrderOutitemMapper> CreateOrderOutitemMapper()
+        public async Task<OrderOutitemMapper> FillOutItemMapper()
         {
             LogWriter.LogWrite("FillOutItemMapper start");
             string oldContainerFrameGuid = null;

@@ -16,7 +16,7 @@ namespace Canvas.Extension
     public partial class FrameBomCalculator
     {
         //生成窗框附带变量
-        public async Task ProduceVarsWithAttr(Compiler compiler, Frame frame)
+        public async Task PrepareVarData(Compiler compiler, Frame frame)
         {
             // A given frame limits the calculation to that frame; with null, every window frame in
             // the design is included.

@@ -145,7 +145,7 @@ namespace Canvas.Extension
         /// number of identical panes. Cost, price and rebate are per-square-metre rates that get
         /// multiplied by area and count.
         /// </summary>
-        private async Task<OutitemGlassData> _GetOutitemGlassData(Glass glass, int count, double width, double height, double glcost, double glprice, double rebate, bool ifsplitglasssolution)
+        private async Task<OutitemGlassData> _FillOutitemGlass(Glass glass, int count, double width, double height, double glcost, double glprice, double rebate, bool ifsplitglasssolution)
         {
             // Marks the line for factory merging when either combined pane's design is a
             // production design, when there is a separator, when the glass uses a split solution,

@@ -94,9 +94,6 @@ namespace Canvas.Extension
             return rtn;
         }
 
-        private async void _FillTag(List<Frame> frames)
-        {
-        }
 
         public List<OutitemTagData> FillAppendOutitemBomTag(List<OutitemBomData> appendOutitemBomList, ScriptInfoData scriptInfoData)
         {
@@ -323,9 +320,6 @@ namespace Canvas.Extension
             compiler.Produce("不带边连接件数量", frame.JoinCoupleObjects.OfType<Couple>().Count(x => x.CoupleType == CoupleType.不带边));
         }
 
-        private async void _FillProcessStepPrice(List<Frame> frames)
-        {
-        }
 
         private double CalcCost(ProfileData pd, ProfileItemData pi = null)
         {
