@@ -1,4 +1,5 @@
 using Canvas.MyDrawTools;
+using CydeTo.DataTools;
 using System.Collections.Generic;
 using System.Linq;
 
