@@ -1,10 +1,8 @@
 using System;
 using System.Linq;
 using Canvas.MyDrawTools;
-using CydeTo.DataBase;
 using CydeTo.Model;
 using CydeTo.MathUtil;
-using CydeTo.Compile;
 
 
 namespace Canvas

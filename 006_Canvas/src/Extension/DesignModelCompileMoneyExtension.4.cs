@@ -7,12 +7,9 @@ using XWidgets;
 using CydeTo.DataTools;
 using System.Threading.Tasks;
 using CydeTo;
-using Canvas.MyDrawTools.Translate;
-using Canvas.ExceptionExt;
 using CydeTo.DataTools.Addon;
 using CydeTo.Localization;
 using DevExpress.XtraBars.Alerter;
-using CydeTo.DataTools.Cus;
 
 namespace Canvas.Extension
 {

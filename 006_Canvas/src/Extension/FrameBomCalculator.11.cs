@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows.Media;
 using Canvas.MyDrawTools;
-using Canvas.Controler;
-using CydeTo.BOM;
 using CydeTo.DataTools;
 using System.Windows;
 using System.Threading.Tasks;

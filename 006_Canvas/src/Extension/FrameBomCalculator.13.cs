@@ -1,21 +1,16 @@
 using System;
 using System.Linq;
-using Canvas.Test;
 using netDxf;
 using CydeTo.DataTools;
 using Canvas.MyDrawTools;
-using Canvas.MyDrawTools.Persistents;
 using CydeTo;
 using CydeTo.Extensions;
 using ProgressMonitor = CydeTo.Time.ProgressMonitor;
 using System.Xml.XPath;
 using System.Xml.Serialization;
 using System.Xml.Schema;
-using CydeTo.MySqlDal;
-using CydeTo.MySqlDal.DbMode;
 using DevExpress.XtraEditors;
 using System.Drawing.Imaging;
-using CydeTo.Workflow;
 using Newtonsoft.Json;
 
 namespace Canvas.Extension

@@ -1,15 +1,9 @@
-using Canvas.DrawSubTools;
 using Canvas.MyDrawTools;
 using CydeTo;
 using CydeTo.DataTools;
-using CydeTo.DataTools.Cabinets;
-using CydeTo.DataTools.Poscoms;
 using CydeTo.Extensions;
 using CydeTo.MathUtil;
-using Canvas.Helper;
-using Devexpress20;
 using Helper;
-using Microsoft.Threading.Tasks;
 using NCalc;
 using Newtonsoft.Json;
 using System;

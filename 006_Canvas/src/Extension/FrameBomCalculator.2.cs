@@ -8,7 +8,6 @@ using System.Text.RegularExpressions;
 using CydeTo.Extensions;
 using CydeTo.MathUtil;
 using Canvas.MyDrawTools;
-using CydeTo.DynamicConfig;
 using DevExpress.XtraPrinting.Native;
 using Newtonsoft.Json;
 using NCalc;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Canvas.MyDrawTools;
 using CydeTo;
 using CydeTo.DataTools;
-using CydeTo.DataTools.NetModel;
 using CydeTo.Extensions;
 using CydeTo.Helper;
 using CydeTo.MathUtil;

@@ -11,7 +11,6 @@ using CydeTo.Extensions;
 using Newtonsoft.Json;
 using CydeTo.Time;
 using NCalc;
-using CydeTo.CCService;
 
 namespace Canvas.Extension
 {

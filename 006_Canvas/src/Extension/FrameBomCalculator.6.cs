@@ -12,7 +12,6 @@ using CydeTo.DataTools;
 using CydeTo.DataTools.Addon;
 using CydeTo.Extensions;
 using CydeTo.Time;
-using Canvas.Addon;
 
 namespace Canvas.Extension
 {

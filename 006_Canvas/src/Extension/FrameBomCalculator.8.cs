@@ -10,7 +10,6 @@ using Helper;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting.Native;
 using ConvertibleValue = CydeTo.Convertibles.MutiValues.ConvertibleValue;
-using Canvas.CustomerPro;
 
 namespace Canvas.Extension
 {

@@ -5,15 +5,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Canvas.MyDrawTools;
-using Canvas.MyDrawTools.Interface;
 using CydeTo;
-using CydeTo.API.Services.Models;
 using CydeTo.DataTools;
 using CydeTo.DataTools.Addon;
 using CydeTo.Extensions;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting.Native;
-using MyExtensions;
 using Newtonsoft.Json;
 
 #endregion
