@@ -21,6 +21,7 @@ namespace Compiler.Tests
             var compiler = Window();
             Assert.Equal(5400d, Convert.ToDouble(compiler.ParseValue("([宽]+[高])*2")));
             Assert.Equal(750d, Convert.ToDouble(compiler.ParseValue("[宽]/2")));
+            Assert.Equal(5400d, Convert.ToDouble(compiler.ParseValue("（[宽]＋[高]）＊2")));
             compiler.Produce("[框长]", compiler.ParseValue("[宽]-2*40"));
             Assert.Equal("框料 1420 灰色", compiler.ParseName("框料 [框长] [颜色]"));
         }

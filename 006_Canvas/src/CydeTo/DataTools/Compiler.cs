@@ -146,7 +146,7 @@ namespace CydeTo.DataTools
                 if (!_vars.ContainsKey(m.Groups[1].Value.Trim()))
                     throw new MissingVariableException(m.Groups[1].Value.Trim(), formula);
             }
-            var expression = new Expression(formula, EvaluateOptions.IgnoreCase);
+            var expression = new Expression(ToHalfWidth(formula), EvaluateOptions.IgnoreCase);
             expression.EvaluateParameter += (name, args) =>
             {
                 object value;
@@ -156,6 +156,26 @@ namespace CydeTo.DataTools
             if (expression.HasErrors())
                 throw new Exception(expression.Error);
             return expression.Evaluate();
+        }
+
+        // 方括号与引号之外的全角字符（如（）＋＊＝）换成半角，否则 NCalc 会跳过它们
+        private static string ToHalfWidth(string formula)
+        {
+            var chars = formula.ToCharArray();
+            char open = '\0';
+            for (int i = 0; i < chars.Length; i++)
+            {
+                char c = chars[i];
+                if (open != '\0')
+                    open = (open == '[' ? c == ']' : c == '\'') ? '\0' : open;
+                else if (c == '[' || c == '\'')
+                    open = c;
+                else if (c >= '\uFF01' && c <= '\uFF5E')
+                    chars[i] = (char)(c - 0xFEE0);
+                else if (c == '\u3000')
+                    chars[i] = ' ';
+            }
+            return new string(chars);
         }
 
         // 数字（包括数字文字）一律按 double 参与计算，整数相除不被截断
