@@ -134,11 +134,7 @@ namespace netDxf
             {
                 var owner = blockRecords[name];
                 var dim = _dimBlocks.FirstOrDefault(d => d.BlockName == name);
-                w.Write(0, "BLOCK");
-                w.Write(5, w.NextHandle());
-                w.Write(330, owner);
-                w.Write(100, "AcDbEntity");
-                w.Write(8, "0");
+                w.EntityStart("BLOCK", owner);
                 w.Write(100, "AcDbBlockBegin");
                 w.Write(2, name);
                 w.Write(70, (short)(dim != null ? 1 : 0));
@@ -150,11 +146,7 @@ namespace netDxf
                     foreach (var e in dim.Block())
                         e.Write(w, owner);
                 }
-                w.Write(0, "ENDBLK");
-                w.Write(5, w.NextHandle());
-                w.Write(330, owner);
-                w.Write(100, "AcDbEntity");
-                w.Write(8, "0");
+                w.EntityStart("ENDBLK", owner);
                 w.Write(100, "AcDbBlockEnd");
             }
             w.EndSection();

@@ -44,6 +44,18 @@ namespace netDxf
             Write(0, "ENDSEC");
         }
 
+        /// <summary>
+        /// The groups that open every entity and block mark: its name, handle, owner and layer
+        /// </summary>
+        public void EntityStart(string dxfName, string owner)
+        {
+            Write(0, dxfName);
+            Write(5, NextHandle());
+            Write(330, owner);
+            Write(100, "AcDbEntity");
+            Write(8, "0");
+        }
+
         public void Table<T>(string name, IEnumerable<T> records, string subclass, Action<T> writeRecord)
         {
             var list = new List<T>(records);

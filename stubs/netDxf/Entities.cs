@@ -21,11 +21,7 @@ namespace netDxf.Entities
 
         internal void Write(DxfWriter w, string owner)
         {
-            w.Write(0, DxfName);
-            w.Write(5, w.NextHandle());
-            w.Write(330, owner);
-            w.Write(100, "AcDbEntity");
-            w.Write(8, "0");
+            w.EntityStart(DxfName, owner);
             if (LineType != null && LineType.Name != "ByLayer")
                 w.Write(6, LineType.Name);
             if (Color != null && Color.Index != 256)
