@@ -5,10 +5,8 @@ using System.Threading.Tasks;
 using Canvas.MyDrawTools;
 using CydeTo;
 using CydeTo.DataTools;
-using CydeTo.Forms;
 using CydeTo.Services.CcCenterService;
 using CydeTo.Services.CcCenterService.DTO;
-using CydeTo.SocketCore;
 using CydeTo.Time;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting.Native;
@@ -23,7 +21,7 @@ namespace Canvas.Extension
         /// <summary>
         /// 获取 BOM表自动计算结果
         /// </summary>
-        public async Task<OrderOutitemMapper> CreateOrderOutitemMapper()
+        public async Task<OrderOutitemMapper> FillOutItemMapper()
         {
             LogWriter.LogWrite("FillOutItemMapper start");
             string oldContainerFrameGuid = null;

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows.Media;
 using Canvas.MyDrawTools;
-using Canvas.Controler;
-using CydeTo.BOM;
 using CydeTo.DataTools;
 using System.Windows;
 using System.Threading.Tasks;
@@ -16,7 +13,7 @@ namespace Canvas.Extension
     public partial class FrameBomCalculator
     {
         //生成窗框附带变量
-        public async Task ProduceVarsWithAttr(Compiler compiler, Frame frame)
+        public async Task PrepareVarData(Compiler compiler, Frame frame)
         {
             // A given frame limits the calculation to that frame; with null, every window frame in
             // the design is included.
