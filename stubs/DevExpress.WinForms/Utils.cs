@@ -1,0 +1,242 @@
+// Stands in for DevExpress (DevExpress.Utils): appearance settings, formats, image lists, tool tips and the wait form.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.Utils
+{
+    public enum DefaultBoolean { True, False, Default }
+    public enum HorzAlignment { Default, Near, Center, Far }
+    public enum VertAlignment { Default, Top, Center, Bottom }
+    public enum WordWrap { Default, NoWrap, Wrap }
+    public enum Trimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
+    public enum FormatType { None, Numeric, DateTime, Custom }
+    public enum Locations { Default, Left, Right, Top, Bottom }
+    public enum GroupElementLocation { Default, BeforeText, AfterText }
+    public enum ToolTipLocation { Default, BottomLeft, BottomCenter, BottomRight, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight }
+    public enum ToolTipType { Default, Standard, SuperTip, Flyout }
+    public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
+
+    public class AppearanceOptions
+    {
+        public bool UseFont { get; set; }
+        public bool UseForeColor { get; set; }
+        public bool UseBackColor { get; set; }
+        public bool UseBorderColor { get; set; }
+        public bool UseTextOptions { get; set; }
+        public bool UseImage { get; set; }
+    }
+
+    public class TextOptions
+    {
+        public HorzAlignment HAlignment { get; set; }
+        public VertAlignment VAlignment { get; set; }
+        public WordWrap WordWrap { get; set; }
+        public Trimming Trimming { get; set; }
+    }
+
+    /// <summary>Colors and font of a part of a control; a control that owns it reads it when it paints.</summary>
+    public class AppearanceObject
+    {
+        Font font;
+        public event EventHandler Changed;
+        public AppearanceOptions Options { get; } = new AppearanceOptions();
+        public TextOptions TextOptions { get; } = new TextOptions();
+        public Font Font { get => font ?? Control.DefaultFont; set { font = value; Options.UseFont = true; OnChanged(); } }
+        Color foreColor, backColor, backColor2, borderColor;
+        public Color ForeColor { get => foreColor; set { foreColor = value; Options.UseForeColor = true; OnChanged(); } }
+        public Color BackColor { get => backColor; set { backColor = value; Options.UseBackColor = true; OnChanged(); } }
+        public Color BackColor2 { get => backColor2; set { backColor2 = value; OnChanged(); } }
+        public Color BorderColor { get => borderColor; set { borderColor = value; Options.UseBorderColor = true; OnChanged(); } }
+        public Image Image { get; set; }
+        public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
+        void OnChanged() => Changed?.Invoke(this, EventArgs.Empty);
+
+        public StringFormat GetStringFormat()
+        {
+            var f = new StringFormat();
+            f.Alignment = TextOptions.HAlignment == HorzAlignment.Center ? StringAlignment.Center : TextOptions.HAlignment == HorzAlignment.Far ? StringAlignment.Far : StringAlignment.Near;
+            f.LineAlignment = TextOptions.VAlignment == VertAlignment.Top ? StringAlignment.Near : TextOptions.VAlignment == VertAlignment.Bottom ? StringAlignment.Far : StringAlignment.Center;
+            return f;
+        }
+
+        public void DrawString(Drawing.GraphicsCache cache, string text, Rectangle bounds)
+        {
+            using (var brush = new SolidBrush(foreColor.IsEmpty ? SystemColors.ControlText : foreColor))
+                cache.Graphics.DrawString(text, Font, brush, bounds, GetStringFormat());
+        }
+
+        public void DrawString(Drawing.GraphicsCache cache, string text, Rectangle bounds, Font font, Brush brush, StringFormat format)
+            => cache.Graphics.DrawString(text, font, brush, bounds, format);
+
+        public void Assign(AppearanceObject source)
+        {
+            font = source.font; foreColor = source.foreColor; backColor = source.backColor; borderColor = source.borderColor;
+            OnChanged();
+        }
+    }
+
+    /// <summary>Appearance with its Normal/Hovered/Pressed/Disabled states.</summary>
+    public class StateAppearances : AppearanceObject
+    {
+        public AppearanceObject Normal { get; } = new AppearanceObject();
+        public AppearanceObject Hovered { get; } = new AppearanceObject();
+        public AppearanceObject Pressed { get; } = new AppearanceObject();
+        public AppearanceObject Disabled { get; } = new AppearanceObject();
+    }
+
+    public class FormatInfo
+    {
+        public FormatType FormatType { get; set; }
+        public string FormatString { get; set; } = "";
+        public IFormatProvider Format { get; set; }
+
+        public string GetDisplayText(object value)
+        {
+            if (value == null || value == DBNull.Value) return "";
+            if (string.IsNullOrEmpty(FormatString) || FormatType == FormatType.None) return value.ToString();
+            try { return FormatString.Contains("{") ? string.Format(FormatString, value) : value is IFormattable f ? f.ToString(FormatString, null) : value.ToString(); }
+            catch (FormatException) { return value.ToString(); }
+        }
+    }
+
+    public class ToolTipControllerShowEventArgs : EventArgs
+    {
+        public string ToolTip { get; set; }
+        public string Title { get; set; }
+        public ToolTipLocation ToolTipLocation { get; set; }
+        public DefaultBoolean AllowHtmlText { get; set; }
+    }
+
+    public class ToolTipControlInfo
+    {
+        public ToolTipControlInfo(object obj, string text) { Object = obj; Text = text; }
+        public ToolTipControlInfo(object obj, string text, string title) : this(obj, text) { Title = title; }
+        public object Object { get; set; }
+        public string Text { get; set; }
+        public string Title { get; set; }
+    }
+
+    public class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
+    {
+        public ToolTipControllerGetActiveObjectInfoEventArgs(Control control, object selectedObject, Point point) { SelectedControl = control; SelectedObject = selectedObject; ControlMousePosition = point; }
+        public Control SelectedControl { get; }
+        public object SelectedObject { get; set; }
+        public Point ControlMousePosition { get; }
+        public ToolTipControlInfo Info { get; set; }
+    }
+    public delegate void ToolTipControllerGetActiveObjectInfoEventHandler(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e);
+
+    /// <summary>Shows hints through a WinForms ToolTip.</summary>
+    public class ToolTipController : Component
+    {
+        readonly ToolTip tip = new ToolTip();
+        public ToolTipController() { }
+        public ToolTipController(IContainer container) { container?.Add(this); }
+        public bool AllowHtmlText { get; set; }
+        public bool ShowBeak { get; set; }
+        public int InitialDelay { get => tip.InitialDelay; set => tip.InitialDelay = value; }
+        public int AutoPopDelay { get => tip.AutoPopDelay; set => tip.AutoPopDelay = value; }
+        public ToolTipType ToolTipType { get; set; }
+        public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
+
+        Control HostAt(Point screen) => Form.ActiveForm;
+
+        public void ShowHint(string text, Point screenPoint) => ShowHint(text, null, screenPoint);
+        public void ShowHint(string text, string title, Point screenPoint)
+        {
+            var host = HostAt(screenPoint);
+            if (host == null) return;
+            tip.ToolTipTitle = title ?? "";
+            tip.Show(text, host, host.PointToClient(screenPoint), AutoPopDelay > 0 ? AutoPopDelay : 5000);
+        }
+        public void ShowHint(string text, string title, Control control, ToolTipLocation location)
+        {
+            if (control == null) return;
+            tip.ToolTipTitle = title ?? "";
+            tip.Show(text, control, new Point(control.Width, 0), AutoPopDelay > 0 ? AutoPopDelay : 5000);
+        }
+        public void ShowHint(ToolTipControlInfo info) => ShowHint(info.Text, info.Title, Control.MousePosition);
+        public void HideHint() { var host = Form.ActiveForm; if (host != null) tip.Hide(host); }
+
+        public ToolTipControlInfo RaiseGetActiveObjectInfo(Control control, Point point)
+        {
+            var e = new ToolTipControllerGetActiveObjectInfoEventArgs(control, null, point);
+            GetActiveObjectInfo?.Invoke(this, e);
+            return e.Info;
+        }
+        protected override void Dispose(bool disposing) { if (disposing) tip.Dispose(); base.Dispose(disposing); }
+    }
+
+    /// <summary>The serialized image list a designer stores; holds the images it carries.</summary>
+    [Serializable]
+    public class ImageCollectionStreamer
+    {
+        public ImageList.ImageCollection Images { get; set; }
+    }
+
+    public class ImageCollection : Component
+    {
+        readonly ImageList list = new ImageList { ColorDepth = ColorDepth.Depth32Bit };
+        public ImageCollection() { }
+        public ImageCollection(IContainer container) { container?.Add(this); }
+        public ImageList.ImageCollection Images => list.Images;
+        public ImageList ImageList => list;
+        public Size ImageSize { get => list.ImageSize; set => list.ImageSize = value; }
+        public ImageCollectionStreamer ImageStream
+        {
+            get => new ImageCollectionStreamer { Images = list.Images };
+            set { if (value?.Images != null) foreach (Image i in value.Images) list.Images.Add(i); }
+        }
+        public void AddImage(Image image) => list.Images.Add(image);
+        public void AddImage(Image image, string key) => list.Images.Add(key, image);
+    }
+
+    /// <summary>A small modeless form that shows a caption while work runs.</summary>
+    public class WaitDialogForm : Form
+    {
+        readonly Label label = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter };
+        public WaitDialogForm() : this("") { }
+        public WaitDialogForm(string caption) : this(caption, "") { }
+        public WaitDialogForm(string caption, string title)
+        {
+            FormBorderStyle = FormBorderStyle.FixedToolWindow;
+            StartPosition = FormStartPosition.CenterScreen;
+            ShowInTaskbar = false;
+            Size = new Size(260, 90);
+            Text = title;
+            label.Text = caption;
+            Controls.Add(label);
+            Show();
+            Application.DoEvents();
+        }
+        public string Caption { get => label.Text; set { label.Text = value; Application.DoEvents(); } }
+        public void SetCaption(string caption) => Caption = caption;
+    }
+
+    public class SuperToolTip
+    {
+        public System.Collections.Generic.List<string> Items { get; } = new System.Collections.Generic.List<string>();
+    }
+}
+
+namespace DevExpress.Utils.Drawing
+{
+    /// <summary>Wraps the Graphics that a custom-draw event hands out.</summary>
+    public class GraphicsCache : IDisposable
+    {
+        public GraphicsCache(Graphics g) { Graphics = g; }
+        public GraphicsCache(System.Windows.Forms.PaintEventArgs e) : this(e.Graphics) { }
+        public Graphics Graphics { get; }
+        public Brush GetSolidBrush(Color color) => new SolidBrush(color);
+        public Pen GetPen(Color color) => new Pen(color);
+        public void FillRectangle(Brush brush, Rectangle r) => Graphics.FillRectangle(brush, r);
+        public void FillRectangle(Color color, Rectangle r) { using (var b = new SolidBrush(color)) Graphics.FillRectangle(b, r); }
+        public void DrawRectangle(Pen pen, Rectangle r) => Graphics.DrawRectangle(pen, r);
+        public void DrawString(string s, Font font, Brush brush, Rectangle r, StringFormat format) => Graphics.DrawString(s, font, brush, r, format);
+        public void Dispose() { }
+    }
+
+    public enum ObjectState { Normal = 0, Hot = 1, Pressed = 2, Disabled = 4, Selected = 8 }
+}
