@@ -212,6 +212,9 @@ namespace DevExpress.Utils
             Application.DoEvents();
         }
         public string Caption { get => label.Text; set { label.Text = value; Application.DoEvents(); } }
+        public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
+        public void ShowWaitForm() { Show(); Application.DoEvents(); }
+        public void CloseWaitForm() => Close();
         public void SetCaption(string caption) => Caption = caption;
     }
 
