@@ -16,7 +16,6 @@ namespace DevExpress.XtraBars
     public enum BarItemPaintStyle { Standard, Caption, CaptionInMenu, CaptionGlyph }
     [Flags] public enum BarLinkUserDefines { None = 0, Caption = 1, Glyph = 2, PaintStyle = 4, Width = 8, KeyTip = 16 }
     public enum BarButtonStyle { Default, DropDown, Check, CheckDropDown }
-    public enum BarMenuMerge { Add, MergeItems, Remove, Replace }
 
     public class ItemClickEventArgs : EventArgs
     {
@@ -88,7 +87,6 @@ namespace DevExpress.XtraBars
         public string Hint { get; set; }
         public string Description { get; set; }
         public Image Glyph { get; set; }
-        public Image LargeGlyph { get; set; }
         public int ImageIndex { get; set; } = -1;
         public int LargeImageIndex { get; set; } = -1;
         public bool Enabled { get; set; } = true;
@@ -97,17 +95,14 @@ namespace DevExpress.XtraBars
         public BarShortcut ItemShortcut { get; set; }
         public int GroupIndex { get; set; }
         public SuperToolTip SuperTip { get; set; }
-        public AppearanceObject ItemAppearance { get; } = new AppearanceObject();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
-        public BarMenuMerge MergeType { get; set; }
         public BarItemLinkCollection Links { get; } = new BarItemLinkCollection();
         public BarManager Manager { get => manager; set { manager = value; if (value != null && !value.Items.Contains(this)) value.Items.Add(this); } }
         public bool IsVisible => Visibility == BarItemVisibility.Always || Visibility == BarItemVisibility.OnlyInRuntime;
 
         public event ItemClickEventHandler ItemClick;
         public event ItemClickEventHandler ItemDoubleClick;
-        public void PerformClick() => OnClick(null);
         protected internal virtual void OnClick(BarItemLink link)
         {
             if (!Enabled) return;
@@ -129,7 +124,6 @@ namespace DevExpress.XtraBars
     public class BarItemImageOptions
     {
         public Image Image { get; set; }
-        public Image LargeImage { get; set; }
         public int ImageIndex { get; set; } = -1;
     }
 
@@ -137,7 +131,6 @@ namespace DevExpress.XtraBars
     {
         bool isChecked;
         public bool Down { get => isChecked; set => Checked = value; }
-        public bool AllowAllUp { get; set; }
         public BarButtonStyle ButtonStyle { get; set; }
         public virtual bool Checked
         {
@@ -153,9 +146,6 @@ namespace DevExpress.XtraBars
         public BarButtonItem() { }
         public BarButtonItem(BarManager manager, string caption) { Manager = manager; Caption = caption; }
         public BarButtonItem(BarManager manager, string caption, int imageIndex) : this(manager, caption) { ImageIndex = imageIndex; }
-        public bool ActAsDropDown { get; set; }
-        public PopupControl DropDownControl { get; set; }
-        public bool DropDownEnabled { get; set; } = true;
     }
 
     public class BarCheckItem : BarBaseButtonItem
@@ -177,14 +167,6 @@ namespace DevExpress.XtraBars
 
     public class BarToggleSwitchItem : BarCheckItem { }
 
-    public class BarStaticItem : BarItem
-    {
-        public StringAlignment TextAlignment { get; set; }
-        internal override ToolStripItem CreateMenuItem(BarItemLink link) => new ToolStripLabel(Caption, Glyph) { Tag = this };
-    }
-
-    public class BarHeaderItem : BarStaticItem { }
-
     /// <summary>An item that shows an editor (its Edit settings) holding EditValue.</summary>
     public class BarEditItem : BarItem
     {
@@ -192,10 +174,7 @@ namespace DevExpress.XtraBars
         public RepositoryItem Edit { get; set; }
         public object EditValue { get => editValue; set { if (Equals(editValue, value)) return; editValue = value; EditValueChanged?.Invoke(this, EventArgs.Empty); } }
         public int EditWidth { get; set; } = 100;
-        public int EditHeight { get; set; }
         public event EventHandler EditValueChanged;
-        public event EventHandler ShownEditor;
-        public event EventHandler HiddenEditor;
         internal override ToolStripItem CreateMenuItem(BarItemLink link)
         {
             var editor = Edit?.CreateEditor() ?? new XtraEditors.TextEdit();
@@ -212,7 +191,6 @@ namespace DevExpress.XtraBars
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
-        public void ClearLinks() { ItemLinks.Clear(); LinksPersistInfo.Clear(); }
         internal IEnumerable<BarItemLink> AllLinks() => BarManager.Links(LinksPersistInfo, ItemLinks);
         internal override ToolStripItem CreateMenuItem(BarItemLink link)
         {
@@ -254,7 +232,6 @@ namespace DevExpress.XtraBars
         public bool Contains(BarItem item) => InnerList.Contains(item);
         public BarItem this[int index] => (BarItem)InnerList[index];
         public BarItem this[string name] => InnerList.Cast<BarItem>().FirstOrDefault(i => i.Name == name);
-        public BarItem FindById(int id) => InnerList.Cast<BarItem>().FirstOrDefault(i => i.Id == id);
         IEnumerator<BarItem> IEnumerable<BarItem>.GetEnumerator() => InnerList.Cast<BarItem>().GetEnumerator();
     }
 
@@ -283,9 +260,6 @@ namespace DevExpress.XtraBars
         public int MaxItemId { get; set; }
         public object Images { get; set; }
         public object LargeImages { get; set; }
-        public bool AllowCustomization { get; set; }
-        public bool AllowQuickCustomization { get; set; }
-        public bool AllowShowToolbarsPopup { get; set; }
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public ToolTipController ToolTipController { get; set; }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
@@ -297,24 +271,12 @@ namespace DevExpress.XtraBars
             var list = Images as ImageList ?? (Images as ImageCollection)?.ImageList;
             return list != null && index < list.Images.Count ? list.Images[index] : null;
         }
-
-
-        public int GetNewItemId() => MaxItemId++;
         public void BeginUpdate() => initCount++;
         public void EndUpdate() { if (initCount > 0) initCount--; }
         public void BeginInit() => initCount++;
         public void EndInit() { if (initCount > 0) initCount--; }
 
         readonly Dictionary<Control, PopupMenuBase> contextMenus = new Dictionary<Control, PopupMenuBase>();
-        public void SetPopupContextMenu(Control control, PopupMenuBase menu)
-        {
-            if (contextMenus.ContainsKey(control)) control.MouseUp -= OnContextMouseUp;
-            contextMenus.Remove(control);
-            if (menu == null) return;
-            contextMenus[control] = menu;
-            control.MouseUp += OnContextMouseUp;
-        }
-        public PopupMenuBase GetPopupContextMenu(Control control) => contextMenus.TryGetValue(control, out var m) ? m : null;
         void OnContextMouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right && sender is Control c && contextMenus.TryGetValue(c, out var m)) m.ShowPopup(c.PointToScreen(e.Location));
@@ -353,8 +315,6 @@ namespace DevExpress.XtraBars
         public bool Visible => shown != null && shown.Visible;
         public MenuDrawing MenuDrawing { get; set; }
         public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
-        public void AddItems(BarItem[] items) { foreach (var i in items) AddItem(i); }
-        public void ClearLinks() { ItemLinks.Clear(); LinksPersistInfo.Clear(); }
 
         public void ShowPopup(Point screenPoint)
         {
@@ -386,7 +346,6 @@ namespace DevExpress.XtraBars
         public PopupMenu(BarManager manager) : base(manager) { }
         public OptionsMultiColumn OptionsMultiColumn { get; } = new OptionsMultiColumn();
         public bool ShowCaption { get; set; }
-        public string MenuCaption { get; set; }
     }
 
     public class OptionsMultiColumn
@@ -419,7 +378,6 @@ namespace DevExpress.XtraBars.Ribbon
         public bool Visible { get; set; } = true;
         public bool Enabled { get; set; } = true;
         public bool Checked { get => isChecked; set { isChecked = value; Group?.Changed(); } }
-        public GalleryItemGroup GalleryGroup => Group;
     }
 
     public class GalleryItemCollection : CollectionBase, IEnumerable<GalleryItem>
@@ -462,7 +420,6 @@ namespace DevExpress.XtraBars.Ribbon
     }
 
     public enum ItemCheckMode { None, SingleCheck, SingleRadio, Multiple, SingleRadioInGroup, SingleCheckInGroup }
-    public enum ImageLayoutMode { Default, Stretch, ZoomInside, ZoomOutside, Squeeze, MiddleCenter }
 
     public class GalleryItemClickEventArgs : EventArgs
     {
@@ -486,11 +443,8 @@ namespace DevExpress.XtraBars.Ribbon
         public GalleryItemGroupCollection Groups { get; }
         public Size ImageSize { get; set; } = new Size(64, 64);
         public bool ShowItemText { get; set; }
-        public bool ShowGroupCaption { get; set; } = true;
         public int ColumnCount { get; set; }
         public ItemCheckMode ItemCheckMode { get; set; } = ItemCheckMode.SingleRadio;
-        public ImageLayoutMode ItemImageLayout { get; set; }
-        public bool AllowHoverImages { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public event GalleryItemClickEventHandler ItemClick;
         public event GalleryItemClickEventHandler ItemDoubleClick;
@@ -500,10 +454,7 @@ namespace DevExpress.XtraBars.Ribbon
         internal void RaiseItemDoubleClick(GalleryItem item) => ItemDoubleClick?.Invoke(this, new GalleryItemClickEventArgs(this, item));
         internal void RaiseItemCheckedChanged(GalleryItem item) => ItemCheckedChanged?.Invoke(this, new GalleryItemEventArgs(item));
         public List<GalleryItem> GetCheckedItems() => Groups.Cast<GalleryItemGroup>().SelectMany(g => g.GetCheckedItems()).ToList();
-        public void SetItemCheck(GalleryItem item, bool isChecked) { if (ItemCheckMode == ItemCheckMode.SingleRadio && isChecked) foreach (var i in Groups.Cast<GalleryItemGroup>().SelectMany(g => g.Items.Cast<GalleryItem>())) i.Checked = false; item.Checked = isChecked; }
     }
-
-    public class GalleryAppearances { }
     public class GalleryControlGallery : BaseGallery { }
 
     /// <summary>A gallery on a ListView of large icons; clicking an item checks it and raises ItemClick.</summary>
@@ -562,7 +513,6 @@ namespace DevExpress.XtraBars.Ribbon
     public class RibbonHitInfo
     {
         public GalleryItem GalleryItem { get; set; }
-        public bool InGalleryItem => GalleryItem != null;
     }
 }
 

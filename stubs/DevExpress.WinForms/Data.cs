@@ -4,7 +4,6 @@ namespace DevExpress.Data
     public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
     public enum ColumnSortOrder { None, Ascending, Descending }
     public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
-    public enum SummaryMode { AllRows, Selection, Mixed }
 
     public class UnboundColumnDataEventArgs : System.EventArgs
     {
@@ -12,7 +11,6 @@ namespace DevExpress.Data
         public int ListSourceRowIndex { get; }
         public object Row { get; }
         public bool IsGetData { get; }
-        public bool IsSetData => !IsGetData;
         public object Value { get; set; }
     }
 }

@@ -15,18 +15,11 @@ namespace DevExpress.XtraEditors
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
     public enum RadioGroupItemsLayout { Default, Column, Columns, Flow }
     public enum SplitFixedPanel { None, Panel1, Panel2 }
-    public enum SplitPanelVisibility { Both, Panel1, Panel2 }
 
     public class XtraForm : Form
     {
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public Appearance.FormAppearance Appearance { get; } = new Appearance.FormAppearance();
-    }
-
-    public class XtraUserControl : UserControl
-    {
-        public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
     public class XtraScrollableControl : ScrollableControl
@@ -60,9 +53,6 @@ namespace DevExpress.XtraEditors
         public StyleController() { }
         public StyleController(IContainer container) { container?.Add(this); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public BorderStyles BorderStyle { get; set; }
         public void BeginInit() { }
@@ -195,7 +185,6 @@ namespace DevExpress.XtraEditors
 
         public virtual string DisplayText => Properties.GetDisplayText(editValue);
         public bool IsModified { get; set; }
-        public string ErrorText { get; set; }
         /// <summary>Enter moves the focus to the next control.</summary>
         public bool EnterMoveNextControl { get; set; }
         protected override void OnKeyDown(KeyEventArgs e)
@@ -208,7 +197,6 @@ namespace DevExpress.XtraEditors
             }
         }
         public bool ReadOnly { get => Properties.ReadOnly; set => Properties.ReadOnly = value; }
-        public virtual bool DoValidate() { var e = new CancelEventArgs(); OnValidating(e); if (!e.Cancel) OnValidated(EventArgs.Empty); return !e.Cancel; }
         public virtual void SelectAll() { (Inner as TextBoxBase)?.SelectAll(); }
         public virtual void Reset() { EditValue = null; }
 
@@ -452,9 +440,6 @@ namespace DevExpress.XtraEditors
             public override string ToString() => Text;
         }
 
-        /// <summary>Reloads the rows, where the data source's list has changed in place.</summary>
-        public void RefreshEditValue() { boundSource = null; OnPropertiesChanged(); }
-
         protected override object InnerValue() => Combo.SelectedItem is RowItem r ? Properties.GetKeyValue(r.Row) : null;
 
         protected override void ShowValue(object value)
@@ -467,10 +452,8 @@ namespace DevExpress.XtraEditors
         }
 
         public object GetSelectedDataRow() => Combo.SelectedItem is RowItem r ? r.Row : null;
-        public int ItemIndex { get => Combo.SelectedIndex; set => Combo.SelectedIndex = value; }
         public override string Text { get => Combo.Text; set { } }
         public event ProcessNewValueEventHandler ProcessNewValue { add => Properties.ProcessNewValue += value; remove => Properties.ProcessNewValue -= value; }
-        public object GetColumnValue(string fieldName) { var row = GetSelectedDataRow(); return row == null ? null : RepositoryItemLookUpEditBase.GetValue(row, fieldName); }
         public override void ShowPopup() => Combo.DroppedDown = true;
         public override void ClosePopup() => Combo.DroppedDown = false;
     }
@@ -548,9 +531,6 @@ namespace DevExpress.XtraEditors
             foreach (CheckedListBoxItem item in Properties.Items) item.CheckState = parts.Contains(item.Value?.ToString()) ? CheckState.Checked : CheckState.Unchecked;
             Inner.Text = string.Join(Properties.SeparatorChar + " ", Properties.Items.Cast<CheckedListBoxItem>().Where(i => i.CheckState == CheckState.Checked).Select(i => i.ToString()));
         }
-        public void SetEditValue(object value) => EditValue = value;
-        public void CheckAll() { foreach (CheckedListBoxItem i in Properties.Items) i.CheckState = CheckState.Checked; EditValue = CheckedText(); }
-        public void RefreshEditValue() => ShowEditValue();
     }
 
     /// <summary>A check box; EditValue is the checked value (true/false unless ValueChecked/ValueUnchecked say other).</summary>
@@ -601,12 +581,6 @@ namespace DevExpress.XtraEditors
         public override string Text { get => Properties.Caption; set => Properties.Caption = value; }
         public event EventHandler CheckedChanged;
         public event EventHandler CheckStateChanged;
-    }
-
-    public class ToggleSwitch : CheckEdit
-    {
-        public bool IsOn { get => Checked; set => Checked = value; }
-        public event EventHandler Toggled { add => CheckedChanged += value; remove => CheckedChanged -= value; }
     }
 
     /// <summary>A set of radio buttons, one a Properties.Items item; EditValue is the chosen item's Value.</summary>
@@ -779,9 +753,6 @@ namespace DevExpress.XtraEditors
         public object ImageList { get; set; }
         public ImageLocation ImageLocation { get; set; }
         public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
-        public ButtonPanel.ImageLocation ImageToTextAlignment { get; set; }
-        public bool AllowFocus { get; set; } = true;
-        public bool AutoWidthInLayoutControl { get; set; }
         public BorderStyles ButtonStyle { get; set; }
         public DialogResult DialogResult { get => Button.DialogResult; set => Button.DialogResult = value; }
         public void NotifyDefault(bool value) => ((IButtonControl)Button).NotifyDefault(value);
@@ -793,14 +764,6 @@ namespace DevExpress.XtraEditors
             if (form != null && DialogResult != DialogResult.None) form.DialogResult = DialogResult;
         }
     }
-
-    public class DropDownButton : SimpleButton
-    {
-        public IDXDropDownControl DropDownControl { get; set; }
-        public bool ShowArrowButton { get; set; }
-    }
-
-    public interface IDXDropDownControl { }
 
     public class SimpleButtonImageOptions
     {
@@ -823,7 +786,6 @@ namespace DevExpress.XtraEditors
         Label Label => (Label)Inner;
         public override string Text { get => Label.Text; set { Label.Text = value; if (AutoSizeMode != LabelAutoSizeMode.None) Size = Label.GetPreferredSize(Size.Empty); } }
         public LabelAutoSizeMode AutoSizeMode { get; set; }
-        public bool AllowHtmlString { get; set; }
         public Image Image { get => Label.Image; set => Label.Image = value; }
         public int ImageIndex { get; set; }
         public object ImageList { get; set; }
@@ -831,8 +793,6 @@ namespace DevExpress.XtraEditors
         public ImageLocation ImageLocation { get; set; }
         public BorderStyles BorderStyle { get; set; }
         public LineOrientation LineOrientation { get; set; }
-        public bool LineVisible { get; set; }
-        public bool ShowLineShadow { get; set; }
         public LabelControlImageOptions ImageOptions { get; } = new LabelControlImageOptions();
         protected override void ApplyAppearance()
         {
@@ -874,7 +834,6 @@ namespace DevExpress.XtraEditors
     {
         public string Text { get; set; }
         public string Link { get; set; }
-        public MouseEventArgs MouseArgs { get; set; }
     }
     public delegate void HyperlinkClickEventHandler(object sender, HyperlinkClickEventArgs e);
 
@@ -910,7 +869,6 @@ namespace DevExpress.XtraEditors
         }
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public ButtonsPanelControl.BaseButtonCollection CustomHeaderButtons { get; } = new ButtonsPanelControl.BaseButtonCollection();
-        public GroupElementLocation CaptionImageLocation { get; set; }
         public GroupElementLocation CustomHeaderButtonsLocation { get; set; }
         public Locations CaptionLocation { get; set; }
         public event XtraBars.Docking2010.BaseButtonEventHandler CustomButtonClick;
@@ -997,11 +955,6 @@ namespace DevExpress.XtraEditors
         public bool Horizontal { get => Orientation == Orientation.Vertical; set => Orientation = value ? Orientation.Vertical : Orientation.Horizontal; }
         public int SplitterPosition { get => SplitterDistance; set { if (value > 0 && value < (Horizontal ? Width : Height)) SplitterDistance = value; } }
         public new SplitFixedPanel FixedPanel { get => (SplitFixedPanel)(int)base.FixedPanel; set => base.FixedPanel = (FixedPanel)(int)value; }
-        public SplitPanelVisibility PanelVisibility
-        {
-            get => Panel1Collapsed ? SplitPanelVisibility.Panel2 : Panel2Collapsed ? SplitPanelVisibility.Panel1 : SplitPanelVisibility.Both;
-            set { Panel1Collapsed = value == SplitPanelVisibility.Panel2; Panel2Collapsed = value == SplitPanelVisibility.Panel1; }
-        }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public void BeginInit() { }
@@ -1027,9 +980,7 @@ namespace DevExpress.XtraEditors
         public object SelectedValue { get => List.SelectedValue; set => List.SelectedValue = value; }
         public ListBox.SelectedObjectCollection SelectedItems => List.SelectedItems;
         public SelectionMode SelectionMode { get => List.SelectionMode; set => List.SelectionMode = value; }
-        public int ItemCount => List.Items.Count;
         public int IndexFromPoint(Point p) => List.IndexFromPoint(p);
-        public object GetItem(int index) => List.Items[index];
         public string GetItemText(int index) => List.GetItemText(List.Items[index]);
         public void BeginUpdate() => List.BeginUpdate();
         public void EndUpdate() => List.EndUpdate();
@@ -1060,9 +1011,6 @@ namespace DevExpress.XtraEditors
         public bool GetItemChecked(int index) => Box.GetItemChecked(index);
         public CheckState GetItemCheckState(int index) => Box.GetItemCheckState(index);
         public void SetItemCheckState(int index, CheckState value) => Box.SetItemCheckState(index, value);
-        public object GetItemValue(int index) => items[index].Value;
-        public void CheckAll() { for (int i = 0; i < Box.Items.Count; i++) Box.SetItemChecked(i, true); }
-        public void UnCheckAll() { for (int i = 0; i < Box.Items.Count; i++) Box.SetItemChecked(i, false); }
         public event XtraEditors.Controls.ItemCheckEventHandler ItemCheck;
     }
 
@@ -1094,7 +1042,6 @@ namespace DevExpress.XtraEditors
         protected override void OnPropertiesChanged() { Bar.Minimum = Properties.Minimum; Bar.Maximum = Math.Max(Properties.Minimum, Properties.Maximum); Bar.Step = Properties.Step; base.OnPropertiesChanged(); }
         protected override void ShowValue(object value) { int v = value == null ? 0 : Convert.ToInt32(value); Bar.Value = Math.Max(Bar.Minimum, Math.Min(Bar.Maximum, v)); }
         public int Position { get => Bar.Value; set => EditValue = value; }
-        public void PerformStep() => Position = Math.Min(Bar.Maximum, Position + Bar.Step);
     }
 
     public class SeparatorControl : Control
@@ -1160,8 +1107,6 @@ namespace DevExpress.LookAndFeel
         public string SkinName { get; set; }
         public bool UseDefaultLookAndFeel { get; set; } = true;
         public bool UseWindowsXPTheme { get; set; }
-        public string ActiveSkinName => SkinName;
-        public void SetSkinStyle(string skinName) => SkinName = skinName;
         public void SetStyle(LookAndFeelStyle style, bool useWindowsXPTheme, bool useDefaultLookAndFeel) { Style = style; UseWindowsXPTheme = useWindowsXPTheme; UseDefaultLookAndFeel = useDefaultLookAndFeel; }
     }
 
@@ -1248,10 +1193,8 @@ namespace DevExpress.Skins
         public static SkinManager Default { get; } = new SkinManager();
         public static bool AllowFormSkins { get; private set; }
         public static void EnableFormSkins() => AllowFormSkins = true;
-        public static void DisableFormSkins() => AllowFormSkins = false;
         public System.Collections.Generic.List<string> Skins { get; } = new System.Collections.Generic.List<string>();
         public void RegisterSkin(Info.SkinBlobXmlCreator creator) { if (!Skins.Contains(creator.SkinName)) Skins.Add(creator.SkinName); }
-        public static void EnableMdiFormSkins() { }
     }
 }
 

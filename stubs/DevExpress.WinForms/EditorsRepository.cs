@@ -29,20 +29,13 @@ namespace DevExpress.XtraEditors.Repository
         public object Tag { get; set; }
         public bool ReadOnly { get => readOnly; set { readOnly = value; Changed(); } }
         public bool AutoHeight { get; set; } = true;
-        public bool AllowFocused { get; set; } = true;
         public bool AllowMouseWheel { get; set; } = true;
         public BorderStyles BorderStyle { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
-        public FormatInfo EditFormat { get; } = new FormatInfo();
         public string NullText { get; set; } = "";
-        public BaseEdit OwnerEditor => OwnerEdit;
-        public virtual string EditorTypeName => GetType().Name.Replace("RepositoryItem", "");
 
         public virtual string GetDisplayText(object editValue)
         {
@@ -83,10 +76,8 @@ namespace DevExpress.XtraEditors.Repository
         public char PasswordChar { get => passwordChar; set { passwordChar = value; Changed(); } }
         public bool UseSystemPasswordChar { get => useSystemPasswordChar; set { useSystemPasswordChar = value; Changed(); } }
         public string NullValuePrompt { get; set; }
-        public bool NullValuePromptShowForEmptyValue { get; set; }
         public bool ValidateOnEnterKey { get; set; }
         public bool HideSelection { get; set; } = true;
-        public DefaultBoolean AllowNullInput { get; set; }
         public CharacterCasing CharacterCasing { get; set; }
         public HorzAlignment HorizontalAlignment { get; set; }
         public override BaseEdit CreateEditor() => new TextEdit();
@@ -103,7 +94,6 @@ namespace DevExpress.XtraEditors.Repository
         public ScrollBars ScrollBars { get => scrollBars; set { scrollBars = value; Changed(); } }
         public bool WordWrap { get => wordWrap; set { wordWrap = value; Changed(); } }
         public bool AcceptsReturn { get; set; } = true;
-        public bool AcceptsTab { get; set; }
         public override BaseEdit CreateEditor() => new MemoEdit();
     }
 
@@ -127,11 +117,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
-        public Size PopupFormSize { get; set; }
-        public Size PopupFormMinSize { get; set; }
-        public DefaultBoolean PopupSizeable { get; set; }
         public ShowDropDown ShowDropDown { get; set; }
-        public bool ShowPopupCloseButton { get; set; }
         public event EventHandler Popup;
         public event EventHandler QueryPopUp;
         public event CloseUpEventHandler CloseUp;
@@ -151,9 +137,7 @@ namespace DevExpress.XtraEditors.Repository
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
         public int DropDownRows { get => dropDownRows; set { dropDownRows = value; Changed(); } }
         public bool AutoComplete { get; set; } = true;
-        public bool CaseSensitiveSearch { get; set; }
         public bool Sorted { get; set; }
-        public bool ImmediatePopup { get; set; }
         public event EventHandler SelectedIndexChanged;
         public event EventHandler SelectedValueChanged;
         internal void RaiseSelectedIndexChanged(object sender) { SelectedIndexChanged?.Invoke(sender, EventArgs.Empty); SelectedValueChanged?.Invoke(sender, EventArgs.Empty); }
@@ -167,12 +151,9 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemImageComboBox : RepositoryItemComboBox
     {
-        public object SmallImages { get; set; }
         public object LargeImages { get; set; }
         public override BaseEdit CreateEditor() => new ImageComboBoxEdit();
     }
-
-    public class RepositoryItemMRUEdit : RepositoryItemComboBox { }
 
     /// <summary>Settings of a drop-down of a data source's rows: which member is shown and which is the value.</summary>
     public class RepositoryItemLookUpEditBase : RepositoryItemPopupBase
@@ -183,12 +164,9 @@ namespace DevExpress.XtraEditors.Repository
         public string DisplayMember { get => displayMember; set { displayMember = value ?? ""; Changed(); } }
         public string ValueMember { get => valueMember; set { valueMember = value ?? ""; Changed(); } }
         public bool ShowFooter { get; set; }
-        public bool ShowHeader { get; set; } = true;
         public BestFitMode BestFitMode { get; set; }
         public SearchMode SearchMode { get; set; }
         public int DropDownRows { get; set; } = 7;
-        public bool ImmediatePopup { get; set; }
-        public bool ThrowExceptionOnInvalidLookUpEditValueType { get; set; }
         public event ProcessNewValueEventHandler ProcessNewValue;
         internal void RaiseProcessNewValue(object sender, ProcessNewValueEventArgs e) => ProcessNewValue?.Invoke(sender, e);
 
@@ -211,8 +189,6 @@ namespace DevExpress.XtraEditors.Repository
         public object GetKeyValue(object row) => GetValue(row, valueMember);
         public string GetDisplayValue(object row) => GetValue(row, displayMember)?.ToString() ?? "";
         public object GetRowByKeyValue(object keyValue) => Rows().FirstOrDefault(r => Equals(GetKeyValue(r), keyValue));
-        public object GetDisplayValueByKeyValue(object keyValue) { var row = GetRowByKeyValue(keyValue); return row == null ? null : GetValue(row, displayMember); }
-        public object GetKeyValueByDisplayValue(object displayValue) { var row = Rows().FirstOrDefault(r => Equals(GetValue(r, displayMember), displayValue)); return row == null ? null : GetKeyValue(row); }
         public override string GetDisplayText(object editValue)
         {
             var row = editValue == null ? null : GetRowByKeyValue(editValue);
@@ -224,7 +200,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
     {
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
-        public int DropDownItemHeight { get; set; }
         public void PopulateColumns() { }
     }
 
@@ -232,7 +207,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         XtraGrid.Views.Grid.GridView view;
         public XtraGrid.Views.Grid.GridView View { get => view ?? (view = new XtraGrid.Views.Grid.GridView()); set => view = value; }
-        public XtraGrid.Views.Base.ColumnView PopupView => View;
         public bool AutoComplete { get; set; }
         public XtraEditors.Controls.PopupFilterMode PopupFilterMode { get; set; }
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
@@ -259,7 +233,6 @@ namespace DevExpress.XtraEditors.Repository
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         public char SeparatorChar { get; set; } = ',';
         public string SelectAllItemCaption { get; set; }
-        public bool SelectAllItemVisible { get; set; } = true;
         public object DataSource { get; set; }
         public string DisplayMember { get; set; }
         public string ValueMember { get; set; }
@@ -276,20 +249,10 @@ namespace DevExpress.XtraEditors.Repository
         public object ValueChecked { get; set; } = true;
         public object ValueUnchecked { get; set; } = false;
         public object ValueGrayed { get; set; }
-        public CheckStyles CheckStyle { get; set; }
-        public HorzAlignment GlyphAlignment { get; set; }
-        public bool FullFocusRect { get; set; }
-        public int RadioGroupIndex { get; set; } = -1;
         public event EventHandler CheckedChanged;
         public event EventHandler CheckStateChanged;
         internal void RaiseCheckedChanged(object sender) { CheckedChanged?.Invoke(sender, EventArgs.Empty); CheckStateChanged?.Invoke(sender, EventArgs.Empty); }
         public override BaseEdit CreateEditor() => new CheckEdit();
-    }
-
-    public class RepositoryItemToggleSwitch : RepositoryItemCheckEdit
-    {
-        public string OnText { get; set; }
-        public string OffText { get; set; }
     }
 
     public class RepositoryItemRadioGroup : RepositoryItem
@@ -299,8 +262,6 @@ namespace DevExpress.XtraEditors.Repository
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
         public int Columns { get => columns; set { columns = value; Changed(); } }
         public RadioGroupItemsLayout ItemsLayout { get; set; }
-        public bool EnableFocusRect { get; set; }
-        public HorzAlignment GlyphAlignment { get; set; }
         public event EventHandler SelectedIndexChanged;
         internal void RaiseSelectedIndexChanged(object sender) => SelectedIndexChanged?.Invoke(sender, EventArgs.Empty);
         public override BaseEdit CreateEditor() => new RadioGroup();
@@ -312,11 +273,8 @@ namespace DevExpress.XtraEditors.Repository
         public PictureSizeMode SizeMode { get => sizeMode; set { sizeMode = value; Changed(); } }
         public int CustomHeight { get; set; }
         public PictureEditCaption Caption { get; } = new PictureEditCaption();
-        public bool ShowMenu { get; set; } = true;
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
-        public DefaultBoolean ShowZoomSubMenu { get; set; }
         public PictureStoreMode PictureStoreMode { get; set; }
-        public ContentAlignment PictureAlignment { get; set; }
         public override BaseEdit CreateEditor() => new PictureEdit();
     }
 
@@ -352,7 +310,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
     {
         public string Caption { get; set; }
-        public Color LinkColor { get; set; }
         public bool SingleClick { get; set; }
         public event OpenLinkEventHandler OpenLink;
         internal void RaiseOpenLink(object sender, OpenLinkEventArgs e) => OpenLink?.Invoke(sender, e);
@@ -373,8 +330,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public DateTime MinValue { get; set; }
         public DateTime MaxValue { get; set; }
-        public RepositoryItemDateEdit CalendarTimeProperties => this;
-        public DefaultBoolean CalendarTimeEditing { get; set; }
         public override BaseEdit CreateEditor() => new DateEdit();
     }
 
@@ -382,7 +337,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public int Minimum { get; set; }
         public int Maximum { get; set; } = 10;
-        public int TickFrequency { get; set; } = 1;
         public override BaseEdit CreateEditor() => new TrackBarControl();
     }
 
@@ -391,11 +345,8 @@ namespace DevExpress.XtraEditors.Repository
         public int Minimum { get; set; }
         public int Maximum { get; set; } = 100;
         public int Step { get; set; } = 10;
-        public bool ShowTitle { get; set; }
         public override BaseEdit CreateEditor() => new ProgressBarControl();
     }
-
-    public class RepositoryItemMemoExEdit : RepositoryItemMemoEdit { }
 
     public class RepositoryItemCollection : CollectionBase
     {
@@ -425,7 +376,6 @@ namespace DevExpress.XtraEditors.Controls
     public enum SearchMode { OnlyInPopup, AutoComplete, AutoFilter, AutoSearch }
     public enum PopupFilterMode { Default, StartsWith, Contains }
     public enum PopupCloseMode { Normal, Cancel, Immediate, CloseUpKey, ButtonClick }
-    public enum CheckStyles { Standard, Radio, UserDefined }
 
     /// <summary>A button of a button editor.</summary>
     public class EditorButton
@@ -440,7 +390,6 @@ namespace DevExpress.XtraEditors.Controls
         public int Width { get; set; } = -1;
         public bool Visible { get; set; } = true;
         public bool Enabled { get; set; } = true;
-        public bool IsLeft { get; set; }
         public string ToolTip { get; set; }
         public Image Image { get; set; }
         public int Index { get; internal set; }
@@ -548,7 +497,6 @@ namespace DevExpress.XtraEditors.Controls
         public void AddRange(CheckedListBoxItem[] items) { InnerList.AddRange(items); OnChanged(); }
         public CheckedListBoxItem this[int index] => (CheckedListBoxItem)InnerList[index];
         public CheckedListBoxItem this[object value] => InnerList.Cast<CheckedListBoxItem>().FirstOrDefault(i => Equals(i.Value, value));
-        public IEnumerable<object> GetCheckedValues() => InnerList.Cast<CheckedListBoxItem>().Where(i => i.CheckState == CheckState.Checked).Select(i => i.Value);
         protected override void OnClearComplete() => OnChanged();
         protected override void OnRemoveComplete(int index, object value) => OnChanged();
     }
@@ -616,7 +564,6 @@ namespace DevExpress.XtraEditors.Controls
     {
         public CloseUpEventArgs(object value) { Value = value; }
         public object Value { get; set; }
-        public bool AcceptValue { get; set; } = true;
         public PopupCloseMode CloseMode { get; set; }
     }
     public delegate void CloseUpEventHandler(object sender, CloseUpEventArgs e);
@@ -662,12 +609,6 @@ namespace DevExpress.XtraEditors.Mask
         public event EventHandler Changed;
         public MaskType MaskType { get => maskType; set { maskType = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public string EditMask { get => editMask; set { editMask = value ?? ""; Changed?.Invoke(this, EventArgs.Empty); } }
-        public bool UseMaskAsDisplayFormat { get; set; }
-        public bool IgnoreMaskBlank { get; set; } = true;
-        public bool BeepOnError { get; set; }
-        public bool ShowPlaceHolders { get; set; } = true;
-        public char PlaceHolder { get; set; } = '_';
-        public bool SaveLiteral { get; set; } = true;
         public AutoCompleteType AutoComplete { get; set; }
     }
 
@@ -693,9 +634,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             if (string.IsNullOrEmpty(text)) errors.Remove(control); else errors[control] = text;
             provider.SetError(control, text ?? "");
         }
-        public string GetError(Control control) => errors.TryGetValue(control, out var t) ? t : "";
-        public void ClearErrors() { foreach (var c in errors.Keys.ToList()) provider.SetError(c, ""); errors.Clear(); }
-        public bool HasErrors => errors.Count > 0;
         public void SetIconAlignment(Control control, ErrorIconAlignment alignment) => provider.SetIconAlignment(control, alignment);
         public void BeginInit() { }
         public void EndInit() { }

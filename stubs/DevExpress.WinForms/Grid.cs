@@ -78,16 +78,11 @@ namespace DevExpress.XtraGrid
                 if (value != null) { value.SetGridControl(this); value.Attach(); }
             }
         }
-        public BaseView DefaultView => MainView;
-        public BaseView FocusedView { get => MainView; set { } }
         public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
         public GridLevelNode LevelTree { get; } = new GridLevelNode();
-        public bool UseEmbeddedNavigator { get; set; }
-        public bool ShowOnlyPredefinedDetails { get; set; }
         public Views.Base.ViewInfo.BaseViewInfo GetViewInfo() => MainView?.GetViewInfo();
 
         public void RefreshDataSource() => MainView?.Bind();
-        public void ForceInitialize() => MainView?.Bind();
         public void BeginUpdate() => Grid.SuspendLayout();
         public void EndUpdate() { Grid.ResumeLayout(); MainView?.Bind(); }
         public void BeginInit() { }
@@ -96,9 +91,6 @@ namespace DevExpress.XtraGrid
         /// <summary>Prints the grid's rows as a plain table through the WinForms print dialog.</summary>
         public void Print() => MainView?.Print();
         public void ShowPrintPreview() => MainView?.ShowPrintPreview();
-        public void ShowRibbonPrintPreview() => ShowPrintPreview();
-        public void ExportToXls(string path) => MainView?.ExportToCsv(path);
-        public void ExportToXlsx(string path) => MainView?.ExportToCsv(path);
         public void ExportToCsv(string path) => MainView?.ExportToCsv(path);
     }
 
@@ -164,15 +156,6 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowMove { get; set; } = true;
         public bool AllowShowHide { get; set; } = true;
         public DefaultBoolean AllowSort { get; set; }
-        public bool AllowFocus { get; set; } = true;
-        public bool FixedWidth { get; set; }
-        public bool ShowInCustomizationForm { get; set; } = true;
-    }
-
-    public class OptionsColumnFilter
-    {
-        public bool AllowFilter { get; set; } = true;
-        public bool AllowAutoFilter { get; set; } = true;
     }
 
     /// <summary>A column of a grid view: which member of a row it shows, with its caption and width.</summary>
@@ -183,7 +166,6 @@ namespace DevExpress.XtraGrid.Columns
         public string Name { get; set; }
         public string FieldName { get => fieldName; set { fieldName = value ?? ""; Changed(); } }
         public string Caption { get => caption; set { caption = value ?? ""; Changed(); } }
-        public string CustomizationCaption { get; set; }
         public bool Visible
         {
             get => visible;
@@ -193,13 +175,10 @@ namespace DevExpress.XtraGrid.Columns
         public int Width { get => width; set { width = value; Changed(); } }
         public int MinWidth { get; set; }
         public int MaxWidth { get; set; }
-        public int AbsoluteIndex => View?.Columns.IndexOf(this) ?? -1;
         public RepositoryItem ColumnEdit { get; set; }
-        public RepositoryItem RealColumnEdit => ColumnEdit;
         public UnboundColumnType UnboundType { get; set; }
         public string UnboundExpression { get; set; }
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
-        public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
@@ -209,27 +188,16 @@ namespace DevExpress.XtraGrid.Columns
         public string ToolTip { get; set; }
         public object Tag { get; set; }
         public ColumnSortOrder SortOrder { get; set; }
-        public int SortIndex { get; set; } = -1;
         public int GroupIndex { get; set; } = -1;
         public DevExpress.XtraGrid.Columns.FixedStyle Fixed { get; set; }
-        public GridColumnSummaryItemCollection Summary { get; } = new GridColumnSummaryItemCollection();
-        public GridSummaryItem SummaryItem { get; } = new GridSummaryItem();
         public ColumnView ColumnView => View;
         public bool IsUnbound => UnboundType != UnboundColumnType.Bound;
         public string GetCaption() => string.IsNullOrEmpty(caption) ? fieldName : caption;
-        public string GetTextCaption() => GetCaption();
         public void BestFit() => View?.BestFitColumns();
         void Changed() => View?.ColumnsChanged();
     }
 
     public enum FixedStyle { None, Left, Right }
-
-    public class GridColumnSummaryItemCollection : CollectionBase
-    {
-        public void AddRange(GridSummaryItem[] items) => InnerList.AddRange(items);
-        public int Add(GridSummaryItem item) => InnerList.Add(item);
-        public GridSummaryItem Add(SummaryItemType type, string fieldName, string format) { var i = new GridColumnSummaryItem(type, fieldName, format); InnerList.Add(i); return i; }
-    }
 
     public class GridColumnSortInfo
     {
@@ -243,7 +211,6 @@ namespace DevExpress.XtraGrid.Columns
     {
         internal ColumnView View;
         public void AddRange(GridColumnSortInfo[] infos) { InnerList.AddRange(infos); foreach (var i in infos) if (i.Column != null) i.Column.SortOrder = i.SortOrder; View?.ColumnsChanged(); }
-        public void ClearAndAddRange(GridColumnSortInfo[] infos) { InnerList.Clear(); AddRange(infos); }
         public GridColumnSortInfo this[int index] => (GridColumnSortInfo)InnerList[index];
     }
 
@@ -264,7 +231,6 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumn this[int index] => (GridColumn)InnerList[index];
         public GridColumn this[string fieldName] => ColumnByFieldName(fieldName);
         public GridColumn ColumnByFieldName(string fieldName) => InnerList.Cast<GridColumn>().FirstOrDefault(c => c.FieldName == fieldName);
-        public GridColumn ColumnByName(string name) => InnerList.Cast<GridColumn>().FirstOrDefault(c => c.Name == name);
         protected override void OnClearComplete() => view.ColumnsChanged();
         protected override void OnRemoveComplete(int index, object value) => view.ColumnsChanged();
         IEnumerator<GridColumn> IEnumerable<GridColumn>.GetEnumerator() => InnerList.Cast<GridColumn>().GetEnumerator();
@@ -278,19 +244,13 @@ namespace DevExpress.XtraGrid.Views.Base
         public AppearanceObject Empty { get; } = new AppearanceObject();
         public AppearanceObject Row { get; } = new AppearanceObject();
         public AppearanceObject EvenRow { get; } = new AppearanceObject();
-        public AppearanceObject OddRow { get; } = new AppearanceObject();
         public AppearanceObject FocusedRow { get; } = new AppearanceObject();
         public AppearanceObject FocusedCell { get; } = new AppearanceObject();
         public AppearanceObject SelectedRow { get; } = new AppearanceObject();
-        public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
-        public AppearanceObject FooterPanel { get; } = new AppearanceObject();
         public AppearanceObject GroupPanel { get; } = new AppearanceObject();
-        public AppearanceObject GroupRow { get; } = new AppearanceObject();
         public AppearanceObject ViewCaption { get; } = new AppearanceObject();
         public AppearanceObject Card { get; } = new AppearanceObject();
-        public AppearanceObject FieldCaption { get; } = new AppearanceObject();
-        public AppearanceObject FieldValue { get; } = new AppearanceObject();
         public AppearanceObject Lines { get; } = new AppearanceObject();
     }
 
@@ -301,11 +261,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool AutoPopulateColumns { get; set; } = true;
         public bool CopyToClipboardWithColumnHeaders { get; set; } = true;
         public bool FieldAutoHeight { get; set; }
-        public DefaultBoolean AllowAddRows { get; set; }
-        public DefaultBoolean AllowDeleteRows { get; set; }
-        public bool AutoExpandAllGroups { get; set; }
-        public bool AllowIncrementalSearch { get; set; }
-        public bool ImmediateUpdateRowPosition { get; set; } = true;
         public XtraGrid.Views.Base.EditorShowMode EditorShowMode { get; set; }
     }
 
@@ -315,23 +270,16 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         public bool MultiSelect { get; set; }
         public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool EnableAppearanceFocusedRow { get; set; } = true;
-        public bool EnableAppearanceHideSelection { get; set; } = true;
         public GridMultiSelectMode MultiSelectMode { get; set; }
         public bool ResetSelectionClickOutsideCheckboxSelector { get; set; }
-        public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; }
-        public int CheckBoxSelectorColumnWidth { get; set; }
     }
 
     public class ColumnViewOptionsFind
     {
-        public bool AlwaysVisible { get; set; }
         public bool ShowFindButton { get; set; } = true;
         public bool ShowCloseButton { get; set; } = true;
         public bool ShowClearButton { get; set; } = true;
         public string FindNullPrompt { get; set; }
-        public string FindFilterColumns { get; set; }
-        public int FindDelay { get; set; }
     }
 
     public class ColumnViewOptionsView
@@ -342,21 +290,10 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool ShowDetailButtons { get; set; } = true;
         public bool ColumnAutoWidth { get; set; } = true;
         public bool ShowFooter { get; set; }
-        public bool ShowGroupedColumns { get; set; }
         public bool RowAutoHeight { get; set; }
         public bool EnableAppearanceEvenRow { get; set; }
-        public bool EnableAppearanceOddRow { get; set; }
-        public bool ShowAutoFilterRow { get; set; }
-        public bool ShowViewCaption { get; set; }
         public bool ShowCardCaption { get; set; } = true;
         public bool ShowQuickCustomizeButton { get; set; } = true;
-        public DefaultBoolean ShowHorizontalLines { get; set; }
-        public DefaultBoolean ShowVerticalLines { get; set; }
-        public bool AllowCellMerge { get; set; }
-        public bool ShowPreview { get; set; }
-        public bool ShowLines { get; set; } = true;
-        public bool ShowEmptyFields { get; set; } = true;
-        public bool ShowFieldCaptions { get; set; } = true;
         public bool ShowButtons { get; set; } = true;
         public NewItemRowPosition NewItemRowPosition { get; set; }
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
@@ -369,20 +306,7 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         public bool AllowSort { get; set; } = true;
         public bool AllowFilter { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
         public bool AllowColumnMoving { get; set; } = true;
-        public bool AllowColumnResizing { get; set; } = true;
-        public bool AllowQuickHideColumns { get; set; } = true;
-        public bool AllowRowSizing { get; set; }
-        public bool AllowCardExpanding { get; set; } = true;
-    }
-
-    public class ColumnViewOptionsPrint
-    {
-        public bool AutoWidth { get; set; } = true;
-        public bool PrintHeader { get; set; } = true;
-        public bool PrintFooter { get; set; } = true;
-        public bool EnableAppearanceEvenRow { get; set; }
     }
 
     public class FocusedRowChangedEventArgs : EventArgs
@@ -424,7 +348,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Value { get; }
         public string DisplayText { get; set; }
         public int ListSourceRowIndex { get; }
-        public bool IsForGroupRow => false;
     }
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
 
@@ -443,7 +366,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object CellValue { get; }
         public string DisplayText { get; set; }
         public bool Handled { get; set; }
-        public void DefaultDraw() { }
     }
     public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
 
@@ -454,9 +376,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumn Column { get; }
         public RepositoryItem RepositoryItem { get; set; }
     }
-    public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
-
-    public class TopRowChangedEventArgs : EventArgs { }
 
     /// <summary>A view of a grid control.</summary>
     public abstract class BaseView : Component, ISupportInitialize
@@ -468,9 +387,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public string ViewCaption { get; set; }
         public bool SynchronizeClones { get; set; } = true;
         public object DataSource => GridControl?.DataSource;
-        public bool IsDetailView => false;
-        public BaseView ParentView => null;
-        public bool IsLoading => false;
         public bool Editable => true;
         internal abstract void Bind();
         internal abstract void Attach();
@@ -480,18 +396,12 @@ namespace DevExpress.XtraGrid.Views.Base
         internal abstract void ExportToCsv(string path);
         public virtual ViewInfo.BaseViewInfo GetViewInfo() => new ViewInfo.BaseViewInfo(this);
         public virtual void RefreshData() => Bind();
-        public virtual void LayoutChanged() => Bind();
         public void BeginInit() { }
         public void EndInit() { }
         public virtual void BeginUpdate() { }
         public virtual void EndUpdate() { }
-        public virtual void BeginDataUpdate() { }
-        public virtual void EndDataUpdate() => Bind();
         public void Focus() => GridControl?.Focus();
         public void Invalidate() => GridControl?.Grid.Invalidate();
-        public void ExportToXls(string path) => ExportToCsv(path);
-        public void ExportToXlsx(string path) => ExportToCsv(path);
-        public void ShowRibbonPrintPreview() => ShowPrintPreview();
         public event EventHandler Click;
         public event EventHandler DoubleClick;
         public event MouseEventHandler MouseDown;
@@ -520,7 +430,6 @@ namespace DevExpress.XtraGrid.Views.Base
     public class ColumnView : BaseView
     {
         public const int InvalidRowHandle = -2147483648;
-        public const int NewItemRowHandle = -2147483647;
         int prevFocused = InvalidRowHandle; GridColumn prevColumn; bool binding; DataGridView grid;
         IList rows = new object[0];
 
@@ -534,14 +443,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public ColumnViewOptionsFind OptionsFind { get; } = new ColumnViewOptionsFind();
         public ColumnViewOptionsView OptionsView { get; } = new ColumnViewOptionsView();
         public ColumnViewOptionsCustomization OptionsCustomization { get; } = new ColumnViewOptionsCustomization();
-        public ColumnViewOptionsPrint OptionsPrint { get; } = new ColumnViewOptionsPrint();
         public ViewAppearances Appearance { get; } = new ViewAppearances();
         public ViewAppearances AppearancePrint { get; } = new ViewAppearances();
-        public string ActiveFilterString { get; set; }
-        public bool ActiveFilterEnabled { get; set; } = true;
-        public string FindFilterText { get; set; }
         public ScrollVisibility VertScrollVisibility { get; set; }
-        public ScrollVisibility HorzScrollVisibility { get; set; }
         public DrawFocusRectStyle FocusRectStyle { get; set; }
         internal DataGridView Grid => grid;
 
@@ -711,9 +615,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public int RowCount => grid?.Rows.Count ?? rows.Count;
         public int DataRowCount => RowCount;
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount;
-        public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
-        public bool IsGroupRow(int rowHandle) => false;
-        public bool IsNewItemRow(int rowHandle) => rowHandle == NewItemRowHandle;
         public int GetRowHandle(int listSourceIndex)
         {
             if (grid == null || listSourceIndex < 0 || listSourceIndex >= rows.Count) return InvalidRowHandle;
@@ -729,8 +630,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (i < 0 && item is DataRowView drv) for (int k = 0; k < rows.Count; k++) if (rows[k] is DataRowView r && r.Row == drv.Row) return k;
             return i;
         }
-        public int GetVisibleIndex(int rowHandle) => rowHandle;
-        public int GetVisibleRowHandle(int visibleIndex) => visibleIndex;
 
         object RowItem(int rowHandle) => grid != null && rowHandle >= 0 && rowHandle < grid.Rows.Count ? grid.Rows[rowHandle].DataBoundItem : null;
 
@@ -741,7 +640,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row ?? GetRow(rowHandle) as DataRow;
         public object GetFocusedRow() => GetRow(FocusedRowHandle);
-        public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
         public int GetFocusedDataSourceRowIndex() => GetDataSourceRowIndex(FocusedRowHandle);
 
         public object GetRowCellValue(int rowHandle, GridColumn column)
@@ -761,8 +659,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public string GetRowCellDisplayText(int rowHandle, string fieldName) => GetRowCellDisplayText(rowHandle, Columns.ColumnByFieldName(fieldName));
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
         public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
-        public string GetFocusedRowCellDisplayText(GridColumn column) => GetRowCellDisplayText(FocusedRowHandle, column);
-        public string GetFocusedRowCellDisplayText(string fieldName) => GetRowCellDisplayText(FocusedRowHandle, fieldName);
         public object GetFocusedValue() => FocusedColumn == null ? null : GetFocusedRowCellValue(FocusedColumn);
         public object GetListSourceRowCellValue(int listSourceRowIndex, string fieldName)
         {
@@ -814,9 +710,6 @@ namespace DevExpress.XtraGrid.Views.Base
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
         }
         public void SetRowCellValue(int rowHandle, string fieldName, object value) => SetRowCellValue(rowHandle, Columns.ColumnByFieldName(fieldName) ?? new GridColumn { FieldName = fieldName }, value);
-        public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(FocusedRowHandle, column, value);
-        public void SetFocusedRowCellValue(string fieldName, object value) => SetRowCellValue(FocusedRowHandle, fieldName, value);
-        public void SetFocusedValue(object value) { if (FocusedColumn != null) SetFocusedRowCellValue(FocusedColumn, value); }
 
         public void DeleteRow(int rowHandle)
         {
@@ -827,12 +720,6 @@ namespace DevExpress.XtraGrid.Views.Base
             RefreshData();
         }
         public void DeleteSelectedRows() { foreach (var h in GetSelectedRows().OrderByDescending(h => h)) DeleteRow(h); }
-        public void AddNewRow()
-        {
-            if (rows is IBindingList bl && bl.AllowNew) bl.AddNew();
-            RefreshData();
-            FocusedRowHandle = RowCount - 1;
-        }
         public void RefreshRow(int rowHandle) { if (IsValidRowHandle(rowHandle)) grid?.InvalidateRow(rowHandle); }
         public void RefreshRowCell(int rowHandle, GridColumn column) => RefreshRow(rowHandle);
         public override void RefreshData() { if (grid == null) return; grid.Refresh(); Bind(); }
@@ -893,40 +780,10 @@ namespace DevExpress.XtraGrid.Views.Base
             if (result.Length == 0 && IsValidRowHandle(FocusedRowHandle)) result = new[] { FocusedRowHandle };
             return result;
         }
-        public int SelectedRowsCount => GetSelectedRows().Length;
         public bool IsRowSelected(int rowHandle) => GetSelectedRows().Contains(rowHandle);
-        public void SelectRow(int rowHandle) { if (IsValidRowHandle(rowHandle)) grid.Rows[rowHandle].Selected = true; }
-        public void UnselectRow(int rowHandle) { if (IsValidRowHandle(rowHandle)) grid.Rows[rowHandle].Selected = false; }
-        public void SelectRows(int startRowHandle, int endRowHandle) { for (int i = Math.Min(startRowHandle, endRowHandle); i <= Math.Max(startRowHandle, endRowHandle); i++) SelectRow(i); }
         public void ClearSelection() => grid?.ClearSelection();
         public void SelectAll() => grid?.SelectAll();
-        public void MoveFirst() => FocusedRowHandle = 0;
-        public void MoveLast() => FocusedRowHandle = RowCount - 1;
         public void MoveNext() => FocusedRowHandle = FocusedRowHandle + 1;
-        public void MovePrev() => FocusedRowHandle = FocusedRowHandle - 1;
-        public void MakeRowVisible(int rowHandle) { if (IsValidRowHandle(rowHandle)) grid.FirstDisplayedScrollingRowIndex = rowHandle; }
-        public int TopRowIndex { get => grid?.FirstDisplayedScrollingRowIndex ?? 0; set { if (grid != null && IsValidRowHandle(value)) grid.FirstDisplayedScrollingRowIndex = value; } }
-
-        public int LocateByValue(string fieldName, object value)
-        {
-            for (int i = 0; i < RowCount; i++) if (Equals(GetRowCellValue(i, fieldName), value)) return i;
-            return InvalidRowHandle;
-        }
-        public int LocateByValue(int startRowHandle, GridColumn column, object value)
-        {
-            for (int i = Math.Max(0, startRowHandle); i < RowCount; i++) if (Equals(GetRowCellValue(i, column), value)) return i;
-            return InvalidRowHandle;
-        }
-
-        // ---- editing
-        public bool PostEditor() { grid?.EndEdit(); return true; }
-        public bool UpdateCurrentRow() { grid?.EndEdit(); return true; }
-        public void CloseEditor() => grid?.EndEdit();
-        public void HideEditor() => grid?.CancelEdit();
-        public void ShowEditor() => grid?.BeginEdit(true);
-        public void CancelUpdateCurrentRow() => grid?.CancelEdit();
-        public bool IsEditing => grid?.IsCurrentCellInEditMode ?? false;
-        public XtraEditors.BaseEdit ActiveEditor => null;
 
         void OnCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
@@ -1027,14 +884,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public void BestFitColumns() => grid?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
         public void BestFitColumns(bool fast) => BestFitColumns();
-        public void ClearColumnsFilter() { }
-        public void ClearSorting() { foreach (GridColumn c in Columns) c.SortOrder = ColumnSortOrder.None; }
-        public void ExpandAllGroups() { }
-        public void CollapseAllGroups() { }
-        public void ExpandMasterRow(int rowHandle) { }
-        public void CollapseMasterRow(int rowHandle) { }
         public BaseView GetVisibleDetailView(int rowHandle) => null;
-        public BaseView GetDetailView(int rowHandle, int relationIndex) => null;
 
         /// <summary>Copies the selected rows as tab-separated text, with the captions first where the options ask.</summary>
         public void CopyToClipboard()
@@ -1076,23 +926,16 @@ namespace DevExpress.XtraGrid.Views.Base
         public event FocusedRowObjectChangedEventHandler FocusedRowObjectChanged;
         public event FocusedColumnChangedEventHandler FocusedColumnChanged;
         public event CellValueChangedEventHandler CellValueChanged;
-        public event CellValueChangedEventHandler CellValueChanging;
         public event CustomColumnDataEventHandler CustomUnboundColumnData;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public event SelectionChangedEventHandler SelectionChanged;
         public event CancelEventHandler ShowingEditor;
-        public event EventHandler ShownEditor;
-        public event EventHandler HiddenEditor;
         public event RowCellCustomDrawEventHandler CustomDrawCell;
         public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
         public event RowStyleEventHandler RowStyle;
         public event RowCellStyleEventHandler RowCellStyle;
-        public event CustomRowCellEditEventHandler CustomRowCellEdit;
         public event EventHandler TopRowChanged;
         public event EventHandler RowCountChanged;
-        public event BaseContainerValidateEditorEventHandler ValidatingEditor;
-        public event ValidateRowEventHandler ValidateRow;
-        public event InvalidRowExceptionEventHandler InvalidRowException;
     }
 
     public enum ScrollVisibility { Auto, Always, Never }
@@ -1108,42 +951,21 @@ namespace DevExpress.XtraGrid.Views.Base
     public class SelectionChangedEventArgs : EventArgs
     {
         public CollectionChangeAction Action { get; } = CollectionChangeAction.Refresh;
-        public int ControllerRow { get; } = ColumnView.InvalidRowHandle;
     }
     public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
-
-    public class BaseContainerValidateEditorEventArgs : EventArgs
-    {
-        public object Value { get; set; }
-        public bool Valid { get; set; } = true;
-        public string ErrorText { get; set; }
-    }
-    public delegate void BaseContainerValidateEditorEventHandler(object sender, BaseContainerValidateEditorEventArgs e);
 
     public class ValidateRowEventArgs : EventArgs
     {
         public ValidateRowEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; }
         public int RowHandle { get; }
         public object Row { get; }
-        public bool Valid { get; set; } = true;
-        public string ErrorText { get; set; }
     }
-    public delegate void ValidateRowEventHandler(object sender, ValidateRowEventArgs e);
-
-    public class InvalidRowExceptionEventArgs : EventArgs
-    {
-        public int RowHandle { get; set; }
-        public string ErrorText { get; set; }
-        public XtraEditors.Controls.ExceptionMode ExceptionMode { get; set; }
-    }
-    public delegate void InvalidRowExceptionEventHandler(object sender, InvalidRowExceptionEventArgs e);
 
     public class RowStyleEventArgs : EventArgs
     {
         public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) { RowHandle = rowHandle; Appearance = appearance; }
         public int RowHandle { get; }
         public AppearanceObject Appearance { get; }
-        public bool HighPriority { get; set; }
     }
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
 
@@ -1208,11 +1030,6 @@ namespace DevExpress.XtraGrid.Views.Base.ViewInfo
     }
 }
 
-namespace DevExpress.XtraEditors.Controls
-{
-    public enum ExceptionMode { DisplayError, ThrowException, NoAction, Ignore }
-}
-
 namespace DevExpress.XtraGrid.Views.Grid
 {
     public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
@@ -1243,10 +1060,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public Point Point { get; }
         public bool Allow { get; set; } = true;
         public Utils.Menu.DXPopupMenu Menu { get; set; }
-        public GridMenuType MenuType => HitInfo.InRow ? GridMenuType.Row : HitInfo.InColumn ? GridMenuType.Column : GridMenuType.User;
     }
     public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
-    public enum GridMenuType { User, Summary, Column, Group, Row }
 
     /// <summary>The table view of a grid.</summary>
     public class GridView : ColumnView
@@ -1261,10 +1076,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridGroupSummaryItemCollection GroupSummary { get; } = new GridGroupSummaryItemCollection();
         public int IndicatorWidth { get; set; } = -1;
         public int RowHeight { get; set; } = -1;
-        public int ColumnPanelRowHeight { get; set; } = -1;
-        public string GroupFormat { get; set; }
-        public string NewItemRowText { get; set; }
-        public int GroupCount => 0;
         public GridHitInfo CalcHitInfo(Point point) => GridHitInfo.Calc(this, point);
         public override Views.Base.ViewInfo.BaseViewInfo GetViewInfo() => new GridViewInfo(this);
         public GridHitInfo CalcHitInfo(int x, int y) => CalcHitInfo(new Point(x, y));
@@ -1310,7 +1121,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowClickEventHandler RowClick;
         public event RowCellClickEventHandler RowCellClick;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
-        public event EventHandler MasterRowExpanded;
     }
 
     public class GridOptionsView : ColumnViewOptionsView { }
@@ -1330,13 +1140,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public GridColumn Column { get; private set; }
         public Point HitPoint { get; private set; }
         public BaseView View { get; private set; }
-        public bool InRow => HitTest == GridHitTest.Row || HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator;
-        public bool InRowCell => HitTest == GridHitTest.RowCell;
-        public bool InDataRow => InRow && RowHandle >= 0;
-        public bool InColumn => HitTest == GridHitTest.Column;
-        public bool InColumnPanel => HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnPanel;
-        public bool InGroupPanel => false;
-        public bool IsValid => HitTest != GridHitTest.None;
 
         internal static GridHitInfo Calc(ColumnView view, Point point)
         {
@@ -1457,11 +1260,7 @@ namespace DevExpress.XtraGrid.Views.Card
         public CardView() { }
         public CardView(GridControl grid) : base(grid) { }
         public int FocusedCardTopFieldIndex { get; set; }
-        public int CardWidth { get; set; } = 200;
-        public int CardInterval { get; set; }
         public string CardCaptionFormat { get; set; }
-        public int MaximumCardColumns { get; set; } = -1;
-        public int MaximumCardRows { get; set; } = -1;
         public event CardCaptionCustomDrawEventHandler CustomDrawCardCaption;
 
         internal override void Bind()

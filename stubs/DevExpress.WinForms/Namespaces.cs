@@ -51,3 +51,4 @@ namespace DevExpress.XtraVerticalGrid.Rows { internal enum NamespaceMarker { } }
 namespace DevExpress.XtraVerticalGrid.ViewInfo { internal enum NamespaceMarker { } }
 namespace DevExpress.XtraBars.Ribbon.Gallery { internal enum NamespaceMarker { } }
 namespace DevExpress.XtraLayout.Resizing { internal enum NamespaceMarker { } }
+namespace DevExpress.XtraTreeList.Nodes.Operations { internal enum NamespaceMarker { } }

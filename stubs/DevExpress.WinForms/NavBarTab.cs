@@ -36,14 +36,11 @@ namespace DevExpress.XtraNavBar
         public string Caption { get => caption; set { caption = value ?? ""; NavBar?.PerformLayout(); } }
         public string Hint { get; set; }
         public Image SmallImage { get; set; }
-        public Image LargeImage { get; set; }
         public int SmallImageIndex { get; set; } = -1;
         public int LargeImageIndex { get; set; } = -1;
         public Size SmallImageSize { get; set; }
         public Size LargeImageSize { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHotTracked { get; } = new AppearanceObject();
-        public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
         public bool Visible { get; set; } = true;
     }
 
@@ -107,8 +104,6 @@ namespace DevExpress.XtraNavBar
                 NavBar?.RaiseGroupExpandedChanged(this);
             }
         }
-        public bool UseSmallImage { get; set; } = true;
-        public AppearanceObject AppearanceBackground { get; } = new AppearanceObject();
         public NavBarItemLink AddItem() { var item = new NavBarItem(); NavBar?.Items.Add(item); return ItemLinks.Add(item); }
     }
 
@@ -150,8 +145,6 @@ namespace DevExpress.XtraNavBar
     public class OptionsNavPane
     {
         public int ExpandedWidth { get; set; }
-        public bool ShowOverflowPanel { get; set; } = true;
-        public bool ShowExpandButton { get; set; } = true;
         public NavPaneState NavPaneState { get; set; }
     }
     public enum NavPaneState { Expanded, Collapsed }
@@ -174,13 +167,8 @@ namespace DevExpress.XtraNavBar
         public NavBarItemCollection Items { get; }
         public OptionsNavPane OptionsNavPane { get; } = new OptionsNavPane();
         public NavBarGroup ActiveGroup { get; set; }
-        public object SmallImages { get; set; }
         public object LargeImages { get; set; }
         public object View { get; set; }
-        public object PaintStyleKind { get; set; }
-        public bool AllowSelectedLink { get; set; }
-        public bool ShowGroupHint { get; set; }
-        public bool SkinExplorerBarViewScrollStyle { get; set; }
         public NavBarAppearances Appearance { get; } = new NavBarAppearances();
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public event NavBarGroupEventHandler GroupExpanded;
@@ -283,16 +271,12 @@ namespace DevExpress.XtraNavBar
 
     public class NavBarAppearances
     {
-        public AppearanceObject Background { get; } = new AppearanceObject();
-        public AppearanceObject GroupHeader { get; } = new AppearanceObject();
         public AppearanceObject Item { get; } = new AppearanceObject();
-        public AppearanceObject ItemHotTracked { get; } = new AppearanceObject();
     }
 }
 
 namespace DevExpress.XtraTab
 {
-    public enum TabHeaderLocation { Top, Bottom, Left, Right }
     public enum ClosePageButtonShowMode { Default, InActiveTabPageHeader, InAllTabPageHeaders, InActiveTabPageAndTabControlHeader, InAllTabPagesAndTabControlHeader, InTabControlHeader, InActiveTabPageHeaderAndOnMouseHover, InAllTabPagesAndOnMouseHover }
 
     public class TabPageChangedEventArgs : EventArgs
@@ -318,9 +302,7 @@ namespace DevExpress.XtraTab
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public Image Image { get; set; }
         public DefaultBoolean ShowCloseButton { get; set; }
-        public int TabPageWidth { get; set; }
         public string Tooltip { get; set; }
-        public bool PageEnabled { get => Enabled; set => Enabled = value; }
 
         /// <summary>Hides the page's header by taking it out of its tab control (and puts it back in its place).</summary>
         public bool PageVisible
@@ -360,14 +342,11 @@ namespace DevExpress.XtraTab
         }
         public XtraTabPage SelectedTabPage { get => SelectedTab as XtraTabPage; set => SelectedTab = value; }
         public int SelectedTabPageIndex { get => SelectedIndex; set => SelectedIndex = value; }
-        public TabHeaderLocation HeaderLocation { get => (TabHeaderLocation)(int)Alignment; set => Alignment = (TabAlignment)(int)value; }
-        public DefaultBoolean ShowTabHeader { get; set; }
         public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public event TabPageChangedEventHandler SelectedPageChanged;
         public event TabPageChangingEventHandler SelectedPageChanging;
-        public event EventHandler CloseButtonClick;
         public void BeginInit() { }
         public void EndInit() { prev = SelectedTabPage; }
     }

@@ -27,10 +27,8 @@ namespace DevExpress.XtraReports.UI
     {
         public XtraPrinting.PrintingSystemBase PrintingSystem { get; } = new XtraPrinting.PrintingSystem();
         public XtraPrinting.PageList Pages => PrintingSystem.Pages;
-        public string DisplayName { get; set; }
         public string Name { get; set; }
         public object DataSource { get; set; }
-        public void CreateDocument() { }
     }
 }
 
@@ -41,6 +39,5 @@ namespace DevExpress.XtraPrinting.Preview
     {
         public DocumentViewer() { BackColor = SystemColors.AppWorkspace; }
         public object DocumentSource { get; set; }
-        public void InitiateDocumentSource(object source) => DocumentSource = source;
     }
 }

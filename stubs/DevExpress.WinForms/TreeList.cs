@@ -18,36 +18,20 @@ namespace DevExpress.XtraTreeList
     {
         public bool Editable { get; set; } = true;
         public bool AllowRecursiveNodeChecking { get; set; }
-        public bool AllowIndeterminateCheckState { get; set; }
         public bool EnableFiltering { get; set; }
-        public bool PopulateServiceColumns { get; set; }
         public bool AutoPopulateColumns { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public bool ImmediateEditor { get; set; } = true;
-        public bool AllowExpandOnDblClick { get; set; } = true;
         public bool DragNodes { get; set; }
-        public bool ExpandNodesOnIncrementalSearch { get; set; }
-        public bool AllowIncrementalSearch { get; set; }
-        public bool AutoChangeParent { get; set; } = true;
-        public bool KeepSelectedOnClick { get; set; } = true;
     }
 
     public class TreeListOptionsView
     {
         public bool ShowCheckBoxes { get; set; }
         public bool ShowIndentAsRowStyle { get; set; }
-        public bool ShowColumns { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
-        public bool ShowHorzLines { get; set; } = true;
-        public bool ShowVertLines { get; set; } = true;
         public bool ShowRoot { get; set; } = true;
         public bool ShowButtons { get; set; } = true;
         public bool EnableAppearanceEvenRow { get; set; }
-        public bool EnableAppearanceOddRow { get; set; }
-        public bool AutoWidth { get; set; } = true;
-        public bool ShowFocusedFrame { get; set; } = true;
-        public bool ShowSummaryFooter { get; set; }
-        public bool ShowAutoFilterRow { get; set; }
         public DefaultBoolean ShowFilterPanelMode { get; set; }
     }
 
@@ -55,9 +39,6 @@ namespace DevExpress.XtraTreeList
     {
         public bool MultiSelect { get; set; }
         public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool EnableAppearanceFocusedRow { get; set; } = true;
-        public bool InvertSelection { get; set; }
-        public bool UseIndicatorForSelection { get; set; }
     }
 
     public class TreeListOptionsCustomization
@@ -65,7 +46,6 @@ namespace DevExpress.XtraTreeList
         public bool AllowSort { get; set; } = true;
         public bool AllowFilter { get; set; } = true;
         public bool AllowColumnMoving { get; set; } = true;
-        public bool AllowColumnResizing { get; set; } = true;
     }
 
     public class TreeListAppearanceCollection
@@ -77,7 +57,6 @@ namespace DevExpress.XtraTreeList
         public AppearanceObject Row { get; } = new AppearanceObject();
         public AppearanceObject EvenRow { get; } = new AppearanceObject();
         public AppearanceObject FocusedCell { get; } = new AppearanceObject();
-        public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
         public AppearanceObject Empty { get; } = new AppearanceObject();
     }
 
@@ -108,9 +87,7 @@ namespace DevExpress.XtraTreeList
         public BeforeCheckNodeEventArgs(TreeListNode node, CheckState prev, CheckState state) : base(node) { PrevState = prev; State = state; }
         public CheckState PrevState { get; }
         public CheckState State { get; set; }
-        public bool CanCheck { get; set; } = true;
     }
-    public delegate void CheckNodeEventHandler(object sender, BeforeCheckNodeEventArgs e);
 
     public class GetCustomNodeCellEditEventArgs : EventArgs
     {
@@ -137,14 +114,11 @@ namespace DevExpress.XtraTreeList
         public TreeListColumn Column { get; }
         public object Value { get; set; }
     }
-    public delegate void GetNodeDisplayValueEventHandler(object sender, GetNodeDisplayValueEventArgs e);
 
     public class GetStateImageEventArgs : NodeEventArgs
     {
         public GetStateImageEventArgs(TreeListNode node) : base(node) { }
-        public int NodeImageIndex { get; set; } = -1;
     }
-    public delegate void GetStateImageEventHandler(object sender, GetStateImageEventArgs e);
 
     public enum HitInfoType { None, Cell, Button, Column, ColumnEdge, Empty, RowIndicator, Row, StateImage, SelectImage, CheckBox }
 
@@ -154,8 +128,6 @@ namespace DevExpress.XtraTreeList
         public TreeListColumn Column { get; internal set; }
         public HitInfoType HitInfoType { get; internal set; }
         public Point MousePoint { get; internal set; }
-        public bool InRow => Node != null;
-        public bool InRowCell => Node != null && HitInfoType == HitInfoType.Cell;
     }
 
     /// <summary>The tree list.</summary>
@@ -209,18 +181,11 @@ namespace DevExpress.XtraTreeList
         public string KeyFieldName { get; set; } = "ID";
         public string ParentFieldName { get; set; } = "ParentID";
         public string ChildListFieldName { get; set; }
-        public object RootValue { get; set; }
-        public string PreviewFieldName { get; set; }
-        public object StateImageList { get; set; }
-        public object SelectImageList { get; set; }
         public object ImageList { get => View.ImageList; set => View.ImageList = value as ImageList ?? (value as ImageCollection)?.ImageList; }
-        public int TreeLevelWidth { get => View.Indent; set => View.Indent = Math.Max(4, value); }
         public int RowHeight { get; set; }
         public object DataSource { get => dataSource; set { dataSource = value; Build(); } }
         public string DataMember { get; set; }
-        public int AllNodesCount => AllNodes().Count();
         public TreeListNode Selection => FocusedNode;
-        public List<TreeListNode> GetSelectedNodes() => FocusedNode == null ? new List<TreeListNode>() : new List<TreeListNode> { FocusedNode };
 
         public TreeListNode FocusedNode
         {
@@ -343,32 +308,16 @@ namespace DevExpress.XtraTreeList
         internal void ColumnsChanged() { if (!building && View.Nodes.Count > 0) foreach (var n in AllNodes()) n.Refresh(); }
 
         public void RefreshDataSource() => Build();
-        public void RefreshNode(TreeListNode node) => node?.Refresh();
-        public void ForceInitialize() { }
         public object GetDataRecordByNode(TreeListNode node) => node?.Record;
-        public TreeListNode FindNodeByKeyID(object keyID) => AllNodes().FirstOrDefault(n => Equals(n.GetValue(KeyFieldName)?.ToString(), keyID?.ToString()));
-        public TreeListNode FindNodeByFieldValue(string fieldName, object value) => AllNodes().FirstOrDefault(n => Equals(n.GetValue(fieldName), value) || (value != null && Equals(n.GetValue(fieldName)?.ToString(), value.ToString())));
         public TreeListNode FindNodeByID(int id) => AllNodes().FirstOrDefault(n => n.Id == id);
-        public TreeListNode FindNode(Predicate<TreeListNode> match) => AllNodes().FirstOrDefault(n => match(n));
-        public List<TreeListNode> FindNodes(Predicate<TreeListNode> match) => AllNodes().Where(n => match(n)).ToList();
         public IEnumerable<TreeListNode> AllNodes() => nodes.Descendants();
-        public List<TreeListNode> GetNodeList() => AllNodes().ToList();
         public List<TreeListNode> GetAllCheckedNodes() => AllNodes().Where(n => n.Checked).ToList();
-        public void CheckAll() { foreach (var n in AllNodes()) n.Checked = true; }
-        public void UncheckAll() { foreach (var n in AllNodes()) n.Checked = false; }
         public void ExpandAll() => View.ExpandAll();
         public void CollapseAll() => View.CollapseAll();
         public void ExpandToLevel(int level) { foreach (var n in AllNodes()) if (n.Level <= level) n.Expanded = true; }
         public void BestFitColumns() { }
         public void BeginUpdate() => View.BeginUpdate();
         public void EndUpdate() => View.EndUpdate();
-        public void BeginUnboundLoad() => BeginUpdate();
-        public void EndUnboundLoad() => EndUpdate();
-        public void ClearNodes() { View.Nodes.Clear(); byRecord.Clear(); }
-        public void DeleteNode(TreeListNode node) { node?.TreeNode.Remove(); }
-        public void PostEditor() { }
-        public void CloseEditor() { }
-        public void ShowEditor() { }
         public void SetNodeIndex(TreeListNode node, int index)
         {
             var parent = node.TreeNode.Parent;
@@ -378,7 +327,6 @@ namespace DevExpress.XtraTreeList
             list.Insert(index, node.TreeNode);
         }
         public int GetNodeIndex(TreeListNode node) => node?.TreeNode.Index ?? -1;
-        public void MoveNode(TreeListNode source, TreeListNode destination) { source.TreeNode.Remove(); (destination?.TreeNode.Nodes ?? View.Nodes).Add(source.TreeNode); }
 
         public TreeListNode AppendNode(object nodeData, TreeListNode parentNode) => AppendNode(nodeData, parentNode, null);
         public TreeListNode AppendNode(object nodeData, TreeListNode parentNode, object tag)
@@ -409,17 +357,12 @@ namespace DevExpress.XtraTreeList
 
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
         public event NodeEventHandler AfterCheckNode;
-        public event CheckNodeEventHandler BeforeCheckNode;
         public event BeforeExpandEventHandler BeforeExpand;
         public event NodeEventHandler AfterExpand;
         public event NodeEventHandler AfterCollapse;
         public event GetCustomNodeCellEditEventHandler CustomNodeCellEdit;
         public event CellValueChangedEventHandler CellValueChanged;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
-        public event GetStateImageEventHandler GetStateImage;
-        public event GetStateImageEventHandler GetSelectImage;
-        public event NodeCellStyleEventHandler NodeCellStyle;
-        public event CustomDrawNodeCellEventHandler CustomDrawNodeCell;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
         internal void RaiseCellValueChanged(TreeListNode node, TreeListColumn column, object value) => CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(node, column, value));
     }
@@ -441,19 +384,6 @@ namespace DevExpress.XtraTreeList
         public TreeListColumn Column { get; }
         public AppearanceObject Appearance { get; }
     }
-    public delegate void NodeCellStyleEventHandler(object sender, NodeCellStyleEventArgs e);
-
-    public class CustomDrawNodeCellEventArgs : EventArgs
-    {
-        public TreeListNode Node { get; set; }
-        public TreeListColumn Column { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public string CellText { get; set; }
-        public Rectangle Bounds { get; set; }
-        public Graphics Graphics { get; set; }
-        public bool Handled { get; set; }
-    }
-    public delegate void CustomDrawNodeCellEventHandler(object sender, CustomDrawNodeCellEventArgs e);
 
     public class PopupMenuShowingEventArgs : EventArgs
     {
@@ -473,9 +403,6 @@ namespace DevExpress.XtraTreeList.Columns
         public bool AllowSort { get; set; } = true;
         public bool AllowSize { get; set; } = true;
         public bool AllowMove { get; set; } = true;
-        public bool AllowFocus { get; set; } = true;
-        public bool FixedWidth { get; set; }
-        public bool ShowInCustomizationForm { get; set; } = true;
     }
 
     public class TreeListColumn : Component
@@ -489,7 +416,6 @@ namespace DevExpress.XtraTreeList.Columns
         public int VisibleIndex { get => visibleIndex; set { visibleIndex = value; visible = value >= 0; Tree?.ColumnsChanged(); } }
         public int Width { get; set; } = 75;
         public int MinWidth { get; set; }
-        public int AbsoluteIndex => Tree?.Columns.IndexOf(this) ?? -1;
         public RepositoryItem ColumnEdit { get; set; }
         public TreeListOptionsColumn OptionsColumn { get; } = new TreeListOptionsColumn();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
@@ -497,7 +423,6 @@ namespace DevExpress.XtraTreeList.Columns
         public FormatInfo Format { get; } = new FormatInfo();
         public global::DevExpress.Data.UnboundColumnType UnboundType { get; set; }
         public global::DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
-        public int SortIndex { get; set; } = -1;
         public string ToolTip { get; set; }
         public object Tag { get; set; }
         public void BestFit() { }
@@ -517,7 +442,6 @@ namespace DevExpress.XtraTreeList.Columns
         public TreeListColumn this[int index] => (TreeListColumn)InnerList[index];
         public TreeListColumn this[string fieldName] => ColumnByFieldName(fieldName);
         public TreeListColumn ColumnByFieldName(string fieldName) => InnerList.Cast<TreeListColumn>().FirstOrDefault(c => c.FieldName == fieldName);
-        public TreeListColumn ColumnByName(string name) => InnerList.Cast<TreeListColumn>().FirstOrDefault(c => c.Name == name);
         IEnumerator<TreeListColumn> IEnumerable<TreeListColumn>.GetEnumerator() => InnerList.Cast<TreeListColumn>().GetEnumerator();
     }
 }
@@ -544,12 +468,10 @@ namespace DevExpress.XtraTreeList.Nodes
         public object Tag { get; set; }
         public int Level => TreeNode.Level;
         public bool HasChildren => TreeNode.Nodes.Count > 0;
-        public bool HasAsParent(TreeListNode node) { for (var p = ParentNode; p != null; p = p.ParentNode) if (p == node) return true; return false; }
         public TreeListNode FirstNode => Nodes.FirstNode;
         public TreeListNode LastNode => Nodes.LastNode;
         public TreeListNode NextNode => TreeList.Node(TreeNode.NextNode);
         public TreeListNode PrevNode => TreeList.Node(TreeNode.PrevNode);
-        public TreeListNode RootNode { get { var n = this; while (n.ParentNode != null) n = n.ParentNode; return n; } }
         public bool Expanded { get => TreeNode.IsExpanded; set { if (value) TreeNode.Expand(); else TreeNode.Collapse(); } }
         public bool Checked { get => TreeNode.Checked; set => TreeNode.Checked = value; }
         public CheckState CheckState { get => Checked ? CheckState.Checked : CheckState.Unchecked; set => Checked = value == CheckState.Checked; }
@@ -557,8 +479,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public bool Visible { get; set; } = true;
         public bool Focused => Selected;
         public int ImageIndex { get => TreeNode.ImageIndex; set => TreeNode.ImageIndex = value; }
-        public int SelectImageIndex { get => TreeNode.SelectedImageIndex; set => TreeNode.SelectedImageIndex = value; }
-        public int StateImageIndex { get; set; } = -1;
         public int this[int index] => index;
 
         public object GetValue(string fieldName) => Record != null ? TreeList.Value(Record, fieldName) : Values.TryGetValue(fieldName ?? "", out var v) ? v : null;
@@ -584,8 +504,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public object this[object column] { get => column is TreeListColumn c ? GetValue(c) : GetValue(column?.ToString()); set { if (column is TreeListColumn c) SetValue(c, value); else SetValue(column?.ToString(), value); } }
 
         public void ExpandAll() => TreeNode.ExpandAll();
-        public void CheckAll() { Checked = true; foreach (var n in Nodes.Descendants()) n.Checked = true; }
-        public void UncheckAll() { Checked = false; foreach (var n in Nodes.Descendants()) n.Checked = false; }
         public void Remove() => TreeNode.Remove();
         internal void Refresh() => TreeNode.Text = TreeList.NodeText(this);
     }
@@ -625,16 +543,6 @@ namespace DevExpress.XtraTreeList.Nodes
     }
 }
 
-namespace DevExpress.XtraTreeList.Nodes.Operations
-{
-    /// <summary>An operation run on each node by TreeList.NodesIterator.</summary>
-    public abstract class TreeListOperation
-    {
-        public abstract void Execute(TreeListNode node);
-        public virtual bool NeedsVisitChildren(TreeListNode node) => true;
-    }
-}
-
 namespace DevExpress.XtraTreeList.StyleFormatConditions
 {
     public class StyleFormatCondition
@@ -646,7 +554,6 @@ namespace DevExpress.XtraTreeList.StyleFormatConditions
         public TreeListColumn Column { get; set; }
         public XtraGrid.FormatConditionEnum Condition { get; set; }
         public object Value1 { get; set; }
-        public object Value2 { get; set; }
         public string Expression { get; set; }
         public object Tag { get; set; }
         public bool Enabled { get; set; } = true;

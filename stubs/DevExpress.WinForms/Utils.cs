@@ -24,8 +24,6 @@ namespace DevExpress.Utils
         public bool UseForeColor { get; set; }
         public bool UseBackColor { get; set; }
         public bool UseBorderColor { get; set; }
-        public bool UseTextOptions { get; set; }
-        public bool UseImage { get; set; }
     }
 
     public class TextOptions
@@ -50,7 +48,6 @@ namespace DevExpress.Utils
         public Color BackColor2 { get => backColor2; set { backColor2 = value; OnChanged(); } }
         public Color BorderColor { get => borderColor; set { borderColor = value; Options.UseBorderColor = true; OnChanged(); } }
         public Image Image { get; set; }
-        public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
         void OnChanged() => Changed?.Invoke(this, EventArgs.Empty);
 
         public StringFormat GetStringFormat()
@@ -77,15 +74,6 @@ namespace DevExpress.Utils
         }
     }
 
-    /// <summary>Appearance with its Normal/Hovered/Pressed/Disabled states.</summary>
-    public class StateAppearances : AppearanceObject
-    {
-        public AppearanceObject Normal { get; } = new AppearanceObject();
-        public AppearanceObject Hovered { get; } = new AppearanceObject();
-        public AppearanceObject Pressed { get; } = new AppearanceObject();
-        public AppearanceObject Disabled { get; } = new AppearanceObject();
-    }
-
     public class FormatInfo
     {
         public FormatType FormatType { get; set; }
@@ -99,14 +87,6 @@ namespace DevExpress.Utils
             try { return FormatString.Contains("{") ? string.Format(FormatString, value) : value is IFormattable f ? f.ToString(FormatString, null) : value.ToString(); }
             catch (FormatException) { return value.ToString(); }
         }
-    }
-
-    public class ToolTipControllerShowEventArgs : EventArgs
-    {
-        public string ToolTip { get; set; }
-        public string Title { get; set; }
-        public ToolTipLocation ToolTipLocation { get; set; }
-        public DefaultBoolean AllowHtmlText { get; set; }
     }
 
     public class ToolTipControlInfo
@@ -159,13 +139,6 @@ namespace DevExpress.Utils
         }
         public void ShowHint(ToolTipControlInfo info) => ShowHint(info.Text, info.Title, Control.MousePosition);
         public void HideHint() { var host = Form.ActiveForm; if (host != null) tip.Hide(host); }
-
-        public ToolTipControlInfo RaiseGetActiveObjectInfo(Control control, Point point)
-        {
-            var e = new ToolTipControllerGetActiveObjectInfoEventArgs(control, null, point);
-            GetActiveObjectInfo?.Invoke(this, e);
-            return e.Info;
-        }
         protected override void Dispose(bool disposing) { if (disposing) tip.Dispose(); base.Dispose(disposing); }
     }
 
@@ -189,8 +162,6 @@ namespace DevExpress.Utils
             get => new ImageCollectionStreamer { Images = list.Images };
             set { if (value?.Images != null) foreach (Image i in value.Images) list.Images.Add(i); }
         }
-        public void AddImage(Image image) => list.Images.Add(image);
-        public void AddImage(Image image, string key) => list.Images.Add(key, image);
     }
 
     /// <summary>A small modeless form that shows a caption while work runs.</summary>
@@ -232,14 +203,10 @@ namespace DevExpress.Utils.Drawing
         public GraphicsCache(Graphics g) { Graphics = g; }
         public GraphicsCache(System.Windows.Forms.PaintEventArgs e) : this(e.Graphics) { }
         public Graphics Graphics { get; }
-        public Brush GetSolidBrush(Color color) => new SolidBrush(color);
-        public Pen GetPen(Color color) => new Pen(color);
         public void FillRectangle(Brush brush, Rectangle r) => Graphics.FillRectangle(brush, r);
         public void FillRectangle(Color color, Rectangle r) { using (var b = new SolidBrush(color)) Graphics.FillRectangle(b, r); }
         public void DrawRectangle(Pen pen, Rectangle r) => Graphics.DrawRectangle(pen, r);
         public void DrawString(string s, Font font, Brush brush, Rectangle r, StringFormat format) => Graphics.DrawString(s, font, brush, r, format);
         public void Dispose() { }
     }
-
-    public enum ObjectState { Normal = 0, Hot = 1, Pressed = 2, Disabled = 4, Selected = 8 }
 }
