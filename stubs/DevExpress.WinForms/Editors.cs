@@ -14,18 +14,11 @@ namespace DevExpress.XtraEditors
 {
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
     public enum RadioGroupItemsLayout { Default, Column, Columns, Flow }
-    public enum SplitFixedPanel { None, Panel1, Panel2 }
 
     public class XtraForm : Form
     {
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public Appearance.FormAppearance Appearance { get; } = new Appearance.FormAppearance();
-    }
-
-    public class XtraScrollableControl : ScrollableControl
-    {
-        public XtraScrollableControl() { AutoScroll = true; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
     public static class XtraMessageBox
@@ -291,7 +284,7 @@ namespace DevExpress.XtraEditors
             if (Properties.TextEditStyle != TextEditStyles.HideTextEditor)
                 foreach (EditorButton b in Properties.Buttons)
                 {
-                    if (!b.Visible) continue;
+                    if (!b.Visible || (Inner is ComboBox && (b.Kind == ButtonPredefines.Combo || b.Kind == ButtonPredefines.DropDown))) continue;
                     var button = new Button { Text = ButtonText(b), Width = b.Width > 0 ? b.Width : 20, Height = Height, Margin = Padding.Empty, Enabled = b.Enabled, Image = b.Image, FlatStyle = FlatStyle.Flat };
                     button.Click += (s, e) => OnButtonClick(b);
                     buttonPanel.Controls.Add(button);
@@ -388,12 +381,6 @@ namespace DevExpress.XtraEditors
         public event EventHandler SelectedValueChanged;
     }
 
-    public class ImageComboBoxEdit : ComboBoxEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemImageComboBox();
-        public new RepositoryItemImageComboBox Properties => (RepositoryItemImageComboBox)base.Properties;
-    }
-
     /// <summary>A drop-down of a data source's rows: shows DisplayMember, EditValue is the ValueMember of the chosen row.</summary>
     public class LookUpEditBase : PopupBaseEdit
     {
@@ -456,12 +443,6 @@ namespace DevExpress.XtraEditors
         public event ProcessNewValueEventHandler ProcessNewValue { add => Properties.ProcessNewValue += value; remove => Properties.ProcessNewValue -= value; }
         public override void ShowPopup() => Combo.DroppedDown = true;
         public override void ClosePopup() => Combo.DroppedDown = false;
-    }
-
-    public class LookUpEdit : LookUpEditBase
-    {
-        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemLookUpEdit();
-        public new RepositoryItemLookUpEdit Properties => (RepositoryItemLookUpEdit)base.Properties;
     }
 
     public class GridLookUpEditBase : LookUpEditBase
@@ -675,69 +656,6 @@ namespace DevExpress.XtraEditors
         public Image Image { get => Box.Image; set => EditValue = value; }
     }
 
-    /// <summary>A link on a LinkLabel; a click raises OpenLink.</summary>
-    public class HyperLinkEdit : BaseEdit
-    {
-        public HyperLinkEdit()
-        {
-            Inner = new LinkLabel { AutoSize = false };
-            ((LinkLabel)Inner).LinkClicked += (s, e) => Properties.RaiseOpenLink(this, new OpenLinkEventArgs(EditValue));
-        }
-        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemHyperLinkEdit();
-        public new RepositoryItemHyperLinkEdit Properties => (RepositoryItemHyperLinkEdit)base.Properties;
-        protected override void ShowValue(object value) => Inner.Text = Properties.Caption ?? value?.ToString() ?? "";
-        public override string Text { get => Inner.Text; set => EditValue = value; }
-        public event OpenLinkEventHandler OpenLink { add => Properties.OpenLink += value; remove => Properties.OpenLink -= value; }
-    }
-
-    /// <summary>A number editor on a NumericUpDown.</summary>
-    public class SpinEdit : BaseEdit
-    {
-        public SpinEdit()
-        {
-            Inner = new NumericUpDown { Minimum = decimal.MinValue, Maximum = decimal.MaxValue, DecimalPlaces = 2 };
-            Spin.ValueChanged += (s, e) => { if (!showing) SetValueFromInner(Spin.Value); };
-            base.EditValue = 0m;
-        }
-        NumericUpDown Spin => (NumericUpDown)Inner;
-        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemSpinEdit();
-        public new RepositoryItemSpinEdit Properties => (RepositoryItemSpinEdit)base.Properties;
-        protected override void OnPropertiesChanged()
-        {
-            var p = Properties;
-            Spin.Minimum = p.MinValue == 0 && p.MaxValue == 0 ? decimal.MinValue : p.MinValue;
-            Spin.Maximum = p.MinValue == 0 && p.MaxValue == 0 ? decimal.MaxValue : p.MaxValue;
-            Spin.Increment = p.Increment;
-            Spin.DecimalPlaces = p.IsFloatValue ? 2 : 0;
-            Spin.ReadOnly = p.ReadOnly;
-            base.OnPropertiesChanged();
-        }
-        protected override void ShowValue(object value)
-        {
-            decimal d = 0;
-            try { d = value == null || value == DBNull.Value ? 0 : Convert.ToDecimal(value); } catch (FormatException) { }
-            Spin.Value = Math.Max(Spin.Minimum, Math.Min(Spin.Maximum, d));
-        }
-        public decimal Value { get => Spin.Value; set => EditValue = value; }
-        public override string Text { get => Spin.Text; set { if (decimal.TryParse(value, out var d)) Value = d; } }
-    }
-
-    /// <summary>A date editor on a DateTimePicker.</summary>
-    public class DateEdit : BaseEdit
-    {
-        public DateEdit()
-        {
-            Inner = new DateTimePicker { Format = DateTimePickerFormat.Short, ShowCheckBox = false };
-            Picker.ValueChanged += (s, e) => { if (!showing) SetValueFromInner(Picker.Value); };
-        }
-        DateTimePicker Picker => (DateTimePicker)Inner;
-        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemDateEdit();
-        public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)base.Properties;
-        protected override void ShowValue(object value) { if (value is DateTime d && d >= Picker.MinDate && d <= Picker.MaxDate) Picker.Value = d; }
-        public DateTime DateTime { get => EditValue is DateTime d ? d : DateTime.MinValue; set => EditValue = value; }
-        public override string Text { get => EditValue is DateTime ? Picker.Text : ""; set { if (DateTime.TryParse(value, out var d)) DateTime = d; } }
-    }
-
     /// <summary>A push button.</summary>
     public class SimpleButton : BaseControl, IButtonControl
     {
@@ -756,7 +674,7 @@ namespace DevExpress.XtraEditors
         public BorderStyles ButtonStyle { get; set; }
         public DialogResult DialogResult { get => Button.DialogResult; set => Button.DialogResult = value; }
         public void NotifyDefault(bool value) => ((IButtonControl)Button).NotifyDefault(value);
-        public void PerformClick() => OnClick(EventArgs.Empty);
+        void IButtonControl.PerformClick() => OnClick(EventArgs.Empty);
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
@@ -932,129 +850,6 @@ namespace DevExpress.XtraEditors
             public bool Enabled { get => Properties.Enabled; set => Properties.Enabled = value; }
         }
     }
-
-    public class SplitGroupPanel : Panel
-    {
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool ShowCaption { get; set; }
-    }
-
-    /// <summary>Two panels with a splitter, on a SplitContainer.</summary>
-    public class SplitContainerControl : SplitContainer, ISupportInitialize
-    {
-        readonly SplitGroupPanel panel1 = new SplitGroupPanel { Dock = DockStyle.Fill };
-        readonly SplitGroupPanel panel2 = new SplitGroupPanel { Dock = DockStyle.Fill };
-        public SplitContainerControl()
-        {
-            base.Panel1.Controls.Add(panel1);
-            base.Panel2.Controls.Add(panel2);
-            Orientation = Orientation.Vertical;
-        }
-        public new SplitGroupPanel Panel1 => panel1;
-        public new SplitGroupPanel Panel2 => panel2;
-        public bool Horizontal { get => Orientation == Orientation.Vertical; set => Orientation = value ? Orientation.Vertical : Orientation.Horizontal; }
-        public int SplitterPosition { get => SplitterDistance; set { if (value > 0 && value < (Horizontal ? Width : Height)) SplitterDistance = value; } }
-        public new SplitFixedPanel FixedPanel { get => (SplitFixedPanel)(int)base.FixedPanel; set => base.FixedPanel = (FixedPanel)(int)value; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
-        public void BeginInit() { }
-        public void EndInit() { }
-    }
-
-    /// <summary>A list of items on a ListBox.</summary>
-    public class ListBoxControl : BaseControl
-    {
-        public ListBoxControl()
-        {
-            Inner = CreateList();
-            List.SelectedIndexChanged += (s, e) => { SelectedIndexChanged?.Invoke(this, e); SelectedValueChanged?.Invoke(this, e); };
-        }
-        protected virtual ListBox CreateList() => new ListBox { IntegralHeight = false };
-        protected ListBox List => (ListBox)Inner;
-        public ListBox.ObjectCollection Items => List.Items;
-        public object DataSource { get => List.DataSource; set => List.DataSource = value; }
-        public string DisplayMember { get => List.DisplayMember; set => List.DisplayMember = value; }
-        public string ValueMember { get => List.ValueMember; set => List.ValueMember = value; }
-        public int SelectedIndex { get => List.SelectedIndex; set => List.SelectedIndex = value; }
-        public object SelectedItem { get => List.SelectedItem; set => List.SelectedItem = value; }
-        public object SelectedValue { get => List.SelectedValue; set => List.SelectedValue = value; }
-        public ListBox.SelectedObjectCollection SelectedItems => List.SelectedItems;
-        public SelectionMode SelectionMode { get => List.SelectionMode; set => List.SelectionMode = value; }
-        public int IndexFromPoint(Point p) => List.IndexFromPoint(p);
-        public string GetItemText(int index) => List.GetItemText(List.Items[index]);
-        public void BeginUpdate() => List.BeginUpdate();
-        public void EndUpdate() => List.EndUpdate();
-        public event EventHandler SelectedIndexChanged;
-        public event EventHandler SelectedValueChanged;
-    }
-
-    /// <summary>A list of check boxes on a CheckedListBox.</summary>
-    public class CheckedListBoxControl : ListBoxControl
-    {
-        readonly CheckedListBoxItemCollection items = new CheckedListBoxItemCollection();
-        public CheckedListBoxControl()
-        {
-            items.Changed += (s, e) => { Box.Items.Clear(); foreach (CheckedListBoxItem i in items) Box.Items.Add(i, i.CheckState); };
-            Box.ItemCheck += (s, e) =>
-            {
-                if (e.Index < items.Count) items[e.Index].CheckState = e.NewValue;
-                ItemCheck?.Invoke(this, new XtraEditors.Controls.ItemCheckEventArgs(e.Index, e.NewValue));
-            };
-        }
-        protected override ListBox CreateList() => new CheckedListBox { CheckOnClick = true, IntegralHeight = false };
-        CheckedListBox Box => (CheckedListBox)Inner;
-        public new CheckedListBoxItemCollection Items => items;
-        public CheckedListBox.CheckedItemCollection CheckedItems => Box.CheckedItems;
-        public CheckedListBox.CheckedIndexCollection CheckedIndices => Box.CheckedIndices;
-        public bool CheckOnClick { get => Box.CheckOnClick; set => Box.CheckOnClick = value; }
-        public void SetItemChecked(int index, bool value) => Box.SetItemChecked(index, value);
-        public bool GetItemChecked(int index) => Box.GetItemChecked(index);
-        public CheckState GetItemCheckState(int index) => Box.GetItemCheckState(index);
-        public void SetItemCheckState(int index, CheckState value) => Box.SetItemCheckState(index, value);
-        public event XtraEditors.Controls.ItemCheckEventHandler ItemCheck;
-    }
-
-    /// <summary>A slider on a TrackBar.</summary>
-    public class TrackBarControl : BaseEdit
-    {
-        public TrackBarControl()
-        {
-            Inner = new TrackBar();
-            Bar.ValueChanged += (s, e) => { if (!showing) { SetValueFromInner(Bar.Value); ValueChanged?.Invoke(this, e); } };
-            base.EditValue = 0;
-        }
-        TrackBar Bar => (TrackBar)Inner;
-        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTrackBar();
-        public new RepositoryItemTrackBar Properties => (RepositoryItemTrackBar)base.Properties;
-        protected override void OnPropertiesChanged() { Bar.Minimum = Properties.Minimum; Bar.Maximum = Math.Max(Properties.Minimum, Properties.Maximum); base.OnPropertiesChanged(); }
-        protected override void ShowValue(object value) { int v = value == null ? 0 : Convert.ToInt32(value); Bar.Value = Math.Max(Bar.Minimum, Math.Min(Bar.Maximum, v)); }
-        public int Value { get => Bar.Value; set => EditValue = value; }
-        public event EventHandler ValueChanged;
-    }
-
-    /// <summary>A progress bar on a ProgressBar.</summary>
-    public class ProgressBarControl : BaseEdit
-    {
-        public ProgressBarControl() { Inner = new ProgressBar(); base.EditValue = 0; }
-        ProgressBar Bar => (ProgressBar)Inner;
-        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemProgressBar();
-        public new RepositoryItemProgressBar Properties => (RepositoryItemProgressBar)base.Properties;
-        protected override void OnPropertiesChanged() { Bar.Minimum = Properties.Minimum; Bar.Maximum = Math.Max(Properties.Minimum, Properties.Maximum); Bar.Step = Properties.Step; base.OnPropertiesChanged(); }
-        protected override void ShowValue(object value) { int v = value == null ? 0 : Convert.ToInt32(value); Bar.Value = Math.Max(Bar.Minimum, Math.Min(Bar.Maximum, v)); }
-        public int Position { get => Bar.Value; set => EditValue = value; }
-    }
-
-    public class SeparatorControl : Control
-    {
-        public SeparatorControl() { Height = 12; }
-        public Orientation LineOrientation { get; set; }
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            base.OnPaint(e);
-            if (LineOrientation == Orientation.Horizontal) e.Graphics.DrawLine(SystemPens.ControlDark, 0, Height / 2, Width, Height / 2);
-            else e.Graphics.DrawLine(SystemPens.ControlDark, Width / 2, 0, Width / 2, Height);
-        }
-    }
 }
 
 namespace DevExpress.XtraEditors.ButtonPanel
@@ -1108,13 +903,6 @@ namespace DevExpress.LookAndFeel
         public bool UseDefaultLookAndFeel { get; set; } = true;
         public bool UseWindowsXPTheme { get; set; }
         public void SetStyle(LookAndFeelStyle style, bool useWindowsXPTheme, bool useDefaultLookAndFeel) { Style = style; UseWindowsXPTheme = useWindowsXPTheme; UseDefaultLookAndFeel = useDefaultLookAndFeel; }
-    }
-
-    public class DefaultLookAndFeel : Component
-    {
-        public DefaultLookAndFeel() { }
-        public DefaultLookAndFeel(IContainer container) { container?.Add(this); }
-        public UserLookAndFeel LookAndFeel => UserLookAndFeel.Default;
     }
 }
 

@@ -103,7 +103,6 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemButtonEdit()
         {
             Buttons.Changed += (s, e) => Changed();
-            Buttons.Add(new EditorButton());
         }
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public TextEditStyles TextEditStyle { get => textEditStyle; set { textEditStyle = value; Changed(); } }
@@ -132,7 +131,6 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemComboBox()
         {
             Items.Changed += (s, e) => Changed();
-            Buttons[0].Kind = ButtonPredefines.Combo;
         }
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
         public int DropDownRows { get => dropDownRows; set { dropDownRows = value; Changed(); } }
@@ -149,17 +147,11 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class RepositoryItemImageComboBox : RepositoryItemComboBox
-    {
-        public object LargeImages { get; set; }
-        public override BaseEdit CreateEditor() => new ImageComboBoxEdit();
-    }
-
     /// <summary>Settings of a drop-down of a data source's rows: which member is shown and which is the value.</summary>
     public class RepositoryItemLookUpEditBase : RepositoryItemPopupBase
     {
         object dataSource; string displayMember = "", valueMember = "";
-        public RepositoryItemLookUpEditBase() { Buttons[0].Kind = ButtonPredefines.Combo; }
+        public RepositoryItemLookUpEditBase() { }
         public object DataSource { get => dataSource; set { dataSource = value; Changed(); } }
         public string DisplayMember { get => displayMember; set { displayMember = value ?? ""; Changed(); } }
         public string ValueMember { get => valueMember; set { valueMember = value ?? ""; Changed(); } }
@@ -194,13 +186,7 @@ namespace DevExpress.XtraEditors.Repository
             var row = editValue == null ? null : GetRowByKeyValue(editValue);
             return row != null ? GetDisplayValue(row) : base.GetDisplayText(editValue);
         }
-        public override BaseEdit CreateEditor() => new LookUpEdit();
-    }
-
-    public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
-    {
-        public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
-        public void PopulateColumns() { }
+        public override BaseEdit CreateEditor() => new GridLookUpEdit();
     }
 
     public class RepositoryItemGridLookUpEditBase : RepositoryItemLookUpEditBase
@@ -229,7 +215,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemCheckedComboBoxEdit : RepositoryItemPopupBase
     {
-        public RepositoryItemCheckedComboBoxEdit() { Buttons[0].Kind = ButtonPredefines.Combo; Items.Changed += (s, e) => Changed(); }
+        public RepositoryItemCheckedComboBoxEdit() { Items.Changed += (s, e) => Changed(); }
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         public char SeparatorChar { get; set; } = ',';
         public string SelectAllItemCaption { get; set; }
@@ -313,39 +299,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool SingleClick { get; set; }
         public event OpenLinkEventHandler OpenLink;
         internal void RaiseOpenLink(object sender, OpenLinkEventArgs e) => OpenLink?.Invoke(sender, e);
-        public override BaseEdit CreateEditor() => new HyperLinkEdit();
-    }
-
-    public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
-    {
-        decimal minValue, maxValue, increment = 1; bool isFloatValue = true;
-        public decimal MinValue { get => minValue; set { minValue = value; Changed(); } }
-        public decimal MaxValue { get => maxValue; set { maxValue = value; Changed(); } }
-        public decimal Increment { get => increment; set { increment = value; Changed(); } }
-        public bool IsFloatValue { get => isFloatValue; set { isFloatValue = value; Changed(); } }
-        public override BaseEdit CreateEditor() => new SpinEdit();
-    }
-
-    public class RepositoryItemDateEdit : RepositoryItemPopupBase
-    {
-        public DateTime MinValue { get; set; }
-        public DateTime MaxValue { get; set; }
-        public override BaseEdit CreateEditor() => new DateEdit();
-    }
-
-    public class RepositoryItemTrackBar : RepositoryItem
-    {
-        public int Minimum { get; set; }
-        public int Maximum { get; set; } = 10;
-        public override BaseEdit CreateEditor() => new TrackBarControl();
-    }
-
-    public class RepositoryItemProgressBar : RepositoryItem
-    {
-        public int Minimum { get; set; }
-        public int Maximum { get; set; } = 100;
-        public int Step { get; set; } = 10;
-        public override BaseEdit CreateEditor() => new ProgressBarControl();
     }
 
     public class RepositoryItemCollection : CollectionBase
@@ -355,13 +308,6 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItem this[int index] => (RepositoryItem)InnerList[index];
         public RepositoryItem this[string name] => InnerList.Cast<RepositoryItem>().FirstOrDefault(i => i.Name == name);
         public void Remove(RepositoryItem item) => InnerList.Remove(item);
-    }
-
-    public class PersistentRepository : Component
-    {
-        public PersistentRepository() { }
-        public PersistentRepository(IContainer container) { container?.Add(this); }
-        public RepositoryItemCollection Items { get; } = new RepositoryItemCollection();
     }
 }
 
@@ -425,16 +371,6 @@ namespace DevExpress.XtraEditors.Controls
         public void EndUpdate() { if (--updating <= 0) { updating = 0; OnChanged(); } }
         protected override void OnClearComplete() => OnChanged();
         protected override void OnRemoveComplete(int index, object value) => OnChanged();
-    }
-
-    public class ImageComboBoxItem
-    {
-        public ImageComboBoxItem() { }
-        public ImageComboBoxItem(string description, object value, int imageIndex = -1) { Description = description; Value = value; ImageIndex = imageIndex; }
-        public string Description { get; set; }
-        public object Value { get; set; }
-        public int ImageIndex { get; set; }
-        public override string ToString() => Description;
     }
 
     public class RadioGroupItem
@@ -501,26 +437,6 @@ namespace DevExpress.XtraEditors.Controls
         protected override void OnRemoveComplete(int index, object value) => OnChanged();
     }
 
-    public class LookUpColumnInfo
-    {
-        public LookUpColumnInfo() { }
-        public LookUpColumnInfo(string fieldName) { FieldName = fieldName; }
-        public LookUpColumnInfo(string fieldName, string caption) : this(fieldName) { Caption = caption; }
-        public LookUpColumnInfo(string fieldName, string caption, int width) : this(fieldName, caption) { Width = width; }
-        public string FieldName { get; set; }
-        public string Caption { get; set; }
-        public int Width { get; set; }
-        public bool Visible { get; set; } = true;
-    }
-
-    public class LookUpColumnInfoCollection : CollectionBase
-    {
-        public int Add(LookUpColumnInfo column) => InnerList.Add(column);
-        public void AddRange(LookUpColumnInfo[] columns) => InnerList.AddRange(columns);
-        public LookUpColumnInfo this[int index] => (LookUpColumnInfo)InnerList[index];
-        public LookUpColumnInfo this[string fieldName] => InnerList.Cast<LookUpColumnInfo>().FirstOrDefault(c => c.FieldName == fieldName);
-    }
-
     public class ChangingEventArgs : CancelEventArgs
     {
         public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
@@ -581,7 +497,6 @@ namespace DevExpress.XtraEditors.Controls
         public int Index { get; }
         public CheckState State { get; }
     }
-    public delegate void ItemCheckEventHandler(object sender, ItemCheckEventArgs e);
 
     /// <summary>Turns images into bytes and back (PNG).</summary>
     public static class ByteImageConverter
