@@ -393,12 +393,15 @@ namespace DevExpress.XtraEditors
             };
             Combo.DropDown += (s, e) => { IsPopupOpen = true; RaisePopup(); };
             Combo.DropDownClosed += (s, e) => { IsPopupOpen = false; RaiseClosed(); };
+            Combo.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter && Properties.ValidateOnEnterKey) AcceptTypedText(); };
+            Combo.Validating += (s, e) => AcceptTypedText();
         }
         protected override Control CreateInner() => new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, FlatStyle = FlatStyle.Flat, IntegralHeight = false };
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemLookUpEditBase();
         public new RepositoryItemLookUpEditBase Properties => (RepositoryItemLookUpEditBase)base.Properties;
         protected ComboBox Combo => (ComboBox)Inner;
         object boundSource; string boundDisplay;
+        bool Typing => Properties.TextEditStyle == TextEditStyles.Standard;
 
         protected override void OnPropertiesChanged()
         {
@@ -415,6 +418,7 @@ namespace DevExpress.XtraEditors
                 }
                 finally { showing = false; }
             }
+            Combo.DropDownStyle = Typing ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
             Combo.Enabled = !p.ReadOnly;
             base.OnPropertiesChanged();
         }
@@ -427,19 +431,48 @@ namespace DevExpress.XtraEditors
             public override string ToString() => Text;
         }
 
-        protected override object InnerValue() => Combo.SelectedItem is RowItem r ? Properties.GetKeyValue(r.Row) : null;
+        /// <summary>The value the chosen row stands for; typing alone keeps the value until the text is accepted.</summary>
+        protected override object InnerValue() => Combo.SelectedItem is RowItem r ? Properties.GetKeyValue(r.Row) : EditValue;
+
+        int IndexOfKey(object value)
+        {
+            for (int i = 0; i < Combo.Items.Count; i++)
+            {
+                var key = Properties.GetKeyValue(((RowItem)Combo.Items[i]).Row);
+                if (Equals(key, value) || (value != null && Equals(key?.ToString(), value.ToString()))) return i;
+            }
+            return -1;
+        }
 
         protected override void ShowValue(object value)
         {
             if (boundSource == null && Properties.DataSource != null) OnPropertiesChanged();
-            int index = -1;
-            for (int i = 0; i < Combo.Items.Count; i++)
-                if (Equals(Properties.GetKeyValue(((RowItem)Combo.Items[i]).Row), value) || (value != null && Equals(Properties.GetKeyValue(((RowItem)Combo.Items[i]).Row)?.ToString(), value.ToString()))) { index = i; break; }
+            int index = IndexOfKey(value);
             Combo.SelectedIndex = index;
+            if (index < 0 && Typing) Combo.Text = value?.ToString() ?? "";
+        }
+
+        /// <summary>Takes typed text: a row shown by that text is chosen; other text goes to ProcessNewValue,
+        /// and becomes the value when a handler takes it.</summary>
+        void AcceptTypedText()
+        {
+            if (!Typing || showing || Combo.SelectedItem is RowItem chosen && chosen.Text == Combo.Text) return;
+            var text = Combo.Text;
+            if (Equals(EditValue?.ToString() ?? "", text)) return;
+            for (int i = 0; i < Combo.Items.Count; i++)
+                if (((RowItem)Combo.Items[i]).Text == text) { Combo.SelectedIndex = i; return; }
+            var e = new ProcessNewValueEventArgs(text);
+            Properties.RaiseProcessNewValue(this, e);
+            if (!e.Handled) { ShowEditValue(); return; }
+            boundSource = null;
+            OnPropertiesChanged();
+            int found = -1;
+            for (int i = 0; i < Combo.Items.Count; i++) if (((RowItem)Combo.Items[i]).Text == text) found = i;
+            EditValue = found >= 0 ? Properties.GetKeyValue(((RowItem)Combo.Items[found]).Row) : e.DisplayValue;
         }
 
         public object GetSelectedDataRow() => Combo.SelectedItem is RowItem r ? r.Row : null;
-        public override string Text { get => Combo.Text; set { } }
+        public override string Text { get => Combo.Text; set { if (Typing && !Combo.Items.Cast<RowItem>().Any(r => r.Text == value)) Combo.Text = value ?? ""; } }
         public event ProcessNewValueEventHandler ProcessNewValue { add => Properties.ProcessNewValue += value; remove => Properties.ProcessNewValue -= value; }
         public override void ShowPopup() => Combo.DroppedDown = true;
         public override void ClosePopup() => Combo.DroppedDown = false;
