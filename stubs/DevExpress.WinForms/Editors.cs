@@ -95,7 +95,8 @@ namespace DevExpress.XtraEditors
         public IStyleController StyleController { get; set; }
         public string ToolTip { get; set; }
         public string ToolTipTitle { get; set; }
-        public ToolTipController ToolTipController { get; set; }
+        ToolTipController toolTipController;
+        public ToolTipController ToolTipController { get => toolTipController; set { toolTipController = value; value?.Attach(this); } }
         public SuperToolTip SuperTip { get; set; }
         public ToolTipIconType ToolTipIconType { get; set; }
         public object MenuManager { get; set; }

@@ -23,7 +23,8 @@ namespace DevExpress.XtraEditors.Container
     {
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public object MenuManager { get; set; }
-        public ToolTipController ToolTipController { get; set; }
+        ToolTipController toolTipController;
+        public ToolTipController ToolTipController { get => toolTipController; set { toolTipController = value; value?.Attach(this); } }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
     }
 }

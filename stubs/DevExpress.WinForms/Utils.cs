@@ -139,6 +139,25 @@ namespace DevExpress.Utils
         }
         public void ShowHint(ToolTipControlInfo info) => ShowHint(info.Text, info.Title, Control.MousePosition);
         public void HideHint() { var host = Form.ActiveForm; if (host != null) tip.Hide(host); }
+
+        /// <summary>Asks GetActiveObjectInfo what the mouse is over in a control and shows the hint it gives.</summary>
+        internal void Attach(Control control)
+        {
+            string shown = null;
+            control.MouseMove += (s, e) =>
+            {
+                if (GetActiveObjectInfo == null) return;
+                var args = new ToolTipControllerGetActiveObjectInfoEventArgs(control, null, e.Location);
+                GetActiveObjectInfo(this, args);
+                var text = args.Info?.Text;
+                if (text == shown) return;
+                shown = text;
+                if (string.IsNullOrEmpty(text)) { tip.Hide(control); return; }
+                tip.ToolTipTitle = args.Info.Title ?? "";
+                tip.Show(text, control, e.X + 12, e.Y + 16, AutoPopDelay > 0 ? AutoPopDelay : 5000);
+            };
+            control.MouseLeave += (s, e) => { shown = null; tip.Hide(control); };
+        }
         protected override void Dispose(bool disposing) { if (disposing) tip.Dispose(); base.Dispose(disposing); }
     }
 
