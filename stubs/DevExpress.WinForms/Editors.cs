@@ -134,7 +134,17 @@ namespace DevExpress.XtraEditors
         }
         protected virtual RepositoryItem CreateRepositoryItem() => new RepositoryItem();
         internal void PropertiesChanged() { if (!showing) OnPropertiesChanged(); }
-        protected virtual void OnPropertiesChanged() { ShowEditValue(); }
+        protected virtual void OnPropertiesChanged()
+        {
+            var a = Properties.Appearance;
+            if (Inner != null)
+            {
+                if (a.Options.UseFont) Inner.Font = a.Font;
+                if (a.Options.UseForeColor) Inner.ForeColor = a.ForeColor;
+                if (a.Options.UseBackColor && !a.BackColor.IsEmpty) Inner.BackColor = a.BackColor;
+            }
+            ShowEditValue();
+        }
 
         public virtual object EditValue
         {
@@ -213,7 +223,8 @@ namespace DevExpress.XtraEditors
         protected TextBox TextBox => Inner as TextBox;
 
         /// <summary>The value the text now typed stands for.</summary>
-        protected virtual object InnerValue() => Inner.Text;
+        protected virtual object InnerValue() =>
+            Properties.Mask.MaskType == Mask.MaskType.Numeric && decimal.TryParse(Inner.Text, out var number) ? number : (object)Inner.Text;
 
         protected override void ShowValue(object value)
         {
@@ -361,6 +372,13 @@ namespace DevExpress.XtraEditors
                 Combo.SelectedIndex = -1;
                 if (Combo.DropDownStyle == ComboBoxStyle.DropDown) Combo.Text = value == null ? "" : Properties.GetDisplayText(value);
             }
+        }
+
+        /// <summary>The shown text; a list without a text box shows the value even when no item holds it.</summary>
+        public override string Text
+        {
+            get => Combo.DropDownStyle != ComboBoxStyle.DropDownList || Combo.SelectedIndex >= 0 ? Combo.Text : EditValue == null ? "" : Properties.GetDisplayText(EditValue);
+            set { if (Combo.DropDownStyle == ComboBoxStyle.DropDownList) EditValue = value; else base.Text = value; }
         }
 
         public int SelectedIndex
