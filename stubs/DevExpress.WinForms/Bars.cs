@@ -154,7 +154,18 @@ namespace DevExpress.XtraBars
         public BarCheckItem() { }
         public BarCheckItem(BarManager manager, bool isChecked) { Manager = manager; Checked = isChecked; }
         public CheckBoxVisibility CheckBoxVisibility { get; set; }
-        protected internal override void OnClick(BarItemLink link) { if (!Enabled) return; Checked = !Checked; base.OnClick(link); }
+        /// <summary>A click toggles the item; items that share a GroupIndex above 0 act as one radio group.</summary>
+        protected internal override void OnClick(BarItemLink link)
+        {
+            if (!Enabled) return;
+            if (GroupIndex > 0 && Manager != null)
+            {
+                foreach (var other in Manager.Items.OfType<BarCheckItem>()) if (other != this && other.GroupIndex == GroupIndex) other.Checked = false;
+                Checked = true;
+            }
+            else Checked = !Checked;
+            base.OnClick(link);
+        }
         internal override ToolStripItem CreateMenuItem(BarItemLink link)
         {
             var mi = (ToolStripMenuItem)base.CreateMenuItem(link);
