@@ -520,7 +520,6 @@ namespace DevExpress.XtraBars.Ribbon
         public override void Refresh() { Fill(); base.Refresh(); }
     }
 
-
     public class RibbonHitInfo
     {
         public GalleryItem GalleryItem { get; set; }
