@@ -505,7 +505,17 @@ namespace DevExpress.XtraTreeList.Nodes
 
         public void ExpandAll() => TreeNode.ExpandAll();
         public void Remove() => TreeNode.Remove();
-        internal void Refresh() => TreeNode.Text = TreeList.NodeText(this);
+        internal void Refresh()
+        {
+            TreeNode.Text = TreeList.NodeText(this);
+            foreach (StyleFormatConditions.StyleFormatCondition c in TreeList.FormatConditions)
+                if (c.Enabled && c.Condition == XtraGrid.FormatConditionEnum.Equal && c.Column != null && Equals(GetValue(c.Column)?.ToString(), c.Value1?.ToString()))
+                {
+                    if (c.Appearance.Options.UseFont) TreeNode.NodeFont = c.Appearance.Font;
+                    if (c.Appearance.Options.UseForeColor) TreeNode.ForeColor = c.Appearance.ForeColor;
+                    if (c.Appearance.Options.UseBackColor) TreeNode.BackColor = c.Appearance.BackColor;
+                }
+        }
     }
 
     public class TreeListNodes : IEnumerable<TreeListNode>
