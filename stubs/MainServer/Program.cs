@@ -1,8 +1,12 @@
-// Stand-in for the program's main server (the tenant REST API behind MyHttpClient's relative
-// "api/..." calls). It serves 127.0.0.1 only and keeps, in memory, collections of JSON records seeded
-// from seed.json: each controller of "api/{Controller}/{Action}[/{id}]" is a collection, and the
-// action's verb says what happens to it. Usage: MainServer [port] [seed file]
+// Stand-in for the servers the program talks to, on 127.0.0.1 only: the main server (the tenant REST
+// API behind MyHttpClient's relative "api/..." calls, with its object store under "oss/") on the given
+// port, and each outside host of Hosts on the next ports (see OutsideHosts.cs). It keeps, in memory,
+// the JSON records seeded from seed.json, one object a host: each controller of the main server's
+// "api/{Controller}/{Action}[/{id}]" is a collection, and the action's verb says what happens to it.
+// Usage: MainServer [port] [seed file]
 using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -12,13 +16,25 @@ using Newtonsoft.Json.Linq;
 
 namespace MainServer
 {
-    public class Program
+    public partial class Program
     {
+        /// <summary>
+        /// The hosts served, by port: the first on the given port, each next one on the next port.
+        /// </summary>
+        public static readonly string[] Hosts = { "mainServer", "ucenter", "ccCenter", "profileCentre", "payGateway", "commonApi", "statsLogger", "formulaLogger", "mallApi", "opApi", "ralmerel", "colorCards" };
+
         private readonly JObject store;
 
         public Program(JObject seed)
         {
             store = seed;
+            foreach (var host in Hosts)
+            {
+                if (!(store[host] is JObject))
+                {
+                    store[host] = new JObject();
+                }
+            }
         }
 
         public static void Main(string[] args)
@@ -27,45 +43,120 @@ namespace MainServer
             string seed = args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json");
             var server = new Program(JObject.Parse(File.ReadAllText(seed)));
             var listener = new HttpListener();
-            listener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", port));
+            for (int i = 0; i < Hosts.Length; i++)
+            {
+                listener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", port + i));
+            }
             listener.Start();
-            Console.WriteLine("main server on 127.0.0.1:{0}", port);
+            Console.WriteLine("stand-in servers on 127.0.0.1:{0}-{1}", port, port + Hosts.Length - 1);
             while (true)
             {
-                server.Serve(listener.GetContext());
+                server.Serve(listener.GetContext(), port);
             }
         }
 
-        private void Serve(HttpListenerContext context)
+        private void Serve(HttpListenerContext context, int port)
         {
             var request = context.Request;
-            string body = new StreamReader(request.InputStream, Encoding.UTF8).ReadToEnd();
-            int status = 200;
-            JToken reply;
+            var input = new MemoryStream();
+            request.InputStream.CopyTo(input);
+            string host = Hosts[request.Url.Port - port];
+            string path = request.Url.AbsolutePath;
+            var call = new Call(request.HttpMethod, path, request.QueryString, Encoding.UTF8.GetString(input.ToArray()), request.Headers["Authorization"]);
+            byte[] bytes = null;
+            JToken reply = null;
             lock (store)
             {
-                reply = Handle(request.HttpMethod, request.Url.AbsolutePath, request.QueryString, body);
+                if (host == "mainServer" && path.StartsWith("/oss/"))
+                {
+                    bytes = StoredFile(path.Substring(5), call.Method, input.ToArray());
+                }
+                else
+                {
+                    try
+                    {
+                        reply = Handle(host, call);
+                    }
+                    catch (Exception e)
+                    {
+                        call.Status = 500;
+                        reply = new JObject { ["Message"] = e.Message };
+                    }
+                }
             }
-            if (reply == null)
+            if (bytes == null && reply == null)
             {
-                status = 404;
+                call.Status = 404;
                 reply = new JObject { ["Message"] = "No record found for " + request.Url.PathAndQuery };
             }
-            var bytes = Encoding.UTF8.GetBytes(reply.ToString(Formatting.None));
-            context.Response.StatusCode = status;
-            context.Response.ContentType = "application/json; charset=utf-8";
+            if (reply != null)
+            {
+                bytes = Encoding.UTF8.GetBytes(reply.ToString(Formatting.None));
+                context.Response.ContentType = "application/json; charset=utf-8";
+            }
+            context.Response.StatusCode = call.Status;
             context.Response.OutputStream.Write(bytes, 0, bytes.Length);
             context.Response.Close();
         }
 
         /// <summary>
-        /// GET returns a stored view ("Controller/Action" in the seed), one record by id, or the
-        /// collection filtered by the query's fields; POST adds (a list adds each), PUT changes the
-        /// record with the route's id, DELETE removes it. Null means nothing was found.
+        /// The object store: PUT keeps the body under its path, GET gives it back. The seed holds
+        /// files as "oss": { path: base64 }.
         /// </summary>
-        public JToken Handle(string method, string path, System.Collections.Specialized.NameValueCollection query, string body)
+        private byte[] StoredFile(string name, string method, byte[] body)
         {
-            var parts = path.Trim('/').Split('/').Select(Uri.UnescapeDataString).ToArray();
+            var files = store["oss"] as JObject ?? (JObject)(store["oss"] = new JObject());
+            name = Uri.UnescapeDataString(name);
+            if (method == "PUT")
+            {
+                files[name] = Convert.ToBase64String(body);
+                return new byte[0];
+            }
+            return files[name] == null ? null : Convert.FromBase64String((string)files[name]);
+        }
+
+        /// <summary>
+        /// The answer of the host to the call; null means nothing was found.
+        /// </summary>
+        public JToken Handle(string host, Call call)
+        {
+            var data = (JObject)store[host];
+            switch (host)
+            {
+                case "mainServer":
+                case "formulaLogger":
+                    return Rest(data, call);
+                case "ucenter":
+                    return UserCentre(data, call);
+                case "profileCentre":
+                    return ProfileCentre(data, call);
+                case "commonApi":
+                    return CommonApi(data, call);
+                case "statsLogger":
+                    return StatsLogger(data, call);
+                case "mallApi":
+                    return Mall(data, call);
+                case "opApi":
+                    return OpApi(data, call);
+                case "ralmerel":
+                    return Ralmerel(data, call);
+                case "colorCards":
+                    return ColorCards(data, call);
+            }
+            return Refuse(call);
+        }
+
+        /// <summary>
+        /// A REST store: GET returns a stored view ("Controller/Action" in the seed), one record by id,
+        /// or the collection filtered by the query's fields; POST adds (a list adds each), PUT changes
+        /// the record with the route's id (a list puts each: changes those it holds, adds the others),
+        /// DELETE removes it. Null means nothing was found.
+        /// </summary>
+        private static JToken Rest(JObject store, Call call)
+        {
+            string method = call.Method, body = call.Body;
+            var parts = call.Parts;
+            var query = call.Query;
             if (parts.Length < 3 || !parts[0].Equals("api", StringComparison.OrdinalIgnoreCase))
             {
                 return null;
@@ -107,6 +198,22 @@ namespace MainServer
                     }
                     return Add(records, (JObject)posted);
                 case "PUT":
+                    if (call.Json is JArray list)
+                    {
+                        foreach (JObject item in list)
+                        {
+                            var held = Find(records, (string)item["id"]);
+                            if (held != null)
+                            {
+                                held.Merge(item);
+                            }
+                            else
+                            {
+                                Add(records, item);
+                            }
+                        }
+                        return list;
+                    }
                     var changes = JObject.Parse(string.IsNullOrWhiteSpace(body) ? "{}" : body);
                     var record = Find(records, id ?? (string)changes["id"]);
                     if (record != null)

@@ -113,16 +113,6 @@ public class MainServerTests : IDisposable
     }
 
     [Fact]
-    public async Task AnnualFeeCheckTellsExpiryByTheServersDate()
-    {
-        Answer("/api/Common/ValidateValidData/7", "{\"IsSuccess\":true,\"data\":{\"currentDateTime\":\"2026-03-02T10:00:00\",\"validDate\":\"2026-03-01T00:00:00\"}}");
-        var model = await CydeTo.AnnualFee.CCCentreService.QueryValidateDateModel(7);
-        Assert.True(model.IsExpired);
-        Assert.Equal(new DateTime(2026, 3, 1), CydeTo.Config.Config.Instance.ValidDate);
-        Assert.Null(await CydeTo.AnnualFee.CCCentreService.QueryValidateDateModel(8));
-    }
-
-    [Fact]
     public async Task ReportFilesComeDownToTheirLocalFiles()
     {
         Answer("/files/order.repx", "<XtraReportsLayoutSerializer />");

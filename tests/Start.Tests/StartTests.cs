@@ -1,4 +1,8 @@
+using System;
 using System.Linq;
+using System.Threading.Tasks;
+using CydeTo.DataTools;
+using CydeTo.Services.UserService;
 using DesignCenter;
 using Xunit;
 
@@ -19,5 +23,16 @@ public class StartTests
             Assert.True(window.IsMdiContainer);
             Assert.Same(window.ModulesNavigator, CydeTo.Program.ModulesNavigator);
         }
+    }
+
+    [Fact]
+    public async Task UserServiceAddsAUserThatTheStartCanLoadAndChangesIt()
+    {
+        var service = new UserService();
+        var added = await service.AddUser(new UserData { username = "clerk", password = "clerk", role = "店员" });
+        added.phone = "13800000003";
+        await service.UpdateUser(added.id, added);
+        Assert.Equal("13800000003", (await CydeTo.UserEntity.Load("clerk")).User.phone);
+        await Assert.ThrowsAsync<ArgumentException>(() => service.AddUser(added));
     }
 }
