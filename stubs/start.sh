@@ -10,7 +10,7 @@ dotnet build DesignCenter.sln -v:q -clp:NoSummary --nologo
 out=005_DesignCenter/bin/Debug/net48
 # The stand-in serves the main server on $port and each outside host on the next ports, in the
 # order of MainServer's Program.Hosts.
-at() { echo "http://127.0.0.1:$((port + $1))$2"; }
+at() { echo "http://127.0.0.1:$((port + $1))${2:-}"; }
 cat > "$out/settings.local.config" <<CONFIG
 <appSettings>
   <add key="mainServer" value="$(at 0 /)" />
