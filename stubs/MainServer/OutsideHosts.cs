@@ -1,9 +1,10 @@
 // Stand-ins for the outside hosts the program calls besides its main server, each on its own port
 // (see Program.Hosts), each answering from its part of the seed: the user centre (password sign-in),
 // the licence and payment servers (the CC centre, the profile centre's expiry and payment calls,
-// the pay gateway, the common API's payment order numbers: they refuse every call), the profile
-// centre's login backgrounds, the common API's announcements, the statistics and formula logs, the
-// material mall, the op-api agency accounts, the register lookup (GraphQL) and the colour cards.
+// the pay gateway, the common API's payment order numbers and function list: they refuse every
+// call), the profile centre's login backgrounds, the common API's announcements, the statistics and
+// formula logs, the material mall, the op-api agency accounts, the register lookup (GraphQL) and
+// the colour cards.
 using System;
 using System.Collections.Specialized;
 using System.Linq;
@@ -128,11 +129,11 @@ namespace MainServer
 
         /// <summary>
         /// The common API: the announcements of a type that are shown now; its payment order numbers
-        /// are billing, and refused.
+        /// and the product's function list are billing and licence, and refused.
         /// </summary>
         private static JToken CommonApi(JObject data, Call call)
         {
-            if (call.Parts.Length > 1 && call.Parts[1] == "Payment")
+            if (call.Parts.Length > 1 && (call.Parts[1] == "Payment" || call.Parts[1] == "CCFunction"))
             {
                 return Refuse(call);
             }

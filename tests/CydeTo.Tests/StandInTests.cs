@@ -153,7 +153,7 @@ public class StandInTests
     [Fact]
     public async Task ShopLinkCarriesTheUserCentresToken()
     {
-        string url = await LsShopHelper.GetLsProductShopUrl("15");
+        string url = await LsShopHelper.GetLsProductShopUrl(15);
         Assert.Contains("access_token=" + OAuthServiceFactory.User.AccessToken + "&", url);
         Assert.Contains("domain_id=15&redirect_module=material-list", url);
     }

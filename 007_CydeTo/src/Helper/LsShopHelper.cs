@@ -13,7 +13,7 @@ namespace CydeTo.Helper
 		/// Sign-in with the stored ucenter phone and password is awaited before the access token is
 		/// read into the link.
 		/// </summary>
-		public static async Task<string> GetLsProductShopUrl(string domainid)
+		public static async Task<string> GetLsProductShopUrl(int domainid)
 		{
 			var load = await	OAuthServiceFactory.User.Authorization(Program.CurrentUserEntity.User.ucenter_phone, Program.CurrentUserEntity.User.password);
 			// {2} is ".test" only when cc_subversion equals "test" exactly, giving
