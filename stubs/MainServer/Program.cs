@@ -5,8 +5,6 @@
 // "api/{Controller}/{Action}[/{id}]" is a collection, and the action's verb says what happens to it.
 // Usage: MainServer [port] [seed file]
 using System;
-using System.Collections.Generic;
-using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
 using System.Net;
