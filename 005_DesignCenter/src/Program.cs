@@ -27,12 +27,16 @@ namespace DesignCenter
         }
 
         /// <summary>
-        /// Loads the user that the settings name from the main server, then creates the main window
+        /// Loads the user that the settings name from the main server, and the company's features,
+        /// then creates the main window
         /// and makes it the one every part opens its modules in.
         /// </summary>
         public static MainWindow Start()
         {
             CydeTo.Program.CurrentUserEntity = CydeTo.UserEntity.Load(ConfigurationManager.AppSettings["user"]).Result;
+            // The company's features and its announcement, as they stand at sign-in.
+            CydeTo.Services.CcCenterService.CcCenterService.Init().Wait();
+            CydeTo.Services.CcCommonApiServices.AnnouncementService.Init().Wait();
             MainWindow = new MainWindow();
             CydeTo.Program.MainForm = MainWindow;
             CydeTo.Program.ModulesNavigator = MainWindow.ModulesNavigator;
