@@ -12,6 +12,8 @@ public class StartTests
     [Fact]
     public void StartLoadsTheUserFromTheMainServerAndCreatesTheMainWindow()
     {
+        // As Main does before the start: WinForms is set up before any request runs.
+        System.Windows.Forms.Application.EnableVisualStyles();
         using (var window = Program.Start())
         {
             var user = CydeTo.Program.CurrentUserEntity;
