@@ -6,6 +6,7 @@ using Canvas.LockSettingTool.Dto;
 using CydeTo;
 using CydeTo.DataTools.Addon;
 using CydeTo.Utils;
+using DXFReader;
 
 #endregion
 

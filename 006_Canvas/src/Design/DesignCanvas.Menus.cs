@@ -1,0 +1,355 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Canvas.MyDrawTools;
+using DevExpress.XtraBars;
+
+namespace Canvas.Design
+{
+    /// <summary>
+    /// 设计画布：构造、右键菜单和菜单命令
+    /// </summary>
+    public partial class DesignCanvas : CanvasCtrl
+    {
+        private System.ComponentModel.IContainer components;
+
+        public DesignCanvas(ICanvasOwner owner, DesignModel model)
+            : base(owner, model ?? new DesignModel())
+        {
+            components = new System.ComponentModel.Container();
+            InitializeComponent();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// 右键：点中的图元成为选中的图元，弹出它那一类的菜单
+        /// </summary>
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            if (e.Button != MouseButtons.Right || m_commandType != eCommandType.select) return;
+            var hit = m_model.GetHitObjects(m_canvaswrapper, ToUnit(e.Location)).LastOrDefault();
+            if (hit == null) return;
+            if (!m_model.IsSelected(hit)) HandleSelection(new List<IDrawObject> { hit });
+            var menu = ContextMenuOf(hit);
+            menu?.ShowPopup(barManager1, PointToScreen(e.Location));
+        }
+
+        private PopupMenu ContextMenuOf(IDrawObject obj)
+        {
+            if (obj is Glass) return pmGlassMenu;
+            if (obj is Mullion) return pmMullionMenu;
+            if (obj is Sash) return ((Sash)obj).LeafWindows.Count == 0 ? pmScreenSashMenu : pmSashMenu;
+            if (obj is DoubleLeaf) return pmDoubleLeafMenu;
+            if (obj is FoldLeaf) return pmFoldLeafMenu;
+            if (obj is Leaf) return pmLeafMenu;
+            if (obj is Couple) return pmCoupleMenu;
+            if (obj is Frame) return pmFrameMenu;
+            return null;
+        }
+
+        private List<T> Selected<T>()
+        {
+            return m_model.SelectedObjects.OfType<T>().ToList();
+        }
+
+        private static int TagNumber(ItemClickEventArgs e)
+        {
+            int n;
+            return e.Item.Tag is int ? (int)e.Item.Tag : int.TryParse(e.Item.Tag as string, out n) ? n : 0;
+        }
+
+        #region 扇
+        /// <summary>
+        /// 开启方式：菜单项的 Tag 是开启方式串(如 TwoLeaf_01_10)，扇按它重建
+        /// </summary>
+        private void SashOpenWay_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            var openWay = e.Item.Tag as string;
+            if (string.IsNullOrEmpty(openWay)) return;
+            foreach (var sash in Selected<Sash>())
+            {
+                sash.SashOpenWay = openWay;
+                sash.AnalyseSashViaOpenWayString();
+                sash.GrowToContainer();
+            }
+            DoInvalidate(true);
+        }
+
+        private void ScreenSashOpenWay_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            SashOpenWay_ItemClick(sender, e);
+        }
+
+        private void LouverSashOpenWay_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            SashOpenWay_ItemClick(sender, e);
+        }
+
+        /// <summary>
+        /// 扇数：Tag 是扇数，扇在两条轨道上交替(TwoLeaf_01_10、ThreeLeaf_01_10_21 …)
+        /// </summary>
+        private void SashLeafCount_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            SetLeafCount(TagNumber(e), "Leaf");
+        }
+
+        private void ScreenSashLeafCount_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            SetLeafCount(TagNumber(e), "ScreenLeaf");
+        }
+
+        private void LouverSashLeafCount_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            SetLeafCount(TagNumber(e), "Leaf");
+        }
+
+        private void VScreenSashLeafCount_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            SetLeafCount(TagNumber(e), "ScreenLeaf");
+        }
+
+        private static readonly string[] CountNames = { "One", "Two", "Three", "Four", "Five", "Six", "Seven", "Eight" };
+
+        private void SetLeafCount(int count, string kind)
+        {
+            if (count < 1 || count > CountNames.Length) return;
+            var openWay = CountNames[count - 1] + kind;
+            for (int i = 0; i < count; i++)
+                openWay += "_" + i + (i + 1) % 2;
+            foreach (var sash in Selected<Sash>())
+            {
+                sash.SashOpenWay = openWay;
+                sash.AnalyseSashViaOpenWayString();
+                sash.GrowToContainer();
+            }
+            DoInvalidate(true);
+        }
+
+        /// <summary>
+        /// 均分：扇按格子的宽度重排，各扇等宽
+        /// </summary>
+        private void bbiSashEqualize_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            Selected<Sash>().ForEach(s => s.GrowToContainer());
+            DoInvalidate(true);
+        }
+
+        private void bbiSashRatio_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            bbiSashEqualize_ItemClick(sender, e);
+        }
+
+        private void bbiScreenSashRatio_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            bbiSashEqualize_ItemClick(sender, e);
+        }
+        #endregion
+
+        #region 开扇
+        /// <summary>
+        /// 开扇的开启方向：ImageIndex 是开启方式图片的序号(oropen、olopen、iropen …)
+        /// </summary>
+        private void OpenWayItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            var index = e.Item.ImageIndex;
+            foreach (var leaf in Selected<Leaf>())
+            {
+                if (index == 0 || index == 2) leaf.IsLeftOpen = false;
+                if (index == 1 || index == 3) leaf.IsLeftOpen = true;
+            }
+            DoInvalidate(true);
+        }
+
+        private void InnerWindowOpenWayItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            OpenWayItem_ItemClick(sender, e);
+        }
+
+        private void DoubleLeafOpenWaySet(object sender, ItemClickEventArgs e)
+        {
+            DoInvalidate(true);
+        }
+
+        private void bciHasBead_CheckedChanged(object sender, ItemClickEventArgs e)
+        {
+            var check = e.Item as BarCheckItem;
+            if (check == null) return;
+            Selected<Leaf>().ForEach(l => l.HasBead = check.Checked);
+            DoInvalidate(true);
+        }
+
+        private void bciInnerLeafHasBead_CheckedChanged(object sender, ItemClickEventArgs e)
+        {
+            bciHasBead_CheckedChanged(sender, e);
+        }
+        #endregion
+
+        #region 玻璃和中梃
+        /// <summary>
+        /// 玻璃划分：在玻璃中间加一根竖中梃，玻璃分成两块
+        /// </summary>
+        private void bbiDivGlass_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            foreach (var glass in Selected<Glass>())
+            {
+                var frame = glass.DockingFrame;
+                if (frame == null) continue;
+                var mullion = new Mullion { BarWidth = frame.FrameBarWidth };
+                mullion.InitializeFromModel(m_canvaswrapper, glass.Center, Model.ActiveLayer, null);
+                var center = glass.Center;
+                // A cell nearer its vertical middle gets a vertical mullion.
+                if (frame.AddMullion(mullion, center) != null)
+                    m_model.AddObject(Model.ActiveLayer, mullion);
+            }
+            m_model.ClearSelectedObjects();
+            DoInvalidate(true);
+        }
+
+        private void bbiDivGlassAuto_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            bbiDivGlass_ItemClick(sender, e);
+        }
+
+        private void bbiDivGlassRatio_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            bbiDivGlass_ItemClick(sender, e);
+        }
+
+        /// <summary>
+        /// 按扇划分：选中的玻璃的格子装上一樘推拉扇
+        /// </summary>
+        private void bbiDivBySash_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            foreach (var glass in Selected<Glass>())
+            {
+                var frame = glass.DockingFrame;
+                if (frame == null) continue;
+                var sash = new Sash();
+                sash.InitializeFromModel(m_canvaswrapper, glass.Center, Model.ActiveLayer, null);
+                sash.Selected = false;
+                if (frame.AddOpening(sash, glass.Center) != null)
+                    m_model.AddObject(Model.ActiveLayer, sash);
+            }
+            m_model.ClearSelectedObjects();
+            DoInvalidate(true);
+        }
+
+        private void bbiDivLeaf_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            foreach (var glass in Selected<Glass>())
+            {
+                var frame = glass.DockingFrame;
+                if (frame == null) continue;
+                var leaf = new LeafWindow();
+                leaf.InitializeFromModel(m_canvaswrapper, glass.Center, Model.ActiveLayer, null);
+                if (frame.AddOpening(leaf, glass.Center) != null)
+                    m_model.AddObject(Model.ActiveLayer, leaf);
+            }
+            m_model.ClearSelectedObjects();
+            DoInvalidate(true);
+        }
+
+        private void bciBilateralSeal_CheckedChanged(object sender, ItemClickEventArgs e)
+        {
+            var check = e.Item as BarCheckItem;
+            if (check == null) return;
+            SelectMullions.ForEach(m =>
+            {
+                m.IsBilateralSeal = check.Checked;
+                m.GrowToContainer();
+            });
+            DoInvalidate(true);
+        }
+
+        private void bciBilateralSealBottom_CheckedChanged(object sender, ItemClickEventArgs e)
+        {
+            var check = e.Item as BarCheckItem;
+            if (check == null) return;
+            SelectMullions.ForEach(m => m.IsBackerMullionBottom = check.Checked);
+            DoInvalidate(true);
+        }
+        #endregion
+
+        #region 框
+        /// <summary>
+        /// 改尺寸：框按选中框的外形回到整数毫米，并缩放到画布中
+        /// </summary>
+        private void bbiChangeSize_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            var frame = SelectFrame;
+            if (frame == null) return;
+            frame.SetCorners(new UnitPoint(Math.Round(frame.P1.X), Math.Round(frame.P1.Y)), new UnitPoint(Math.Round(frame.P2.X), Math.Round(frame.P2.Y)));
+            ZoomToFit();
+        }
+
+        private void bbiChangeSizeGlass_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            bbiChangeSize_ItemClick(sender, e);
+        }
+        #endregion
+
+        #region 还不在构建中的图元
+        // The items below act on models that are still out of the build (louvres, folding and
+        // vertical screens, fences, wall containers, arcs, square bars, inner windows, beads,
+        // shutters, door bottoms, flips, handles, locks and the grille designer): they redraw
+        // the canvas and change nothing until those models come in.
+        private void NotYetBuilt_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            DoInvalidate(true);
+        }
+
+        private void ArcSplit_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void ClosedBarJoinType_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void DesignRelation_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void FenceBarJoinType_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void InnerLeafDockingBeadJoinType_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void InnerLeafJoinType_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void ScreenLeafHorizontalBarCountSetting_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void SquareBarJoinType_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void StripFlipSet_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bbiAuxFrame_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bbiEditWallContainer_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bbiFoldHandleSet_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bbiFoldLeafProperties_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bbiGridDesign_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bbiHandleSet_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bbiHookSetting_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bbiSquareBarConf_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bbi_LeafLockSetting_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bbi_alignment_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bbi_doubleLeafLockSetting_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bbi_ToGroundHeight_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bbiSeparator_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bbiScreenFoldLeafProperty_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bbiSashLockAndHandle_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bbiHandleShape_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bbiGridSash_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bbiGridDoubleLeaf_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bbiFoldScreenHandleSetting_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bbiFenceHasFrame_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bbiFenceCount_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bbiCreateFloatFrame_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bbiCanOpenFence_CheckedChanged(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bci_BeadInstallMode_Default_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bciContainerType_CheckedChanged(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bciGlassHasFlip_CheckedChanged(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bciHasDoorBottom_CheckedChanged(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bciHasInnerArc_CheckedChanged(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bciHasOuterFrame_CheckedChanged(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bciHasShutter_CheckedChanged(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bciLinkableArc_CheckedChanged(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bciOutFrameWithAntiTheft_CheckedChanged(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bciPositionAlign_CheckedChanged(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void mniGlassMakeHole_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        #endregion
+    }
+}
