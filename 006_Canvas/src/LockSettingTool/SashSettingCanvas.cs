@@ -1,10 +1,9 @@
 using System.Drawing;
 using System.Linq;
-using MyDraw;
 
 namespace Canvas.LockSettingTool
 {
-    public class SashSettingCanvas : CanvasCtrl
+    public partial class SashSettingCanvas : CanvasCtrl
     {
         public SashSettingCanvas(ICanvasOwner owner, IModel datamodel)
             : base(owner, datamodel)
@@ -34,7 +33,7 @@ namespace Canvas.LockSettingTool
         /// </summary>
         void ProcessEditDim(System.Windows.Forms.MouseEventArgs e)
         {
-            if (m_commandType == CommandType.None)
+            if (m_commandType == eCommandType.select)
             {
                 var mouse = ToUnit(new PointF(e.X, e.Y));
                 // Only the first sash setting on the active layer is taken; the click point is not

@@ -1,6 +1,5 @@
 using Canvas.DrawTools;
 using Canvas.LockSettingTool;
-using Canvas.MyData;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -10,7 +9,6 @@ using System.Xml;
 using DevExpress.Utils;
 using DevExpress.XtraPrinting.Native;
 using ProtoBuf;
-using Canvas.UnitDetails;
 
 namespace Canvas.MyDrawTools
 {

@@ -230,7 +230,7 @@ namespace Canvas.UiTools
             this.ResumeLayout(false);
         }
 
-        private IContainer components;
+        private System.ComponentModel.IContainer components;
         private LayoutControl layoutControl1;
         private LayoutControlGroup layoutControlGroup1;
         private SimpleButton sbCancel;
