@@ -35,6 +35,9 @@ namespace Canvas
             m_toolTypes[MyDrawTools.Corner.ObjectType] = typeof(Corner);
             m_toolTypes[MyDrawTools.Couple.ObjectType] = typeof(Couple);
             m_toolTypes[MyDrawTools.ScreenLeaf.ObjectType] = typeof(ScreenLeaf);
+            m_toolTypes[MyDrawTools.FrameArc.ObjectType] = typeof(FrameArc);
+            m_toolTypes[MyDrawTools.FrameJoinedArc.ObjectType] = typeof(FrameJoinedArc);
+            m_toolTypes[MyDrawTools.FrameJoinedArc2.ObjectType] = typeof(FrameJoinedArc2);
         }
  
         /// <summary>

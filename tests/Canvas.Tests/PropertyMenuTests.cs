@@ -1,0 +1,53 @@
+using System.Linq;
+using Canvas.DrawToolMenu;
+using Canvas.MyDrawTools;
+using CydeTo;
+using CydeTo.DataTools;
+using Xunit;
+
+namespace Canvas.Tests
+{
+    public class PropertyMenuTests
+    {
+        [Fact]
+        public void MullionMenuSealsTheSelectedMullionToTheFrameEdges()
+        {
+            Program.CurrentUserEntity = new UserEntity { Parameters = new ParameterData() };
+            var model = new DesignModel();
+            var canvas = new CanvasCtrl(null, model);
+            var frame = new Frame();
+            frame.InitializeFromModel(canvas.CanvasWrapper, new UnitPoint(0, 0), model.ActiveLayer, null);
+            frame.OnMouseDown(canvas.CanvasWrapper, new UnitPoint(1500, 1200), null);
+            model.AddObject(model.ActiveLayer, frame);
+            var mullion = new Mullion();
+            mullion.InitializeFromModel(canvas.CanvasWrapper, new UnitPoint(700, 500), model.ActiveLayer, null);
+            frame.AddMullion(mullion, new UnitPoint(700, 500));
+            model.AddSelectedObject(mullion);
+            Assert.Equal(60, mullion.P1.Y);
+
+            var changed = 0;
+            using (var menu = new MullionMenu())
+            {
+                menu.SetMenu(mullion, canvas);
+                menu.PropertyChanged += () => changed++;
+                menu.Controls.Find("ceBilateralSeal", true).OfType<DevExpress.XtraEditors.CheckEdit>().Single().Checked = true;
+            }
+            Assert.True(mullion.IsBilateralSeal);
+            // A sealed mullion runs through the frame bars to the outer edges.
+            Assert.Equal(0, mullion.P1.Y);
+            Assert.Equal(1200, mullion.P2.Y);
+            Assert.True(changed > 0);
+        }
+
+        [Fact]
+        public void ArcFrameMeasuresItsArc()
+        {
+            var frame = new FrameArc { ArcHeight = 500 };
+            frame.SetCorners(new UnitPoint(0, 0), new UnitPoint(1000, 1500));
+            // A half circle over a 1000 wide frame: radius 500, centre on the top edge.
+            Assert.Equal(500, frame.Radius);
+            Assert.Equal(1500, frame.Center.Y);
+            Assert.Equal(500 * System.Math.PI, frame.ArcLength, 6);
+        }
+    }
+}
