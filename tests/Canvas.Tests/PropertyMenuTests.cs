@@ -40,6 +40,32 @@ namespace Canvas.Tests
         }
 
         [Fact]
+        public void DoubleScreenLeafMenuSetsTheTransomsOfBothLeaves()
+        {
+            Program.CurrentUserEntity = new UserEntity { User = new UserData { role = "管理员" }, Parameters = new ParameterData() };
+            var model = new DesignModel();
+            var canvas = new CanvasCtrl(null, model);
+            var frame = new Frame();
+            frame.InitializeFromModel(canvas.CanvasWrapper, new UnitPoint(0, 0), model.ActiveLayer, null);
+            frame.OnMouseDown(canvas.CanvasWrapper, new UnitPoint(1200, 1500), null);
+            model.AddObject(model.ActiveLayer, frame);
+            var leaf = new DoubleScreenLeaf();
+            leaf.InitializeFromModel(canvas.CanvasWrapper, new UnitPoint(600, 700), model.ActiveLayer, null);
+            frame.AddOpening(leaf, new UnitPoint(600, 700));
+            model.AddSelectedObject(leaf);
+
+            using (var menu = new DoubleScreenLeafMenu())
+            {
+                menu.SetMenu(leaf, canvas);
+                menu.Controls.Find("rgathwartnum", true).OfType<DevExpress.XtraEditors.RadioGroup>().Single().SelectedIndex = 2;
+            }
+            // Two transoms split each leaf into three equal parts.
+            Assert.All(leaf.ScreenLeafs, l => Assert.Equal(2, l.HorizontalBars.Count));
+            var first = leaf.ScreenLeafs[0];
+            Assert.Equal(first.P1.Y + (first.P2.Y - first.P1.Y) / 3, first.HorizontalBars[0].P1.Y, 6);
+        }
+
+        [Fact]
         public void ArcFrameMeasuresItsArc()
         {
             var frame = new FrameArc { ArcHeight = 500 };

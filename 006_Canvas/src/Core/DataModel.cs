@@ -29,7 +29,7 @@ namespace Canvas
             foreach (var type in m_toolTypes.Values.ToList())
                 RegisterProtoType(type, typeof(DrawObjectBase));
             RegisterProtoType(GetType(), typeof(DataModel));
-            m_layers = new List<DrawingLayer> { new DrawingLayer("0", Color.Black, 0) };
+            m_layers = new List<DrawingLayer> { new DrawingLayer("0", Color.Black, 0) { Model = this } };
             m_activeLayer = m_layers[0];
         }
 
@@ -43,6 +43,7 @@ namespace Canvas
         {
             if (m_layers == null || m_layers.Count == 0)
                 m_layers = new List<DrawingLayer> { new DrawingLayer("0", Color.Black, 0) };
+            m_layers.ForEach(l => l.Model = this);
             m_activeLayer = m_layers[0];
         }
 

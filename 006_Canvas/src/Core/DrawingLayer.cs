@@ -70,6 +70,11 @@ namespace Canvas
             }
         }
 
+        /// <summary>
+        /// 图层所在的模型
+        /// </summary>
+        public IModel Model { get; set; }
+
         public IEnumerable<IDrawObject> Objects
         {
             get { return m_objects; }

@@ -6,7 +6,6 @@ namespace Canvas.DrawToolMenu
     using System.Linq;
     using System.Windows.Forms;
     using Canvas.MyDrawTools;
-    using Canvas.ProfileTools;
     using CydeTo;
     using CydeTo.DataTools;
     using CydeTo.Extensions;

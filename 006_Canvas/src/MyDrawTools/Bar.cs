@@ -44,6 +44,11 @@ namespace Canvas.MyDrawTools
         [ProtoMember(4)]
         public BarPosition Position { get; set; }
 
+        /// <summary>
+        /// 杆件所用的型材
+        /// </summary>
+        public CydeTo.DataTools.ProfileData ProfileData { get; set; }
+
         private UnitPoint? m_p1A, m_p2A;
 
         /// <summary>

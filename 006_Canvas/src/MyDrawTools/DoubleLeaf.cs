@@ -109,6 +109,29 @@ namespace Canvas.MyDrawTools
 
         public List<ScreenLeaf> ScreenLeafs { get; private set; }
 
+        /// <summary>
+        /// 装执手、先开的一扇
+        /// </summary>
+        [ProtoMember(1)]
+        public ActiveSide ActiveSide { get; set; }
+
+        /// <summary>
+        /// 纱扇自带外框；HasOuterFrameManual 是用户改过的值，优先于它
+        /// </summary>
+        [ProtoMember(2)]
+        public bool HasOuterFrame { get; set; }
+
+        [ProtoMember(3)]
+        public bool? HasOuterFrameManual { get; set; }
+
+        /// <summary>
+        /// 配成一对的两扇
+        /// </summary>
+        public List<Leaf> MatchedLeaves
+        {
+            get { return Leafs; }
+        }
+
         public List<Leaf> Leafs
         {
             get { return ScreenLeafs.Cast<Leaf>().ToList(); }

@@ -20,6 +20,7 @@ namespace Canvas.MyDrawTools
         double TopA { get; }
         double BottomA { get; }
         double ActualLength { get; }
+        CydeTo.DataTools.ProfileData ProfileData { get; }
         List<IGrowableDrawObject> UpGrowables { get; }
         List<IGrowableDrawObject> DownGrowables { get; }
         List<IGrowableDrawObject> LeftGrowables { get; }

@@ -159,6 +159,8 @@ namespace Canvas.MyDrawTools
                 bar.Selected = Selected;
                 bar.Draw(canvas, unitrect);
             }
+            foreach (var bar in HorizontalBars)
+                bar.Draw(canvas, unitrect);
             DrawOpenSymbol(canvas, inner);
         }
 

@@ -238,14 +238,6 @@ namespace CydeTo.DataTools
         [DescriptionAttribute("按自定义材料"), DXDescriptionAttribute("按自定义材料")] CustomMaterials = 5,
         [DescriptionAttribute("按副框矩管"), DXDescriptionAttribute("按副框矩管")] AuxFrameSquareBar = 6
     }
-    /// <summary>
-    /// 构件分类
-    /// </summary>
-    public enum ComponentType
-    {
-        [DescriptionAttribute("窗")] Window = 0,
-        [DescriptionAttribute("门")] Door
-    }
 
     /// <summary>
     /// 合框类型

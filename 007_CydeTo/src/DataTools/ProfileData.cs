@@ -24,7 +24,7 @@ namespace CydeTo.DataTools
         public GoogleGroupSashAreaSolution google_group_sash_area_solution { get; set; }
         public int leaf_type { get; set; }
         public int? bridge_cut_type { get; set; }
-        public int join_type { get; set; }
+        public BarJoinType? join_type { get; set; }
         public int track_count { get; set; }
         public int is_virtual { get; set; }
         public double ProfileWidth { get; set; }
