@@ -38,6 +38,9 @@ namespace Canvas
             m_toolTypes[MyDrawTools.FrameArc.ObjectType] = typeof(FrameArc);
             m_toolTypes[MyDrawTools.FrameJoinedArc.ObjectType] = typeof(FrameJoinedArc);
             m_toolTypes[MyDrawTools.FrameJoinedArc2.ObjectType] = typeof(FrameJoinedArc2);
+            m_toolTypes[MyDrawTools.FrameCorner.ObjectType] = typeof(FrameCorner);
+            m_toolTypes[MyDrawTools.FrameQuadrangle.ObjectType] = typeof(FrameQuadrangle);
+            m_toolTypes[MyDrawTools.FlyScreen.ObjectType] = typeof(FlyScreen);
         }
  
         /// <summary>

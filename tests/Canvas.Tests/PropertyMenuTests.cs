@@ -66,6 +66,34 @@ namespace Canvas.Tests
         }
 
         [Fact]
+        public void FrameMenuAlignsAFrameOnTheFrameBelowIt()
+        {
+            Program.CurrentUserEntity = new UserEntity { Parameters = new ParameterData() };
+            var model = new DesignModel();
+            var canvas = new CanvasCtrl(null, model);
+            var bottom = new Frame();
+            bottom.SetCorners(new UnitPoint(0, 0), new UnitPoint(2000, 1000));
+            var top = new Frame { DockingFrame = bottom };
+            top.SetCorners(new UnitPoint(0, 1000), new UnitPoint(1000, 1500));
+            model.AddObject(model.ActiveLayer, bottom);
+            model.AddObject(model.ActiveLayer, top);
+
+            using (var menu = new FrameMenu())
+            {
+                menu.SetMenu(top, canvas);
+                // A docked frame is offered Left, Right and Centre.
+                var align = menu.Controls.Find("rgAlign", true).OfType<DevExpress.XtraEditors.RadioGroup>().Single();
+                Assert.Equal(3, align.Properties.Items.Count);
+                align.SelectedIndex = 1;
+            }
+            Assert.Equal(FrameAlignment.Right, top.FrameAlignment);
+            Assert.Equal(1000, top.P1.X);
+            Assert.Equal(2000, top.P2.X);
+            // Its width is now dimensioned above it.
+            Assert.Equal(DimPosition.Top, top.HorizontalDimPos);
+        }
+
+        [Fact]
         public void ArcFrameMeasuresItsArc()
         {
             var frame = new FrameArc { ArcHeight = 500 };

@@ -312,9 +312,9 @@ namespace Canvas.DrawToolMenu
             // frame's first missing corner is at the bottom, and left otherwise. It reads
             // frm.MissingCorner, not mc.
             if (isItemChecked
-                && frm.HorizontalDimPos != DimPosition.none)
+                && frm.HorizontalDimPos != DimPosition.None)
             {
-                frm.HorizontalDimPos = (frm.MissingCorner == MissingCorner.LeftBottom || frm.MissingCorner == MissingCorner.RightBottom) ? DimPosition.right : DimPosition.left;
+                frm.HorizontalDimPos = (frm.MissingCorner == MissingCorner.LeftBottom || frm.MissingCorner == MissingCorner.RightBottom) ? DimPosition.Right : DimPosition.Left;
             }
             frm.ReCalcFrame();
             RaisePropertyChanged();

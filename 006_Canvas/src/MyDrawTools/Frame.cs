@@ -425,12 +425,18 @@ namespace Canvas.MyDrawTools
             if (Selected)
                 foreach (var corner in Corners)
                     DrawUtils.DrawNode(canvas, corner);
-            // Overall width below the frame, and its height on the left unless a frame is coupled there.
+            // Overall width below the frame (or above it), and its height on the left unless a
+            // frame is coupled there (or on the right); None hides either.
             using (var font = new Font(FontFamily.GenericSansSerif, 9))
             {
                 RectangleF textRect;
-                DrawUtils.DrawDim(canvas, Color.Black, TotalWidth.ToString("0.#"), m_p1, new UnitPoint(m_p2.X, m_p1.Y), -1, font, out textRect, true);
-                if (LeftCoupleObject == null)
+                if (HorizontalDimPos == DimPosition.Top)
+                    DrawUtils.DrawDim(canvas, Color.Black, TotalWidth.ToString("0.#"), new UnitPoint(m_p1.X, m_p2.Y), m_p2, 1, font, out textRect, true);
+                else if (HorizontalDimPos != DimPosition.None)
+                    DrawUtils.DrawDim(canvas, Color.Black, TotalWidth.ToString("0.#"), m_p1, new UnitPoint(m_p2.X, m_p1.Y), -1, font, out textRect, true);
+                if (VerticalDimPos == DimPosition.Right)
+                    DrawUtils.DrawDim(canvas, Color.Black, TotalHeight.ToString("0.#"), new UnitPoint(m_p2.X, m_p1.Y), m_p2, 1, font, out textRect, true);
+                else if (VerticalDimPos != DimPosition.None && LeftCoupleObject == null)
                     DrawUtils.DrawDim(canvas, Color.Black, TotalHeight.ToString("0.#"), m_p1, new UnitPoint(m_p1.X, m_p2.Y), -1, font, out textRect, true);
             }
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using Canvas.DrawTools;
 using ProtoBuf;
@@ -131,6 +132,58 @@ namespace Canvas.MyDrawTools
     [ProtoContract]
     public class FrameJoinedArc2 : FrameArc
     {
+        /// <summary>
+        /// 内弧离外弧的距离、弧间竖梃的间距和内弧的格数
+        /// </summary>
+        [ProtoMember(1)]
+        public double InnerArcLength { get; set; }
+
+        [ProtoMember(2)]
+        public double InnerMullionDistance { get; set; }
+
+        [ProtoMember(3)]
+        public int InnerArcCount { get; set; }
+
+        /// <summary>
+        /// 设定内弧；内弧和弧间竖梃由框自己画，不另加图元
+        /// </summary>
+        public List<IDrawObject> SetInnerArc(double innerLen, double mullionDis, int count)
+        {
+            InnerArcLength = innerLen;
+            InnerMullionDistance = mullionDis;
+            InnerArcCount = count;
+            return new List<IDrawObject>();
+        }
+
+        public void Refresh()
+        {
+            ReCalcFrame();
+        }
+
+        public override void Draw(ICanvas canvas, RectangleF unitrect)
+        {
+            base.Draw(canvas, unitrect);
+            double r = Radius - FrameBarWidth - InnerArcLength;
+            if (TopBar == null || ArcHeight <= 0 || InnerArcLength <= 0 || r <= 0) return;
+            var c = Center;
+            double start = Math.Atan2(m_p2.Y - c.Y, m_p2.X - c.X), sweep = Math.PI - 2 * start;
+            using (var pen = canvas.CreatePen(Color, (float)Width))
+            {
+                var tl = canvas.ToScreen(new UnitPoint(c.X - r, c.Y + r));
+                float d = canvas.ToScreen(r * 2);
+                canvas.Graphics.DrawArc(pen, tl.X, tl.Y, d, d, (float)(-start * 180 / Math.PI), (float)(-sweep * 180 / Math.PI));
+                // The band between the arcs is split into InnerArcCount parts by radial bars.
+                for (int i = 1; i < InnerArcCount; i++)
+                {
+                    double a = start + sweep * i / InnerArcCount;
+                    var inner = new UnitPoint(c.X + r * Math.Cos(a), c.Y + r * Math.Sin(a));
+                    double ro = Radius - FrameBarWidth;
+                    var outer = new UnitPoint(c.X + ro * Math.Cos(a), c.Y + ro * Math.Sin(a));
+                    canvas.Graphics.DrawLine(pen, canvas.ToScreen(inner), canvas.ToScreen(outer));
+                }
+            }
+        }
+
         public new static string ObjectType
         {
             get { return "frameJoinedArc2"; }

@@ -8,7 +8,7 @@ namespace Canvas.MyDrawTools
     /// 玻璃：长满框内的一格
     /// </summary>
     [ProtoContract]
-    public class Glass : ClosedObjectLite
+    public partial class Glass : ClosedObjectLite
     {
         public static string ObjectType
         {

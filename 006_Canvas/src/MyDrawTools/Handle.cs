@@ -1,3 +1,5 @@
+using System.ComponentModel;
+
 namespace Canvas.MyDrawTools
 {
     /// <summary>
@@ -36,11 +38,11 @@ namespace Canvas.MyDrawTools
     /// </summary>
     public enum DimPosition
     {
-        None = 0,
-        Left,
-        Right,
-        Top,
-        Bottom,
-        Center,
+        [Description("无")] None = 0,
+        [Description("左")] Left,
+        [Description("右")] Right,
+        [Description("上")] Top,
+        [Description("下")] Bottom,
+        [Description("居中")] Center,
     }
 }

@@ -48,7 +48,7 @@ namespace CydeTo.Extensions
     /// <summary>
     /// Enum values to and from their Description (or DXDescription) texts.
     /// </summary>
-    public static class EnumConvertorHelper
+    public static partial class EnumConvertorHelper
     {
         static T GetAttribute<T>(Enum value) where T : Attribute
         {
