@@ -94,6 +94,31 @@ namespace Canvas.Tests
         }
 
         [Fact]
+        public void GlassMenuLaysGrilleBarsAcrossTheGlass()
+        {
+            Program.CurrentUserEntity = new UserEntity { User = new UserData(), Parameters = new ParameterData() };
+            var model = new DesignModel();
+            var canvas = new CanvasCtrl(null, model);
+            var frame = new Frame();
+            frame.InitializeFromModel(canvas.CanvasWrapper, new UnitPoint(0, 0), model.ActiveLayer, null);
+            frame.OnMouseDown(canvas.CanvasWrapper, new UnitPoint(1200, 1500), null);
+            model.AddObject(model.ActiveLayer, frame);
+            var glass = frame.GlassList.Single();
+            model.AddSelectedObject(glass);
+
+            using (var menu = new GlassMenu())
+            {
+                menu.SetMenu(glass, canvas);
+                menu.Controls.Find("txtBarH", true).Single().Text = "2";
+                menu.Controls.Find("txtBarS", true).Single().Text = "1";
+            }
+            Assert.Equal(2, glass.HLatticeBars.Count);
+            var vertical = glass.VLatticeBars.Single();
+            // One vertical bar halves the glass.
+            Assert.Equal(600, vertical.P1.X, 6);
+        }
+
+        [Fact]
         public void ArcFrameMeasuresItsArc()
         {
             var frame = new FrameArc { ArcHeight = 500 };

@@ -83,6 +83,10 @@ namespace Canvas.MyDrawTools
                 canvas.Graphics.FillRectangle(brush, rc);
             Pen pen = Selected ? DrawUtils.SelectedPen : canvas.CreatePen(Color, Width);
             canvas.Graphics.DrawRectangle(pen, rc.X, rc.Y, rc.Width, rc.Height);
+            foreach (var bar in HLatticeBars)
+                bar.Draw(canvas, unitrect);
+            foreach (var bar in VLatticeBars)
+                bar.Draw(canvas, unitrect);
             if (IsFixed)
             {
                 // A fixed pane is marked with the size of its opening.

@@ -127,7 +127,9 @@ namespace CydeTo.DataTools
 
     public enum PlateCombinationMode
     {
-        Whole = 0
+        Whole = 0,
+        Join,
+        JoinT
     }
 
     public enum GlassPlateType
