@@ -8,7 +8,7 @@ namespace Canvas.MyDrawTools
     /// 玻璃：长满框内的一格
     /// </summary>
     [ProtoContract]
-    public class Glass : ClosedObjectLite
+    public partial class Glass : ClosedObjectLite
     {
         public static string ObjectType
         {
@@ -83,6 +83,10 @@ namespace Canvas.MyDrawTools
                 canvas.Graphics.FillRectangle(brush, rc);
             Pen pen = Selected ? DrawUtils.SelectedPen : canvas.CreatePen(Color, Width);
             canvas.Graphics.DrawRectangle(pen, rc.X, rc.Y, rc.Width, rc.Height);
+            foreach (var bar in HLatticeBars)
+                bar.Draw(canvas, unitrect);
+            foreach (var bar in VLatticeBars)
+                bar.Draw(canvas, unitrect);
             if (IsFixed)
             {
                 // A fixed pane is marked with the size of its opening.
