@@ -68,7 +68,7 @@ namespace DevExpress.XtraNavBar
         public bool Enabled { get => Item.Enabled; set => Item.Enabled = value; }
     }
 
-    public class NavBarItemLinkCollection : CollectionBase, IEnumerable<NavBarItemLink>
+    public partial class NavBarItemLinkCollection : CollectionBase, IEnumerable<NavBarItemLink>
     {
         internal NavBarGroup Group;
         public NavBarItemLink Add(NavBarItem item) { var l = new NavBarItemLink(item) { Group = Group }; InnerList.Add(l); Group?.NavBar?.PerformLayout(); return l; }

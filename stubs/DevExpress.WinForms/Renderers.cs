@@ -23,7 +23,7 @@ namespace DevExpress.XtraPrinting
 namespace DevExpress.XtraReports.UI
 {
     /// <summary>A report; this stand-in builds no document, so it has no pages.</summary>
-    public class XtraReport : Component
+    public partial class XtraReport : Component
     {
         public XtraPrinting.PrintingSystemBase PrintingSystem { get; } = new XtraPrinting.PrintingSystem();
         public XtraPrinting.PageList Pages => PrintingSystem.Pages;

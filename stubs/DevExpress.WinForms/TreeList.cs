@@ -131,7 +131,7 @@ namespace DevExpress.XtraTreeList
     }
 
     /// <summary>The tree list.</summary>
-    public class TreeList : XtraEditors.Container.EditorContainer, ISupportInitialize
+    public partial class TreeList : XtraEditors.Container.EditorContainer, ISupportInitialize
     {
         internal readonly TreeView View;
         readonly TreeListNodes nodes;
@@ -449,7 +449,7 @@ namespace DevExpress.XtraTreeList.Columns
 namespace DevExpress.XtraTreeList.Nodes
 {
     /// <summary>A node of a tree list; holds its data record (or its own values) and its TreeNode.</summary>
-    public class TreeListNode
+    public partial class TreeListNode
     {
         internal TreeListNode(TreeList tree, TreeListNode parent, int id)
         {
@@ -508,7 +508,7 @@ namespace DevExpress.XtraTreeList.Nodes
         internal void Refresh() => TreeNode.Text = TreeList.NodeText(this);
     }
 
-    public class TreeListNodes : IEnumerable<TreeListNode>
+    public partial class TreeListNodes : IEnumerable<TreeListNode>
     {
         readonly TreeList tree; readonly TreeListNode parent; readonly TreeNodeCollection items;
         internal TreeListNodes(TreeList tree, TreeListNode parent, TreeNodeCollection items) { this.tree = tree; this.parent = parent; this.items = items; }

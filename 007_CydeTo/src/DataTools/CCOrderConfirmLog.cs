@@ -5,7 +5,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// Belongs to the order whose id is ccorder_id; cc_order is that order.
     /// </summary>
-    public class CCOrderConfirmLog
+    public partial class CCOrderConfirmLog
     {
         public int id { get; set; }
         public int ccorder_id { get; set; }

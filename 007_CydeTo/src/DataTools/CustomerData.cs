@@ -11,6 +11,18 @@ namespace CydeTo.DataTools
         public string pinpai { get; set; }
         public string discount_json { get; set; }
         public int? customer_type_id { get; set; }
+        public string type { get; set; }
+        public System.Collections.Generic.List<UserData> AgencyAccounts { get; set; }
+    }
+
+    /// <summary>
+    /// A kind of customer, with the days its orders take.
+    /// </summary>
+    public class CustomerType
+    {
+        public int id { get; set; }
+        public string name { get; set; }
+        public int? delivery_cycle { get; set; }
     }
 
     public class CompanyData

@@ -31,6 +31,7 @@ namespace CydeTo.DataTools
             Register(new DataLoader<ScriptGroupData>("api/Scripts/GetScriptGroupData"));
             Register(new DataLoader<ScriptSolutionRelation>("api/ScriptSolutionRelation/GetScriptSolutionRelation"));
             Register(new DataLoader<CustomerData>("api/Customer/Getcustomer"));
+            Register(new DataLoader<CustomerType>("api/CustomerType/GetCustomerType"));
             Register(new DataLoader<ParamData>("api/Param/Getparam"));
             Register(new DataLoader<CcHoleSetting>("api/CCHoleSetting/Getcc_hole_setting"));
             Register(new DataLoader<FixtureDeviceData>("api/CCFixtureDevice/Getcc_fixture_device"));

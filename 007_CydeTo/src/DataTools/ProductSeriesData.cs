@@ -10,7 +10,7 @@ namespace CydeTo.DataTools
         public int id { get; set; }
         public string name { get; set; }
         public int? priority { get; set; }
-        public int? brand_id { get; set; }
+        public string brand_id { get; set; }
         public int? product_type_id { get; set; }
         public bool is_library { get; set; }
         public int Index { get; set; }
@@ -45,6 +45,7 @@ namespace CydeTo.DataTools
         public ProductSeriesData ProductSeriesData { get; set; }
         public List<ProfileSolutionItemData> ProfileSolutionItemDatas { get; set; }
         public List<ProfileSolutionItemData> ProfileSolutionItems { get; set; }
+        public List<ProfileRelationData> ProfileRelations { get; set; }
     }
 
     /// <summary>
@@ -62,6 +63,6 @@ namespace CydeTo.DataTools
     public class DiscountInfo
     {
         public string typename { get; set; }
-        public double? discount { get; set; }
+        public double discount { get; set; }
     }
 }

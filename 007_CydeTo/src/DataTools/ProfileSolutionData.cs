@@ -18,7 +18,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// One profile of a profile solution.
     /// </summary>
-    public class ProfileSolutionItemData
+    public partial class ProfileSolutionItemData
     {
         public int id { get; set; }
         public int? profile_solution_id { get; set; }
@@ -36,5 +36,6 @@ namespace CydeTo.DataTools
         public string solution_name { get; set; }
         public bool is_default { get; set; }
         public int? series_id { get; set; }
+        public int Index { get; set; }
     }
 }

@@ -127,7 +127,7 @@ namespace CydeTo.Report
                         create_user = Program.CurrentUserEntity.User.username,
                     };
                     // Order confirmation templates are registered under a name with "图纸" appended.
-                    if (this._reportType == ReportManageListType.Order && reportNode.Text.Contains("确认单"))
+                    if (this._reportType == ReportType.Order && reportNode.Text.Contains("确认单"))
                     {
                         reportData.name += "图纸";
                     }

@@ -19,7 +19,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Filtering;
 using CydeTo.DataTools;
-using CydeTo.MainFrame.Control;
 using CydeTo.Extensions;
 using CydeTo.Extensions.OssApi;
 #endregion
