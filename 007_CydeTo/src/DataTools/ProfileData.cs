@@ -5,7 +5,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// A profile (bar section) of the catalogue, with its items.
     /// </summary>
-    public class ProfileData
+    public partial class ProfileData
     {
         public int id { get; set; }
         public string code { get; set; }
@@ -39,7 +39,7 @@ namespace CydeTo.DataTools
         public double small_face { get; set; }
         public double wing_width { get; set; }
         public double molecularsize { get; set; }
-        public double overlap { get; set; }
+        public string overlap { get; set; }
         public double rebate { get; set; }
         public double coating_length { get; set; }
         public double covering_wall_length { get; set; }
@@ -71,7 +71,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// One item of a profile: a part or accessory, linked to the profile it is made of.
     /// </summary>
-    public class ProfileItemData
+    public partial class ProfileItemData
     {
         public int id { get; set; }
         public int ccbarId { get; set; }

@@ -76,7 +76,7 @@ namespace CydeTo.Helper.Excel
                     Code = addon.code + addon.color,
                     Name = addon.name,
                     Spec = addon.spec,
-                    Count = addon.quantity,
+                    Count = addon.quantity ?? 0,
                     Unit = addon.unit,
                     OrderCode = "",
                     FOGCode = "",
@@ -207,7 +207,7 @@ namespace CydeTo.Helper.Excel
                     note = row.note ?? "",
                     type = row.type.GetDescription(),
                     direction = row.direction.GetDescription(),
-                    cost = row.cost,
+                    cost = (decimal)(row.cost ?? 0),
                     catelog = row.catelog,
                     sale_price = row.sale_price
                 };
