@@ -7,7 +7,7 @@ namespace Canvas
     /// 设计单位(毫米)下的一个点，Y 轴向上
     /// </summary>
     [ProtoContract]
-    public struct UnitPoint
+    public partial struct UnitPoint
     {
         public static UnitPoint Empty = new UnitPoint(double.NaN, double.NaN);
 

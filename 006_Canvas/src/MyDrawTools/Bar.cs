@@ -11,7 +11,7 @@ namespace Canvas.MyDrawTools
     /// 一根水平或竖直的杆件：P1 到 P2 是中线，BarWidth 是型材宽度
     /// </summary>
     [ProtoContract]
-    public class Bar : DrawObjectBase, IDrawObject, IBar
+    public partial class Bar : DrawObjectBase, IDrawObject, IBar
     {
         public static string ObjectType
         {

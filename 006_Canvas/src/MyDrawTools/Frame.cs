@@ -11,7 +11,7 @@ namespace Canvas.MyDrawTools
     /// 窗框：画两点成框，框内由中梃分格，每格一块玻璃
     /// </summary>
     [ProtoContract]
-    public class Frame : ClosedObjectBase, IAcceptMullion
+    public partial class Frame : ClosedObjectBase, IAcceptMullion
     {
         public static string ObjectType
         {

@@ -63,7 +63,7 @@ namespace Canvas.MyDrawTools
     /// <summary>
     /// 拼接两个框的图元(拼管、转角)
     /// </summary>
-    public interface ICoupleObject : IDrawObject
+    public partial interface ICoupleObject : IDrawObject
     {
         double CoupleWidth { get; }
         List<Frame> Frames { get; }

@@ -353,13 +353,13 @@ namespace Canvas.MyDrawTools.Dxf
             VectorB.X = pointB.X;
             VectorB.Y = pointB.Y;
 
-            LineType lt = new LineType("Solid", "--------------------");
+            netDxf.Tables.LineType lt = new netDxf.Tables.LineType("Solid", "--------------------");
 
             Line news = new Line
               {
                   StartPoint = VectorA,
                   EndPoint = VectorB,
-                  LineType = outward ? LineType.Dashed : lt,
+                  LineType = outward ? netDxf.Tables.LineType.Dashed : lt,
               };
 
             dxf.AddEntity(news);
