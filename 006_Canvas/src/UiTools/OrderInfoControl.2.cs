@@ -1,37 +1,24 @@
 using CydeTo.DataTools;
-using CydeTo.ExtendTools;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Canvas;
-using Canvas.DataTools;
 using System.Drawing.Drawing2D;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Repository;
-using Canvas.ExtendTools;
-using Canvas.FrameParser;
 using DevExpress.Data;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Layout.ViewInfo;
-using CydeTo.NetTools;
 using DevExpress.XtraEditors.DXErrorProvider;
-using Canvas.FrameParser.Elements;
 using Canvas.MyDrawTools;
-using CydeTo.DataTools.Vo;
-using Canvas.UiTools.ChaiPanTools;
-using Canvas.UiTools.OrderInfo.Vo;
-using Canvas.UiTools.Productions;
-using Canvas.Initializers.Interface;
-using Canvas.Initializers.Impls;
 using DevExpress.Utils.Serializing;
 using DevExpress.XtraEditors.Filtering;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
-using CydeTo.Enums;
 
 namespace Canvas.UiTools
 {

@@ -8,21 +8,16 @@ using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
-using Canvas.Controller;
 using CydeTo.Utils;
 using CydeTo.Config;
-using Canvas.Controller.Ra;
 using CydeTo.DataTools;
 using CydeTo.Properties;
 using CydeTo.Localization;
 using CydeTo.Extensions;
-using CydeTo.Ra;
 using CydeTo.Services;
 using System.Linq;
-using CydeTo.Utils.Param;
 using DevExpress.XtraLayout;
 using System.Windows.Forms;
-using Canvas.Operation;
 using System.Threading.Tasks;
 namespace Canvas.UiTools
 {

@@ -1,7 +1,6 @@
  using CydeTo;
 using CydeTo.DataTools;
  using CydeTo.Localization;
- using CydeTo.ToolsThird;
  using CydeTo.Utils;
  using Canvas.MyDrawTools;
  using DevExpress.XtraEditors;

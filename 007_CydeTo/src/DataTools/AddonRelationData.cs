@@ -49,7 +49,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// A glass of a glass solution.
     /// </summary>
-    public class CCGlassSolutionItem
+    public partial class CCGlassSolutionItem
     {
         public int id { get; set; }
         public double? rebate { get; set; }

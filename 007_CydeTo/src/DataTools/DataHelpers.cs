@@ -169,7 +169,7 @@ namespace CydeTo.DataTools
     /// </summary>
     public class ScriptInfoDataHelper
     {
-        public static List<ScriptInfoData> ScriptInfoDatas { get; } = new List<ScriptInfoData>();
+        public static ScriptInfoDataList ScriptInfoDatas { get; } = new ScriptInfoDataList();
 
         /// <summary>
         /// The script with the id, from the ones fetched before unless forceLoad; null when there is none.

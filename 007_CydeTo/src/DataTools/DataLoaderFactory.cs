@@ -48,6 +48,7 @@ namespace CydeTo.DataTools
             Register(new DataLoader<GlassValidation>("api/CCGlass/GetValidations"));
             Register(new DataLoader<CCLockSolutionItem>("api/CCLockSolutionItem/Getcc_lock_solution_item"));
             Register(new DataLoader<CCLeafLockSolutionItem>("api/CCLeafLockSolutionItem/Getcc_leaf_lock_solution_item"));
+            Register(new DataLoader<CCGlassSolutionItem>("api/CCGlassSolutionItem/Getcc_glass_solution_item"));
         }
 
         /// <summary>

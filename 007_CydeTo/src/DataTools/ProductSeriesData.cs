@@ -5,7 +5,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// A product series of a product type, with its profile solutions.
     /// </summary>
-    public class ProductSeriesData
+    public partial class ProductSeriesData
     {
         public int id { get; set; }
         public string name { get; set; }

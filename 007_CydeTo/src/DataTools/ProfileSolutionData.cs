@@ -30,11 +30,11 @@ namespace CydeTo.DataTools
     /// <summary>
     /// An addon solution of a product series.
     /// </summary>
-    public class AddonSolutionData
+    public partial class AddonSolutionData
     {
         public int id { get; set; }
         public string solution_name { get; set; }
         public bool is_default { get; set; }
-        public int? series_id { get; set; }
+        public int series_id { get; set; }
     }
 }

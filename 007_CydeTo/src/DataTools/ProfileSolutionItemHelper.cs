@@ -21,10 +21,10 @@ namespace CydeTo.DataTools
     /// <summary>
     /// A product type, the top level of the product-series tree.
     /// </summary>
-    public class ProductType
+    public partial class ProductType
     {
         public int id { get; set; }
-        public int? pid { get; set; }
+        public int pid { get; set; }
         public string name { get; set; }
         public int? priority { get; set; }
         public int Index { get; set; }

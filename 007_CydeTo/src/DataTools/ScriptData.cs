@@ -5,7 +5,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// A design script (a product's calculation rules).
     /// </summary>
-    public class ScriptData
+    public partial class ScriptData
     {
         public int id { get; set; }
         public string name { get; set; }
@@ -43,7 +43,7 @@ namespace CydeTo.DataTools
         public List<ScriptMinAreaData> MinAreas { get; set; }
     }
 
-    public class ScriptGroupData
+    public partial class ScriptGroupData
     {
         public int id { get; set; }
         public string name { get; set; }

@@ -1,0 +1,7 @@
+namespace CydeTo.DataTools
+{
+    public partial class AddonSolutionData
+    {
+        public int? priority { get; set; }
+    }
+}

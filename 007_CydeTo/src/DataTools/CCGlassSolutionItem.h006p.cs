@@ -1,0 +1,7 @@
+namespace CydeTo.DataTools
+{
+    public partial class CCGlassSolutionItem
+    {
+        public int? glass_id { get; set; }
+    }
+}

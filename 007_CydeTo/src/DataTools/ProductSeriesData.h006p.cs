@@ -1,0 +1,7 @@
+namespace CydeTo.DataTools
+{
+    public partial class ProductSeriesData
+    {
+        public string english { get; set; }
+    }
+}

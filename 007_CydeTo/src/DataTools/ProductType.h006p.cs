@@ -1,0 +1,7 @@
+namespace CydeTo.DataTools
+{
+    public partial class ProductType
+    {
+        public string english { get; set; }
+    }
+}
