@@ -80,7 +80,7 @@ namespace CydeTo
             foreach (var node in typeNodes.Values)
             {
                 ProductSerisesTreeObject parent;
-                node.parent_id = node.ProductType.pid.HasValue && typeNodes.TryGetValue(node.ProductType.pid.Value, out parent) ? parent.id : 0;
+                node.parent_id = typeNodes.TryGetValue(node.ProductType.pid, out parent) ? parent.id : 0;
                 nodes.Add(node);
             }
             foreach (var series in ProductSeriesHelper.ProductSeries.OrderBy(s => s.Index).ThenBy(s => s.priority))
