@@ -339,7 +339,7 @@ namespace DevExpress.XtraBars
         public event EventHandler CloseUp;
     }
 
-    public class PopupMenu : PopupMenuBase
+    public partial class PopupMenu : PopupMenuBase
     {
         public PopupMenu() { }
         public PopupMenu(IContainer container) { container?.Add(this); }

@@ -10,7 +10,7 @@ using netDxf.Tables;
 
 namespace netDxf
 {
-    public class DxfDocument
+    public partial class DxfDocument
     {
         private readonly List<EntityObject> _entities = new List<EntityObject>();
         private readonly Dictionary<string, LineType> _lineTypes = new Dictionary<string, LineType>();

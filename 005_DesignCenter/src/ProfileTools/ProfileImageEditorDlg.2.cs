@@ -7,12 +7,9 @@ using CydeTo;
 using DesignCenter;
 using DevExpress.XtraEditors.DXErrorProvider;
 using Canvas;
-using ProfileShape;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.Utils.Menu;
-using CydeTo.Net;
-using StringUtility;
 using DevExpress.XtraLayout;
 
 

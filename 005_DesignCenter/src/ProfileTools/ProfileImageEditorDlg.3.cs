@@ -8,7 +8,6 @@ using Canvas;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 using System.Net.Http;
-using Common.ErrorLog;
 using System.Net.Http.Headers;
 using Newtonsoft.Json;
 using System.Drawing;

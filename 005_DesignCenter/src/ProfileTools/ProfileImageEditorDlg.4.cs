@@ -13,8 +13,6 @@ using CydeTo;
 using CydeTo.DataTools;
 using CydeTo.Localization;
 using DevExpress.XtraGrid.Views.Base;
-using CydeTo.HttpTools;
-using CydeTo.Tools;
 using Canvas.MyDrawTools;
 using DevExpress.XtraReports;
 
@@ -82,7 +80,7 @@ namespace DesignCenter.ProfileTools
                     {
                         var profileData =
                             ProfileDataHelper.ProfileDatas.FirstOrDefault(
-                                p => p.id == Program.Instance.UserData.profile.id);
+                                p => p.id == _currentProfile.id);
                         if (profileData != null)
                         {
                             var pits =
@@ -151,7 +149,7 @@ namespace DesignCenter.ProfileTools
                     {
                         var profileData =
                             ProfileDataHelper.ProfileDatas.FirstOrDefault(
-                                p => p.id == Program.Instance.UserData.profile.id);
+                                p => p.id == _currentProfile.id);
                         if (profileData != null)
                         {
                             var pits =

@@ -9,7 +9,6 @@ using CydeTo.DataTools;
 using CydeTo.Helper;
 using CydeTo.Localization;
 using DevExpress.XtraEditors;
-using Microsoft.Threading.Tasks.Extensions;
 using Newtonsoft.Json;
 using Canvas.MyDrawTools;
 using CydeTo.Extensions;
@@ -17,7 +16,6 @@ using CydeTo.Model;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils;
 using NPOI.XSSF.Streaming.Values;
-using CydeTo.Helper.ExportHelp;
 using System.Net.Http;
 using System.Net.Http.Headers;
 

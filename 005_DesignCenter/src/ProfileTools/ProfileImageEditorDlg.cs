@@ -9,13 +9,11 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Canvas;
 using System.Net.Http;
-using ImageResizer;
 using System.Net.Http.Headers;
 using System.Drawing.Drawing2D;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using DevExpress.XtraEditors.Controls;
-using Canvas.BasicGeometry;
 
 namespace DesignCenter.ProfileTools
 {

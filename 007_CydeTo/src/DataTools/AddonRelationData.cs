@@ -20,7 +20,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// An addon (or auxiliary profile) that comes with an addon or a bar.
     /// </summary>
-    public class AddonProfileRelationData
+    public partial class AddonProfileRelationData
     {
         public int id { get; set; }
         public int? base_addon_id { get; set; }

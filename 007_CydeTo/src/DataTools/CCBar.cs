@@ -10,7 +10,7 @@ using CydeTo;
 
 namespace CydeTo.DataTools
 {
-    public class CCBar
+    public partial class CCBar
     {
         public CCBar()
         {

@@ -26,6 +26,7 @@ namespace CydeTo.DataTools
             Register(new DataLoader<PendingOrderProcess>("api/PendingOrderProcess/GetPendingOrderProcess"));
             Register(new DataLoader<ProductSeriesData>("api/CCProductSeries/Getcc_product_series"));
             Register(new DataLoader<ProfileItemData>("api/CCProfileItem/Getcc_profile_item"));
+            Register(new DataLoader<CCBar>("api/CCBar/Getcc_bar"));
             Register(new DataLoader<CCScriptMoneyTypeData>("api/CCScriptMoneyType/Getcc_script_money_type"));
             Register(new DataLoader<ScriptData>("api/Scripts/GetScriptData"));
             Register(new DataLoader<ScriptGroupData>("api/Scripts/GetScriptGroupData"));

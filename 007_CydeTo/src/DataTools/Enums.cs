@@ -159,7 +159,7 @@ namespace CydeTo.DataTools
         [DescriptionAttribute("注胶")] Glue = 3,         //注胶
         [DescriptionAttribute("铝木")] AlumWood = 4,     //铝木
         [DescriptionAttribute("塑钢")] PlasticSteel = 5, //塑钢
-        [DescriptionAttribute("组合料")] Compoment = 6,   //组合料
+        [DescriptionAttribute("组合料")] Multiple = 6,   //组合料
         [DescriptionAttribute("木料")] Wood = 7
     }
     /// <summary>

@@ -31,7 +31,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// One item of a glass: a part counted by its formula when its condition holds.
     /// </summary>
-    public class GlassItemData
+    public partial class GlassItemData
     {
         public int id { get; set; }
         public int ccbarId { get; set; }

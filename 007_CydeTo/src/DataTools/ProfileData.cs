@@ -5,7 +5,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// A profile (bar section) of the catalogue, with its items.
     /// </summary>
-    public class ProfileData
+    public partial class ProfileData
     {
         public int id { get; set; }
         public string code { get; set; }
@@ -24,7 +24,7 @@ namespace CydeTo.DataTools
         public GoogleGroupSashAreaSolution google_group_sash_area_solution { get; set; }
         public int leaf_type { get; set; }
         public int? bridge_cut_type { get; set; }
-        public int join_type { get; set; }
+        public BarJoinType? join_type { get; set; }
         public int track_count { get; set; }
         public int is_virtual { get; set; }
         public double ProfileWidth { get; set; }
@@ -39,10 +39,10 @@ namespace CydeTo.DataTools
         public double small_face { get; set; }
         public double wing_width { get; set; }
         public double molecularsize { get; set; }
-        public double overlap { get; set; }
+        public string overlap { get; set; }
         public double rebate { get; set; }
         public double coating_length { get; set; }
-        public double covering_wall_length { get; set; }
+        public string covering_wall_length { get; set; }
         public double glue_volume_kgm { get; set; }
         public double? meter_weight { get; set; }
         public double ActualMeterWeight { get; set; }
@@ -71,7 +71,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// One item of a profile: a part or accessory, linked to the profile it is made of.
     /// </summary>
-    public class ProfileItemData
+    public partial class ProfileItemData
     {
         public int id { get; set; }
         public int ccbarId { get; set; }

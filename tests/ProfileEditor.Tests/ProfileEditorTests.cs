@@ -1,0 +1,84 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using System.Reflection;
+using System.Windows.Forms;
+using DesignCenter.ProfileTools;
+using netDxf;
+using netDxf.Entities;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+[Collection("main server")]
+public class ProfileEditorTests
+{
+    [Fact]
+    public void ImportsADxfProfileAndSavesItWithItsDrawingOnTheMainServer()
+    {
+        var drawing = new DxfDocument();
+        drawing.AddEntity(new Line(new Vector3(100, 100, 0), new Vector3(160, 100, 0)));
+        drawing.AddEntity(new Line(new Vector3(160, 100, 0), new Vector3(160, 140, 0)));
+        drawing.AddEntity(new Line(new Vector3(100, 140, 0), new Vector3(100, 100, 0)));
+        drawing.AddEntity(new Arc { Center = new Vector3(130, 140, 0), Radius = 30, StartAngle = 0, EndAngle = 180 });
+        string file = Path.Combine(Path.GetTempPath(), "profile-import.dxf");
+        drawing.Save(file);
+
+        string message = null;
+        var closeMessages = new Timer { Interval = 200 };
+        closeMessages.Tick += (s, e) =>
+        {
+            foreach (var box in Application.OpenForms.Cast<Form>().Where(f => !(f is ProfileImageEditorDlg)).ToList())
+            {
+                message = (box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(box) as string) ?? box.Text;
+                box.Close();
+            }
+        };
+        closeMessages.Start();
+        using (var dialog = new ProfileImageEditorDlg(null, 7))
+        {
+            dialog.Show();
+            Pump(() => Field<DevExpress.XtraEditors.TreeListLookUpEdit>(dialog, "tlleBartype").Properties.DataSource != null);
+            dialog.ImportCad(file);
+            Field<ToolStripButton>(dialog, "toolStripButton2").PerformClick();
+            var canvas = Field<Canvas.CanvasCtrl>(dialog, "m_canvas");
+            var center = canvas.ToScreen(new Canvas.UnitPoint(130, 100));
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(canvas, new object[] { new MouseEventArgs(MouseButtons.Left, 1, (int)Math.Round(center.X), (int)Math.Round(center.Y), 0) });
+            Field<TextBox>(dialog, "tbCode").Text = "P60";
+            Field<TextBox>(dialog, "tbName").Text = "60 frame";
+            Field<DevExpress.XtraEditors.TextEdit>(dialog, "teBigFace").Text = "60";
+            Field<DevExpress.XtraEditors.SimpleButton>(dialog, "sbOK").PerformClick();
+            Pump(() => dialog.DialogResult == DialogResult.OK || message != null);
+            Assert.True(message == null, message);
+        }
+        closeMessages.Stop();
+
+        using (var client = new HttpClient { BaseAddress = new Uri("http://127.0.0.1:18781/") })
+        {
+            var saved = (JObject)JArray.Parse(client.GetStringAsync("api/CCProfile/Getcc_profile?code=P60").Result).Single();
+            Assert.Equal("60 frame", (string)saved["name"]);
+            Assert.Equal(7, (int)saved["series_id"]);
+            var url = (string)saved["content"];
+            Assert.EndsWith("profileCad/P60.dxf", url);
+            var stored = DxfDocument.Load(new MemoryStream(client.GetByteArrayAsync(url).Result));
+            // The drawing is kept with the centre that was set at its origin.
+            Assert.Equal(3 + 36, stored.Lines.Count());
+            Assert.Contains(stored.Lines, l => Math.Abs(l.StartPoint.X + 30) < 2 && Math.Abs(l.StartPoint.Y) < 2);
+        }
+    }
+
+    private static T Field<T>(object owner, string name)
+    {
+        return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+    }
+
+    private static void Pump(Func<bool> done)
+    {
+        var watch = Stopwatch.StartNew();
+        while (!done() && watch.Elapsed < TimeSpan.FromSeconds(30))
+            Application.DoEvents();
+        Assert.True(done());
+    }
+}
