@@ -738,7 +738,5 @@ namespace DesignCenter.ProfileTools
         private DevExpress.XtraLayout.LayoutControl layoutControl22;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem63;
         private DevExpress.XtraLayout.LayoutControlGroup Root;
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size ClientSize;
     }
 }
