@@ -43,6 +43,7 @@ namespace DesignCenter.ProfileTools
         private List<ProfileAddonData> _profileAddonList = new List<ProfileAddonData>();
         private List<ProfileProcessing> _profileProcessingList = new List<ProfileProcessing>();
         private int _newId;
+        private readonly string _caption;
 
         /// <summary>
         /// A new profile is added to the canvas of a profile solution once it is saved.
@@ -60,6 +61,7 @@ namespace DesignCenter.ProfileTools
         public ProfileImageEditorDlg(ProfileData profile, int? seriesId)
         {
             InitializeComponent();
+            _caption = Text;
             _currentProfile = profile;
             _seriesId = seriesId;
             m_canvas = new ProfileCanvas(this, _model) { Dock = DockStyle.Fill };
@@ -85,9 +87,10 @@ namespace DesignCenter.ProfileTools
 
         public void SetPositionInfo(UnitPoint unitpos)
         {
-            Text = string.Format("{0}  {1}", pageMain.Text, unitpos.PosAsString());
+            Text = string.Format("{0}  {1}", _caption, unitpos.PosAsString());
         }
 
+        // The section's objects offer no snap points.
         public void SetSnapInfo(ISnapPoint snap)
         {
         }
