@@ -5,6 +5,9 @@ using System.Linq;
 using System.Net.Http;
 using System.Reflection;
 using System.Windows.Forms;
+using Canvas.MyDrawTools;
+using CydeTo.DataTools;
+using CydeTo.Extensions;
 using DesignCenter.ProfileTools;
 using netDxf;
 using netDxf.Entities;
@@ -66,6 +69,18 @@ public class ProfileEditorTests
             // The drawing is kept with the centre that was set at its origin.
             Assert.Equal(3 + 36, stored.Lines.Count());
             Assert.Contains(stored.Lines, l => Math.Abs(l.StartPoint.X + 30) < 2 && Math.Abs(l.StartPoint.Y) < 2);
+
+            // Opened again, the profile brings its drawing back from the object store.
+            var profile = saved.ToObject<ProfileData>();
+            File.Delete(profile.GetCadFile(ProfileImageEditorModel.CadFolder));
+            using (var dialog = new ProfileImageEditorDlg(profile, null))
+            {
+                dialog.Show();
+                var layer = ((Canvas.DataModel)Field<Canvas.IModel>(dialog, "_model")).ActiveLayer;
+                Pump(() => layer.Objects.OfType<Profile>().Any());
+                Assert.Equal(39, layer.Objects.OfType<Profile>().Single().Segments.Count);
+                Assert.Equal("P60", Field<TextBox>(dialog, "tbCode").Text);
+            }
         }
     }
 

@@ -4,7 +4,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Net.Http;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Canvas;
 using Canvas.MyDrawTools;
@@ -134,10 +134,10 @@ namespace DesignCenter.ProfileTools
                 .Select(t => new { Value = t, Name = t.GetDescription() }).ToList();
             tlleBartype.Properties.DisplayMember = "Name";
             tlleBartype.Properties.ValueMember = "Value";
-            FillData(_currentProfile ?? new ProfileData { code = string.Empty });
+            await FillData(_currentProfile ?? new ProfileData { code = string.Empty });
         }
 
-        private void FillData(ProfileData p)
+        private async Task FillData(ProfileData p)
         {
             tbCode.Text = p.code;
             tbName.Text = p.name;
@@ -200,7 +200,7 @@ namespace DesignCenter.ProfileTools
                 try
                 {
                     Directory.CreateDirectory(Path.GetDirectoryName(cadFile));
-                    File.WriteAllBytes(cadFile, MyHttpClient.GetByte(p.content).Result);
+                    File.WriteAllBytes(cadFile, await MyHttpClient.GetByte(p.content));
                 }
                 catch (Exception)
                 {
