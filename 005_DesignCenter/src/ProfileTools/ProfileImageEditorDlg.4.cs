@@ -92,12 +92,12 @@ namespace DesignCenter.ProfileTools
                         }
                     }
                 }
-                // This is reached only when no exception occurs. The catch block shows the error
-                // without calling StopWaiting.
+                // The catch block stops waiting as well before it shows the error.
                 WaitHelper.StopWaiting();
             }
             catch (Exception)
             {
+                WaitHelper.StopWaiting();
                 XtraMessageBox.Show(
                     string.Format(MessageInfo.DeleteErrorMsg, string.Empty),
                     Program.Vendor);
@@ -165,6 +165,7 @@ namespace DesignCenter.ProfileTools
             }
             catch (Exception)
             {
+                WaitHelper.StopWaiting();
                 XtraMessageBox.Show(
                     string.Format(MessageInfo.DeleteErrorMsg, string.Empty),
                     Program.Vendor);
