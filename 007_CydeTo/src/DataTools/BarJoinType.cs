@@ -1,35 +1,24 @@
 namespace CydeTo.DataTools
 {
     /// <summary>
-    /// How the bars of a frame or sash meet at its corners.
+    /// 杆件之间的连接方式；前五项与 BarJoinType_Eng 一一对应
     /// </summary>
     public enum BarJoinType
     {
-        none = -1,
-        Rectangular = 0,
-        M,
-        Ohk,
-        Butt,
-        Contained,
-        Mixed,
-        Slide,
-        OverlapV,
-        OneTwoJoin,
-        TwoTwoJoin,
-        AL135,
+        StraightV = 0,
+        StraightH,
+        Straight45,
+        StraightV45,
+        Straight45V,
         ADML,
-        ADML_45,
-        ADML_L_45,
-        ADML_R,
-        ADML_R45,
-        AdmL45,
         ADMR,
+        ADML_45,
         ADMR_L45,
+        ADML_L_45,
         ADMR_L_45,
+        ADML_R,
         ADMR_R,
+        ADML_R45,
         AdmRBottomFlat,
-        CornerBottom,
-        CornerLeft,
-        CornerRight
     }
 }
