@@ -123,6 +123,10 @@ namespace DesignCenter.ProfileTools
                 lookup.ValueMember = "Id";
             }
             rsluComponentAuxProfiles.DataSource = sluCompometMainFile.DataSource = ProfileDataHelper.ProfileDatas;
+            lueName.Properties.DataSource = bars;
+            lueName.Properties.DisplayMember = "name";
+            lueName.Properties.ValueMember = "Id";
+            lueName.EditValueChanged += lueName_EditValueChanged;
             cbeBridgeCutType.Properties.Items.AddRange(EnumConvertorHelper.GetDescriptions(typeof(BridgeCutType)).ToArray());
             cbeLocation.Properties.Items.AddRange(EnumConvertorHelper.GetDescriptions(typeof(ProfileLocation)).ToArray());
             cbeJoinType.Properties.Items.AddRange(EnumConvertorHelper.GetDescriptions(typeof(BarJoinType)).ToArray());
@@ -139,6 +143,7 @@ namespace DesignCenter.ProfileTools
 
         private async Task FillData(ProfileData p)
         {
+            lueName.EditValue = p.ccbarId;
             tbCode.Text = p.code;
             tbName.Text = p.name;
             tlleBartype.EditValue = p.profile_type;
@@ -387,12 +392,32 @@ namespace DesignCenter.ProfileTools
 
         #region The main fields
 
+        /// <summary>
+        /// The profile takes the name of the bar chosen for it, and its code while it has none.
+        /// </summary>
+        private void lueName_EditValueChanged(object sender, EventArgs e)
+        {
+            var bar = DataLoaderFactory.Instance.GetLoader<CCBar>().Items?.FirstOrDefault(b => Equals(b.Id, lueName.EditValue));
+            if (bar == null)
+                return;
+            tbName.Text = bar.name;
+            if (string.IsNullOrEmpty(tbCode.Text.Trim()))
+                tbCode.Text = bar.code;
+        }
+
+        /// <summary>
+        /// The fields of one kind of bar show or open for it alone: tracks for the tracked kinds,
+        /// the tube side for a square tube, the glass widths for the strips that go by glass.
+        /// </summary>
         private void tlleBartype_EditValueChanged(object sender, EventArgs e)
         {
             var barType = tlleBartype.Text.GetEnum<BarType>();
             teSquareTubeSide.Enabled = barType == BarType.FangGuan;
             te_GlassWidthFrom.Enabled = te_GlassWidthTo.Enabled = barType == BarType.GuolvTiao || barType == BarType.CaiGuangTiao;
-            cbeTrack.Enabled = barType == BarType.GeLiang || barType == BarType.JianLian || barType == BarType.MuLiang;
+            lciTrack.Visibility = lciAuxTrackParam.Visibility =
+                barType == BarType.GeLiang || barType == BarType.JianLian || barType == BarType.MuLiang
+                    ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always
+                    : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
             cbeLocation.Properties.Items.Clear();
             cbeLocation.Properties.Items.AddRange(EnumConvertorHelper.GetDescriptions(
                 barType == BarType.FangFanTou ? typeof(AntiTheftFrameFunction) : typeof(ProfileLocation)).ToArray());
@@ -479,8 +504,8 @@ namespace DesignCenter.ProfileTools
         private void sbWoodDel_Click(object sender, EventArgs e) => tsbWoodDelete_Click(sender, e);
         private void sbAddTrackAux_Click(object sender, EventArgs e) => AddItem(ProfileItemData.TrackAuxKey);
         private void sbDelTrackAux_Click(object sender, EventArgs e) => RemoveItems(gvTrackAuxProfile);
-        private void bbiAddAux_ItemClick(object sender, ItemClickEventArgs e) => AddItem(ProfileItemData.ComponentAuxKey);
-        private void bbiDelAux_ItemClick(object sender, ItemClickEventArgs e) => RemoveItems(gvComponentAux);
+        private void bbiAddAux_ItemClick(object sender, ItemClickEventArgs e) => AddItem(ProfileItemData.AuxKey);
+        private void bbiDelAux_ItemClick(object sender, ItemClickEventArgs e) => tsbDeleteProfile_Click(sender, e);
 
         private void groupControlAux_CustomButtonClick(object sender, DevExpress.XtraBars.Docking2010.BaseButtonEventArgs e)
         {
@@ -670,10 +695,13 @@ namespace DesignCenter.ProfileTools
         private void rihle_woodMore_Click(object sender, EventArgs e) => EditItemFormula(gvWood);
         private void gvAuxProfile_DoubleClick(object sender, EventArgs e) => EditItemFormula(gvAuxProfile);
 
+        /// <summary>
+        /// A right click on the auxiliary items offers to add or delete one.
+        /// </summary>
         private void gvAuxProfile_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right)
-                gcAuxProfile.Focus();
+                popupMenu1.ShowPopup(MousePosition);
         }
 
         private void sbHelper_Click(object sender, EventArgs e)
