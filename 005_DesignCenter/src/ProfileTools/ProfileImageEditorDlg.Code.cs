@@ -138,6 +138,9 @@ namespace DesignCenter.ProfileTools
                 .Select(t => new { Value = t, Name = t.GetDescription() }).ToList();
             tlleBartype.Properties.DisplayMember = "Name";
             tlleBartype.Properties.ValueMember = "Value";
+            // The drawing tools (DXF import, picture, flips, centre, guides) stand over the section.
+            layoutControlItem24.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
+            toolStrip1.Visible = true;
             await FillData(_currentProfile ?? new ProfileData { code = string.Empty });
         }
 
