@@ -350,7 +350,7 @@ namespace DevExpress.XtraBars
         public event EventHandler CloseUp;
     }
 
-    public class PopupMenu : PopupMenuBase
+    public partial class PopupMenu : PopupMenuBase
     {
         public PopupMenu() { }
         public PopupMenu(IContainer container) { container?.Add(this); }

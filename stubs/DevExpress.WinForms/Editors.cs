@@ -726,7 +726,7 @@ namespace DevExpress.XtraEditors
         public BorderStyles ButtonStyle { get; set; }
         public DialogResult DialogResult { get => Button.DialogResult; set => Button.DialogResult = value; }
         public void NotifyDefault(bool value) => ((IButtonControl)Button).NotifyDefault(value);
-        void IButtonControl.PerformClick() => OnClick(EventArgs.Empty);
+        public void PerformClick() => OnClick(EventArgs.Empty);
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);

@@ -13,8 +13,6 @@ using CydeTo;
 using CydeTo.DataTools;
 using CydeTo.Localization;
 using DevExpress.XtraGrid.Views.Base;
-using CydeTo.HttpTools;
-using CydeTo.Tools;
 using Canvas.MyDrawTools;
 using DevExpress.XtraReports;
 
@@ -82,7 +80,7 @@ namespace DesignCenter.ProfileTools
                     {
                         var profileData =
                             ProfileDataHelper.ProfileDatas.FirstOrDefault(
-                                p => p.id == Program.Instance.UserData.profile.id);
+                                p => p.id == _currentProfile.id);
                         if (profileData != null)
                         {
                             var pits =
@@ -94,12 +92,12 @@ namespace DesignCenter.ProfileTools
                         }
                     }
                 }
-                // This is reached only when no exception occurs. The catch block shows the error
-                // without calling StopWaiting.
+                // The catch block stops waiting as well before it shows the error.
                 WaitHelper.StopWaiting();
             }
             catch (Exception)
             {
+                WaitHelper.StopWaiting();
                 XtraMessageBox.Show(
                     string.Format(MessageInfo.DeleteErrorMsg, string.Empty),
                     Program.Vendor);
@@ -151,7 +149,7 @@ namespace DesignCenter.ProfileTools
                     {
                         var profileData =
                             ProfileDataHelper.ProfileDatas.FirstOrDefault(
-                                p => p.id == Program.Instance.UserData.profile.id);
+                                p => p.id == _currentProfile.id);
                         if (profileData != null)
                         {
                             var pits =
@@ -167,6 +165,7 @@ namespace DesignCenter.ProfileTools
             }
             catch (Exception)
             {
+                WaitHelper.StopWaiting();
                 XtraMessageBox.Show(
                     string.Format(MessageInfo.DeleteErrorMsg, string.Empty),
                     Program.Vendor);

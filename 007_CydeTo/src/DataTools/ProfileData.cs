@@ -42,7 +42,7 @@ namespace CydeTo.DataTools
         public string overlap { get; set; }
         public double rebate { get; set; }
         public double coating_length { get; set; }
-        public double covering_wall_length { get; set; }
+        public string covering_wall_length { get; set; }
         public double glue_volume_kgm { get; set; }
         public double? meter_weight { get; set; }
         public double ActualMeterWeight { get; set; }
