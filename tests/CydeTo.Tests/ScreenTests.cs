@@ -1,0 +1,149 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CydeTo;
+using CydeTo.Config;
+using CydeTo.DataTools;
+using CydeTo.Report;
+using CydeTo.UiTools;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraReports.UI;
+using DevExpress.XtraTreeList;
+using Xunit;
+
+// 007's screens against the main server's stand-in: each job from the screen's own entry, its
+// result read back from the screen or the server.
+[Collection("screens")]
+public class ScreenTests
+{
+    public ScreenTests()
+    {
+        Program.CurrentUserEntity = new UserEntity
+        {
+            User = new UserData { id = 1, username = "admin", role = "管理员" },
+            Parameters = new ParameterData { cc_useDiscOff = true },
+            PrivilegeActionList = new List<Privilege_ActionData>()
+        };
+    }
+
+    private static T Field<T>(object owner, string name)
+    {
+        return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+    }
+
+    // Off the screen's thread, so that the answer isn't waiting for the thread that waits for it.
+    private static T Get<T>(string url)
+    {
+        return System.Threading.Tasks.Task.Run(() => MyHttpClient.GetAsyncData2<T>(url)).Result;
+    }
+
+    private static void Call(object owner, string name, params object[] args)
+    {
+        owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
+    }
+
+    [Fact]
+    public void ReportCentreListsTheTagsTemplatesAndShowsTheFirstWithTheOrders()
+    {
+        using (var wizard = new ReportWizard())
+        {
+            wizard.Show();
+            var orders = new List<OrderData> { new OrderData { id = 5, order_code = "A5" } };
+            wizard.SetReportData(orders, "order", true, ReportType.Order);
+            var viewer = Field<DevExpress.XtraPrinting.Preview.DocumentViewer>(wizard, "documentViewer");
+            StandInServerFixture.WaitFor(() => viewer.DocumentSource != null);
+
+            Assert.Equal(new[] { "订单确认单", "报价单" }, Field<DevExpress.XtraNavBar.NavBarGroup>(wizard, "nbgReports").ItemLinks.Select(l => l.Caption));
+            var report = (XtraReport)viewer.DocumentSource;
+            Assert.Equal("订单确认单", report.Name);
+            Assert.Same(orders, report.DataSource);
+        }
+    }
+
+    [Fact]
+    public void ProductSeriesTreeTogglesTheLibraryFlagOnTheServerAndReloads()
+    {
+        using (var form = new Form())
+        {
+            var view = new ProductSeriesTreeView { Dock = DockStyle.Fill };
+            form.Controls.Add(view);
+            form.Show();
+            view.LoadTreeList(true);
+            var tree = Field<TreeList>(view, "treeList");
+            StandInServerFixture.WaitFor(() => tree.AllNodes().Any(n => (tree.GetDataRecordByNode(n) as ProductSerisesTreeObject)?.Series != null));
+            tree.FocusedNode = tree.AllNodes().First(n => (tree.GetDataRecordByNode(n) as ProductSerisesTreeObject)?.Series?.id == 1 && ((ProductSerisesTreeObject)tree.GetDataRecordByNode(n)).ProfileSolution == null);
+
+            view.IsLibrary_select();
+            StandInServerFixture.WaitFor(() => ProductSeriesHelper.ProductSeries.First(s => s.id == 1).is_library);
+
+            var saved = Get<ProductSeriesData>("api/CCProductSeries/Getcc_product_series/1");
+            Assert.True(saved.is_library);
+        }
+    }
+
+    [Fact]
+    public void BrandsForBurdenSaveTheCheckedBrandsOfEachSeries()
+    {
+        // The product types are loaded before, as by the product screens.
+        System.Threading.Tasks.Task.Run(() => DataLoaderFactory.Instance.GetLoader<ProductType>().Load(true)).Wait();
+        using (var dlg = new BrandForBurdenDlg())
+        {
+            dlg.Show();
+            StandInServerFixture.WaitFor(() => Field<DataTable>(dlg, "dt") != null);
+            var series = Field<DataTable>(dlg, "dt").Rows.Cast<DataRow>().First(r => (int)r["id"] == -1);
+            series["2"] = 1;
+
+            Field<DevExpress.XtraEditors.SimpleButton>(dlg, "sbOK").PerformClick();
+            List<ProductSeriesData> saved = null;
+            StandInServerFixture.WaitFor(() => (saved = Get<List<ProductSeriesData>>("api/CCProductSeries/Getcc_product_series?brand_id=2")).Count > 0);
+
+            Assert.Equal("60系列", saved.Single().name);
+        }
+    }
+
+    [Fact]
+    public void CustomerDiscountIsSavedAndReadBack()
+    {
+        using (var form = new Form())
+        {
+            var panel = new CustomerMoneyDiscountPanel { Dock = DockStyle.Fill };
+            form.Controls.Add(panel);
+            form.Show();
+            var loading = panel.LoadScriptMoneyType();
+            StandInServerFixture.WaitFor(() => loading.IsCompleted && Field<DataTable>(panel, "dt") != null);
+            var grid = Field<GridView>(panel, "gv_customer");
+            grid.FocusedRowHandle = 0;
+            var edit = grid.Columns["gcedit"];
+
+            Call(panel, "gv_customer_RowCellClick", grid, new RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), 0, edit, "修改"));
+            Field<DataTable>(panel, "dt").Rows[0]["1"] = 0.8;
+            Call(panel, "gv_customer_RowCellClick", grid, new RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), 0, edit, "保存"));
+            CustomerData saved = null;
+            StandInServerFixture.WaitFor(() => !string.IsNullOrEmpty((saved = Get<CustomerData>("api/Customer/Getcustomer/1")).discount_json));
+
+            Assert.Equal(0.8, Newtonsoft.Json.JsonConvert.DeserializeObject<List<DiscountInfo>>(saved.discount_json).Single(d => d.typename == "型材").discount);
+        }
+    }
+
+    [Fact]
+    public void RegisteringTakesTheChosenCompanysRegistration()
+    {
+        var registers = new List<ErpRegisterDto> { new ErpRegisterDto { id = 1, company = "示例门窗" }, new ErpRegisterDto { id = 2, company = "示例门窗二厂" } };
+        using (var dlg = new RegisterCompany(registers, RegisterNewDlg.RegisterType.Phone))
+        {
+            bool completed = false;
+            dlg.OnConfigCompleted += () => completed = true;
+            dlg.Show();
+            Field<DevExpress.XtraEditors.RadioGroup>(dlg, "rgCompany").EditValue = 2;
+
+            Field<DevExpress.XtraEditors.SimpleButton>(dlg, "sbOk").PerformClick();
+            StandInServerFixture.WaitFor(() => completed);
+
+            Assert.Equal(2, Config.Instance.registerId);
+            Assert.Equal("示例门窗二厂", Config.Instance.Company);
+            Assert.Equal(8, Config.Instance.DomainId);
+        }
+    }
+}
