@@ -127,7 +127,7 @@ namespace CydeTo.Report
             LogicalControlPanel = new PanelControl { Dock = DockStyle.Bottom, Height = 160, Visible = false };
             LogicalControlPanel.Controls.Add(gridControl1);
 
-            var split = new SplitContainer { Dock = DockStyle.Fill, SplitterDistance = 220 };
+            var split = new SplitContainer { Dock = DockStyle.Fill, FixedPanel = FixedPanel.Panel1 };
             split.Panel1.Controls.Add(left);
             split.Panel2.Controls.Add(layoutControl1);
             split.Panel2.Controls.Add(LogicalControlPanel);
@@ -136,6 +136,8 @@ namespace CydeTo.Report
             ClientSize = new Size(1000, 700);
             Controls.Add(split);
             Controls.Add(toolStrip1);
+            split.SplitterDistance = 240;
+            left.SplitterDistance = 380;
         }
 
         private void AddTool(string caption, EventHandler click)

@@ -55,8 +55,8 @@ namespace CydeTo.Report
             reportTag = tag;
             _reportType = type;
             gridControl1.DataSource = data;
-            LoadReports(forceLoad);
             LoadReportLib();
+            LoadReports(forceLoad);
         }
 
         private void LoadData(bool forceLoad)

@@ -243,7 +243,10 @@ namespace CydeTo.Report
                 //获取选中的数据
                 var currentReport = this.treeList1.GetDataRecordByNode(this.treeList1.FocusedNode) as ReportTreeData;
                 if (currentReport == null || currentReport.ReportStoreData == null)
+                {
+                    this.panelControl6.Enabled = this.treeList1.Enabled = true;
                     return;
+                }
                 this.lciMemo.Visibility = LayoutVisibility.Always;
                 this.lciImage.Visibility = LayoutVisibility.Always;
                 this.lciReport.Visibility = LayoutVisibility.Never;
@@ -268,6 +271,11 @@ namespace CydeTo.Report
                 catch (Exception)
                 {
 
+                }
+                finally
+                {
+                    // The tree and the import button, disabled while the node loads, take input again.
+                    this.panelControl6.Enabled = this.treeList1.Enabled = true;
                 }
             }));
         }
