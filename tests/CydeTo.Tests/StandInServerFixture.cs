@@ -14,11 +14,18 @@ using Xunit;
 public class StandInServerFixture : IDisposable
 {
     private readonly Process server;
+    private readonly string seedFile;
 
     public StandInServerFixture()
     {
         string stub = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "stubs", "MainServer"));
-        server = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" 18771 \"{1}\"", Path.Combine(stub, "bin", "Debug", "net48", "MainServer.exe"), Path.Combine(stub, "seed.h007s.json"))) { UseShellExecute = false });
+        // The screens' records stand both at the top and under "mainServer", for a server that
+        // keeps one seed object a host.
+        var seed = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(Path.Combine(stub, "seed.h007s.json")));
+        seed["mainServer"] = seed.DeepClone();
+        seedFile = Path.Combine(Path.GetTempPath(), "screens-seed-" + Guid.NewGuid().ToString("N") + ".json");
+        File.WriteAllText(seedFile, seed.ToString());
+        server = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" 18771 \"{1}\"", Path.Combine(stub, "bin", "Debug", "net48", "MainServer.exe"), seedFile)) { UseShellExecute = false });
         for (int i = 0; i < 100; i++)
         {
             try
@@ -48,6 +55,7 @@ public class StandInServerFixture : IDisposable
     public void Dispose()
     {
         server.Kill();
+        File.Delete(seedFile);
     }
 }
 
