@@ -65,11 +65,12 @@ namespace CydeTo.Extensions.OssApi
         }
 
         /// <summary>
-        /// Uploads the report template directory/fileName.
+        /// Uploads the report template directory/fileName of the local reports folder (or of the
+        /// rooted directory given).
         /// </summary>
         public static string UploadReport(string fileName, string directory, bool overwrite)
         {
-            using (var stream = File.OpenRead(Path.Combine(directory ?? string.Empty, fileName)))
+            using (var stream = File.OpenRead(Path.Combine("reports", directory ?? string.Empty, fileName)))
                 return UploadFile(fileName, stream, OssDirection.report, overwrite);
         }
     }
