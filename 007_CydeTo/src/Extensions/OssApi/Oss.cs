@@ -42,7 +42,7 @@ namespace CydeTo.Extensions.OssApi
         /// </summary>
         public static string UploadFile(string name, Stream content, OssDirection direction, bool overwrite)
         {
-            name = Path.GetFileName(new Uri(new Uri(BaseUrl), name).AbsolutePath);
+            name = Path.GetFileName(Uri.UnescapeDataString(new Uri(new Uri(BaseUrl), name).AbsolutePath));
             if (!overwrite)
                 name = Path.GetFileNameWithoutExtension(name) + "_" + Guid.NewGuid().ToString("N") + Path.GetExtension(name);
             var url = BaseUrl + direction.GetDescription() + "/" + Uri.EscapeDataString(name);
