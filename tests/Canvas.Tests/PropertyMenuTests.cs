@@ -5,6 +5,9 @@ using CydeTo;
 using CydeTo.DataTools;
 using Xunit;
 
+// The canvas's draw-tool registry and the current user are shared by every test: run them one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Canvas.Tests
 {
     public class PropertyMenuTests
