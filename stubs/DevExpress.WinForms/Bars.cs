@@ -303,7 +303,7 @@ namespace DevExpress.XtraBars
     public class PopupControl : Component { }
 
     /// <summary>A menu shown at a point as a ContextMenuStrip of its links.</summary>
-    public class PopupMenuBase : PopupControl
+    public partial class PopupMenuBase : PopupControl
     {
         ContextMenuStrip shown;
         public PopupMenuBase() { }

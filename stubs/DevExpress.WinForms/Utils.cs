@@ -149,12 +149,12 @@ namespace DevExpress.Utils
         public ImageList.ImageCollection Images { get; set; }
     }
 
-    public class ImageCollection : Component
+    public partial class ImageCollection : Component
     {
         readonly ImageList list = new ImageList { ColorDepth = ColorDepth.Depth32Bit };
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
-        public ImageList.ImageCollection Images => list.Images;
+        public ImageCollectionImages Images => new ImageCollectionImages(list);
         public ImageList ImageList => list;
         public Size ImageSize { get => list.ImageSize; set => list.ImageSize = value; }
         public ImageCollectionStreamer ImageStream

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Canvas.MyDrawTools;
+using CydeTo.DataTools;
 using DevExpress.XtraBars;
 
 namespace Canvas.Design
@@ -158,13 +159,23 @@ namespace Canvas.Design
         /// <summary>
         /// 开扇的开启方向：ImageIndex 是开启方式图片的序号(oropen、olopen、iropen …)
         /// </summary>
+        private static readonly LeafOpenWay[] OpenWayByImage =
+        {
+            LeafOpenWay.Right, LeafOpenWay.Left, LeafOpenWay.RightBack, LeafOpenWay.LeftBack,
+            LeafOpenWay.Up, LeafOpenWay.Down, LeafOpenWay.UpBack, LeafOpenWay.DownBack,
+            LeafOpenWay.RightDown, LeafOpenWay.LeftDown, LeafOpenWay.RightDownBack, LeafOpenWay.LeftDownBack,
+            LeafOpenWay.RightUp, LeafOpenWay.LeftUp, LeafOpenWay.RightUpBack, LeafOpenWay.LeftUpBack,
+        };
+
         private void OpenWayItem_ItemClick(object sender, ItemClickEventArgs e)
         {
             var index = e.Item.ImageIndex;
+            if (index < 0 || index >= OpenWayByImage.Length) return;
+            var openWay = OpenWayByImage[index];
             foreach (var leaf in Selected<Leaf>())
             {
-                if (index == 0 || index == 2) leaf.IsLeftOpen = false;
-                if (index == 1 || index == 3) leaf.IsLeftOpen = true;
+                leaf.LeafOpenWay = openWay;
+                leaf.IsLeftOpen = openWay.ToString().StartsWith("Left");
             }
             DoInvalidate(true);
         }
@@ -184,6 +195,45 @@ namespace Canvas.Design
             var check = e.Item as BarCheckItem;
             if (check == null) return;
             Selected<Leaf>().ForEach(l => l.HasBead = check.Checked);
+            DoInvalidate(true);
+        }
+
+        /// <summary>
+        /// 扇的连接方式和压线的连接方式：Tag 是 BarJoinType 的名字
+        /// </summary>
+        private void InnerLeafJoinType_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            BarJoinType type;
+            if (!Enum.TryParse(e.Item.Tag as string, out type)) return;
+            Selected<Leaf>().ForEach(l => l.BarJoinType = type);
+            DoInvalidate(true);
+        }
+
+        private void InnerLeafDockingBeadJoinType_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            BarJoinType type;
+            if (!Enum.TryParse(e.Item.Tag as string, out type)) return;
+            Selected<Leaf>().ForEach(l => l.BeadJoinType = type);
+            DoInvalidate(true);
+        }
+
+        /// <summary>
+        /// 纱扇中横的根数：Tag 是根数；选中的纱扇、推拉窗和对开纱扇里的纱扇都改
+        /// </summary>
+        private void ScreenLeafHorizontalBarCountSetting_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            var count = TagNumber(e);
+            var leafs = Selected<ScreenLeaf>().Concat(Selected<Sash>().SelectMany(s => s.ScreenLeafs)).Concat(Selected<DoubleScreenLeaf>().SelectMany(d => d.ScreenLeafs));
+            foreach (var leaf in leafs.ToList())
+                leaf.SetHorizontalBarCount(count);
+            DoInvalidate(true);
+        }
+
+        private void bciHasOuterFrame_CheckedChanged(object sender, ItemClickEventArgs e)
+        {
+            var check = e.Item as BarCheckItem;
+            if (check == null) return;
+            Selected<DoubleScreenLeaf>().ForEach(d => d.HasOuterFrameManual = check.Checked);
             DoInvalidate(true);
         }
 
@@ -258,6 +308,22 @@ namespace Canvas.Design
             DoInvalidate(true);
         }
 
+        private void bciHasShutter_CheckedChanged(object sender, ItemClickEventArgs e)
+        {
+            var check = e.Item as BarCheckItem;
+            if (check == null) return;
+            Selected<Glass>().ForEach(g => g.HasShutter = check.Checked);
+            DoInvalidate(true);
+        }
+
+        private void bciGlassHasFlip_CheckedChanged(object sender, ItemClickEventArgs e)
+        {
+            var check = e.Item as BarCheckItem;
+            if (check == null) return;
+            Selected<Glass>().ForEach(g => g.HasFlip = check.Checked);
+            DoInvalidate(true);
+        }
+
         private void bciBilateralSeal_CheckedChanged(object sender, ItemClickEventArgs e)
         {
             var check = e.Item as BarCheckItem;
@@ -291,6 +357,35 @@ namespace Canvas.Design
             ZoomToFit();
         }
 
+        /// <summary>
+        /// 框的连接方式：Tag 是 BarJoinType 的名字
+        /// </summary>
+        private void ClosedBarJoinType_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            BarJoinType type;
+            var frame = SelectFrame;
+            if (frame == null || !Enum.TryParse(e.Item.Tag as string, out type)) return;
+            frame.UserBarJoinType = type;
+            frame.ReCorrectSelfBars();
+            DoInvalidate(true);
+        }
+
+        /// <summary>
+        /// 对齐：项目名(bciTopAlign、bciLeftAlign …)说出对齐方式
+        /// </summary>
+        private void bciPositionAlign_CheckedChanged(object sender, ItemClickEventArgs e)
+        {
+            var check = e.Item as BarCheckItem;
+            var frame = SelectFrame;
+            FrameAlignment alignment;
+            if (check == null || !check.Checked || frame == null) return;
+            if (!Enum.TryParse(check.Name.Replace("bci", "").Replace("Align", ""), out alignment)) return;
+            frame.FrameAlignment = alignment;
+            frame.AlignFrame();
+            frame.DockedFrames.ForEach(f => f.AlignFrame());
+            DoInvalidate(true);
+        }
+
         private void bbiChangeSizeGlass_ItemClick(object sender, ItemClickEventArgs e)
         {
             bbiChangeSize_ItemClick(sender, e);
@@ -299,21 +394,17 @@ namespace Canvas.Design
 
         #region 还不在构建中的图元
         // The items below act on models that are still out of the build (louvres, folding and
-        // vertical screens, fences, wall containers, arcs, square bars, inner windows, beads,
-        // shutters, door bottoms, flips, handles, locks and the grille designer): they redraw
-        // the canvas and change nothing until those models come in.
+        // vertical screens, fences, wall containers, arc splits, square bars, door bottoms,
+        // handles, locks and the grille designer): they redraw the canvas and change nothing
+        // until those models come in.
         private void NotYetBuilt_ItemClick(object sender, ItemClickEventArgs e)
         {
             DoInvalidate(true);
         }
 
         private void ArcSplit_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
-        private void ClosedBarJoinType_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
         private void DesignRelation_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
         private void FenceBarJoinType_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
-        private void InnerLeafDockingBeadJoinType_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
-        private void InnerLeafJoinType_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
-        private void ScreenLeafHorizontalBarCountSetting_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
         private void SquareBarJoinType_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
         private void StripFlipSet_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
         private void bbiAuxFrame_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
@@ -341,14 +432,10 @@ namespace Canvas.Design
         private void bbiCanOpenFence_CheckedChanged(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
         private void bci_BeadInstallMode_Default_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
         private void bciContainerType_CheckedChanged(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
-        private void bciGlassHasFlip_CheckedChanged(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
         private void bciHasDoorBottom_CheckedChanged(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
         private void bciHasInnerArc_CheckedChanged(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
-        private void bciHasOuterFrame_CheckedChanged(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
-        private void bciHasShutter_CheckedChanged(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
         private void bciLinkableArc_CheckedChanged(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
         private void bciOutFrameWithAntiTheft_CheckedChanged(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
-        private void bciPositionAlign_CheckedChanged(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
         private void mniGlassMakeHole_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
         #endregion
     }
