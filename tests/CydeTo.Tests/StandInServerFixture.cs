@@ -49,6 +49,7 @@ public class StandInServerFixture : IDisposable
     public void Dispose()
     {
         server.Kill();
+        server.WaitForExit();
     }
 }
 

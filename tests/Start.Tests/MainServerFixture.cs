@@ -40,6 +40,7 @@ public class MainServerFixture : IDisposable
     public void Dispose()
     {
         server.Kill();
+        server.WaitForExit();
     }
 }
 
