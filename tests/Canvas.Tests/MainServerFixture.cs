@@ -6,6 +6,9 @@ using System.Threading;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
+// Mono's WinForms serves one thread at a time, so the screens' tests run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 /// <summary>
 /// Runs the main server's stand-in of stubs/ on 127.0.0.1:18791 with its seed files, for the tests
 /// of the collection "main server".
