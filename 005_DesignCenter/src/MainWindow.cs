@@ -15,6 +15,7 @@ namespace DesignCenter
         /// </summary>
         private static readonly Tuple<string, string, Type>[] Modules =
         {
+            Tuple.Create("Privileges", "privilege_action_set", typeof(SystemConfiguration.PrivilegeActionSetDlg)),
         };
 
         public MainWindow()

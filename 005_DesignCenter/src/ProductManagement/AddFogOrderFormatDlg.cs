@@ -8,7 +8,6 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using CCDesign;
 using DesignCenter.ColorManagment;
 using CydeTo.Localization;
 using DevExpress.XtraEditors;
@@ -18,7 +17,6 @@ using CydeTo;
 using Pinyin4net;
 using CydeTo.Extensions.OssApi;
 using CydeTo.Extensions;
-using Microsoft.Threading.Tasks;
 
 namespace DesignCenter.ProductManagement
 {

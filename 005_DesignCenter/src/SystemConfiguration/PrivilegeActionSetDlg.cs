@@ -9,7 +9,6 @@ using CydeTo.DataTools;
 using System.Net.Http;
 using CydeTo;
 using CydeTo.MainFrame;
-using CydeTo.Dao;
 namespace DesignCenter.SystemConfiguration
 {
     /// <summary>

@@ -37,7 +37,7 @@ namespace CydeTo.DataTools
             Register(new DataLoader<GlassData>("api/CCGlass/Getcc_glass"));
             Register(new DataLoader<AddonData>("api/CCAddon/Getcc_addon"));
             Register(new CCColorLoader());
-            Register(new DataLoader<OrderFormatData>("api/OrderFormat/GetOrderFormat"));
+            Register(new DataLoader<OrderFormatData>("api/OrderForm/Getorder_format"));
             Register(new DataLoader<AddonRelationData>("api/CCAddonRelation/Getcc_addon_relation"));
             Register(new DataLoader<AddonProfileRelationData>("api/CCAddonProfileRelation/Getcc_addon_profile_relation"));
             Register(new DataLoader<AddonSolutionItemData>("api/CCAddonSolutionItem/Getcc_addon_solution_item"));

@@ -164,7 +164,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// A field of an order's form: its label, choices and rules.
     /// </summary>
-    public class OrderFormatData
+    public partial class OrderFormatData
     {
         public int id { get; set; }
         public int? script_id { get; set; }
@@ -182,9 +182,9 @@ namespace CydeTo.DataTools
         public string enable_condition { get; set; }
         public string thumb_url { get; set; }
         public string role { get; set; }
-        public int rule_type { get; set; }
+        public bool rule_type { get; set; }
         public int priority { get; set; }
-        public bool editable { get; set; }
+        public int? editable { get; set; }
         public bool is_digital { get; set; }
         public bool is_hide_for_agency { get; set; }
     }
