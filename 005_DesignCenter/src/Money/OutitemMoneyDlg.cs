@@ -566,6 +566,8 @@ namespace DesignCenter.Money
             StartPosition = FormStartPosition.CenterScreen;
             Text = "备件成本";
             Shown += OutitemMoneyDlg_Shown;
+            textBoxDiscount.TextChanged += textBoxDiscount_TextChanged;
+            gridView.CellValueChanged += gridView_CellValueChanged;
             ((ISupportInitialize)gridControl).EndInit();
             ((ISupportInitialize)gridView).EndInit();
             ((ISupportInitialize)layoutControl1).EndInit();

@@ -22,6 +22,11 @@ namespace DesignCenter.Properties
             }
         }
 
+        /// <summary>
+        /// The caption of the part's messages.
+        /// </summary>
+        internal static string Vendor { get { return Program.Vendor; } }
+
         private static Bitmap Blank()
         {
             return new Bitmap(16, 16);

@@ -82,9 +82,17 @@ namespace CydeTo.DataTools
     /// <summary>
     /// A price line of a design template.
     /// </summary>
-    public class DesignMoneyData : OutitemMoneyData
+    public class DesignMoneyData
     {
-        public int design_id { get; set; }
+        public int id { get; set; }
+        public int? design_id { get; set; }
+        public string name { get; set; }
+        public double price { get; set; }
+        public double quantity { get; set; }
+        public double discount { get; set; }
+        public double money { get; set; }
+        public string tip { get; set; }
+        public bool is_auto { get; set; }
     }
 
     /// <summary>

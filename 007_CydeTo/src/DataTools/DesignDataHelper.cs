@@ -1,0 +1,47 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
+namespace CydeTo.DataTools
+{
+    /// <summary>
+    /// The design templates: saves a template's costs, and tells how it went through
+    /// OnSaveDataCompleted or OnErrorOccurred.
+    /// </summary>
+    public class DesignDataHelper
+    {
+        /// <summary>
+        /// The templates loaded so far.
+        /// </summary>
+        public static List<DesignData> Designs { get; set; }
+
+        public event Action<DesignData> OnSaveDataCompleted;
+        public event Action<Exception> OnErrorOccurred;
+
+        /// <summary>
+        /// Saves the template's totals, discount and cost lines: a new line is stored first
+        /// (api/CCDesignMoney/Postcc_design_money) and gets its id, then the template
+        /// (api/CCDesign/Putcc_design/{id}).
+        /// </summary>
+        public async Task SaveDesignMoney(DesignData design)
+        {
+            try
+            {
+                for (int i = 0; i < design.DesignMoneyList.Count; i++)
+                {
+                    if (design.DesignMoneyList[i].id <= 0)
+                    {
+                        design.DesignMoneyList[i].design_id = design.id;
+                        design.DesignMoneyList[i] = await MyHttpClient.PostAsJsonAsync<DesignMoneyData>("api/CCDesignMoney/Postcc_design_money", (object)design.DesignMoneyList[i], true);
+                    }
+                }
+                await MyHttpClient.PutAsJsonAsync<DesignData>(string.Format("api/CCDesign/Putcc_design/{0}", design.id), design);
+                OnSaveDataCompleted?.Invoke(design);
+            }
+            catch (Exception ex)
+            {
+                OnErrorOccurred?.Invoke(ex);
+            }
+        }
+    }
+}
