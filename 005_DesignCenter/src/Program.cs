@@ -18,6 +18,16 @@ namespace DesignCenter
 
         public static CydeTo.UserEntity CurrentUserEntity { get { return CydeTo.Program.CurrentUserEntity; } }
 
+        /// <summary>
+        /// The insurance notice has been shown once; later clicks go straight to the insurance.
+        /// </summary>
+        public static bool IsReOpenInsuranceDlg;
+
+        /// <summary>
+        /// The logger host, which serves the insurance records too.
+        /// </summary>
+        public static readonly string LoggerUrl = CydeTo.Config.Config.Setting("formulaLogger", "http://logger.example:8089/windowccprofile/");
+
         [STAThread]
         public static void Main()
         {

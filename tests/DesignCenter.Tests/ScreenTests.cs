@@ -44,7 +44,7 @@ public class ScreenTests
         {
             Field<ComboBoxEdit>(dlg, "rg_role").Text = "经销商";
             await dlg.SetData(await MyHttpClient.GetAsyncData2<List<Privilege_ActionData>>("api/Role/GetPrivilegeActionByRole?rolename=经销商"));
-            Field<CheckedListBoxControl>(dlg, "clbc_order").SetItemChecked(0, true);
+            Field<System.Windows.Forms.CheckedListBox>(dlg, "clbc_order").SetItemChecked(0, true);
             await dlg.SaveRolePrivilege();
         }
         var rights = await MyHttpClient.GetAsyncData2<List<Privilege_ActionData>>("api/Role/GetPrivilegeActionByRole?rolename=经销商");

@@ -33,7 +33,7 @@ namespace DesignCenter.SystemConfiguration
         /// <summary>
         /// Each checklist's check-all box.
         /// </summary>
-        private readonly Dictionary<CheckedListBoxControl, CheckEdit> _checkAlls = new Dictionary<CheckedListBoxControl, CheckEdit>();
+        private readonly Dictionary<CheckedListBox, CheckEdit> _checkAlls = new Dictionary<CheckedListBox, CheckEdit>();
 
         private bool _settingCheckAll;
 
@@ -69,7 +69,7 @@ namespace DesignCenter.SystemConfiguration
             return GetPrivilege_Action(pria);
         }
 
-        private void AddGroup(string caption, CheckedListBoxControl list)
+        private void AddGroup(string caption, CheckedListBox list)
         {
             var group = new GroupControl { Text = caption, Size = new System.Drawing.Size(230, 300) };
             var checkAll = new CheckEdit { Text = "全选", Dock = DockStyle.Top };

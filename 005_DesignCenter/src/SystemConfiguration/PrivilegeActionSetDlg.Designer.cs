@@ -9,18 +9,18 @@ namespace DesignCenter.SystemConfiguration
         private DevExpress.XtraBars.BarButtonItem btn_save;
         private DevExpress.XtraEditors.ComboBoxEdit rg_role;
         private System.Windows.Forms.FlowLayoutPanel flowPanel;
-        private DevExpress.XtraEditors.CheckedListBoxControl clbc_order;
-        private DevExpress.XtraEditors.CheckedListBoxControl clbc_material;
-        private DevExpress.XtraEditors.CheckedListBoxControl clbc_gongneng;
-        private DevExpress.XtraEditors.CheckedListBoxControl clbc_sys;
-        private DevExpress.XtraEditors.CheckedListBoxControl clbc_fog;
-        private DevExpress.XtraEditors.CheckedListBoxControl clbc_pendingorder;
-        private DevExpress.XtraEditors.CheckedListBoxControl clbc_lib;
-        private DevExpress.XtraEditors.CheckedListBoxControl clbc_mainorder;
-        private DevExpress.XtraEditors.CheckedListBoxControl clbc_gongshi;
-        private DevExpress.XtraEditors.CheckedListBoxControl clbc_agent;
-        private DevExpress.XtraEditors.CheckedListBoxControl clbc_report;
-        private DevExpress.XtraEditors.CheckedListBoxControl clbc_WarehoseRemain;
+        private System.Windows.Forms.CheckedListBox clbc_order;
+        private System.Windows.Forms.CheckedListBox clbc_material;
+        private System.Windows.Forms.CheckedListBox clbc_gongneng;
+        private System.Windows.Forms.CheckedListBox clbc_sys;
+        private System.Windows.Forms.CheckedListBox clbc_fog;
+        private System.Windows.Forms.CheckedListBox clbc_pendingorder;
+        private System.Windows.Forms.CheckedListBox clbc_lib;
+        private System.Windows.Forms.CheckedListBox clbc_mainorder;
+        private System.Windows.Forms.CheckedListBox clbc_gongshi;
+        private System.Windows.Forms.CheckedListBox clbc_agent;
+        private System.Windows.Forms.CheckedListBox clbc_report;
+        private System.Windows.Forms.CheckedListBox clbc_WarehoseRemain;
 
         protected override void Dispose(bool disposing)
         {
@@ -47,8 +47,8 @@ namespace DesignCenter.SystemConfiguration
             this.rg_role.Dock = System.Windows.Forms.DockStyle.Top;
             this.flowPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.flowPanel.AutoScroll = true;
-            this.clbc_order = new DevExpress.XtraEditors.CheckedListBoxControl();
-            this.clbc_order.Items.AddRange(new DevExpress.XtraEditors.Controls.CheckedListBoxItem[] {
+            this.clbc_order = new System.Windows.Forms.CheckedListBox { CheckOnClick = true };
+            this.clbc_order.Items.AddRange(new object[] {
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("cc订单列表--->添加订单", "添加订单"),
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("cc订单列表--->删除", "删除"),
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("cc订单列表--->业务审核", "业务审核"),
@@ -61,8 +61,8 @@ namespace DesignCenter.SystemConfiguration
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("cc订单列表--->导出Excel", "导出Excel"),
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("cc订单列表--->导出CAD", "导出CAD")}); 
             this.AddGroup("cc订单列表", this.clbc_order);
-            this.clbc_material = new DevExpress.XtraEditors.CheckedListBoxControl();
-            this.clbc_material.Items.AddRange(new DevExpress.XtraEditors.Controls.CheckedListBoxItem[] {
+            this.clbc_material = new System.Windows.Forms.CheckedListBox { CheckOnClick = true };
+            this.clbc_material.Items.AddRange(new object[] {
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("cc材料参数--->型材方案", "型材方案"),
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("cc材料参数--->配件方案", "配件方案"),
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("cc材料参数--->玻璃方案", "玻璃方案"),
@@ -79,8 +79,8 @@ namespace DesignCenter.SystemConfiguration
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("cc材料参数--->推拉设置", "推拉设置"),
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("cc材料参数--->安装间隙设置", "安装间隙设置")}); 
             this.AddGroup("cc材料参数", this.clbc_material);
-            this.clbc_gongneng = new DevExpress.XtraEditors.CheckedListBoxControl();
-            this.clbc_gongneng.Items.AddRange(new DevExpress.XtraEditors.Controls.CheckedListBoxItem[] {
+            this.clbc_gongneng = new System.Windows.Forms.CheckedListBox { CheckOnClick = true };
+            this.clbc_gongneng.Items.AddRange(new object[] {
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("功能模块--->客户资料", "客户资料"),
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("功能模块--->公式管理", "公式管理"),
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("功能模块--->仓库管理", "仓库管理"),
@@ -97,8 +97,8 @@ namespace DesignCenter.SystemConfiguration
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("功能模块--->财务管理", "财务管理"),
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("功能模块--->余料仓库", "余料仓库")}); 
             this.AddGroup("功能模块", this.clbc_gongneng);
-            this.clbc_sys = new DevExpress.XtraEditors.CheckedListBoxControl();
-            this.clbc_sys.Items.AddRange(new DevExpress.XtraEditors.Controls.CheckedListBoxItem[] {
+            this.clbc_sys = new System.Windows.Forms.CheckedListBox { CheckOnClick = true };
+            this.clbc_sys.Items.AddRange(new object[] {
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("系统设置模块--->修改密码", "修改密码"),
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("系统设置模块--->参数设置", "参数设置"),
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("系统设置模块--->公司信息", "公司信息"),
@@ -107,8 +107,8 @@ namespace DesignCenter.SystemConfiguration
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("系统设置模块--->操作日志", "操作日志"),
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("系统设置模块--->标记设置", "标记设置")}); 
             this.AddGroup("系统设置模块", this.clbc_sys);
-            this.clbc_fog = new DevExpress.XtraEditors.CheckedListBoxControl();
-            this.clbc_fog.Items.AddRange(new DevExpress.XtraEditors.Controls.CheckedListBoxItem[] {
+            this.clbc_fog = new System.Windows.Forms.CheckedListBox { CheckOnClick = true };
+            this.clbc_fog.Items.AddRange(new object[] {
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("cc合同管理--->添加合同", "添加合同"),
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("cc合同管理--->删除", "删除"),
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("cc合同管理--->查看产品成本", "查看产品成本"),
@@ -120,8 +120,8 @@ namespace DesignCenter.SystemConfiguration
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("cc合同管理--->合同标记", "合同标记"),
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("cc合同管理--->查看标记过的合同", "查看标记过的合同")}); 
             this.AddGroup("cc合同管理", this.clbc_fog);
-            this.clbc_pendingorder = new DevExpress.XtraEditors.CheckedListBoxControl();
-            this.clbc_pendingorder.Items.AddRange(new DevExpress.XtraEditors.Controls.CheckedListBoxItem[] {
+            this.clbc_pendingorder = new System.Windows.Forms.CheckedListBox { CheckOnClick = true };
+            this.clbc_pendingorder.Items.AddRange(new object[] {
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("cc意向订单--->添加意向单", "添加意向单"),
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("cc意向订单--->修改意向单", "修改意向单"),
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("cc意向订单--->删除", "删除"),
@@ -129,13 +129,13 @@ namespace DesignCenter.SystemConfiguration
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("cc意向订单--->审核图纸", "审核图纸"),
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("cc意向订单--->审核报价", "审核报价")}); 
             this.AddGroup("cc意向订单", this.clbc_pendingorder);
-            this.clbc_lib = new DevExpress.XtraEditors.CheckedListBoxControl();
-            this.clbc_lib.Items.AddRange(new DevExpress.XtraEditors.Controls.CheckedListBoxItem[] {
+            this.clbc_lib = new System.Windows.Forms.CheckedListBox { CheckOnClick = true };
+            this.clbc_lib.Items.AddRange(new object[] {
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("cc窗型图案--->添加模版", "添加模版"),
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("cc窗型图案--->删除模版", "删除模版")}); 
             this.AddGroup("cc窗型图案", this.clbc_lib);
-            this.clbc_mainorder = new DevExpress.XtraEditors.CheckedListBoxControl();
-            this.clbc_mainorder.Items.AddRange(new DevExpress.XtraEditors.Controls.CheckedListBoxItem[] {
+            this.clbc_mainorder = new System.Windows.Forms.CheckedListBox { CheckOnClick = true };
+            this.clbc_mainorder.Items.AddRange(new object[] {
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("订单模块--->查看订单成本", "查看订单成本"),
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("订单模块--->只能查看自己下的订单", "只能查看自己下的订单"),
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("订单模块--->添加订单", "添加订单"),
@@ -154,20 +154,20 @@ namespace DesignCenter.SystemConfiguration
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("订单模块--->锁定", "锁定"),
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("订单模块--->分单", "分单")}); 
             this.AddGroup("订单模块", this.clbc_mainorder);
-            this.clbc_gongshi = new DevExpress.XtraEditors.CheckedListBoxControl();
-            this.clbc_gongshi.Items.AddRange(new DevExpress.XtraEditors.Controls.CheckedListBoxItem[] {
+            this.clbc_gongshi = new System.Windows.Forms.CheckedListBox { CheckOnClick = true };
+            this.clbc_gongshi.Items.AddRange(new object[] {
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("公式模块--->删除公式", "删除公式"),
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("公式模块--->编辑公式", "编辑公式")}); 
             this.AddGroup("公式模块", this.clbc_gongshi);
-            this.clbc_agent = new DevExpress.XtraEditors.CheckedListBoxControl();
-            this.clbc_agent.Items.AddRange(new DevExpress.XtraEditors.Controls.CheckedListBoxItem[] {
+            this.clbc_agent = new System.Windows.Forms.CheckedListBox { CheckOnClick = true };
+            this.clbc_agent.Items.AddRange(new object[] {
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("经销商模块--->添加经销商", "添加经销商"),
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("经销商模块--->修改经销商", "修改经销商"),
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("经销商模块--->删除经销商", "删除经销商"),
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("经销商模块--->查看自己负责客户", "查看自己负责客户")}); 
             this.AddGroup("经销商模块", this.clbc_agent);
-            this.clbc_report = new DevExpress.XtraEditors.CheckedListBoxControl();
-            this.clbc_report.Items.AddRange(new DevExpress.XtraEditors.Controls.CheckedListBoxItem[] {
+            this.clbc_report = new System.Windows.Forms.CheckedListBox { CheckOnClick = true };
+            this.clbc_report.Items.AddRange(new object[] {
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("cc报表--->报表设计", "报表设计"),
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("cc报表--->报表移除", "报表移除"),
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("cc报表--->增加报表", "增加报表"),
@@ -175,8 +175,8 @@ namespace DesignCenter.SystemConfiguration
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("cc报表--->报表共享", "报表共享"),
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("cc报表--->报表复制", "报表复制")}); 
             this.AddGroup("cc报表", this.clbc_report);
-            this.clbc_WarehoseRemain = new DevExpress.XtraEditors.CheckedListBoxControl();
-            this.clbc_WarehoseRemain.Items.AddRange(new DevExpress.XtraEditors.Controls.CheckedListBoxItem[] {
+            this.clbc_WarehoseRemain = new System.Windows.Forms.CheckedListBox { CheckOnClick = true };
+            this.clbc_WarehoseRemain.Items.AddRange(new object[] {
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("余料仓库--->申请余料入库", "申请余料入库")}); 
             this.AddGroup("余料仓库", this.clbc_WarehoseRemain);
             this.Controls.Add(this.flowPanel);

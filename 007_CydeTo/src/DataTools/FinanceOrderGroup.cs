@@ -17,7 +17,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// A customer's order group with its orders, money and buyer.
     /// </summary>
-    public class FinanceOrderGroup : CCOrderGroupData
+    public partial class FinanceOrderGroup : CCOrderGroupData
     {
         public string GroupCode => group_code;
         public string order_status { get; set; }

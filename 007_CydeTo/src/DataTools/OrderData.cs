@@ -7,7 +7,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// An order line of an order group, with its design order.
     /// </summary>
-    public class OrderData
+    public partial class OrderData
     {
         public int id { get; set; }
         public string order_code { get; set; }

@@ -15,35 +15,21 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Rows;
-using DesignCenter.OrderNavigator.CommonControl.Case;
-using DesignCenter.MainForm.SelectMainOrderPanel;
-using DesignCenter.Printing;
-using DesignCenter.Views.DesignView;
-using DesignCenter.Views.QuoteView;
-using DesignCenter.Views.SetView;
-using DesignCenter.Views.TechnologyView;
 using netDxf;
 using NPOI.HSSF.UserModel;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using CydeTo.TeamControl;
-using DesignCenter.Common;
-using DesignCenter.OrderNavigator.Data;
-using DesignCenter.Views.FileManage;
 using System.Threading;
 using System.Threading.Tasks;
-using DesignCenter.OrderNavigator.CommonForm;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraEditors.Filtering;
 using Newtonsoft.Json;
 using System.Net.Http;
-using DesignCenter.Views;
-using DesignCenter.OrderNavigator.ProgressControl;
-using CydeTo.DataTools.Excel;
 using DevExpress.XtraPrintingLinks;
+using FOGConditionModel = DesignCenter.MainForm.SelectMainOrderPanel.FOGConditionModel;
 
 namespace DesignCenter.OrderNavigator.CommonControl
 {

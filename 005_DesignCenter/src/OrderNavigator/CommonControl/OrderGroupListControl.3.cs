@@ -2,8 +2,6 @@ namespace DesignCenter.OrderNavigator.CommonControl
 {
     using CydeTo;
     using CydeTo.DataTools;
-    using DesignCenter.OrderNavigator.Commands;
-    using DesignCenter.OrderNavigator.Order;
     using DevExpress.Utils;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Repository;
@@ -14,7 +12,6 @@ namespace DesignCenter.OrderNavigator.CommonControl
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraGrid.Views.Layout;
     using DevExpress.XtraLayout.Resizing;
-    using Misc;
     using Newtonsoft.Json;
     using System;
     using System.Collections.Generic;

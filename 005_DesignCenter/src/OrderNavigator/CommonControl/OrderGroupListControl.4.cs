@@ -16,23 +16,15 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.Utils;
 using DevExpress.XtraNavBar;
 using CydeTo.DataTools;
-using DesignCenter.Finance;
-using DesignCenter.StockOut;
-using DesignCenter.ProductSupply;
-using DesignCenter.OrderNavigator.OrderGroup;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using netDxf;
-using DesignCenter.MainForm;
-using DesignCenter.Models;
-using DesignCenter.Order;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraSpreadsheet.Forms;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
-using DesignCenter.OrderNavigator.Report;
 
 namespace DesignCenter.OrderNavigator.CommonControl
 {

@@ -1,9 +1,6 @@
 using CydeTo;
 using CydeTo.DataTools;
 using CydeTo.Extensions;
-using DesignCenter.MainForm;
-using DesignCenter.OrderNavigator.OuterOrderNavigator;
-using DesignCenter.ProcessControlAPI;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;

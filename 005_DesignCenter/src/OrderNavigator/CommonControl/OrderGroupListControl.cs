@@ -2,8 +2,6 @@ using CydeTo;
 using CydeTo.DataTools;
 using CydeTo.Localization;
 using CydeTo.MathUtil;
-using DesignCenter.MainForm;
-using DesignCenter.MainForm.ShowOrderController;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
