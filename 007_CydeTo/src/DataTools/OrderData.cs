@@ -33,7 +33,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// A design order: the drawing and the quote of one product.
     /// </summary>
-    public class CCOrderData
+    public partial class CCOrderData
     {
         public int id { get; set; }
         public int? order_id { get; set; }

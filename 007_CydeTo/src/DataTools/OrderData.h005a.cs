@@ -20,5 +20,34 @@ namespace CydeTo.DataTools
         public string mark_name { get; set; }
         public bool isSelected { get; set; }
         public List<OutitemBomData> cc_outitem_bom { get; set; }
+
+        /// <summary>
+        /// The kind of product: "M" a door, "C" a window.
+        /// </summary>
+        public string script_type { get; set; }
+
+        /// <summary>
+        /// The fields a finance edit changed.
+        /// </summary>
+        public List<string> ModifiedFieldList { get; set; }
+
+        // The order's detail lines of each kind, each a line's fields by name.
+        public List<Dictionary<string, object>> cc_order_board { get; set; } = new List<Dictionary<string, object>>();
+        public List<Dictionary<string, object>> cc_order_film { get; set; } = new List<Dictionary<string, object>>();
+        public List<Dictionary<string, object>> cc_order_veneer { get; set; } = new List<Dictionary<string, object>>();
+        public List<Dictionary<string, object>> cc_outitem_board { get; set; } = new List<Dictionary<string, object>>();
+        public List<Dictionary<string, object>> cc_outitem_painting_bom { get; set; } = new List<Dictionary<string, object>>();
+        public List<Dictionary<string, object>> cc_outitem_veneer_bom { get; set; } = new List<Dictionary<string, object>>();
+        public List<Dictionary<string, object>> cc_order_hardware { get; set; } = new List<Dictionary<string, object>>();
+        public List<Dictionary<string, object>> cc_replenish_hardware { get; set; } = new List<Dictionary<string, object>>();
+        public List<Dictionary<string, object>> cc_order_package_fee { get; set; } = new List<Dictionary<string, object>>();
+    }
+
+    public partial class CCOrderData
+    {
+        /// <summary>
+        /// The kind of product: "M" a door, "C" a window.
+        /// </summary>
+        public string script_type { get; set; }
     }
 }

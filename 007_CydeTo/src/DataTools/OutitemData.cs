@@ -5,7 +5,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// One profile row of an order's bill of materials.
     /// </summary>
-    public class OutitemBomData
+    public partial class OutitemBomData
     {
         public int id { get; set; }
         public int order_id { get; set; }

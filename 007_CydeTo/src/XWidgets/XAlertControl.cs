@@ -7,7 +7,7 @@ namespace XWidgets
     /// <summary>
     /// A short notice that shows itself for a few seconds and closes on its own.
     /// </summary>
-    public class XAlertControl : Form
+    public partial class XAlertControl : Form
     {
         private readonly Timer _timer = new Timer { Interval = 3000 };
 

@@ -21,6 +21,7 @@ namespace DesignCenter.OrderNavigator.CommonControl
     using System.Net.Http;
     using System.Threading.Tasks;
     using System.Windows.Forms;
+    using DesignCenter.OrderNavigator.Order;
 
     public partial class OrderGroupListControl : UserControl, ITabContent
     {

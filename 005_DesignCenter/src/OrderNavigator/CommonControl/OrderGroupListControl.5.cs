@@ -8,6 +8,8 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraPrinting;
 using Newtonsoft.Json;
 using System;
+using DesignCenter.MainForm;
+using Localization = CydeTo.Localization;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing.Drawing2D;

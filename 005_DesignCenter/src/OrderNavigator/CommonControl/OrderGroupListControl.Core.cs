@@ -32,10 +32,25 @@ namespace DesignCenter.OrderNavigator.CommonControl
         private object _parent;
         private int PageRow;
 
+        /// <summary>
+        /// The kinds of product the user may see: "M" doors, "C" windows, "M,C" both.
+        /// </summary>
+        private string showOrderType = "M,C";
+
         public OrderGroupListControl()
         {
             InitializeComponent();
             Load += (s, e) => LoadOrderGroupWithCustomer(true);
+            var menu = new ContextMenuStrip();
+            menu.Items.Add("付款", null, (s, e) => gc_MoreOperation_Click(s, e));
+            menu.Items.Add("标记", null, (s, e) => SetAllMark(true));
+            menu.Items.Add("取消标记", null, (s, e) => SetAllMark(false));
+            menu.Items.Add("订单标记", null, async (s, e) => await AddAllOrderMark());
+            menu.Items.Add("导出CAD", null, async (s, e) => await DataToDxf());
+            menu.Items.Add("退回经销商", null, async (s, e) => await RefuseOrderGroup());
+            menu.Items.Add("订单日志", null, (s, e) => ShowOrderLogs());
+            menu.Items.Add("保存列宽", null, (s, e) => AdjustColumus());
+            gc_Main.ContextMenuStrip = menu;
         }
 
         public string TabTitle => CydeTo.Localization.CommonWords.Order;
@@ -50,6 +65,35 @@ namespace DesignCenter.OrderNavigator.CommonControl
         private DevExpress.XtraGrid.Views.Grid.GridView gv_Main => gvMain;
 
         private FinanceOrderGroup CurrentOrderGroup => gvMain.GetFocusedRow() as FinanceOrderGroup;
+
+        private List<FinanceOrderGroup> SelectedOrderGroups => gvMain.GetSelectedItems<FinanceOrderGroup>();
+
+        /// <summary>
+        /// The focused order of the focused contract.
+        /// </summary>
+        private OrderData CurrentOrder => CurrentOrderGroup?.Orders?.FirstOrDefault();
+
+        /// <summary>
+        /// The pending order is of a kind of product the user may see.
+        /// </summary>
+        private bool handleCCOrder(CCOrderData order)
+        {
+            return order.script_type == null || showOrderType.Split(',').Contains(order.script_type);
+        }
+
+        private bool handleCCOrder(OrderData order)
+        {
+            return order.script_type == null || showOrderType.Split(',').Contains(order.script_type);
+        }
+
+        /// <summary>
+        /// Copies the fields a finance edit changed onto one of the order's detail lines that has them.
+        /// </summary>
+        private void ModifiedOrderDetail(Dictionary<string, object> detail, OrderData modified)
+        {
+            foreach (var field in modified.ModifiedFieldList.Where(detail.ContainsKey))
+                detail[field] = typeof(OrderData).GetProperty(field)?.GetValue(modified);
+        }
 
         private void _LoadOrderGroup(string url, FOGConditionModel searchModel)
         {

@@ -39,7 +39,7 @@ namespace DesignCenter.OrderNavigator.CommonControl
             Column("code", "合同号"), Column("customer_name", "客户"), Column("buyer_name", "终端客户"), Column("area", "面积"),
             Column("money", "金额"), Column("order_status", "状态"), Column("create_time", "创建时间") });
             this.gvMain.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(this.gv_Main_RowCellClick);
-            this.gvMain.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.gv_Main_CustomColumnDisplayText);
+            this.gvMain.CustomUnboundColumnData += new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler(this.gv_Main_CustomColumnDisplayText);
             this.gvOrder.GridControl = this.gc_Main;
             this.gvOrder.OptionsBehavior.Editable = false;
             this.gvOrder.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {

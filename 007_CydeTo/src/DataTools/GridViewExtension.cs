@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+using System.Linq;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace CydeTo
+{
+    public static class GridViewExtension
+    {
+        /// <summary>
+        /// The selected rows of the view that are T.
+        /// </summary>
+        public static List<T> GetSelectedItems<T>(this GridView view) where T : class
+        {
+            return view.GetSelectedRows().Select(h => view.GetRow(h) as T).Where(r => r != null).ToList();
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace CydeTo.DataTools
+{
+    public partial class OutitemBomData
+    {
+        public double? weight { get; set; }
+    }
+}
