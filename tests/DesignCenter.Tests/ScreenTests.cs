@@ -20,18 +20,18 @@ public class ScreenTests
         System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
     }
 
-    private static async Task SignIn()
+    internal static async Task SignIn()
     {
         if (CydeTo.Program.CurrentUserEntity == null)
             CydeTo.Program.CurrentUserEntity = await UserEntity.Load("admin");
     }
 
-    private static T Field<T>(object owner, string name)
+    internal static T Field<T>(object owner, string name)
     {
         return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
     }
 
-    private static void Click(object owner, string handler)
+    internal static void Click(object owner, string handler)
     {
         owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { null, EventArgs.Empty });
     }

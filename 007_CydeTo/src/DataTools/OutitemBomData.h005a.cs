@@ -2,6 +2,6 @@ namespace CydeTo.DataTools
 {
     public partial class OutitemBomData
     {
-        public double? weight { get; set; }
+        public double weight { get; set; }
     }
 }
