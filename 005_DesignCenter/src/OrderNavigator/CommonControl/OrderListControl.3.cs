@@ -12,11 +12,7 @@ namespace DesignCenter.OrderNavigator.CommonControl {
     using DevExpress.XtraEditors;
     using CydeTo.Helper.Excel;
     using System.Windows.Forms;
-    using CydeTo.ConnectionHelper;
-    using CydeTo.Component.Custom;
     using DevExpress.XtraGrid.Views.Grid;
-    using CydeTo.Component.Custom.XGridView;
-    using CydeTo.Component.Custom.XWindow;
     using DevExpress.XtraGrid.Columns;
 
     public partial class OrderListControl : UserControl, CydeTo.ITabContent {

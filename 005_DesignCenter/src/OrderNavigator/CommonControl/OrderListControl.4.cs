@@ -10,7 +10,6 @@ using CydeTo.DataTools;
 using System.Reflection;
 using CydeTo.Model;
 using CydeTo.Extensions;
-using CydeTo.Common;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using System.Linq.Expressions;
@@ -20,10 +19,6 @@ using System.Collections.Concurrent;
 using XWidgets;
 using DevExpress.XtraGrid.Views.Grid;
 using CydeTo.MathUtil;
-using DesignCenter.Print;
-using DesignCenter.Produce;
-using DesignCenter.QuoteTools;
-using CydeTo.Utility;
 
 namespace DesignCenter.OrderNavigator.CommonControl
 {

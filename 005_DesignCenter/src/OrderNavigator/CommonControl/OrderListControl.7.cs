@@ -1,11 +1,6 @@
 using CydeTo;
 using CydeTo.DataTools;
-using CydeTo.Event;
-using CydeTo.OrderTools;
 using CydeTo.UiTools;
-using CydeTo.UserTools;
-using DesignCenter.OrderNavigator.BLL;
-using DesignCenter.OrderNavigator.Dialog;
 using DesignCenter.Properties;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Menu;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using CydeTo;
 using CydeTo.DataTools;
 using CydeTo.MainFrame;
-using DesignCenter.Helper;
 using System.Linq;
 using CydeTo.Extensions;
 using DevExpress.XtraEditors;
@@ -15,7 +14,6 @@ using System.Net.Http;
 using Newtonsoft.Json;
 using XWidgets;
 using Newtonsoft.Json.Linq;
-using CydeTo.Init;
 using CydeTo.Config;
 using DataTools = CydeTo.DataTools;
 
