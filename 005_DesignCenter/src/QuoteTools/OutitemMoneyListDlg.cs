@@ -7,6 +7,7 @@ using CydeTo;
 using CydeTo.DataTools;
 using System.Net.Http;
 using System.Net.Http.Formatting;
+using Localization = CydeTo.Localization;
 
 namespace DesignCenter.QuoteTools
 {

@@ -41,6 +41,15 @@ namespace CydeTo.DataTools
         public List<Dictionary<string, object>> cc_order_hardware { get; set; } = new List<Dictionary<string, object>>();
         public List<Dictionary<string, object>> cc_replenish_hardware { get; set; } = new List<Dictionary<string, object>>();
         public List<Dictionary<string, object>> cc_order_package_fee { get; set; } = new List<Dictionary<string, object>>();
+
+        public List<OutitemMoneyData> outitem_money { get; set; }
+        public List<OutitemMoneyEndUserData> outitem_money_enduser { get; set; }
+        public List<OutitemCostData> outitem_cost { get; set; }
+
+        /// <summary>
+        /// 1 while the order is locked against changes.
+        /// </summary>
+        public int? lock_order { get; set; }
     }
 
     public partial class CCOrderData
@@ -49,5 +58,17 @@ namespace CydeTo.DataTools
         /// The kind of product: "M" a door, "C" a window.
         /// </summary>
         public string script_type { get; set; }
+
+        public List<OutitemMoneyData> OutitemMoneys { get; set; }
+        public List<OutitemMoneyEndUserData> OutitemEndUserMoneys { get; set; }
+        public List<OutitemCostData> OutitemCosts { get; set; }
+        public double? money_sum { get; set; }
+        public double? discount { get; set; }
+        public string discount_note { get; set; }
+
+        /// <summary>
+        /// How the order's costs were made: 0 by the system, 1 by hand.
+        /// </summary>
+        public int cost_type { get; set; }
     }
 }

@@ -73,7 +73,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// The prices of an order, at the customer's and at the end user's prices.
     /// </summary>
-    public class OrderMoneyMapper
+    public partial class OrderMoneyMapper
     {
         public List<OutitemMoneyData> Moneys { get; set; }
         public List<OutitemMoneyEndUserData> MoneysEndUser { get; set; }
