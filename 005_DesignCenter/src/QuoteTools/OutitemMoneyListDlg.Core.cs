@@ -63,7 +63,7 @@ namespace DesignCenter.QuoteTools
         /// </summary>
         private void sbSave_Click(object sender, EventArgs e)
         {
-            switch (xtraTabControl1.SelectedTabPageIndex)
+            switch (xtraTabControl1.SelectedIndex)
             {
                 case 0:
                     SaveCost();
