@@ -15,6 +15,8 @@ namespace DesignCenter
         /// </summary>
         private static readonly Tuple<string, string, Type>[] Modules =
         {
+            Tuple.Create("Contracts", "order_group_list", typeof(OrderNavigator.CommonControl.OrderGroupListControl)),
+            Tuple.Create("Privileges", "privilege_action_set", typeof(SystemConfiguration.PrivilegeActionSetDlg)),
         };
 
         public MainWindow()

@@ -180,6 +180,11 @@ namespace MainServer
                     }
                     return new JArray(records.Where(r => query.AllKeys.Where(k => k != null).All(k => Matches(r[k], query[k]))));
                 case "POST":
+                    // A query posted with its conditions in the body: a stored view, or the collection.
+                    if (action.StartsWith("Get", StringComparison.OrdinalIgnoreCase))
+                    {
+                        return view ?? new JArray(records);
+                    }
                     var posted = string.IsNullOrWhiteSpace(body) ? new JObject() : JToken.Parse(body);
                     if (view != null)
                     {

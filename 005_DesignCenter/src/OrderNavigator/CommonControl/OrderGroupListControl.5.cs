@@ -1,9 +1,6 @@
 using CydeTo;
 using CydeTo.DataTools;
 using CydeTo.Extensions;
-using DesignCenter.MainForm;
-using DesignCenter.OrderNavigator.OuterOrderNavigator;
-using DesignCenter.ProcessControlAPI;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
@@ -11,6 +8,8 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraPrinting;
 using Newtonsoft.Json;
 using System;
+using DesignCenter.MainForm;
+using Localization = CydeTo.Localization;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing.Drawing2D;
