@@ -4,21 +4,17 @@ using System.Windows.Forms;
 using Canvas;
 using Canvas.UiTools;
 using Canvas.MyDrawTools;
-using Canvas.Filling;
 using CydeTo;
 using CydeTo.DataTools;
 using CydeTo.MainFrame;
 using CydeTo.Localization;
-using CydeTo.XtraForms;
 using DevExpress.XtraEditors;
-using CydeTo.Dialog;
-using CydeTo.FormSettings;
 using DevExpress.XtraBars;
 using DevExpress.XtraPrinting;
 
 namespace DesignCenter.Design
 {
-    public partial class DesignEditorDlg : MdiBaseModule, ICanvasOwner, IEditToolOwner, IOrderAttrProvider
+    public partial class DesignEditorDlg : MdiBaseModule, ICanvasOwner
     {
         /// <summary>
         /// 载入待处理意向单内容
@@ -31,7 +27,7 @@ namespace DesignCenter.Design
             this._isLoadingData = true;
 
             // Loading always starts in view mode so the user cannot edit a half-loaded drawing.
-            EditorMode = Canvas.UiTools.EditorMode.浏览模式;
+            EditorMode = Canvas.UiTools.EditorMode.NotEdit;
             _ccOrderData = ccOrder;
             await LoadCCorderOutitem();
             // A null order means a new pending order: only customer and end-user details from the
@@ -180,7 +176,7 @@ namespace DesignCenter.Design
             // This overload awaits the load and switches to edit mode afterwards; as an async void
             // method, its exceptions reach the caller's synchronization context instead of a task.
             await ShowPendingOrderInfo(ccOrder, false);
-            this.EditorMode = Canvas.UiTools.EditorMode.编辑模式;
+            this.EditorMode = Canvas.UiTools.EditorMode.PendingOrder;
             this.bbiSave.Enabled = true;
         }
 
@@ -190,7 +186,7 @@ namespace DesignCenter.Design
         /// <param name="orderData"></param>
         /// <param name="needAutoSetProfile"></param>
         /// <param name="editmode"></param>
-        public async System.Threading.Tasks.Task ShowPendingOrderInfo(OrderData orderData, bool needAutoSetProfile = false, EditorMode editmode = Canvas.UiTools.EditorMode.编辑模式)
+        public async System.Threading.Tasks.Task ShowPendingOrderInfo(OrderData orderData, bool needAutoSetProfile = false, EditorMode editmode = Canvas.UiTools.EditorMode.Order)
         {
             // The finally block runs this action with null only when it is set, and it is never
             // assigned here.
@@ -203,7 +199,7 @@ namespace DesignCenter.Design
                  
 
                 this.Text = CommonWords.OrderInfo;
-                EditorMode = Canvas.UiTools.EditorMode.浏览模式;
+                EditorMode = Canvas.UiTools.EditorMode.NotEdit;
                 try
                 {
                     //获取此单信息 
@@ -214,7 +210,7 @@ namespace DesignCenter.Design
                     // The inner load may fail while the wait indicator is still showing, so it is
                     // stopped here before the message appears.
                     WaitHelper.StopWaiting();
-                    this.EditorMode = Canvas.UiTools.EditorMode.编辑模式;
+                    this.EditorMode = Canvas.UiTools.EditorMode.PendingOrder;
                     XtraMessageBox.Show(string.Format(MessageInfo.LoadErrorMsg, CommonWords.PendingOrder));
                     return;
                 }

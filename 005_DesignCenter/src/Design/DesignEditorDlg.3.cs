@@ -3,23 +3,9 @@ using Newtonsoft.Json.Linq;
 using Canvas;
 using Canvas.MyDrawTools;
 using CydeTo;
-using CydeTo.Constants;
 using CydeTo.DataTools;
-using CydeTo.Dialog;
 using CydeTo.Helper;
-using CydeTo.Info;
 using CydeTo.Localization;
-using CydeTo.ModelMgr;
-using CydeTo.net;
-using CydeTo.output;
-using CydeTo.util;
-using CydeTo.WebCore;
-using DesignCenter.Database;
-using DesignCenter.Design.report;
-using DesignCenter.Info;
-using DesignCenter.Output;
-using DesignCenter.Profile;
-using DesignCenter.UI.old;
 using DevExpress.Print;
 using DevExpress.Spreadsheet;
 using DevExpress.Utils;
@@ -37,7 +23,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraVerticalGrid.Rows;
 using Helper;
-using Microsoft.Threading.Tasks.Extensions;
 using NCalc;
 using netDxf;
 using NPOI.HSSF.Record.CF;
@@ -52,12 +37,10 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using XWidgets;
-using DesignCenter.Design.MessageQueue;
-using DesignCenter.Design.WatchDog;
 
 namespace DesignCenter.Design
 {
-    public partial class DesignEditorDlg : MdiBaseModule, ICanvasOwner, IEditToolOwner, IOrderAttrProvider
+    public partial class DesignEditorDlg : MdiBaseModule, ICanvasOwner
     {
 
         public async void SetFrameSashSetting(Sash sash, int categoryId, List<ProfileData> profiles)

@@ -15,18 +15,12 @@ using CydeTo.MainFrame;
 using CydeTo.DataTools;
 using CydeTo.Localization;
 using CydeTo.Helper;
-using CydeTo.Interface;
 using CydeTo.Extensions;
 using XWidgets;
 using Helper;
 
 using Canvas;
 using Canvas.MyDrawTools;
-using Canvas.SharedModels;
-using Canvas.Undo;
-using Canvas.Material;
-using Canvas.Profile;
-using Canvas.Profile.Solution;
 using Canvas.Helper;
 using Canvas.Extension;
 
@@ -37,7 +31,7 @@ namespace DesignCenter.Design
 {
     public delegate void SaveDesignCompleted(DesignData d,Image img);
 
-    public partial class DesignEditorDlg : MdiBaseModule, ICanvasOwner, IEditToolOwner, IOrderAttrProvider
+    public partial class DesignEditorDlg : MdiBaseModule, ICanvasOwner
     {
         private async Task ImportNewDesign(DesignData obj)
         {           

@@ -6,10 +6,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using CydeTo.Model;
 using Canvas;
-using CydeTo.ViewModel;
-using CydeTo.DBUtility;
 using Canvas.MyDrawTools;
-using CydeTo.CommonDlg;
 using System.Threading.Tasks;
 using System.Net.Http;
 using CydeTo;
@@ -21,34 +18,16 @@ using CydeTo.Extensions;
 using CydeTo.AnalysisService;
 using Newtonsoft.Json;
 using System.Web;
-using CydeTo.RestfulApiTools;
-using CydeTo.RestfulApiRequestData;
-using CydeTo.Business_Logic;
-using CydeTo.Log;
-using CydeTo.Log.Model;
 using CydeTo.Helper;
 using XWidgets;
-using CydeTo.MessageBus;
-using Canvas.PublicEvents;
-using Canvas.CanvasEvents;
-using Canvas.UndoManage;
-using DesignCenter.QuoteTools;
-using CydeTo.DataTools.ProfileSolutionHelpers;
 using Canvas.Helper;
 using CydeTo.Config;
-using CydeTo.PrinterHelper;
-using DesignCenter.AgentPending;
-using DesignCenter.Report;
-using CydeTo.DataTools.Interfaces;
-using DesignCenter.NewPending;
-using CydeTo.ProfileSolutionMatch;
-using DesignCenter.ParameterModels;
 using CydeTo.Localization;
 
 namespace DesignCenter.Design
 {
     public delegate void SaveOrderEventHandle(CCOrderData ccOrder);
-    public partial class DesignEditorDlg : MdiBaseModule, ICanvasOwner, IEditToolOwner, IOrderAttrProvider
+    public partial class DesignEditorDlg : MdiBaseModule, ICanvasOwner
     {
 
         #region Save

@@ -13,13 +13,10 @@ using Canvas.MyDrawTools;
 using Canvas.UiTools;
 using CydeTo;
 using CydeTo.DataTools;
-using CydeTo.Extension;
 using CydeTo.Localization;
 using CydeTo.MainFrame;
-using CydeTo.Misc;
 using CydeTo.Time;
 using CydeTo.UiTools;
-using DesignCenter.Common;
 using DevExpress.Data;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
@@ -28,7 +25,7 @@ using XWidgets;
 
 namespace DesignCenter.Design
 {
-    public partial class DesignEditorDlg : MdiBaseModule, ICanvasOwner, IEditToolOwner, IOrderAttrProvider
+    public partial class DesignEditorDlg : MdiBaseModule, ICanvasOwner
     {
 
         //=================================================================================
@@ -56,7 +53,7 @@ namespace DesignCenter.Design
             }
 			
             bool hasError;
-            if (this.EditorMode != EditorMode.OnlyDesign)
+            if (this.EditorMode != EditorMode.Design)
             {
                 hasError = true;
                 this.ReCommitFrameInfo();
@@ -94,7 +91,7 @@ namespace DesignCenter.Design
 			
             // A design-only save closes the editor on success. A failed save re-enables the button
             // so the user can retry.
-            if (this.EditorMode == EditorMode.OnlyDesign)
+            if (this.EditorMode == EditorMode.Design)
             {
                 this.bbiSave.Enabled = false;
                 if (!(await SaveDesign()))
@@ -137,7 +134,7 @@ namespace DesignCenter.Design
 
             // In creation mode the order is saved as pending, with no order validation and no
             // window-code check.
-            if (EditorMode == EditorMode.Creation)
+            if (EditorMode == EditorMode.PendingOrder)
             {
                 if (this.orderInfoControl1.DataSource.customerId <= 0)
                 {

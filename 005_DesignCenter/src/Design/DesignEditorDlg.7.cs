@@ -12,43 +12,22 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using CydeTo;
-using CydeTo.Compilers;
 using CydeTo.DataTools;
-using CydeTo.FileFormatHandler;
 using CydeTo.MainFrame;
 using CydeTo.MathUtil;
-using CydeTo.ModelData;
 using CydeTo.Properties;
-using CydeTo.SendLog;
 using CydeTo.Time;
-using CydeTo.Geom;
-using CydeTo.UIControls.Controls;
 using CydeTo.Utils;
-using CydeTo.Views;
-using CCClient.DataTools;
-using CCOrderHandler;
-using CCSERIALIZABLE;
-using Canvas.DataTools;
 using Canvas.Extension;
 using Canvas.MyDrawTools;
-using Canvas.Render;
-using DesignAddinView.Controls;
-using DesignAddinView.Dialogs;
-using DesignAddinView.UControls;
-using DrawRuleDLL;
-using DrawSettingModel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout;
 using netDxf;
-using netDxf.Components;
 using netDxf.Entities;
 using netDxf.Header;
 using netDxf.Tables;
 using Canvas;
-using ObjectAccess;
-using CydeTo.UIControls.Dialogs;
-using DataCache;
 using DevExpress.XtraSpreadsheet.Commands;
 using DevExpress.Utils;
 
@@ -59,7 +38,7 @@ namespace DesignCenter.Design
     /// <summary>
     /// 绘图主界面
     /// </summary>
-    public partial class DesignEditorDlg : MdiBaseModule, ICanvasOwner , IOrderAttrProvider, IEditToolOwner
+    public partial class DesignEditorDlg : MdiBaseModule, ICanvasOwner 
     {
         #region fields
 

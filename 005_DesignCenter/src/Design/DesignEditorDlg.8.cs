@@ -4,29 +4,18 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Net.Http;
 using Canvas;
-using Canvas.DataModel;
-using Canvas.View;
-using Canvas.Edit.Command;
 using Canvas.MyDrawTools;
 using System.Drawing;
 using CydeTo.MainFrame;
 using CydeTo;
-using DesignCenter.Input;
-using CydeTo.Util;
 using System.Threading.Tasks;
 using System.Drawing.Imaging;
 using DevExpress.XtraLayout;
 using DevExpress.XtraEditors.Controls;
 using CydeTo.DataTools;
 using Newtonsoft.Json.Linq;
-using Cyvador.Cal;
 using Canvas.Extension;
-using Window = Canvas.MyDrawTools.Window;
-using CydeTo.Extensions.SafeValueExpression;
-using ImageResizer;
 using CydeTo.Extensions;
-using DesignCenter.Output;
-using DesignCenter.Extensions;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
@@ -36,16 +25,11 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraSpreadsheet.Extensions;
 using DevExpress.Spreadsheet;
-using CydeTo.QiniuServices;
 using DevExpress.XtraEditors.DXErrorProvider;
-using DesignCenter.Extensions.FileExtractor;
-using DesignCenter.Extensions.SafeDial;
-using Cyvador;
-using DesignCenter.Extensions.SaveOrder;
 
 namespace DesignCenter.Design
 {
-    public partial class DesignEditorDlg : MdiBaseModule, ICanvasOwner, IEditToolOwner, CydeTo.DataTools.IOrderAttrProvider
+    public partial class DesignEditorDlg : MdiBaseModule, ICanvasOwner
     {
         /// <summary>
         /// Loads the order's annex photos from the server into imageList and the gallery. Does

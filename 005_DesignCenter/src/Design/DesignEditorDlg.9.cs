@@ -13,7 +13,7 @@ using Canvas.MyDrawTools;
 
 namespace DesignCenter.Design
 {
-    public partial class DesignEditorDlg : MdiBaseModule, ICanvasOwner, IEditToolOwner, IOrderAttrProvider
+    public partial class DesignEditorDlg : MdiBaseModule, ICanvasOwner
     {
         /// <summary>
         /// Builds the order's output lists (BOM, glass, addon, process step prices, tags) from the

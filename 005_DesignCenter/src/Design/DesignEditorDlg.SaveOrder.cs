@@ -14,8 +14,6 @@ using CydeTo.UiTools;
 using Canvas;
 using Canvas.Extension;
 using Canvas.UiTools;
-using DesignCenter.General;
-using DesignCenter.QuoteTools;
 using XWidgets;
 
 namespace DesignCenter.Design
@@ -190,7 +188,7 @@ namespace DesignCenter.Design
                 // the loaded CAD order instead, and if neither exists an empty list is used so
                 // later code never sees null.
                 ICollection<OutitemMoneyData> moneys = _currentOrder == null ? null : _currentOrder.outitem_money;
-                moneys = EditorMode == EditorMode.EditOrder && _ccOrderData != null ? _ccOrderData.OutitemMoneys : moneys;
+                moneys = EditorMode == EditorMode.Order && _ccOrderData != null ? _ccOrderData.OutitemMoneys : moneys;
                 moneys = moneys ?? new List<OutitemMoneyData>();
 
                 Tuple<List<OutitemMoneyData>, List<OutitemMoneyEndUserData>, List<OutitemCostData>> compiledMoney = await CompileMoney();
@@ -227,7 +225,7 @@ namespace DesignCenter.Design
                         && _currentOrder.id > 0
                         && _currentOrder.CCOrder != null
                         && _currentOrder.CCOrder.quote_type == QuoteType.Manual)
-                    || (EditorMode == EditorMode.EditOrder && _ccOrderData != null && _ccOrderData.quote_type == QuoteType.Manual))
+                    || (EditorMode == EditorMode.Order && _ccOrderData != null && _ccOrderData.quote_type == QuoteType.Manual))
                 {
                     // Staff without an agency are asked about price changes only when the
                     // old-price-priority parameter is off. Agency users and that parameter both
@@ -544,7 +542,7 @@ namespace DesignCenter.Design
                     fullData.OrderMapper.CadOrder.source = _ccOrderData.source;
                     // Saving from EditOrder mode always moves the order back to Ordered/Confirmed,
                     // overriding the statuses copied above.
-                    if (EditorMode == EditorMode.EditOrder)
+                    if (EditorMode == EditorMode.Order)
                     {
                         fullData.OrderMapper.CadOrder.status = CCOrderStatus.Ordered;
                         fullData.OrderMapper.CadOrder.order_status = OrderStatus.Confirmed.ToString();

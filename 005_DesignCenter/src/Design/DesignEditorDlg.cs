@@ -12,7 +12,7 @@ using System.Threading.Tasks;
 
 namespace DesignCenter.Design
 {
-    public partial class DesignEditorDlg : CydeTo.MainFrame.MdiBaseModule, Canvas.ICanvasOwner, Canvas.IEditToolOwner, IOrderAttrProvider
+    public partial class DesignEditorDlg : CydeTo.MainFrame.MdiBaseModule, Canvas.ICanvasOwner
     {
         /// <summary>
         /// async void: the caller cannot await this, and errors reach the user only through

@@ -1,0 +1,321 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Canvas;
+using Canvas.Design;
+using Canvas.MyDrawTools;
+using Canvas.UiTools;
+using CydeTo;
+using CydeTo.DataTools;
+using CydeTo.Localization;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTab;
+
+namespace DesignCenter.Design
+{
+    /// <summary>
+    /// The editor's controls, state, constructor, events and properties, and the members its
+    /// pieces call under other names.
+    /// </summary>
+    public partial class DesignEditorDlg
+    {
+        #region controls
+
+        private BarManager barManager1;
+        private BarButtonItem bbiSave;
+        private BarButtonItem bbiSaveOrder;
+        private XtraTabControl xtraTabControl1;
+        private XtraTabPage page_order;
+        private XtraTabPage page_property;
+        private XtraTabControl tcEditor;
+        private XtraTabPage tpWindow;
+        private XtraTabControl flClient;
+        private XtraTabPage tpCanvas;
+        private XtraTabPage tpLClient;
+        private DesignCanvas m_canvas;
+        private OrderInfoControl orderInfoControl1;
+        private PropertyGrid pgProperty;
+        private GalleryControl gc_annex;
+        private ComboBox cboFrame;
+        private ComboBox cboTopLight;
+        private CheckEdit chLeft;
+        private CheckEdit chLeft1;
+        private CheckEdit chRight;
+        private CheckEdit chHore;
+        private CheckEdit chVert;
+        private CheckEdit chTopLeft;
+        private CheckEdit chTopRight;
+
+        #endregion
+
+        #region state
+
+        private DesignModel _modelData;
+        private DesignData _designData;
+        private CCOrderData _ccOrderData;
+        private OrderData _currentOrder;
+        private FinanceOrderGroup _financeOrderGroup;
+        private string _filename;
+        private string _filename_Eng;
+        private int _catelogId;
+        private int _seriesId;
+        private bool _isLoadingData;
+        private bool _hasStatus;
+        private bool _shouldRaiseSaveOrderEvent;
+        private double area;
+        private Leaf _selectedLeaf;
+        private List<OutitemBomData> _outitemBomList = new List<OutitemBomData>();
+        private List<OutitemGlassData> _outitemGlassList = new List<OutitemGlassData>();
+        private List<OutitemAddonData> _outitemAddonList = new List<OutitemAddonData>();
+        private List<OutitemBomData> _originalOutitemBoms = new List<OutitemBomData>();
+        private List<OutitemBomData> _appendOutitemBomList = new List<OutitemBomData>();
+        private List<OutitemBomData> _appendOutitemBomListBackUp = new List<OutitemBomData>();
+        private List<OutitemGlassData> _appendOutitemGlassList = new List<OutitemGlassData>();
+        private List<OutitemAddonData> _appendOutitemAddonList = new List<OutitemAddonData>();
+        private List<OutitemBomData> _manualOutitemBomList = new List<OutitemBomData>();
+        private List<OutitemAddonData> _manualOutitemAddonList = new List<OutitemAddonData>();
+        private List<CCColorMoneySolution> _ccColorMoneySolution = new List<CCColorMoneySolution>();
+        private List<CCFormulaVaildHelper.CCFormulaValidaLog> _ccformulavalidList;
+        private List<OrderValidationLog> orderValidationLogs = new List<OrderValidationLog>();
+        private List<OutitemTagData> outitemTagDatas;
+        private List<ProcessStepPriceData> processStepPriceDatas;
+        private GalleryItem rightClickGalleryItem;
+
+        #endregion
+
+        #region events
+
+        /// <summary>Raised once a template is saved, with its thumbnail.</summary>
+        public event SaveDesignCompleted saveDesignCompletedHandler;
+
+        private event Action<CCOrderData> saveOrderEventHandle;
+
+        private event Action<OrderData> SaveOrderCompleted;
+
+        private event Action eev;
+
+        public event Action<CCOrderData> OnSavePendingCompleted
+        {
+            add { saveOrderEventHandle += value; }
+            remove { saveOrderEventHandle -= value; }
+        }
+
+        public event Action<OrderData> OnSaveOrderCompleted
+        {
+            add { SaveOrderCompleted += value; }
+            remove { SaveOrderCompleted -= value; }
+        }
+
+        /// <summary>Raised once a loaded drawing stands on the canvas.</summary>
+        public event Action OnShownCompleted
+        {
+            add { eev += value; }
+            remove { eev -= value; }
+        }
+
+        #endregion
+
+        public DesignEditorDlg()
+        {
+            _modelData = new DesignModel();
+            InitializeComponent();
+        }
+
+        #region properties
+
+        public EditorMode EditorMode { get; set; }
+
+        /// <summary>0: the user's own template; any other value: a shared one.</summary>
+        public new int DesignMode { get; set; }
+
+        public OrderInfoControlData OrderInfoData
+        {
+            get { return orderInfoControl1.DataSource; }
+        }
+
+        public CustomerData CurrentCustomer
+        {
+            get { return orderInfoControl1.Customer; }
+        }
+
+        public List<Frame> SelectedFrame
+        {
+            get { return m_canvas.GetDrawObjects<Frame>(); }
+        }
+
+        public ProfileSolutionData SelectedProfileSolutionData { get; set; }
+
+        public AddonSolutionData SelectedAddonSolutionData { get; set; }
+
+        public ProductSeriesData SelectedSeriesData { get; set; }
+
+        public bool IsBomListModify { get; set; }
+
+        public bool IsBomListModifyLatest { get; set; }
+
+        public bool AddPendingOrderFirstTime { get; set; }
+
+        public List<OrderOutitemMapper> SubOrderList { get; set; }
+
+        #endregion
+
+        public void SetPositionInfo(UnitPoint unitpos)
+        {
+        }
+
+        public void SetSnapInfo(ISnapPoint snap)
+        {
+        }
+
+        #region members the pieces call under other names
+
+        private System.Threading.Tasks.Task LoadCCorderOutitem()
+        {
+            return LoadCCOrderOutitems();
+        }
+
+        private System.Threading.Tasks.Task<Tuple<bool, bool>> ShowBomListDlg()
+        {
+            return CheckPrintSettingsIsMatch();
+        }
+
+        private System.Threading.Tasks.Task<int> GetProfileSolutionId()
+        {
+            return GetSolutionIdAsync();
+        }
+
+        private System.Threading.Tasks.Task<bool> SavePendingOrder()
+        {
+            return Save();
+        }
+
+        public System.Threading.Tasks.Task ShowPendingOrderInfo(CCOrderData ccOrder, bool needAutoSetProfile)
+        {
+            return LoadCCOrder(ccOrder, needAutoSetProfile);
+        }
+
+        private System.Threading.Tasks.Task<double> GetComputedArea()
+        {
+            return ParseCanvasArea();
+        }
+
+        private System.Threading.Tasks.Task<bool> ValidateOrder(List<OrderValidationLog> logs)
+        {
+            return CompileScriptValidate(logs);
+        }
+
+        #endregion
+
+        #region list filters of the loaded bill of materials
+
+        // Rows the user appended to the computed list are not the system's own rows; manual rows
+        // are appended rows with no frame.
+        private static bool IsAppendedBom(OutitemBomData p) { return !p.IsSystem; }
+
+        private bool etz(OutitemBomData p) { return IsAppendedBom(p); }
+
+        private bool eua(OutitemBomData p) { return IsAppendedBom(p) && string.IsNullOrEmpty(p.frame_guid); }
+
+        private bool eub(OutitemAddonData p) { return !p.IsSystem; }
+
+        private bool euc(OutitemAddonData p) { return !p.IsSystem && string.IsNullOrEmpty(p.frame_guid); }
+
+        private bool eud(OutitemGlassData p) { return !p.IsSystem; }
+
+        /// <summary>A changed bill of materials keeps the appended rows, no longer tied to their old ids.</summary>
+        private void eue(OutitemBomData p) { p.id = 0; }
+
+        private void euf(Exception ex)
+        {
+            XtraMessageBox.Show(string.Format(MessageInfo.LoadInfoErrorMsg, "颜色加价方案"), CydeTo.Program.Vendor);
+        }
+
+        private void eug()
+        {
+            _ccColorMoneySolution = CCColorMoneySolutionDataHelper.Data ?? new List<CCColorMoneySolution>();
+        }
+
+        #endregion
+
+        private void InitializeComponent()
+        {
+            this.barManager1 = new BarManager();
+            this.bbiSave = new BarButtonItem();
+            this.bbiSaveOrder = new BarButtonItem();
+            this.xtraTabControl1 = new XtraTabControl();
+            this.page_order = new XtraTabPage();
+            this.page_property = new XtraTabPage();
+            this.tcEditor = new XtraTabControl();
+            this.tpWindow = new XtraTabPage();
+            this.flClient = new XtraTabControl();
+            this.tpCanvas = new XtraTabPage();
+            this.tpLClient = new XtraTabPage();
+            this.m_canvas = new DesignCanvas(this, _modelData);
+            this.orderInfoControl1 = new OrderInfoControl();
+            this.pgProperty = new PropertyGrid();
+            this.gc_annex = new GalleryControl();
+            this.cboFrame = new ComboBox();
+            this.cboTopLight = new ComboBox();
+            this.chLeft = new CheckEdit();
+            this.chLeft1 = new CheckEdit();
+            this.chRight = new CheckEdit();
+            this.chHore = new CheckEdit();
+            this.chVert = new CheckEdit();
+            this.chTopLeft = new CheckEdit();
+            this.chTopRight = new CheckEdit();
+
+            this.barManager1.Form = this;
+            this.barManager1.Form = this;
+            this.bbiSave.Caption = "保存";
+            this.bbiSave.Name = "bbiSave";
+            this.bbiSave.ItemClick += new ItemClickEventHandler(this.bbiSave_ItemClick);
+            this.bbiSaveOrder.Caption = "下单";
+            this.bbiSaveOrder.Name = "bbiSaveOrder";
+            this.bbiSaveOrder.ItemClick += new ItemClickEventHandler(this.bbiSaveOrder_ItemClick);
+            this.barManager1.Items.AddRange(new BarItem[] { this.bbiSave, this.bbiSaveOrder });
+
+            this.m_canvas.Dock = DockStyle.Fill;
+            this.m_canvas.Name = "m_canvas";
+            this.tpCanvas.Name = "tpCanvas";
+            this.tpCanvas.Controls.Add(this.m_canvas);
+            this.tpLClient.Name = "tpLClient";
+            foreach (Control c in new Control[] { this.cboFrame, this.cboTopLight, this.chLeft, this.chLeft1, this.chRight, this.chHore, this.chVert, this.chTopLeft, this.chTopRight })
+            {
+                c.Dock = DockStyle.Top;
+                this.tpLClient.Controls.Add(c);
+            }
+            this.flClient.Dock = DockStyle.Fill;
+            this.flClient.Name = "flClient";
+            this.flClient.TabPages.AddRange(new XtraTabPage[] { this.tpCanvas, this.tpLClient });
+            this.flClient.SelectedPageChanged += new TabPageChangedEventHandler(this.flClient_TabPageChanged);
+            this.tpWindow.Name = "tpWindow";
+            this.tpWindow.Controls.Add(this.flClient);
+            this.tcEditor.Dock = DockStyle.Fill;
+            this.tcEditor.Name = "tcEditor";
+            this.tcEditor.TabPages.Add(this.tpWindow);
+
+            this.orderInfoControl1.Dock = DockStyle.Fill;
+            this.page_order.Name = "page_order";
+            this.page_order.Controls.Add(this.orderInfoControl1);
+            this.pgProperty.Dock = DockStyle.Fill;
+            this.page_property.Name = "page_property";
+            this.page_property.Controls.Add(this.pgProperty);
+            this.gc_annex.Dock = DockStyle.Bottom;
+            this.gc_annex.Gallery.Groups.Add(new GalleryItemGroup());
+            this.page_property.Controls.Add(this.gc_annex);
+            this.xtraTabControl1.Dock = DockStyle.Right;
+            this.xtraTabControl1.Width = 320;
+            this.xtraTabControl1.Name = "xtraTabControl1";
+            this.xtraTabControl1.TabPages.AddRange(new XtraTabPage[] { this.page_order, this.page_property });
+
+            this.ClientSize = new System.Drawing.Size(1200, 760);
+            this.Controls.Add(this.tcEditor);
+            this.Controls.Add(this.xtraTabControl1);
+            this.Name = "DesignEditorDlg";
+            this.Text = CommonWords.Design;
+        }
+    }
+}
