@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Canvas;
 using Canvas.Design;
@@ -205,6 +206,40 @@ namespace DesignCenter.Design
         private System.Threading.Tasks.Task<bool> ValidateOrder(List<OrderValidationLog> logs)
         {
             return CompileScriptValidate(logs);
+        }
+
+        #endregion
+
+        #region loading a template
+
+        /// <summary>
+        /// Puts a template's drawing on the canvas the way a pending order's drawing is loaded:
+        /// frames first, then profiles, top view and the order panel, which read the frames.
+        /// </summary>
+        private Task DesignDataToModel(DesignData design)
+        {
+            _modelData.DeserializeModel(design.content);
+            Frame.InitFrames(m_canvas, _modelData.ActiveLayer as DrawingLayer);
+            _catelogId = design.catelog_id ?? 0;
+            ResetProfileData();
+            UpdateTopView();
+            SetNullFrameScriptId();
+            m_canvas.DoInvalidate(true);
+            orderInfoControl1.LoadDataSource(m_canvas.SelectFrame, false, false);
+            return Task.CompletedTask;
+        }
+
+        /// <summary>Gives every frame the chosen product's script.</summary>
+        private void SetScriptinfodate(int scriptId)
+        {
+            m_canvas.WindowFrames.ForEach(f => f.ScriptId = scriptId);
+        }
+
+        /// <summary>Gives the frames with no script the order panel's one.</summary>
+        private void SetNullFrameScriptId()
+        {
+            int scriptId = orderInfoControl1.DataSource.scriptId;
+            m_canvas.WindowFrames.Where(f => f.ScriptId <= 0).ToList().ForEach(f => f.ScriptId = scriptId);
         }
 
         #endregion
