@@ -23,6 +23,7 @@ using XWidgets;
 using Canvas.Helper;
 using CydeTo.Config;
 using CydeTo.Localization;
+using DesignCenter.QuoteTools;
 
 namespace DesignCenter.Design
 {

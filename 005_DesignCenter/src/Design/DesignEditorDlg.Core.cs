@@ -83,6 +83,7 @@ namespace DesignCenter.Design
         private List<OrderValidationLog> orderValidationLogs = new List<OrderValidationLog>();
         private List<OutitemTagData> outitemTagDatas;
         private List<ProcessStepPriceData> processStepPriceDatas;
+        private List<ImageModel> imageList = new List<ImageModel>();
         private GalleryItem rightClickGalleryItem;
 
         #endregion
@@ -206,6 +207,52 @@ namespace DesignCenter.Design
         private System.Threading.Tasks.Task<bool> ValidateOrder(List<OrderValidationLog> logs)
         {
             return CompileScriptValidate(logs);
+        }
+
+        private void FinCheckProcess(int orderId)
+        {
+            CheckOrderCompanyInformation(orderId);
+        }
+
+        /// <summary>The window variables of every frame on the canvas.</summary>
+        private Task PrepareVarData(CydeTo.DataTools.Compiler compiler)
+        {
+            return CompileWindowArea(compiler, null);
+        }
+
+        #endregion
+
+        #region dialog handlers
+
+        private async void OnSelfCheckPassed()
+        {
+            await SavePendingOrder();
+            bbiSave.Enabled = true;
+        }
+
+        private void OnSelfCheckCancelled()
+        {
+            bbiSave.Enabled = true;
+        }
+
+        /// <summary>The hand-made split replaces the computed parts of the order.</summary>
+        private void OnManualBomEditCompleted(List<OutitemBomData> boms, List<OutitemAddonData> addons)
+        {
+            _manualOutitemBomList = boms;
+            _manualOutitemAddonList = addons;
+            _outitemBomList = boms;
+            _outitemAddonList = addons;
+        }
+
+        // After a new order is saved the user goes on designing another one, or leaves.
+        private void OnSaveContinueOk()
+        {
+        }
+
+        private void OnSaveContinueNo()
+        {
+            WaitHelper.StopWaiting();
+            Close();
         }
 
         #endregion

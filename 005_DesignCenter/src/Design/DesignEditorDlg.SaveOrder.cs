@@ -15,6 +15,8 @@ using Canvas;
 using Canvas.Extension;
 using Canvas.UiTools;
 using XWidgets;
+using DesignCenter.General;
+using DesignCenter.QuoteTools;
 
 namespace DesignCenter.Design
 {
