@@ -37,6 +37,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using XWidgets;
+using DesignCenter.Output;
 
 namespace DesignCenter.Design
 {

@@ -26,6 +26,7 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraSpreadsheet.Extensions;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraEditors.DXErrorProvider;
+using DesignCenter.Output;
 
 namespace DesignCenter.Design
 {

@@ -10,6 +10,15 @@ namespace DesignCenter.Design
     /// </summary>
     public partial class DesignEditorDlg
     {
+        // The privileges are matched by their names, as the privilege list shows them.
+        private bool IsNotAddOrderAction(Privilege_ActionData p) { return p.Name != "订单模块--->添加订单"; }
+
+        private bool IsNotModifyOrderAction(Privilege_ActionData p) { return p.Name != "订单模块--->修改CC订单"; }
+
+        private bool IsQuoteAction(Privilege_ActionData p) { return p.Name != null && p.Name.Contains("报价"); }
+
+        private bool IsModifyQuoteAction(Privilege_ActionData p) { return p.Name == "订单模块--->修改订单报价"; }
+
         private bool IsNonZeroMoney(OutitemMoneyData o) { return (o.money ?? 0) != 0; }
 
         private bool IsNonZeroEndUserMoney(OutitemMoneyEndUserData o) { return (o.money ?? 0) != 0; }
