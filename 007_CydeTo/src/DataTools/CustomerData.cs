@@ -49,7 +49,7 @@ namespace CydeTo.DataTools
         public string value { get; set; }
     }
 
-    public class DesignData
+    public partial class DesignData
     {
         public int id { get; set; }
         public string name { get; set; }

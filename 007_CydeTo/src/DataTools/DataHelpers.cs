@@ -39,12 +39,12 @@ namespace CydeTo.DataTools
         public static List<ProductSeriesData> ProductSeries => Loader.Items;
     }
 
-    public class ProfileSolutionHelper : LoaderDataHelper<ProfileSolutionData>
+    public partial class ProfileSolutionHelper : LoaderDataHelper<ProfileSolutionData>
     {
         public static List<ProfileSolutionData> ProfileSolutionDatas => Loader.Items;
     }
 
-    public class AddonSolutionHelper : LoaderDataHelper<AddonSolutionData>
+    public partial class AddonSolutionHelper : LoaderDataHelper<AddonSolutionData>
     {
         public static List<AddonSolutionData> AddonSolutionDatas => Loader.Items;
     }

@@ -3,7 +3,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// The company's cc_* parameters that the main server hands out at sign-in (api/Users/GetLoginAuthParameter).
     /// </summary>
-    public class ParameterData
+    public partial class ParameterData
     {
         /// <summary>
         /// The centre service's address; blank means the default one.
