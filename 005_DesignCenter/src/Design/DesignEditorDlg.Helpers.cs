@@ -71,5 +71,24 @@ namespace DesignCenter.Design
         private double GetAddonRebatesMoney(OutitemAddonData o) { return o.rebate_money ?? 0; }
 
         private double GetAddonWeight(OutitemAddonData o) { return o.weight ?? 0; }
+
+        /// <summary>The glass panes selected on the canvas.</summary>
+        private List<Glass> GetSelectedGlasses() { return m_canvas.Model.SelectedObjects.OfType<Glass>().ToList(); }
+
+        /// <summary>A formula log is filed under the order just saved.</summary>
+        private void UpdateFormulaLogOrder(CCFormulaVaildHelper.CCFormulaValidaLog log)
+        {
+            log.order_id = _currentOrder.id;
+            log.order_code = _currentOrder.cc_code;
+        }
+
+        // Rows added by hand to a changed bill of materials are posted as new rows; the rows
+        // added last time leave the list before they are added again.
+        private void fjy(OutitemBomData p) { p.id = 0; }
+
+        private void fjz(OutitemBomData p) { _outitemBomList.Remove(p); }
+
+        /// <summary>The tag whose note and formats the rows added by hand take.</summary>
+        private static bool fka(ScriptTagData t) { return t.calculation == CalculationType.次公式; }
     }
 }
