@@ -222,6 +222,67 @@ namespace DesignCenter.Design
 
         #endregion
 
+        #region opening
+
+        /// <summary>
+        /// Opened from the Modules menu with nothing, the editor designs a template; opened by an
+        /// order screen it gets that screen's finance group, and the screen fills it once it is
+        /// shown (OnShownCompleted).
+        /// </summary>
+        public override async void ShowModule(bool firstShow, object data)
+        {
+            base.ShowModule(firstShow, data);
+            if (!firstShow)
+                return;
+            _financeOrderGroup = data as FinanceOrderGroup;
+            LoadSashOpenWayData();
+            LoadRelationData();
+            LoadProcessCostData();
+            LoadColorMoneySolutionData();
+            if (_financeOrderGroup == null)
+            {
+                EditorMode = EditorMode.Design;
+                _designData = data as DesignData;
+                await LoadDesignData();
+            }
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            if (eev != null)
+            {
+                eev();
+            }
+        }
+
+        /// <summary>A new production order, drawn from a template when one is given.</summary>
+        public async void ShowAddOrderInfo(DesignData design)
+        {
+            EditorMode = EditorMode.Order;
+            Text = "新增订单";
+            if (design == null)
+            {
+                orderInfoControl1.LoadDataSource(m_canvas.SelectFrame, true);
+                return;
+            }
+            _designData = design;
+            await LoadDesignData();
+        }
+
+        /// <summary>The frames lose their product, so the new order takes its own.</summary>
+        public void ClearFrameScript()
+        {
+            m_canvas.WindowFrames.ForEach(f => f.ScriptId = -1);
+        }
+
+        public Task ShowOrderInfo(OrderData orderData, bool needAutoSetProfile = false, EditorMode editmode = EditorMode.Order)
+        {
+            return ShowPendingOrderInfo(orderData, needAutoSetProfile, editmode);
+        }
+
+        #endregion
+
         #region dialog handlers
 
         private async void OnSelfCheckPassed()
