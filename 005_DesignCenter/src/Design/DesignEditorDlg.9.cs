@@ -22,7 +22,7 @@ namespace DesignCenter.Design
         private async Task<OrderOutitemMapper> FillOuitemMapper2(bool isBomReadOnly)
         {
             LogWriter.LogWrite("FillOuitemMapper2 start");
-            OrderInfoData orderInfo = this.OrderInfoData;
+            var orderInfo = this.OrderInfoData;
             this.ReCommitFrameInfo();
             ScriptInfoData scriptInfo = await ScriptInfoDataHelper.GetScriptInfoById(new int?(this.OrderInfoData.scriptId), true);
             FrameBomCalculator calculator = new FrameBomCalculator(this.OrderInfoData, this.CurrentCustomer, this.orderInfoControl1.Count, this.OrderInfoData.cc_code, scriptInfo, this.GetDefaultAddonSolutionId(), this.OrderInfoData.orderAttrs, this.m_canvas.Model as DesignModel);

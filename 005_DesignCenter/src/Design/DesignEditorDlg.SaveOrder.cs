@@ -315,7 +315,7 @@ namespace DesignCenter.Design
                         }
 
                         List<string> colors = new List<string>();
-                        OrderInfoData orderInfo = OrderInfoData;
+                        var orderInfo = OrderInfoData;
                         if (!string.IsNullOrEmpty(orderInfo.innerColor))
                         {
                             colors.Add(orderInfo.innerColor);
