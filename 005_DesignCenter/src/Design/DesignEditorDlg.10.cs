@@ -10,10 +10,10 @@ namespace DesignCenter.Design
     {
         private async void sashHangPropertyToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Permission check runs first; only a Succeeded result opens the dialog, any other
+            // Permission check runs first; only a succeeded result (Type 0) opens the dialog, any other
             // result silently returns without feedback.
             CheckFunctionOutput shs = await CcCenterService.GetGetCheckFunctionOutput(CenterFunctionKey.SashChangeProperty, false);
-            if (shs.Type != CheckResult.Succeeded)
+            if (shs.Type != 0)
                 return;
             using (SashHangProperyDlg shp = new SashHangProperyDlg((SashHangSetProperty)null))
             {
