@@ -111,7 +111,7 @@ namespace DesignCenter.Design
             remove { SaveOrderCompleted -= value; }
         }
 
-        /// <summary>Raised once a loaded drawing stands on the canvas.</summary>
+        /// <summary>Raised when the editor is shown, and again once a loaded drawing stands on the canvas.</summary>
         public event Action OnShownCompleted
         {
             add { eev += value; }
@@ -145,7 +145,7 @@ namespace DesignCenter.Design
 
         public List<Frame> SelectedFrame
         {
-            get { return m_canvas.GetDrawObjects<Frame>(); }
+            get { return m_canvas.WindowFrames.Where(f => f.Selected).ToList(); }
         }
 
         public ProfileSolutionData SelectedProfileSolutionData { get; set; }
