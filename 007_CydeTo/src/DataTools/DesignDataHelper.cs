@@ -5,15 +5,17 @@ using System.Threading.Tasks;
 namespace CydeTo.DataTools
 {
     /// <summary>
-    /// The design templates: saves a template's costs, and tells how it went through
-    /// OnSaveDataCompleted or OnErrorOccurred.
+    /// The design templates of the library, loaded once from the main server; saves a template's
+    /// costs, and tells how it went through OnSaveDataCompleted or OnErrorOccurred.
     /// </summary>
-    public class DesignDataHelper
+    public class DesignDataHelper : LoaderDataHelper<DesignData>
     {
-        /// <summary>
-        /// The templates loaded so far.
-        /// </summary>
-        public static List<DesignData> Designs { get; set; }
+        static DesignDataHelper()
+        {
+            DataLoaderFactory.Instance.Register(new DataLoader<DesignData>("api/CCDesign/Getcc_design"));
+        }
+
+        public static List<DesignData> Designs => Loader.Items;
 
         public event Action<DesignData> OnSaveDataCompleted;
         public event Action<Exception> OnErrorOccurred;
