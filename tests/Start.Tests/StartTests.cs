@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using CydeTo.DataTools;
 using CydeTo.Services.UserService;
 using DesignCenter;
@@ -12,8 +13,6 @@ public class StartTests
     [Fact]
     public void StartLoadsTheUserFromTheMainServerAndCreatesTheMainWindow()
     {
-        // As Main does before the start: WinForms is set up before any request runs.
-        System.Windows.Forms.Application.EnableVisualStyles();
         using (var window = Program.Start())
         {
             var user = CydeTo.Program.CurrentUserEntity;
@@ -24,6 +23,18 @@ public class StartTests
             Assert.Contains(user.PrivilegeActionList, p => p.action_code == "ReportDesign");
             Assert.True(window.IsMdiContainer);
             Assert.Same(window.ModulesNavigator, CydeTo.Program.ModulesNavigator);
+
+            // The Modules menu opens a module through the navigator, once for its key.
+            window.Show();
+            var menu = ((ToolStripMenuItem)window.MainMenuStrip.Items[0]).DropDownItems.Cast<ToolStripItem>().ToList();
+            var privileges = menu.Single(i => i.Text == "Privileges");
+            privileges.PerformClick();
+            privileges.PerformClick();
+            Assert.Single(window.MdiChildren.OfType<DesignCenter.SystemConfiguration.PrivilegeActionSetDlg>());
+            // A tab opens in a child window titled by it.
+            menu.Single(i => i.Text == "Contracts").PerformClick();
+            var tab = window.MdiChildren.SelectMany(f => f.Controls.OfType<DesignCenter.OrderNavigator.CommonControl.OrderGroupListControl>()).Single();
+            Assert.Equal(tab.TabTitle, tab.Parent.Text);
         }
     }
 
