@@ -16,6 +16,7 @@ namespace DesignCenter
         private static readonly Tuple<string, string, Type>[] Modules =
         {
             Tuple.Create("Contracts", "order_group_list", typeof(OrderNavigator.CommonControl.OrderGroupListControl)),
+            Tuple.Create("Orders", "order_list", typeof(OrderNavigator.CommonControl.OrderListControl)),
             Tuple.Create("Privileges", "privilege_action_set", typeof(SystemConfiguration.PrivilegeActionSetDlg)),
         };
 

@@ -10,7 +10,7 @@ namespace CydeTo
     {
         private static Control _overlay;
 
-        public static void StartWaiting(Control owner)
+        public static void StartWaiting(this Control owner)
         {
             StopWaiting();
             if (owner == null || owner.IsDisposed)

@@ -297,8 +297,10 @@ namespace DesignCenter.Design
         }
 
         /// <summary>The hand-made split replaces the computed parts of the order.</summary>
-        private void OnManualBomEditCompleted(List<OutitemBomData> boms, List<OutitemAddonData> addons)
+        private void OnManualBomEditCompleted(Tuple<List<OutitemBomData>, List<OutitemAddonData>> edited)
         {
+            var boms = edited.Item1;
+            var addons = edited.Item2;
             _manualOutitemBomList = boms;
             _manualOutitemAddonList = addons;
             _outitemBomList = boms;

@@ -5,7 +5,7 @@ namespace CydeTo.Config
     /// <summary>
     /// The settings of the signed-in company: its registration, domain and the addresses it was registered with.
     /// </summary>
-    public class Config
+    public partial class Config
     {
         public static Config Instance { get; } = new Config();
 

@@ -4,7 +4,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace CydeTo
 {
-    public static class GridViewExtension
+    public static partial class GridViewExtension
     {
         /// <summary>
         /// The selected rows of the view that are T.

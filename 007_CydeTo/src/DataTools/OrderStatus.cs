@@ -14,7 +14,18 @@ namespace CydeTo.DataTools
         [Description("已确认")] Confirmed = 4,
         [Description("订单已确认")] had_confirm = 5,
         [Description("已生产")] Producted = 6,
-        [Description("已完成")] Completed = 7
+        [Description("已完成")] Completed = 7,
+        [Description("录入")] 录入,
+        wulicreate468,
+        wulihanghuizhizong484,
+        [Description("客服审核")] CustomerService,
+        [Description("审核客服")] 审核客服,
+        [Description("审核业务")] 审核业务,
+        [Description("财务审核")] Financial,
+        [Description("已接收")] Receive,
+        [Description("已出库")] OutBound,
+        [Description("已完成")] Finish,
+        [Description("结案")] 结案
     }
 
     /// <summary>

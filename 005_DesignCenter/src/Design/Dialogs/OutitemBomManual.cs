@@ -15,7 +15,7 @@ namespace DesignCenter.Design
     /// </summary>
     public class OutitemBomManual : XtraForm
     {
-        public event Action<List<OutitemBomData>, List<OutitemAddonData>> EditItemCompleted;
+        public event Action<Tuple<List<OutitemBomData>, List<OutitemAddonData>>> EditItemCompleted;
 
         public OutitemBomManual(List<OutitemBomData> boms, List<OutitemAddonData> addons, List<string> colors)
         {
@@ -30,7 +30,7 @@ namespace DesignCenter.Design
             var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, AutoSize = true };
             var cancel = new Button { Text = "取消", DialogResult = DialogResult.Cancel, AutoSize = true };
             var ok = new Button { Text = "确定", DialogResult = DialogResult.OK, AutoSize = true };
-            ok.Click += (s, e) => EditItemCompleted?.Invoke(((List<OutitemBomData>)bomList.DataSource).ToList(), ((List<OutitemAddonData>)addonList.DataSource).ToList());
+            ok.Click += (s, e) => EditItemCompleted?.Invoke(Tuple.Create(((List<OutitemBomData>)bomList.DataSource).ToList(), ((List<OutitemAddonData>)addonList.DataSource).ToList()));
             buttons.Controls.Add(cancel);
             buttons.Controls.Add(ok);
             Controls.Add(tabs);

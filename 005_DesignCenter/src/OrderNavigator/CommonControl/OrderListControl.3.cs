@@ -90,7 +90,7 @@ namespace DesignCenter.OrderNavigator.CommonControl {
                                     // copied so the source data stays untouched, and counts are
                                     // summed. Example: two 600.4 x 900 rows of count 2 and 3
                                     // become one 600 x 900 row of count 5.
-                                    List<OutitemGlassData> gs = glassList.GroupBy(o => new { o.name, o.spec, width = o.width.ToString("0"), height = o.height.ToString("0") }).Select(g => { OutitemGlassData o = global::Helper.CopyHelper.ShallowCopyEntity(g.First()); o.count = g.Sum(o1 => o1.count); return o; }).ToList();
+                                    List<OutitemGlassData> gs = glassList.GroupBy(o => new { o.name, o.spec, width = o.width.ToString("0"), height = o.height.ToString("0") }).Select(g => { OutitemGlassData o = g.First().ShallowCopyEntity(); o.count = g.Sum(o1 => o1.count); return o; }).ToList();
                                     gs.ForEach(og => {
                                         glassexcelDataList.Add(new OrdeGlassrExcelData() { order_id = order.order_code, glass_width = og.width.ToString("0"), glass_height = og.height.ToString("0"), count = og.count.ToString(), customer = "", PaerMemo = "", Technic = "", Window = "" });
                                     });

@@ -107,34 +107,6 @@ namespace DesignCenter.OrderNavigator.CommonControl
             }
         }
 
-        /// <summary>
-        /// Cost-detail rows open the cost editor modally. All other rows go to the design detail.
-        /// Assumes a focused OrderData row exists.
-        /// </summary>
-        private async void repositoryItemHypertextLabel1_OpenLink(object sender, DevExpress.XtraEditors.Controls.OpenLinkEventArgs e)
-        {
-            OrderData order = gridView.GetFocusedRow() as OrderData;
-            if (order.OrderTypeNote == OrderTypeNote.订单详情页)
-            {
-                #region 这样就可以在打开订单之前检查和修改相关成本操作了
-                using (MakeupEditorDlg dlg = new MakeupEditorDlg(order.FinanceOrderGroup))
-                {
-                    // ShowOrderInfo runs only after the dialog has been shown, so the order is
-                    // loaded into a fully built form.
-                    dlg.OnShownCompleted += () =>
-                    {
-                        dlg.ShowOrderInfo(order);
-                    };
-                    dlg.OnSaveOrderCompleted += MakeupEditorDlg_OnSaveOrderCompleted;
-                    dlg.ShowDialog();
-                }
-                #endregion
-            }
-            else
-            {
-                LoadOrderDataForDetail(order);
-            }
-        }
 
         /// <summary>
         /// 订单的所有日志的显示

@@ -22,8 +22,10 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using netDxf;
+using Header = netDxf.Header;
 using Newtonsoft.Json.Linq;
 using XWidgets;
+using DesignCenter.Design;
 using DevExpress.XtraGrid.Views.Grid;
 
 #endregion

@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net.Http;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using CydeTo;
+using CydeTo.DataTools;
+using CydeTo.Extensions;
+using DevExpress.XtraGrid.Columns;
+
+namespace DesignCenter.OrderNavigator.CommonControl
+{
+    /// <summary>
+    /// The order list: the orders the search finds, a page at a time.
+    /// </summary>
+    public partial class OrderListControl
+    {
+        private int PageRow;
+        private GridColumn lastMouseColumn;
+        private int lastMouseRowHandle = -1;
+
+        public OrderListControl()
+        {
+            InitializeComponent();
+            Load += (s, e) => LoadOrder(true);
+            var menu = new ContextMenuStrip();
+            menu.Items.Add("刷新", null, (s, e) => LoadOrder(false));
+            menu.Items.Add("客服审核", null, menu_wlRepairCheck_Click);
+            menu.Items.Add("业务反审核", null, menu_op_wlRepairBack_Click);
+            menu.Items.Add("财务审核", null, menu_financeCheck_Click);
+            menu.Items.Add("反审核", null, UnAuditOrderButton_Click);
+            menu.Items.Add("导出玻璃", null, btnLoadOrdeGlassrExcel_Click);
+            menu.Items.Add("标记", null, btnMark_Click);
+            menu.Items.Add("金额锁定", null, (s, e) => SetMoneyLock(true));
+            menu.Items.Add("金额解锁", null, (s, e) => SetMoneyLock(false));
+            menu.Items.Add("手工拆料", null, btn_CustomOk_Click);
+            menu.Items.Add("订单日志", null, navBarItemOrderAllLogs_Click);
+            menu.Items.Add("编辑订单", null, (s, e) => GotoFormalNewOrderEdit(gridView.GetFocusedRow() as OrderData));
+            menu.Items.Add("导出CAD", null, async (s, e) => await ExportDxf());
+            gridControl.ContextMenuStrip = menu;
+        }
+
+        public string TabTitle => CydeTo.Localization.CommonWords.Order;
+
+        private int Pagesize => pagingControl1.PageSize;
+
+        private int PageIndex => pagingControl1.PageIndex;
+
+        private List<OrderData> SelectedOrders => gridView.GetSelectedItems<OrderData>();
+
+        /// <summary>
+        /// Loads the current page of orders; a first load starts from the first page.
+        /// </summary>
+        private void LoadOrder(bool first)
+        {
+            if (first) pagingControl1.PageIndex = 0;
+            OnLoad("api/Orders/GetOrderList");
+        }
+
+        /// <summary>
+        /// The orders' money locks and their designs.
+        /// </summary>
+        private async Task LoadCCOrders(HttpClient client, List<OrderData> orders)
+        {
+            if (orders.Count == 0) return;
+            await RefreshOrdersLockInfo(orders);
+            await RefreshOrdersCCInfo(client, orders);
+        }
+
+        /// <summary>
+        /// The attributes the custom columns show, for all the listed orders in one request.
+        /// </summary>
+        private async Task LoadCustomColumnData(List<OrderData> orders)
+        {
+            if (orders == null || orders.Count == 0) return;
+            string url = string.Format("api/OrderAttr/GetOrderAttrListByOrderIds?ids={0}&which={1}", string.Join(",", orders.ConvertAll(o => o.id)), GetType().Name);
+            var res = await MyHttpClient.GetAsyncData2<List<OrderData>>(url);
+            foreach (var order in orders)
+            {
+                order.OrderAttrs = res?.FirstOrDefault(x => x.id == order.id)?.OrderAttrs ?? new List<OrderAttrData>();
+            }
+            gridControl.RefreshDataSource();
+        }
+
+        /// <summary>
+        /// The order edited in its form replaces its row.
+        /// </summary>
+        private void LoadOrderDataByEdit(OrderData order)
+        {
+            var orders = gridControl.DataSource as List<OrderData>;
+            int index = orders?.FindIndex(o => o.id == order.id) ?? -1;
+            if (index >= 0) orders[index] = order;
+            gridControl.RefreshDataSource();
+        }
+
+        private void RefreshOrderCenterGrid(OrderData order)
+        {
+            LoadOrder(false);
+        }
+
+        private bool IsNotReadyForCheck(OrderData order)
+        {
+            return order.CCOrder == null;
+        }
+
+        private bool IsFinanceChecked(OrderData order)
+        {
+            return order.status == OrderStatus.Financial.ToString();
+        }
+
+        private void SetFinanceChecked(OrderData order)
+        {
+            order.status = OrderStatus.Financial.ToString();
+            order.status_label = OrderStatus.Financial.GetDescription();
+        }
+
+        private static string GetOrderName(OrderData order)
+        {
+            return order.order_code;
+        }
+
+        private static int GetOrderId(OrderData order)
+        {
+            return order.id;
+        }
+    }
+}

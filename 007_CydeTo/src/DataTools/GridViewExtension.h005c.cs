@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace CydeTo
+{
+    public static partial class GridViewExtension
+    {
+        /// <summary>
+        /// The selected rows of the view that are T, under the name the order list calls.
+        /// </summary>
+        public static List<T> GetSelectList<T>(this GridView view) where T : class
+        {
+            return view.GetSelectedItems<T>();
+        }
+    }
+}
