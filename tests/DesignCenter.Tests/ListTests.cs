@@ -29,6 +29,22 @@ public class ListTests
     }
 
     [Fact]
+    public async Task OrderListControlListsTheOrdersTheServerHolds()
+    {
+        await SignIn();
+        using (var list = new DesignCenter.OrderNavigator.CommonControl.OrderListControl())
+        {
+            list.GetType().GetMethod("LoadOrder", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(list, new object[] { true });
+            var grid = Field<DevExpress.XtraGrid.GridControl>(list, "gridControl");
+            for (int i = 0; i < 50 && grid.DataSource == null; i++)
+                await Task.Delay(100);
+            var orders = (List<OrderData>)grid.DataSource;
+            Assert.Equal(new[] { "DD-001", "DD-002" }, orders.Select(o => o.order_code));
+            Assert.Equal("点击设计", orders[0].design_order);
+        }
+    }
+
+    [Fact]
     public async Task OutitemMoneyListDlgSavesAnOrdersPriceList()
     {
         await SignIn();
