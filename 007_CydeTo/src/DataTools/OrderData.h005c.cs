@@ -16,6 +16,15 @@ namespace CydeTo.DataTools
 
         public string erp_order_id { get; set; }
 
+        public string order_type_note { get; set; }
+
         public List<OrderStatusLog> statusLog { get; set; }
+
+        /// <summary>
+        /// The order's width and height under the names the order list reads.
+        /// </summary>
+        public double Width => width ?? 0;
+
+        public double Height => height ?? 0;
     }
 }

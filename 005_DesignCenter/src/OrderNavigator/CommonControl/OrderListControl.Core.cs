@@ -25,7 +25,11 @@ namespace DesignCenter.OrderNavigator.CommonControl
             InitializeComponent();
             Load += (s, e) => LoadOrder(true);
             var menu = new ContextMenuStrip();
-            menu.Items.Add("刷新", null, (s, e) => LoadOrder(false));
+            menu.Items.Add("刷新", null, (s, e) => bbiRefresh_ItemClick(s, null));
+            menu.Items.Add("删除", null, (s, e) => bbiDelete_ItemClick(s, null));
+            menu.Items.Add("业务审核", null, (s, e) => bbiConfirmOrderClick(s, null));
+            menu.Items.Add("打印", null, (s, e) => bbiPrinterOrder_ItemClick(s, null));
+            menu.Items.Add("报表", null, (s, e) => bbiFineReport_ItemClick(s, null));
             menu.Items.Add("客服审核", null, menu_wlRepairCheck_Click);
             menu.Items.Add("业务反审核", null, menu_op_wlRepairBack_Click);
             menu.Items.Add("财务审核", null, menu_financeCheck_Click);
@@ -92,6 +96,19 @@ namespace DesignCenter.OrderNavigator.CommonControl
             int index = orders?.FindIndex(o => o.id == order.id) ?? -1;
             if (index >= 0) orders[index] = order;
             gridControl.RefreshDataSource();
+        }
+
+        private void bbiRefresh_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            LoadOrder(false);
+        }
+
+        /// <summary>
+        /// The order has a profile solution chosen.
+        /// </summary>
+        private static bool IfOrderSetProfileSolution(OrderData order)
+        {
+            return order.CCOrder?.profile_solution_id != null;
         }
 
         private void RefreshOrderCenterGrid(OrderData order)

@@ -109,49 +109,6 @@ namespace DesignCenter.OrderNavigator.CommonControl
             }
         }
 
-        async void bbiBomOptimized_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
-        {
-            var orders = SelectedOrders;
-            if (orders.Count == 0)   return;
-            try
-            {
-                WaitHelper.StartWaiting(this);
-                var orderData = await DesignCenter.Helper.CCOrderServices.GetBomItems(orders); //waiting
-                WaitHelper.StopWaiting();
-                if (Program.CurrentUserEntity.Parameters.cc_useNewOptimizer)
-                {
-                    // The module tag is built from the comma-joined ids, for example "opt_12,15".
-                    // The same selection therefore gives the same tag each time.
-                    string code = string.Join(",", orderData.ConvertAll(o => o.id)); 
-                    // The module type is chosen by cc_useNewOptimizer, while the tag stays the
-                    // same. The new optimizer gets only the orders; the older one also gets
-                    // UseCase.
-                    ModuleTagObject moduleTag = new ModuleTagObject(string.Format("opt_{0}", code), typeof(DesignCenter.OptimizerNew.OptimizeBomDlg));
-                    Program.MainWindow.ModulesNavigator.OpenModule(moduleTag);
-                    var dlg = moduleTag.Module as DesignCenter.OptimizerNew.OptimizeBomDlg;
-                    if (dlg != null)    dlg.SetRequestOrders(orderData);
-                }
-                else
-                {
-                    string code = string.Join(",", orderData.ConvertAll(o => o.id)); 
-                    ModuleTagObject moduleTag = new ModuleTagObject(string.Format("opt_{0}", code), typeof(DesignCenter.Optimizer.OptimizeBomDlg));
-                    Program.MainWindow.ModulesNavigator.OpenModule(moduleTag);
-                    var dlg = moduleTag.Module as DesignCenter.Optimizer.OptimizeBomDlg;
-                    if (dlg != null)
-                    {
-                        dlg.UseCase = usecase;
-                        dlg.SetRequestOrders(orderData); 
-                    } 
-                }
-            }
-            catch (OperationCanceledException) { }
-            catch (Exception exception)
-            {
-                WaitHelper.StopWaiting();
-                XtraMessageBox.Show(string.Format(CydeTo.Localization.MessageInfo.LoadErrorMsg, CommonWords.AnalysisData), Program.Vendor);
-            }
-        }
-
         #region new printer.order
         async void bbiPrinterOrder_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
