@@ -116,7 +116,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Base of the editors: one value (EditValue) shown by the inner control, and the events of its change.</summary>
-    public class BaseEdit : BaseControl
+    public partial class BaseEdit : BaseControl
     {
         object editValue;
         RepositoryItem properties;

@@ -102,11 +102,11 @@ namespace Canvas.UiTools
                     double totalHeight = 0;
                     // TryParse leaves 0 when the text is null or not numeric, so a bad saved
                     // height reads as 0.
-                    double.TryParse(_currentOrder.height, out totalHeight);
+                    double.TryParse(Convert.ToString(_currentOrder.height), out totalHeight);
                     TotalHeight = totalHeight;
 
                     double totalWidth = 0;
-                    double.TryParse(_currentOrder.width, out totalWidth);
+                    double.TryParse(Convert.ToString(_currentOrder.width), out totalWidth);
                     TotalWidth = totalWidth;
 
                     double floorHeight = 0;

@@ -56,11 +56,11 @@ namespace Canvas.UiTools
                         {
                             _currentScriptInfoData.OrderFormats.Add(new OrderFormatData
                                 { 
-                                    script_id = ((int)-1).ToString(),
-                                    english = s.Name,
-                                    label = s.Label,
-                                    combox_english = s.EditValue,
-                                    combox_list = s.EditValue
+                                    script_id = -1,
+                                    english = s.key_english,
+                                    label = s.label,
+                                    combox_english = s.value_english,
+                                    combox_list = s.value
                                 });
                         });
                     }
@@ -91,7 +91,7 @@ namespace Canvas.UiTools
                 }
 
                 var rules = _currentScriptInfoData.OrderFormats
-                    .OrderBy(r => { return r.seq.As(2000) + (r.label.Contains("色") ? 2 : 0); }).ToList();
+                    .OrderBy(r => { return (r.seq ?? 2000) + (r.label.Contains("色") ? 2 : 0); }).ToList();
 
                 await SetColorLayoutItem(rules,scriptId);
 
@@ -165,7 +165,7 @@ namespace Canvas.UiTools
                 if (colorItem == null)
                 {
                     var defItem = new OrderFormatData();
-                    defItem.script_id = scriptId.ToString();
+                    defItem.script_id = scriptId;
                     defItem.label = "颜色";
                     defItem.english = "Color";
                     defItem.name = "yanse";
@@ -193,7 +193,7 @@ namespace Canvas.UiTools
                 if (inner_colorItem == null)
                 {
                     var inner_defItem = new OrderFormatData();
-                    inner_defItem.script_id = scriptId.ToString();
+                    inner_defItem.script_id = scriptId;
                     inner_defItem.label = "室内颜色";
                     inner_defItem.name = "shineiyanse";
                     inner_defItem.english = "Inner Color";
@@ -215,7 +215,7 @@ namespace Canvas.UiTools
                 if (outer_colorItem == null)
                 {
                     var outer_defItem = new OrderFormatData();
-                    outer_defItem.script_id = scriptId.ToString();
+                    outer_defItem.script_id = scriptId;
                     outer_defItem.label = "室外颜色";
                     outer_defItem.name = "shiwaiyanse";
                     outer_defItem.english = "Outer Color";
@@ -235,7 +235,7 @@ namespace Canvas.UiTools
         /// <summary>
         /// Builds one option per non-blank entry, each with its price, note and image.
         /// </summary>
-        private async Task<List<OrderFormatItem>> GetOrderFormatItems(OrderFormatData oformat, bool isEng,string editor_value)
+        private async Task<List<OrderFormatItem>> ParseOrderFormat(OrderFormatData oformat, bool isEng,string editor_value)
         {
             List<OrderFormatItem> items = new List<OrderFormatItem>();
 

@@ -207,7 +207,7 @@ namespace CydeTo.DataTools
         public byte[] image { get; set; }
     }
 
-    public class OrderFormatItem
+    public partial class OrderFormatItem
     {
         public string key { get; set; }
         public string key_english { get; set; }

@@ -16,7 +16,7 @@ namespace CydeTo.Utils
         /// <summary>
         /// The text with full-width characters turned into their half-width forms.
         /// </summary>
-        public static string ToDBC(string text)
+        public static string ToDBC(this string text)
         {
             if (string.IsNullOrEmpty(text))
                 return text;

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace CydeTo.DataTools
+{
+    public class ScriptDataHelper : LoaderDataHelper<ScriptData>
+    {
+        public static List<ScriptData> ScriptDatas => Loader.Items;
+    }
+}
