@@ -36,7 +36,7 @@ namespace DevExpress.XtraLayout
         /// <summary>Takes every item out of the layout; the flags say whether the items and controls are disposed too.</summary>
         public void Clear(bool clearHiddenItems, bool disposeItemAndControls)
         {
-            Root.Clear();
+            Root?.Clear();
             if (disposeItemAndControls)
                 foreach (var c in Controls.Cast<Control>().ToList()) c.Dispose();
             Controls.Clear();

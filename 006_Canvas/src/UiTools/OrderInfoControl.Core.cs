@@ -60,7 +60,7 @@ namespace Canvas.UiTools
             get
             {
                 _dataSource.customerId = slueCustomers.EditValue is int id ? id : 0;
-                _dataSource.scriptId = tlleProduct.EditValue is int sid ? sid : (CurrentFrame != null && CurrentFrame.ScriptId > 0 ? CurrentFrame.ScriptId.Value : _dataSource.scriptId);
+                _dataSource.scriptId = tlleProduct.EditValue is int sid ? sid : 0;
                 _dataSource.productName = tlleProduct.Text;
                 _dataSource.endUserName = teCustomerName.Text;
                 _dataSource.endUserPhone = teCustomerPhone.Text;
@@ -365,7 +365,7 @@ namespace Canvas.UiTools
         /// </summary>
         private void CommitCurrentFrameInfo()
         {
-            if (CurrentFrame != null && !_ignoreUpdate)
+            if (CurrentFrame != null)
                 CommitOrderAttrToFrame(CurrentFrame);
         }
 

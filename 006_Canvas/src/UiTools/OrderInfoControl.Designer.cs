@@ -57,11 +57,13 @@ namespace Canvas.UiTools
             // 
             // layoutControl1
             // 
+            this.layoutControl1.Name = "layoutControl1";
             this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.layoutControl1.Root = this.layoutControlGroup4;
             // 
             // layoutControl2
             // 
+            this.layoutControl2.Name = "layoutControl2";
             this.layoutControl2.Size = new System.Drawing.Size(300, 300);
             this.slueCustomers.EditValueChanged += new System.EventHandler(this.slueCustomers_EditValueChanged);
             this.tlleProduct.EditValueChanged += new System.EventHandler(this.tlleProduct_EditValueChanged);
