@@ -163,6 +163,8 @@ namespace Canvas.UiTools
                 await LoadBasicInfo();
                 return;
             }
+            _dataSource.ccorderId = order.id;
+            _dataSource.orderId = order.order_id ?? 0;
             SetCCOrder(order, frame);
         }
 
@@ -260,14 +262,16 @@ namespace Canvas.UiTools
         }
 
         /// <summary>
-        /// 颜色下拉：已选的颜色在前，没有时给出内/外侧的默认颜色
+        /// 颜色下拉：已选的颜色在前，其后是给出的颜色，没有给出时为色卡的全部颜色
         /// </summary>
-        private string getColorCombolist(string selected, string defaults, bool isInner)
+        private string getColorCombolist(string selected, string colorList, bool isInner)
         {
             var colors = new List<string>();
             if (!string.IsNullOrEmpty(selected))
                 colors.Add(selected);
-            colors.AddRange((defaults ?? (isInner ? "白色" : "白色;灰色")).Split(';').Where(c => !colors.Contains(c)));
+            var cards = colorList != null ? colorList.Split(';').ToList()
+                : (DataLoaderFactory.Instance.GetLoader<CCColor>().Items ?? new List<CCColor>()).Select(c => c.name).ToList();
+            colors.AddRange(cards.Where(c => !colors.Contains(c)));
             return string.Join(";", colors);
         }
 
