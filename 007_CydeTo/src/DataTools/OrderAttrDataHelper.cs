@@ -7,11 +7,11 @@ namespace CydeTo.DataTools
     /// </summary>
     public static class OrderAttrDataHelper
     {
-        public static readonly List<string> ColorKeys = new List<string> { "颜色", "型材颜色" };
-        public static readonly List<string> InnerColorKeys = new List<string> { "室内颜色", "内侧颜色", "内色" };
-        public static readonly List<string> OutterColorKeys = new List<string> { "室外颜色", "外侧颜色", "外色" };
-        public static readonly List<string> FloorHeightKeys = new List<string> { "楼层高度", "层高", "离地高度" };
-        public static readonly List<string> CountKeys = new List<string> { "数量", "樘数" };
+        public static readonly List<string> ColorKeys = new List<string> { "颜色" };
+        public static readonly List<string> InnerColorKeys = new List<string> { "室内颜色" };
+        public static readonly List<string> OutterColorKeys = new List<string> { "室外颜色" };
+        public static readonly List<string> FloorHeightKeys = new List<string> { "楼层高度" };
+        public static readonly List<string> CountKeys = new List<string> { "数量" };
 
         /// <summary>
         /// 表单上另有控件的属性，不在属性表里重复
