@@ -145,7 +145,7 @@ namespace MainServer
         }
 
         /// <summary>
-        /// A REST store: GET returns a stored view ("Controller/Action" in the seed), one record by id,
+        /// A REST store (but for the calls of MainServerCalls.cs): GET returns a stored view ("Controller/Action" in the seed), one record by id,
         /// or the collection filtered by the query's fields; POST adds (a list adds each), PUT changes
         /// the record with the route's id (a list puts each: changes those it holds, adds the others),
         /// DELETE removes it. Null means nothing was found.
@@ -165,6 +165,10 @@ namespace MainServer
             if (records == null)
             {
                 store[controller] = records = new JArray();
+            }
+            if (Calls.TryGetValue(method + " " + controller + "/" + action, out var handle))
+            {
+                return handle(store, call, id);
             }
             var view = store[controller + "/" + action];
             switch (method)

@@ -1,0 +1,351 @@
+// The main server's calls whose meaning isn't the generic REST one of Program.Rest, each doing its
+// work on the stored records: the product-series tree's default, sort, copy and paste calls, the
+// report centre's group name and order status, the registration lookup, and the profile editor's
+// item delete, save and add on the canvas.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+
+namespace MainServer
+{
+    public partial class Program
+    {
+        private static readonly JsonMergeSettings ReplaceArrays = new JsonMergeSettings { MergeArrayHandling = MergeArrayHandling.Replace };
+
+        /// <summary>
+        /// The calls by "VERB Controller/Action", each given the host's records, the call and the
+        /// route's id; null means nothing was found.
+        /// </summary>
+        private static readonly Dictionary<string, Func<JObject, Call, string, JToken>> Calls = new Dictionary<string, Func<JObject, Call, string, JToken>>(StringComparer.OrdinalIgnoreCase)
+        {
+            ["POST CCProfileSolution/PostSetDefaultSolution"] = (data, call, id) => SetDefault(Records(data, "CCProfileSolution"), "product_series_id", id ?? call.Body),
+            ["POST CCAddonSolution/PostSetDefaultSolution"] = (data, call, id) => SetDefault(Records(data, "CCAddonSolution"), "series_id", id ?? call.Body),
+            ["PUT CCProductType/SortProductType"] = (data, call, id) => Sort(Records(data, "CCProductType"), call.Json),
+            ["PUT CCProductSeries/SortProductSeries"] = (data, call, id) => Sort(Records(data, "CCProductSeries"), call.Json),
+            ["PUT CCAddonSolution/SortAddonSolution"] = (data, call, id) => Sort(Records(data, "CCAddonSolution"), call.Json),
+            ["POST CCProfileSolution/PostCoverSolution"] = (data, call, id) => CoverSolution(data, (JObject)call.Json),
+            ["POST CCProfileSolutionItem/PostCopyItemList"] = (data, call, id) => CopyItemList(data, (JObject)call.Json, bool.Parse(call.Query["isSameSeries"] ?? "false")),
+            ["POST CCProductSeries/PasteProductSeries"] = (data, call, id) => PasteSeries(data, (int)call.Json["copySeriesId"], (int)call.Json["pasteSeriesId"]),
+            ["POST CCProductSeries/PostPasteProductSeries"] = (data, call, id) => new JArray(call.Json.Select(s => Change(Records(data, "CCProductSeries"), (JObject)s)).Where(s => s != null)),
+            ["GET CCReport/SetGroupName"] = (data, call, id) => SetGroupName(data, call),
+            ["PUT CCOrder/Putcc_orderbystatus"] = (data, call, id) => OrdersToStatus(data, call),
+            ["GET Register/GetRegister"] = (data, call, id) => new JArray(Filter(Records(data, "Register"), call).Select(r => new JObject { ["id"] = r["id"], ["company"] = r["company"] })),
+            ["GET Register/GetRegisterInfo"] = (data, call, id) => Find(Records(data, "Register"), id),
+            ["DELETE CCProfileItem/Deletecc_profile_items"] = (data, call, id) => DeleteProfileItems(data, call.Query["profileItemIds"]),
+            ["PUT CCProfile/Putcc_profile"] = (data, call, id) => Change(Records(data, "CCProfile"), NumberParts(Records(data, "CCProfile"), (JObject)call.Json), id),
+            ["POST CCProfile/Postcc_profile"] = (data, call, id) => PostProfile(data, call),
+        };
+
+        private static IEnumerable<JObject> Filter(JArray records, Call call)
+        {
+            return records.OfType<JObject>().Where(r => call.Query.AllKeys.Where(k => k != null).All(k => Matches(r[k], call.Query[k])));
+        }
+
+        /// <summary>
+        /// Merges the changes into the record of their id (or the given one), arrays replaced; null
+        /// when no such record is held.
+        /// </summary>
+        private static JObject Change(JArray records, JObject changes, string id = null)
+        {
+            var record = Find(records, id ?? (string)changes["id"]);
+            record?.Merge(changes, ReplaceArrays);
+            return record;
+        }
+
+        /// <summary>
+        /// Makes the solution the default of its series: the others of that series are no longer.
+        /// </summary>
+        private static JToken SetDefault(JArray solutions, string seriesField, string id)
+        {
+            var solution = Find(solutions, id.Trim());
+            if (solution == null)
+            {
+                return null;
+            }
+            foreach (var other in solutions.Where(s => Matches(s[seriesField], (string)solution[seriesField])))
+            {
+                other["is_default"] = false;
+            }
+            solution["is_default"] = true;
+            return solution;
+        }
+
+        /// <summary>
+        /// Each record of the list of ids takes its place in the list as its Index.
+        /// </summary>
+        private static JToken Sort(JArray records, JToken ids)
+        {
+            var sorted = ids.Select(i => Find(records, (string)i)).ToList();
+            for (int i = 0; i < sorted.Count; i++)
+            {
+                if (sorted[i] != null)
+                {
+                    sorted[i]["Index"] = i;
+                }
+            }
+            return new JArray(sorted.Where(r => r != null));
+        }
+
+        /// <summary>
+        /// A copy of the record with a new id, changed by change, added to records.
+        /// </summary>
+        private static JObject AddCopy(JArray records, JToken record, Action<JObject> change)
+        {
+            var copy = (JObject)record.DeepClone();
+            copy.Remove("id");
+            change(copy);
+            return Add(records, copy);
+        }
+
+        /// <summary>
+        /// Adds a solution's items to the item list and to the solution, each pointing at it.
+        /// </summary>
+        private static List<JObject> AddSolutionItems(JObject data, JObject solution, IEnumerable<JToken> items, Func<JToken, JToken> profileOf)
+        {
+            var added = items.Select(item => AddCopy(Records(data, "CCProfileSolutionItem"), item, c =>
+            {
+                c["profile_solution_id"] = solution["id"];
+                c.Remove("cc_profile");
+                c.Remove("cc_profile_solution");
+                var profile = profileOf(item);
+                if (profile != null)
+                {
+                    c["profile_id"] = profile["id"];
+                }
+            })).ToList();
+            solution["cc_profile_solution_item"] = new JArray((solution["cc_profile_solution_item"] as JArray ?? new JArray()).Concat(added.Select(i => i.DeepClone())));
+            return added;
+        }
+
+        /// <summary>
+        /// A new profile solution under the given name and sort, in the series of the solution the
+        /// items come from, with copies of those items; the answer holds the series with the new
+        /// solution first, and the new items.
+        /// </summary>
+        private static JToken CoverSolution(JObject data, JObject copy)
+        {
+            var items = (JArray)copy["ProfileSolutionItemDatas"];
+            var source = Find(Records(data, "CCProfileSolution"), (string)items.FirstOrDefault()?["profile_solution_id"]);
+            var series = Find(Records(data, "CCProductSeries"), (string)source?["product_series_id"]);
+            if (series == null)
+            {
+                return null;
+            }
+            var solution = Add(Records(data, "CCProfileSolution"), new JObject
+            {
+                ["solution_name"] = copy["Name"],
+                ["sort"] = copy["Sort"],
+                ["is_default"] = false,
+                ["product_series_id"] = series["id"],
+                ["series_id"] = source["series_id"],
+            });
+            var added = AddSolutionItems(data, solution, items, i => null);
+            var answer = (JObject)series.DeepClone();
+            answer["cc_profile_solution"] = new JArray(new[] { solution.DeepClone() }.Concat(Records(data, "CCProfileSolution").Where(s => s != solution && Matches(s["product_series_id"], (string)series["id"]))));
+            copy["ProductSeriesData"] = answer;
+            copy["ProfileSolutionItemDatas"] = new JArray(added);
+            return copy;
+        }
+
+        /// <summary>
+        /// Copies the profiles of the map's keys into the series, with the relations among them;
+        /// the map gives each profile's copy. Returns the copied relations.
+        /// </summary>
+        private static JArray CopyProfiles(JObject data, Dictionary<string, JObject> copies, JToken seriesId)
+        {
+            var profiles = Records(data, "CCProfile");
+            foreach (var id in copies.Keys.ToList())
+            {
+                copies[id] = AddCopy(profiles, Find(profiles, id), p =>
+                {
+                    p["series_id"] = seriesId;
+                    NumberParts(profiles, p, true);
+                });
+            }
+            var relations = Records(data, "CCProfileRelation");
+            return new JArray(relations.OfType<JObject>().ToList()
+                .Where(r => copies.ContainsKey((string)r["profile_id"] ?? "") && copies.ContainsKey((string)r["link_profile_id"] ?? ""))
+                .Select(r => AddCopy(relations, r, c =>
+                {
+                    c["profile_id"] = copies[(string)r["profile_id"]]["id"];
+                    c["link_profile_id"] = copies[(string)r["link_profile_id"]]["id"];
+                })));
+        }
+
+        /// <summary>
+        /// Pastes copied items into their (new) solution; from another series their profiles are
+        /// copied into the target series first, with the relations among them. The answer holds the
+        /// new items with their profiles, and the new relations.
+        /// </summary>
+        private static JToken CopyItemList(JObject data, JObject copy, bool sameSeries)
+        {
+            var items = ((JArray)copy["ProfileSolutionItems"]).ToList();
+            var solution = Find(Records(data, "CCProfileSolution"), (string)items.FirstOrDefault()?["profile_solution_id"]);
+            if (solution == null)
+            {
+                return null;
+            }
+            var profiles = Records(data, "CCProfile");
+            var copies = items.Select(i => (string)i["profile_id"]).Where(p => Find(profiles, p) != null).Distinct().ToDictionary(p => p, p => Find(profiles, p));
+            var relations = sameSeries ? new JArray() : CopyProfiles(data, copies, copy["CopyToSeriesId"]);
+            var added = AddSolutionItems(data, solution, items, i => copies.TryGetValue((string)i["profile_id"] ?? "", out var p) ? p : null);
+            foreach (var item in added.Where(i => i["profile_id"] != null))
+            {
+                item["cc_profile"] = Find(profiles, (string)item["profile_id"]);
+            }
+            copy["ProfileSolutionItems"] = new JArray(added.Select(i => i.DeepClone()));
+            copy["ProfileRelations"] = relations;
+            foreach (var item in added)
+            {
+                item.Remove("cc_profile");
+            }
+            return copy;
+        }
+
+        /// <summary>
+        /// The paste series takes the copied series' profiles (with their relations), profile
+        /// solutions with their items, addon solutions with their items, and the scripts'
+        /// solution relations; the answer is the paste series.
+        /// </summary>
+        private static JToken PasteSeries(JObject data, int copySeriesId, int pasteSeriesId)
+        {
+            var series = Find(Records(data, "CCProductSeries"), pasteSeriesId.ToString());
+            if (series == null || Find(Records(data, "CCProductSeries"), copySeriesId.ToString()) == null)
+            {
+                return null;
+            }
+            string from = copySeriesId.ToString();
+            var copies = Records(data, "CCProfile").Where(p => Matches(p["series_id"], from)).ToDictionary(p => (string)p["id"], p => (JObject)p);
+            CopyProfiles(data, copies, pasteSeriesId);
+            var solutionIds = new Dictionary<string, JToken>();
+            var addonIds = new Dictionary<string, JToken>();
+            var solutions = Records(data, "CCProfileSolution");
+            foreach (var source in solutions.Where(s => Matches(s["product_series_id"], from)).ToList())
+            {
+                var solution = AddCopy(solutions, source, s =>
+                {
+                    s["product_series_id"] = pasteSeriesId;
+                    s["series_id"] = pasteSeriesId;
+                    s.Remove("cc_profile_solution_item");
+                });
+                var items = Records(data, "CCProfileSolutionItem").Where(i => Matches(i["profile_solution_id"], (string)source["id"])).ToList();
+                AddSolutionItems(data, solution, items, i => copies.TryGetValue((string)i["profile_id"] ?? "", out var p) ? p : null);
+                solutionIds[(string)source["id"]] = solution["id"];
+            }
+            var addons = Records(data, "CCAddonSolution");
+            foreach (var source in addons.Where(s => Matches(s["series_id"], from)).ToList())
+            {
+                var addon = AddCopy(addons, source, s => s["series_id"] = pasteSeriesId);
+                var addonItems = Records(data, "CCAddonSolutionItem");
+                foreach (var item in addonItems.Where(i => Matches(i["addon_solution_id"], (string)source["id"])).ToList())
+                {
+                    AddCopy(addonItems, item, c => c["addon_solution_id"] = addon["id"]);
+                }
+                addonIds[(string)source["id"]] = addon["id"];
+            }
+            var scripts = Records(data, "ScriptSolutionRelation");
+            foreach (var relation in scripts.Where(r => solutionIds.ContainsKey((string)r["solution_id"] ?? "")).ToList())
+            {
+                AddCopy(scripts, relation, c =>
+                {
+                    c["solution_id"] = solutionIds[(string)relation["solution_id"]];
+                    c["addon_solution_id"] = addonIds.TryGetValue((string)relation["addon_solution_id"] ?? "", out var addon) ? addon : relation["addon_solution_id"];
+                });
+            }
+            return series;
+        }
+
+        private static JToken SetGroupName(JObject data, Call call)
+        {
+            var report = Find(Records(data, "CCReport"), call.Query["id"]);
+            if (report == null)
+            {
+                return null;
+            }
+            report["group_name"] = call.Query["groupname"] ?? "";
+            return report["group_name"];
+        }
+
+        /// <summary>
+        /// Moves the orders of the ids to the status type; each move is kept in the status log.
+        /// </summary>
+        private static JToken OrdersToStatus(JObject data, Call call)
+        {
+            var query = call.Query;
+            var orders = query["ids"].Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(i => Find(Records(data, "CCOrder"), i)).Where(o => o != null).ToList();
+            var log = Records(data, "StatusLog");
+            foreach (var order in orders)
+            {
+                order["status"] = int.Parse(query["type"]);
+                Add(log, new JObject
+                {
+                    ["order_id"] = order["id"],
+                    ["old_status"] = int.Parse(query["oldtype"]),
+                    ["status"] = order["status"],
+                    ["note"] = query["note"],
+                    ["user_id"] = int.Parse(query["userId"]),
+                    ["create_time"] = DateTime.Now,
+                });
+            }
+            return new JArray(orders);
+        }
+
+        /// <summary>
+        /// Removes the items of the comma list from the profiles that hold them and from the item
+        /// list; the answer is the removed items.
+        /// </summary>
+        private static JToken DeleteProfileItems(JObject data, string ids)
+        {
+            var removing = new HashSet<string>(ids.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(i => i.Trim()));
+            var held = Records(data, "CCProfile").Select(p => p["cc_profile_item"]).OfType<JArray>().SelectMany(a => a).Concat(Records(data, "CCProfileItem"));
+            var removed = held.Where(i => removing.Contains((string)i["id"] ?? "")).ToList();
+            removed.ForEach(i => i.Remove());
+            return new JArray(removed);
+        }
+
+        /// <summary>
+        /// Gives each item, addon and process of the profile that has no id yet (or every one, for
+        /// a copy) the next id among those of the held profiles.
+        /// </summary>
+        private static JObject NumberParts(JArray profiles, JObject profile, bool all = false)
+        {
+            foreach (var name in new[] { "cc_profile_item", "cc_profile_addon", "cc_profile_processing" })
+            {
+                int next = profiles.Select(p => p[name]).OfType<JArray>().SelectMany(a => a).Select(i => i["id"]).Where(v => v != null && v.Type == JTokenType.Integer).Select(v => (int)v).DefaultIfEmpty(0).Max();
+                foreach (var part in (profile[name] as JArray ?? new JArray()).OfType<JObject>())
+                {
+                    if (all || part["id"] == null || part["id"].Type != JTokenType.Integer || (int)part["id"] <= 0)
+                    {
+                        part["id"] = ++next;
+                    }
+                    if (name != "cc_profile_item")
+                    {
+                        part["profile_id"] = profile["id"];
+                    }
+                }
+            }
+            return profile;
+        }
+
+        /// <summary>
+        /// Adds the profile; on the canvas (with solutionId) also an item of that solution placed
+        /// at X, Y, which is the answer, holding the profile.
+        /// </summary>
+        private static JToken PostProfile(JObject data, Call call)
+        {
+            var profiles = Records(data, "CCProfile");
+            var profile = Add(profiles, (JObject)call.Json);
+            NumberParts(profiles, profile);
+            var solution = Find(Records(data, "CCProfileSolution"), call.Query["solutionId"]);
+            if (solution == null)
+            {
+                return call.Query["solutionId"] == null ? profile : null;
+            }
+            var item = AddSolutionItems(data, solution, new[] { new JObject { ["X"] = double.Parse(call.Query["X"]), ["Y"] = double.Parse(call.Query["Y"]) } }, i => profile).Single();
+            var answer = (JObject)item.DeepClone();
+            answer["cc_profile"] = profile;
+            return answer;
+        }
+    }
+}
