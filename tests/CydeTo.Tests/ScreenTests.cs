@@ -84,6 +84,71 @@ public class ScreenTests
     }
 
     [Fact]
+    public void ProductSeriesTreePastesCopiedItemsIntoAnotherSeriesWithTheirProfilesAndRelations()
+    {
+        System.Threading.Tasks.Task.Run(async () =>
+        {
+            await DataLoaderFactory.Instance.GetLoader<ProfileSolutionItemData>().Load(true);
+            await DataLoaderFactory.Instance.GetLoader<ProfileData>().Load(true);
+            await new RelationManager().LoadData(true);
+        }).Wait();
+        using (var form = new Form())
+        {
+            var view = new ProductSeriesTreeView { Dock = DockStyle.Fill };
+            form.Controls.Add(view);
+            form.Show();
+            view.LoadTreeList(true);
+            var tree = Field<TreeList>(view, "treeList");
+            System.Func<int, DevExpress.XtraTreeList.Nodes.TreeListNode> solution = id => tree.AllNodes().FirstOrDefault(n => (tree.GetDataRecordByNode(n) as ProductSerisesTreeObject)?.ProfileSolution?.id == id);
+            StandInServerFixture.WaitFor(() => solution(2) != null);
+            tree.FocusedNode = solution(1);
+            Call(view, "CopySolutionItems");
+            tree.FocusedNode = solution(2);
+            int relations = RelationManager.ProfileRelations.Count;
+
+            view.PasteSolution(null);
+            StandInServerFixture.WaitFor(() => RelationManager.ProfileRelations.Count > relations);
+
+            // The profiles come into the other series as copies, and the items and relation use them.
+            var copies = Get<List<ProfileData>>("api/CCProfile/Getcc_profile?series_id=2");
+            Assert.Equal(new[] { "P60K", "P60S" }, copies.Select(p => p.code));
+            var relation = RelationManager.ProfileRelations.Last();
+            Assert.Equal(new int?[] { copies[0].id, copies[1].id }, new[] { relation.profile_id, relation.link_profile_id });
+            Assert.Equal(copies.Select(p => (int?)p.id), Get<List<ProfileSolutionItemData>>("api/CCProfileSolutionItem/Getcc_profile_solution_item?profile_solution_id=2").Select(i => i.profile_id));
+        }
+    }
+
+    [Fact]
+    public void ReportCentreSavesTheClickedTemplatesGroupName()
+    {
+        using (var wizard = new ReportWizard())
+        {
+            wizard.Show();
+            wizard.SetReportData(new List<OrderData> { new OrderData { id = 5, order_code = "A5" } }, "order", true, ReportType.Order);
+            var reports = Field<DevExpress.XtraNavBar.NavBarGroup>(wizard, "nbgReports");
+            StandInServerFixture.WaitFor(() => reports.ItemLinks.Count == 2);
+            typeof(ReportWizard).GetField("MouseClickItem", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(wizard, reports.ItemLinks[1].Item);
+            var answer = new Timer { Interval = 100 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.OfType<XInputBox>().ToList())
+                {
+                    box.Controls.OfType<TextBox>().Single().Text = "常用";
+                    box.DialogResult = DialogResult.OK;
+                }
+            };
+            answer.Start();
+
+            Call(wizard, "editGroup");
+            answer.Stop();
+            ReportData saved = null;
+            StandInServerFixture.WaitFor(() => (saved = Get<List<ReportData>>("api/CCReport/Getcc_report").Single(r => r.id == 2)).group_name == "常用");
+
+            Assert.Equal("常用", saved.group_name);
+        }
+    }
+
+    [Fact]
     public void BrandsForBurdenSaveTheCheckedBrandsOfEachSeries()
     {
         // The product types are loaded before, as by the product screens.
@@ -130,7 +195,8 @@ public class ScreenTests
     [Fact]
     public void RegisteringTakesTheChosenCompanysRegistration()
     {
-        var registers = new List<ErpRegisterDto> { new ErpRegisterDto { id = 1, company = "示例门窗" }, new ErpRegisterDto { id = 2, company = "示例门窗二厂" } };
+        var registers = System.Threading.Tasks.Task.Run(() => new RegisterDataHelper().GetErpRegisters(RegisterTypeEnum.pass_phone, "13800000009")).Result;
+        Assert.Equal(new[] { "示例门窗", "示例门窗二厂" }, registers.Select(r => r.company));
         using (var dlg = new RegisterCompany(registers, RegisterNewDlg.RegisterType.Phone))
         {
             bool completed = false;
