@@ -84,6 +84,25 @@ public class ProfileEditorTests
         }
     }
 
+    [Fact]
+    public void SavingAProfileAgainKeepsOneCopyOfEachItem()
+    {
+        using (var client = new HttpClient { BaseAddress = new Uri("http://127.0.0.1:18781/") })
+        {
+            var profile = JObject.Parse(client.GetStringAsync("api/CCProfile/Getcc_profile/1").Result).ToObject<ProfileData>();
+            using (var dialog = new ProfileImageEditorDlg(profile, null))
+            {
+                dialog.Show();
+                Pump(() => Field<DevExpress.XtraEditors.TreeListLookUpEdit>(dialog, "tlleBartype").Properties.DataSource != null);
+                Field<DevExpress.XtraEditors.TextEdit>(dialog, "teBigFace").Text = "60";
+                Field<DevExpress.XtraEditors.SimpleButton>(dialog, "sbOK").PerformClick();
+                Pump(() => dialog.DialogResult == DialogResult.OK);
+            }
+            var saved = JObject.Parse(client.GetStringAsync("api/CCProfile/Getcc_profile/1").Result);
+            Assert.Equal(new[] { "S1" }, saved["cc_profile_item"].Select(i => (string)i["code"]));
+        }
+    }
+
     private static T Field<T>(object owner, string name)
     {
         return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
