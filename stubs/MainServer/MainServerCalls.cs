@@ -1,7 +1,7 @@
 // The main server's calls whose meaning isn't the generic REST one of Program.Rest, each doing its
 // work on the stored records: the product-series tree's default, sort, copy and paste calls, the
-// report centre's group name and order status, the registration lookup, and the profile editor's
-// item delete, save and add on the canvas.
+// report centre's group name and order status (with its log), the registration lookup, and the
+// profile editor's item delete, save and add on the canvas.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -30,6 +30,7 @@ namespace MainServer
             ["POST CCProductSeries/PostPasteProductSeries"] = (data, call, id) => new JArray(call.Json.Select(s => Change(Records(data, "CCProductSeries"), (JObject)s)).Where(s => s != null)),
             ["GET CCReport/SetGroupName"] = (data, call, id) => SetGroupName(data, call),
             ["PUT CCOrder/Putcc_orderbystatus"] = (data, call, id) => OrdersToStatus(data, call),
+            ["GET CCOrder/GetStatusLogByCcOrderId"] = (data, call, id) => new JArray(Records(data, "StatusLog").Where(l => Matches(l["order_id"], call.Query["orderId"]))),
             ["GET Register/GetRegister"] = (data, call, id) => new JArray(Filter(Records(data, "Register"), call).Select(r => new JObject { ["id"] = r["id"], ["company"] = r["company"] })),
             ["GET Register/GetRegisterInfo"] = (data, call, id) => Find(Records(data, "Register"), id),
             ["DELETE CCProfileItem/Deletecc_profile_items"] = (data, call, id) => DeleteProfileItems(data, call.Query["profileItemIds"]),
@@ -284,7 +285,7 @@ namespace MainServer
                     ["old_status"] = int.Parse(query["oldtype"]),
                     ["status"] = order["status"],
                     ["note"] = query["note"],
-                    ["user_id"] = int.Parse(query["userId"]),
+                    ["UserName"] = Find(Records(data, "User"), query["userId"])?["username"],
                     ["create_time"] = DateTime.Now,
                 });
             }
