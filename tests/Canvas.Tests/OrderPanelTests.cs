@@ -60,8 +60,8 @@ namespace Canvas.Tests
 
             // The source series (2) and the profile library are left out; the series hangs under its type.
             var nodes = ((IEnumerable<ProductSerisesTreeObject>)tree.DataSource).ToList();
-            Assert.Equal(new[] { "平开窗", "60系列" }, nodes.Select(n => n.name));
-            Assert.Equal(nodes[0].id, nodes[1].parent_id);
+            Assert.Equal(new[] { "平开窗", "推拉窗", "60系列" }, nodes.Select(n => n.name));
+            Assert.Equal(nodes[0].id, nodes[2].parent_id);
         }
     }
 }
