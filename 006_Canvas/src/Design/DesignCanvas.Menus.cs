@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Canvas.MyDrawTools;
+using CydeTo;
 using CydeTo.DataTools;
 using DevExpress.XtraBars;
 
@@ -41,6 +42,7 @@ namespace Canvas.Design
             if (hit == null) return;
             if (!m_model.IsSelected(hit)) HandleSelection(new List<IDrawObject> { hit });
             var menu = ContextMenuOf(hit);
+            bbi_SashLockHandleSetting.Visibility = _lockHandleSettingFunctionKey ? BarItemVisibility.Always : BarItemVisibility.Never;
             menu?.ShowPopup(barManager1, PointToScreen(e.Location));
         }
 
@@ -55,6 +57,28 @@ namespace Canvas.Design
             if (obj is Couple) return pmCoupleMenu;
             if (obj is Frame) return pmFrameMenu;
             return null;
+        }
+
+        /// <summary>
+        /// 扇的锁具手柄设置：设计器给出，右键菜单的锁具手柄项交给它
+        /// </summary>
+        public Action<Sash> bsu;
+
+        /// <summary>
+        /// 锁具手柄设置是不是中心开通的功能
+        /// </summary>
+        private bool _lockHandleSettingFunctionKey;
+
+        /// <summary>
+        /// 管理员看得到手柄设置；别的用户有“禁用手柄设置”权限时看不到。锁具手柄项只在中心开通时显示。
+        /// </summary>
+        private void SetWindowByRole()
+        {
+            LoadLockHandleSettingFunctionKey();
+            if (Program.CurrentUserEntity.IsAdmin) return;
+            var privilegeAction = Program.CurrentUserEntity.PrivilegeActionList;
+            if (privilegeAction.Any(pr => pr.Name == "订单模块--->禁用手柄设置"))
+                bbiHandleSet.Visibility = bbiFoldSashHandleSet.Visibility = bbiFoldLouverHandleSet.Visibility = BarItemVisibility.Never;
         }
 
         private List<T> Selected<T>()
@@ -437,6 +461,17 @@ namespace Canvas.Design
         private void bciLinkableArc_CheckedChanged(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
         private void bciOutFrameWithAntiTheft_CheckedChanged(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
         private void mniGlassMakeHole_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        // The handlers below stand in for those in DesignCanvas.Joins.cs (the template join, fences,
+        // folding leaves, louvre sashes, the grille designer and door frames), which is out of the
+        // build until those models and their dialogs come in; they go when it does.
+        private void bbiFenceHeight_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bbiChangeFoldScreenLeafActiveSide_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bbiChangeFoldLouverActiveSide_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bbiFoldLouverHandleSet_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bbiFoldLouverProperties_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bbiFoldSashHandleSet_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bbiSashSetting_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
+        private void bbiFrameDoorWindowJoinType_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
         #endregion
     }
 }
