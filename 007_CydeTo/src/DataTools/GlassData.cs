@@ -5,7 +5,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// A glass (or screen, or panel) of the catalogue, with its items.
     /// </summary>
-    public class GlassData
+    public partial class GlassData
     {
         public int id { get; set; }
         public string name { get; set; }

@@ -52,7 +52,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// A variable of a script, plain or a table of items.
     /// </summary>
-    public class ScriptVarData
+    public partial class ScriptVarData
     {
         public int id { get; set; }
         public string name { get; set; }
@@ -90,20 +90,20 @@ namespace CydeTo.DataTools
     /// <summary>
     /// A check the script runs on a design.
     /// </summary>
-    public class ScriptValidationData
+    public partial class ScriptValidationData
     {
         public int id { get; set; }
         public string name { get; set; }
         public string formula { get; set; }
         public string prompt_msg { get; set; }
-        public int calc_method { get; set; }
+        public ScriptValidationDataCalcMethod calc_method { get; set; }
         public int priority { get; set; }
     }
 
     /// <summary>
     /// A price line of a script and how it is counted.
     /// </summary>
-    public class ScriptMoneyData
+    public partial class ScriptMoneyData
     {
         public enum ScriptMoneyDataCalcMethod
         {
@@ -142,7 +142,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// A cost line of a script.
     /// </summary>
-    public class ScriptCostData
+    public partial class ScriptCostData
     {
         public int id { get; set; }
         public string name { get; set; }
@@ -154,7 +154,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// A smallest area the script bills, by name (e.g. "固玻最小面积").
     /// </summary>
-    public class ScriptMinAreaData
+    public partial class ScriptMinAreaData
     {
         public int id { get; set; }
         public string name { get; set; }

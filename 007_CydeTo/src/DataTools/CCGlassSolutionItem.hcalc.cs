@@ -1,0 +1,8 @@
+namespace CydeTo.DataTools
+{
+    public partial class CCGlassSolutionItem
+    {
+        public int series_id { get; set; }
+        public double series_price { get; set; }
+    }
+}
