@@ -11,7 +11,7 @@ namespace Canvas.UiTools
     /// backing field, so data saved earlier no longer deserializes into it.
     /// </summary>
     [Serializable]
-    public class OrderInfoControlData
+    public partial class OrderInfoControlData
     {
         /// <summary>
         /// 宽
