@@ -4,6 +4,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Net.Http;
 using Canvas;
+using Canvas.Extension;
 using CydeTo.DataTools;
 using CydeTo.Extensions.OssApi;
 

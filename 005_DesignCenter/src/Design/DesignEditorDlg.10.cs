@@ -1,4 +1,5 @@
 using System;
+using Canvas.Extension;
 using System.Windows.Forms;
 using CydeTo.Services.CcCenterService;
 using CydeTo.Services.CcCenterService.DTO;

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Canvas;
+using Canvas.Extension;
 using Canvas.UiTools;
 using Canvas.MyDrawTools;
 using CydeTo;

@@ -1,6 +1,7 @@
 using CydeTo.MainFrame;
 using Newtonsoft.Json.Linq;
 using Canvas;
+using Canvas.Extension;
 using Canvas.MyDrawTools;
 using CydeTo;
 using CydeTo.DataTools;

@@ -146,7 +146,7 @@ namespace DesignCenter.Design
                     order.emf_url = _ccOrderData == null ? "" : _ccOrderData.emf_url;
                     order.top_view_url = _ccOrderData == null ? "" : _ccOrderData.top_view_url;
                     order.wall_container_url = _ccOrderData == null ? "" : _ccOrderData.wall_container_url;
-                    order.status = _hasStatus ? CCOrderStatus.已生成 : (_ccOrderData == null ? CCOrderStatus.设计中 : _ccOrderData.status);
+                    order.status = _hasStatus ? CCOrderStatus.DrawingHadCreated : (_ccOrderData == null ? CCOrderStatus.Default : _ccOrderData.status);
                     order.count = orderInfoControl1.DataSource.count;
                     order.buyer = orderInfoControl1.DataSource.endUserName;
                     order.buyer_phone = orderInfoControl1.DataSource.endUserPhone;
@@ -404,18 +404,18 @@ namespace DesignCenter.Design
                     {
                         if (CydeTo.Program.CurrentUserEntity.Agency != null)
                         {
-                            result1.OrderMapper.CadOrder.status = CCOrderStatus.已生成;
+                            result1.OrderMapper.CadOrder.status = CCOrderStatus.DrawingHadCreated;
                             result1.OrderMapper.CadOrder.agent_status = CydeTo.Program.CurrentUserEntity.Parameters.cc_enableEndUserOrderMode
                               ? AgentOrderStatus.已保存
                               : AgentOrderStatus.已生成;
-                            result1.OrderMapper.CadOrder.order_status = OrderStatus.已保存.ToString();
+                            result1.OrderMapper.CadOrder.order_status = OrderStatus.Saved.ToString();
                             result1.OrderMapper.CadOrder.source = CCOrderSource.订单;
                         }
                         else
                         {
-                            result1.OrderMapper.CadOrder.status = CCOrderStatus.生成报价单;
+                            result1.OrderMapper.CadOrder.status = CCOrderStatus.QuotationHadCreated;
                             result1.OrderMapper.CadOrder.agent_status = AgentOrderStatus.无;
-                            result1.OrderMapper.CadOrder.order_status = OrderStatus.已保存.ToString();
+                            result1.OrderMapper.CadOrder.order_status = OrderStatus.Saved.ToString();
                             result1.OrderMapper.CadOrder.source = CCOrderSource.估价;
                         }
 
@@ -438,7 +438,7 @@ namespace DesignCenter.Design
                         // 订单详情界面修改模式，为了保留CCOrderData中和前端交互需要的字段，必须在修改时候设置后台ignore的字段值，否则判断不是订单的误判
                         result1.OrderMapper.CadOrder.status = _ccOrderData.status;
                         result1.OrderMapper.CadOrder.agent_status = _ccOrderData.agent_status;
-                        result1.OrderMapper.CadOrder.order_status = string.IsNullOrEmpty(_ccOrderData.order_status) ? OrderStatus.已保存.ToString() : _ccOrderData.order_status;
+                        result1.OrderMapper.CadOrder.order_status = string.IsNullOrEmpty(_ccOrderData.order_status) ? OrderStatus.Saved.ToString() : _ccOrderData.order_status;
                         result1.OrderMapper.CadOrder.source = _ccOrderData.source;
 
                         string url = string.Format("api/OrderGroup/PutFullOrder/{0}", order.id);

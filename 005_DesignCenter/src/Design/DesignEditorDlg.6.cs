@@ -9,6 +9,7 @@ using System.Web;
 using System.Windows.Forms;
 
 using Canvas;
+using Canvas.Extension;
 using Canvas.MyDrawTools;
 using Canvas.UiTools;
 using CydeTo;

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Canvas;
+using Canvas.Extension;
 using Canvas.Design;
 using Canvas.MyDrawTools;
 using Canvas.UiTools;

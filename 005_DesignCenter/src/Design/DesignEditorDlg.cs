@@ -3,6 +3,7 @@ using CydeTo.DataTools;
 using CydeTo.Helper;
 using CydeTo.Localization;
 using Canvas;
+using Canvas.Extension;
 using Canvas.MyDrawTools;
 using DevExpress.XtraEditors;
 using System;

@@ -12,7 +12,7 @@ namespace Canvas
     /// 图层：按加入顺序保存图元
     /// </summary>
     [ProtoContract]
-    public class DrawingLayer : ICanvasLayer
+    public partial class DrawingLayer : ICanvasLayer
     {
         private List<IDrawObject> m_objects = new List<IDrawObject>();
 
