@@ -36,31 +36,44 @@ namespace Canvas.Extension
                     if (scriptInfoData == null || scriptInfoData.ScriptMonies == null)
                         continue;
                     var compiler = new Compiler();
+                    compiler.InitCustomerData(customerInfo);
                     PrepareVarData(designModel, scriptInfoData, compiler, cf.OrderAttrs.Count > 0 ? cf.OrderAttrs : orderAttrs, cf);
                     var moneys = scriptInfoData.ScriptMonies.Where(m => m.calc_method != ScriptMoneyData.ScriptMoneyDataCalcMethod.Default)
                         .OrderBy(m => m.priority).ToList();
                     for (var i = 0; i < moneys.Count; i++)
                     {
                         var mon = moneys[i];
-                        switch (mon.calc_method)
+                        try
                         {
-                            case ScriptMoneyData.ScriptMoneyDataCalcMethod.Frame:
-                            case ScriptMoneyData.ScriptMoneyDataCalcMethod.BATCH:
-                                oitems.Add(CompilerFrame(mon, cf, compiler, count, customerInfo));
-                                break;
-                            case ScriptMoneyData.ScriptMoneyDataCalcMethod.Opening:
-                            case ScriptMoneyData.ScriptMoneyDataCalcMethod.OPENING:
-                                foreach (var leaf in cf.LeafList)
-                                    oitems.Add(CompileOpeningMoney(cf, compiler, mon, leaf, count, customerInfo));
-                                break;
-                            case ScriptMoneyData.ScriptMoneyDataCalcMethod.Sash:
-                            case ScriptMoneyData.ScriptMoneyDataCalcMethod.SASH:
-                                foreach (var sash in cf.SashList)
-                                {
-                                    WindowCompilerHelper.ProduceSashVar(compiler, sash);
-                                    oitems.Add(CompileAndOutputMoneyData(compiler, mon, customerInfo, count, i, cf.Guid));
-                                }
-                                break;
+                            switch (mon.calc_method)
+                            {
+                                case ScriptMoneyData.ScriptMoneyDataCalcMethod.Frame:
+                                case ScriptMoneyData.ScriptMoneyDataCalcMethod.BATCH:
+                                    oitems.Add(CompilerFrame(mon, cf, compiler, count, customerInfo));
+                                    break;
+                                case ScriptMoneyData.ScriptMoneyDataCalcMethod.Opening:
+                                case ScriptMoneyData.ScriptMoneyDataCalcMethod.OPENING:
+                                    foreach (var leaf in cf.LeafList)
+                                        oitems.Add(CompileOpeningMoney(cf, compiler, mon, leaf, count, customerInfo));
+                                    break;
+                                case ScriptMoneyData.ScriptMoneyDataCalcMethod.Sash:
+                                case ScriptMoneyData.ScriptMoneyDataCalcMethod.SASH:
+                                    foreach (var sash in cf.SashList)
+                                    {
+                                        WindowCompilerHelper.ProduceSashVar(compiler, sash);
+                                        oitems.Add(CompileAndOutputMoneyData(compiler, mon, customerInfo, count, i, cf.Guid));
+                                    }
+                                    break;
+                                case ScriptMoneyData.ScriptMoneyDataCalcMethod.GLASS_TOTAL:
+                                case ScriptMoneyData.ScriptMoneyDataCalcMethod.TotalGlassMonry:
+                                    oitems.AddRange(CompileGlassTotalMoney(cf, compiler, mon, cf.GlassList, count, scriptInfoData, customerInfo));
+                                    break;
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            // 出错的公式提示后跳过，别的公式照常计算
+                            XtraMessageBox.Show(ex.Message, CydeTo.Program.Vendor);
                         }
                     }
                 }
@@ -68,11 +81,21 @@ namespace Canvas.Extension
                 if (orderScript != null && orderScript.ScriptMonies != null)
                 {
                     var compiler = new Compiler();
+                    compiler.InitCustomerData(customerInfo);
                     PrepareVarData(designModel, orderScript, compiler, orderAttrs, null, outitemBomDatas, outitemGlassDatas, outitemAddonDatas);
                     var moneys = orderScript.ScriptMonies.Where(m => m.calc_method == ScriptMoneyData.ScriptMoneyDataCalcMethod.Default)
                         .OrderBy(m => m.priority).ToList();
                     for (var i = 0; i < moneys.Count; i++)
-                        oitems.Add(CompileAndOutputMoneyData(compiler, moneys[i], customerInfo, count, i, ""));
+                    {
+                        try
+                        {
+                            oitems.Add(CompileAndOutputMoneyData(compiler, moneys[i], customerInfo, count, i, ""));
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(ex.Message, CydeTo.Program.Vendor);
+                        }
+                    }
                 }
             }
             catch (Exception ex)

@@ -1,0 +1,143 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Canvas;
+using Canvas.Extension;
+using Canvas.MyDrawTools;
+using CydeTo.DataTools;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Canvas.Tests
+{
+    // The price and cost of a frame 1500 x 1200 with a mullion at x = 700, a sash in the right cell and
+    // glass in the left one, by the script of the main server's seed (stubs/MainServer/seed.hcalc.json).
+    public class PriceAndCostTests
+    {
+        private class ClickCanvas : CanvasCtrl
+        {
+            public ClickCanvas(DesignModel model) : base(null, model)
+            {
+                Size = new System.Drawing.Size(1800, 1500);
+                m_screenResolution = 1;
+            }
+
+            public void Click(double x, double y)
+            {
+                var p = ToScreen(new UnitPoint(x, y));
+                var e = new MouseEventArgs(MouseButtons.Left, 1, (int)p.X, (int)p.Y, 0);
+                OnMouseDown(e);
+                OnMouseUp(e);
+            }
+        }
+
+        private static JToken Seed()
+        {
+            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", ".."));
+            return JObject.Parse(File.ReadAllText(Path.Combine(root, "stubs", "MainServer", "seed.hcalc.json")))["mainServer"];
+        }
+
+        // The seed's script, as the server hands it to ScriptInfoDataHelper.
+        private static ScriptInfoData LoadScript(Action<ScriptInfoData> change = null)
+        {
+            var script = Seed()["Scripts/GetScriptInfoData"].ToObject<ScriptInfoData>();
+            change?.Invoke(script);
+            ScriptInfoDataHelper.ScriptInfoDatas.RemoveAll(s => s.Script.id == script.Script.id);
+            ScriptInfoDataHelper.ScriptInfoDatas.Add(script);
+            return script;
+        }
+
+        private static DesignModel Design()
+        {
+            var model = new DesignModel();
+            var canvas = new ClickCanvas(model);
+            canvas.CommandSelectDrawTool(Frame.ObjectType);
+            canvas.Click(0, 0);
+            canvas.Click(1500, 1200);
+            canvas.CommandSelectDrawTool(Mullion.ObjectType);
+            canvas.Click(700, 500);
+            canvas.CommandSelectDrawTool(Sash.ObjectType);
+            canvas.Click(1100, 500);
+            canvas.CommandEscape();
+            // Each bar takes its profile from the seed: the frame's, the mullion's and the leaves'.
+            var frame = model.WindowFrames.Single();
+            var profiles = Seed()["CCProfile"].ToObject<List<ProfileData>>();
+            frame.Bars.ForEach(b => b.ProfileData = profiles[0]);
+            frame.Mullions.ForEach(b => b.ProfileData = profiles[1]);
+            frame.SashList.SelectMany(s => s.LeafWindows).SelectMany(l => l.Bars).ToList().ForEach(b => b.ProfileData = profiles[2]);
+            frame.GlassList.Single().GlassData = Seed()["CCGlass"][0].ToObject<GlassData>();
+            return model;
+        }
+
+        private static Task<List<OutitemMoneyData>> Money(DesignModel model)
+        {
+            return model.CompileMoney(new CustomerData(), 7, new List<OrderAttrData>(), 1, new List<OutitemBomData>(), new List<OutitemGlassData>(), new List<OutitemAddonData>());
+        }
+
+        [Fact]
+        public async Task MoneyLinesGiveThePricesTheFormulasSayAndAConditionExcludesARow()
+        {
+            LoadScript();
+
+            var lines = await Money(Design());
+
+            // 窗款: 400 x 1.2 (the area 1.8 is over 1.5) per m², 1.8 m²; 推拉扇: 120 a leaf, two leaves;
+            // 玻璃: 100 a m² of 0.6 x 1.08; 安装费: 30 a frame. 纱扇 needs a screen leaf and is left out.
+            Assert.Equal(new[] { "窗款", "推拉扇", "玻璃", "安装费" }, lines.Select(l => l.name));
+            Assert.Equal(new double?[] { 864, 240, 64.8, 30 }, lines.Select(l => l.money));
+            Assert.Equal(480, lines[0].price);
+        }
+
+        [Fact]
+        public async Task CostLinesGiveThePricesTheFormulasSayWithTheGlassRaisedToItsMinimumArea()
+        {
+            LoadScript();
+
+            var costs = await Design().CompileCost(new CustomerData(), 7, new List<OrderAttrData>(), 2, null, null, null);
+
+            // 型材成本: 35 a metre of the 5.4 m perimeter; 玻璃成本: 60 a m², the glass's 0.65 m² raised to
+            // the minimum of 1; both for two windows.
+            Assert.Equal(new[] { "型材成本", "玻璃成本" }, costs.Select(c => c.name));
+            Assert.Equal(new double?[] { 378, 120 }, costs.Select(c => c.money));
+        }
+
+        [Fact]
+        public void AGlassOverTheMinimumAreaKeepsItsOwnArea()
+        {
+            var script = LoadScript(s => s.MinAreas.Single().min_area = "0.5");
+            var compiler = new Compiler();
+
+            WindowCompilerHelper.CheckMiniArea(compiler, Design().WindowFrames, script.MinAreas);
+
+            Assert.Equal(0.65, compiler.Retrieve("玻璃面积合计"));
+        }
+
+        [Fact]
+        public async Task AMoneyLineNamingAMissingVariableIsReportedAndTheOthersStillCome()
+        {
+            LoadScript(s => s.ScriptMonies.Add(new ScriptMoneyData { id = 6, name = "运费", price = "[运费单价]", quantity = "1",
+                calc_method = ScriptMoneyData.ScriptMoneyDataCalcMethod.Frame, priority = 2 }));
+            string message = null;
+            var closeMessages = new Timer { Interval = 200 };
+            closeMessages.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    message = (box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(box) as string) ?? box.Text;
+                    box.Close();
+                }
+            };
+            closeMessages.Start();
+
+            var lines = await Money(Design());
+            closeMessages.Stop();
+
+            Assert.Contains("运费单价", message);
+            Assert.Equal(new[] { "窗款", "推拉扇", "玻璃", "安装费" }, lines.Select(l => l.name));
+        }
+    }
+}
