@@ -39,6 +39,16 @@ public class StartTests
     }
 
     [Fact]
+    public async Task ADealersUserIsAnAgentOfItsCustomer()
+    {
+        var dealer = await CydeTo.UserEntity.Load("dealer");
+        Assert.True(dealer.IsAgent);
+        Assert.False(dealer.IsAdmin);
+        Assert.Equal("Dealer One", dealer.Agency.name);
+        await Assert.ThrowsAsync<System.Collections.Generic.KeyNotFoundException>(() => CydeTo.UserEntity.Load("nobody"));
+    }
+
+    [Fact]
     public async Task UserServiceAddsAUserThatTheStartCanLoadAndChangesIt()
     {
         var service = new UserService();
