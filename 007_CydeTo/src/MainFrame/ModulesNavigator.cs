@@ -30,7 +30,7 @@ namespace CydeTo.MainFrame
                     // A tab: its control fills a child window titled by the control.
                     var control = (Control)module;
                     control.Dock = DockStyle.Fill;
-                    window = new Form { Text = (module as ITabContent)?.TabTitle ?? tag.Key, Tag = module };
+                    window = new Form { Text = (module as ITabContent)?.TabTitle ?? tag.Key, Tag = module, WindowState = FormWindowState.Maximized };
                     window.Controls.Add(control);
                 }
                 window.MdiParent = mainWindow;
