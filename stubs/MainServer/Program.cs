@@ -154,18 +154,13 @@ namespace MainServer
         {
             string method = call.Method, body = call.Body;
             var parts = call.Parts;
-            var query = call.Query;
             if (parts.Length < 3 || !parts[0].Equals("api", StringComparison.OrdinalIgnoreCase))
             {
                 return null;
             }
             string controller = parts[1], action = parts[2];
-            string id = parts.Length > 3 ? parts[3] : query["id"];
-            var records = store[controller] as JArray;
-            if (records == null)
-            {
-                store[controller] = records = new JArray();
-            }
+            string id = parts.Length > 3 ? parts[3] : call.Query["id"];
+            var records = Records(store, controller);
             if (Calls.TryGetValue(method + " " + controller + "/" + action, out var handle))
             {
                 return handle(store, call, id);
@@ -182,7 +177,7 @@ namespace MainServer
                     {
                         return Find(records, id);
                     }
-                    return new JArray(records.Where(r => query.AllKeys.Where(k => k != null).All(k => Matches(r[k], query[k]))));
+                    return new JArray(Filter(records, call));
                 case "POST":
                     // A query posted with its conditions in the body: a stored view, or the collection.
                     if (action.StartsWith("Get", StringComparison.OrdinalIgnoreCase))

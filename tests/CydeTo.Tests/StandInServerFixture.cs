@@ -1,7 +1,4 @@
 using System;
-using System.Diagnostics;
-using System.IO;
-using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -11,27 +8,10 @@ using Xunit;
 /// its seed data, for the tests of the collection "screens"; they run alone, as the other
 /// tests answer on that port themselves.
 /// </summary>
-public class StandInServerFixture : IDisposable
+public class StandInServerFixture : MainServerFixture
 {
-    private readonly Process server;
-
-    public StandInServerFixture()
+    public StandInServerFixture() : base(18771)
     {
-        string stub = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "stubs", "MainServer"));
-        string seedFile = Path.Combine(stub, "seed.json");
-        server = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" 18771 \"{1}\"", Path.Combine(stub, "bin", "Debug", "net48", "MainServer.exe"), seedFile)) { UseShellExecute = false });
-        for (int i = 0; i < 100; i++)
-        {
-            try
-            {
-                new TcpClient("127.0.0.1", 18771).Close();
-                return;
-            }
-            catch (SocketException)
-            {
-                Thread.Sleep(100);
-            }
-        }
     }
 
     /// <summary>
@@ -44,12 +24,6 @@ public class StandInServerFixture : IDisposable
             Application.DoEvents();
             Thread.Sleep(50);
         }
-    }
-
-    public void Dispose()
-    {
-        server.Kill();
-        server.WaitForExit();
     }
 }
 
