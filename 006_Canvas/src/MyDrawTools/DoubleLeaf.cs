@@ -10,7 +10,7 @@ namespace Canvas.MyDrawTools
     /// 对开扇：一个框格里左右两扇，各在外侧装铰链，从中间打开
     /// </summary>
     [ProtoContract]
-    public class DoubleLeaf : ClosedObjectLite, IHasLeafWindows, IOpening
+    public class DoubleLeaf : LeafGroup, IHasLeafWindows, IOpening
     {
         public static string ObjectType
         {
@@ -28,7 +28,7 @@ namespace Canvas.MyDrawTools
 
         public List<LeafWindow> LeafWindows { get; private set; }
 
-        public List<Leaf> Leafs
+        public override List<Leaf> Leafs
         {
             get { return LeafWindows.Cast<Leaf>().ToList(); }
         }
@@ -38,24 +38,6 @@ namespace Canvas.MyDrawTools
             get { return ObjectType; }
         }
 
-        public override DrawingLayer Layer
-        {
-            get { return base.Layer; }
-            set
-            {
-                base.Layer = value;
-                Leafs.ForEach(l => l.Layer = value);
-            }
-        }
-
-        public override eDrawObjectMouseDown OnMouseDown(ICanvas canvas, UnitPoint point, ISnapPoint snappoint)
-        {
-            var frame = Frame.FindFrame(canvas, Layer, point);
-            if (frame == null || frame.AddOpening(this, point) == null)
-                return eDrawObjectMouseDown.FinishCommand_RemoveObject;
-            return eDrawObjectMouseDown.DoneRepeat;
-        }
-
         /// <summary>
         /// 两扇平分格子的宽度
         /// </summary>
@@ -63,20 +45,6 @@ namespace Canvas.MyDrawTools
         {
             base.GrowToContainer();
             Leaf.LayOutPair(LeafWindows[0], LeafWindows[1], m_p1, m_p2, m_p1A, m_p2A, DockingFrame, Color);
-        }
-
-        public override bool PointInObject(ICanvas canvas, UnitPoint point)
-        {
-            return Leafs.Any(l => l.PointInObject(canvas, point));
-        }
-
-        public override void Draw(ICanvas canvas, RectangleF unitrect)
-        {
-            foreach (var leaf in Leafs)
-            {
-                leaf.Selected = Selected;
-                leaf.Draw(canvas, unitrect);
-            }
         }
 
         public override IDrawObject Clone()
@@ -91,7 +59,7 @@ namespace Canvas.MyDrawTools
     /// 对开纱扇：一个框格里左右两扇纱扇
     /// </summary>
     [ProtoContract]
-    public class DoubleScreenLeaf : ClosedObjectLite, IHasScreenLeafs, IOpening
+    public class DoubleScreenLeaf : LeafGroup, IHasScreenLeafs, IOpening
     {
         public static string ObjectType
         {
@@ -132,7 +100,7 @@ namespace Canvas.MyDrawTools
             get { return Leafs; }
         }
 
-        public List<Leaf> Leafs
+        public override List<Leaf> Leafs
         {
             get { return ScreenLeafs.Cast<Leaf>().ToList(); }
         }
@@ -142,24 +110,6 @@ namespace Canvas.MyDrawTools
             get { return ObjectType; }
         }
 
-        public override DrawingLayer Layer
-        {
-            get { return base.Layer; }
-            set
-            {
-                base.Layer = value;
-                Leafs.ForEach(l => l.Layer = value);
-            }
-        }
-
-        public override eDrawObjectMouseDown OnMouseDown(ICanvas canvas, UnitPoint point, ISnapPoint snappoint)
-        {
-            var frame = Frame.FindFrame(canvas, Layer, point);
-            if (frame == null || frame.AddOpening(this, point) == null)
-                return eDrawObjectMouseDown.FinishCommand_RemoveObject;
-            return eDrawObjectMouseDown.DoneRepeat;
-        }
-
         /// <summary>
         /// 两扇平分格子的宽度
         /// </summary>
@@ -167,20 +117,6 @@ namespace Canvas.MyDrawTools
         {
             base.GrowToContainer();
             Leaf.LayOutPair(ScreenLeafs[0], ScreenLeafs[1], m_p1, m_p2, m_p1A, m_p2A, DockingFrame, Color);
-        }
-
-        public override bool PointInObject(ICanvas canvas, UnitPoint point)
-        {
-            return Leafs.Any(l => l.PointInObject(canvas, point));
-        }
-
-        public override void Draw(ICanvas canvas, RectangleF unitrect)
-        {
-            foreach (var leaf in Leafs)
-            {
-                leaf.Selected = Selected;
-                leaf.Draw(canvas, unitrect);
-            }
         }
 
         public override IDrawObject Clone()

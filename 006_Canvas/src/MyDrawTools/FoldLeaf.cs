@@ -11,7 +11,7 @@ namespace Canvas.MyDrawTools
     /// 折叠扇：一个框格里的一排扇，左边一组向左折、右边一组向右折，执手在 ActiveSide 那一组靠中间的一扇上
     /// </summary>
     [ProtoContract]
-    public class FoldLeaf : ClosedObjectLite, IHasLeafWindows, IOpening
+    public class FoldLeaf : LeafGroup, IHasLeafWindows, IOpening
     {
         public static string ObjectType
         {
@@ -43,7 +43,7 @@ namespace Canvas.MyDrawTools
             get { return LeftLeafs.Concat(RightLeafs).ToList(); }
         }
 
-        public List<Leaf> Leafs
+        public override List<Leaf> Leafs
         {
             get { return LeafWindows.Cast<Leaf>().ToList(); }
         }
@@ -62,16 +62,6 @@ namespace Canvas.MyDrawTools
         public override string Id
         {
             get { return ObjectType; }
-        }
-
-        public override DrawingLayer Layer
-        {
-            get { return base.Layer; }
-            set
-            {
-                base.Layer = value;
-                Leafs.ForEach(l => l.Layer = value);
-            }
         }
 
         public override List<IDrawObject> GetComponets()
@@ -93,14 +83,6 @@ namespace Canvas.MyDrawTools
                 ? LeafWindows.Where(f => f.IsLeftOpen).OrderBy(f => f.Left).LastOrDefault()
                 : LeafWindows.Where(f => f.IsRightOpen).OrderBy(f => f.Left).FirstOrDefault();
             if (active != null) active.Active = true;
-        }
-
-        public override eDrawObjectMouseDown OnMouseDown(ICanvas canvas, UnitPoint point, ISnapPoint snappoint)
-        {
-            var frame = Frame.FindFrame(canvas, Layer, point);
-            if (frame == null || frame.AddOpening(this, point) == null)
-                return eDrawObjectMouseDown.FinishCommand_RemoveObject;
-            return eDrawObjectMouseDown.DoneRepeat;
         }
 
         /// <summary>
@@ -129,11 +111,6 @@ namespace Canvas.MyDrawTools
                 leaves[i].ReCorrectSelfBars();
             }
             SetActiveWindow();
-        }
-
-        public override bool PointInObject(ICanvas canvas, UnitPoint point)
-        {
-            return Leafs.Any(l => l.PointInObject(canvas, point));
         }
 
         public override void Draw(ICanvas canvas, RectangleF unitrect)
