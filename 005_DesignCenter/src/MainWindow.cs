@@ -18,6 +18,8 @@ namespace DesignCenter
             Tuple.Create("Contracts", "order_group_list", typeof(OrderNavigator.CommonControl.OrderGroupListControl)),
             Tuple.Create("Orders", "order_list", typeof(OrderNavigator.CommonControl.OrderListControl)),
             Tuple.Create("Privileges", "privilege_action_set", typeof(SystemConfiguration.PrivilegeActionSetDlg)),
+            Tuple.Create("Brands for burden", "brand_for_burden", typeof(CydeTo.UiTools.BrandForBurdenDlg)),
+            Tuple.Create("Customer discounts", "customer_money_discount", typeof(CydeTo.UiTools.CustomerMoneyDiscountPanel)),
         };
 
         public MainWindow()
@@ -32,7 +34,13 @@ namespace DesignCenter
             foreach (var entry in Modules)
             {
                 var module = entry;
-                modules.DropDownItems.Add(module.Item1, null, (s, e) => ModulesNavigator.OpenModule(new ModuleTagObject(module.Item2, module.Item3)));
+                modules.DropDownItems.Add(module.Item1, null, (s, e) =>
+                {
+                    var tag = new ModuleTagObject(module.Item2, module.Item3);
+                    ModulesNavigator.OpenModule(tag);
+                    // The discount panel's categories and customers are loaded by its host.
+                    (tag.Module as CydeTo.UiTools.CustomerMoneyDiscountPanel)?.LoadScriptMoneyType();
+                });
             }
             menu.Items.Add(modules);
             MainMenuStrip = menu;

@@ -35,6 +35,16 @@ public class StartTests
             menu.Single(i => i.Text == "Contracts").PerformClick();
             var tab = window.MdiChildren.SelectMany(f => f.Controls.OfType<DesignCenter.OrderNavigator.CommonControl.OrderGroupListControl>()).Single();
             Assert.Equal(tab.TabTitle, tab.Parent.Text);
+            // The discount panel, which nothing else hosts, opens with its customers loaded.
+            menu.Single(i => i.Text == "Customer discounts").PerformClick();
+            var discounts = window.MdiChildren.SelectMany(f => f.Controls.OfType<CydeTo.UiTools.CustomerMoneyDiscountPanel>()).Single();
+            var table = typeof(CydeTo.UiTools.CustomerMoneyDiscountPanel).GetField("dt", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            for (int i = 0; i < 400 && table.GetValue(discounts) == null; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(25);
+            }
+            Assert.NotEmpty(((System.Data.DataTable)table.GetValue(discounts)).Rows);
         }
     }
 
