@@ -77,7 +77,7 @@ namespace Canvas.MyDrawTools
         /// <param name="point"></param>
         /// <param name="layer"></param>
         /// <param name="snap"></param>
-        public override void InitializeFromModel(ICanvas canvas, UnitPoint point, DrawingLayer layer, CydeTo.MathUtil.ISnapPoint snap)
+        public override void InitializeFromModel(ICanvas canvas, UnitPoint point, DrawingLayer layer, ISnapPoint snap)
         {
             Width = layer.Width;
             Color = layer.Color;
