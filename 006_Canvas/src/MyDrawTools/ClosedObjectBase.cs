@@ -12,7 +12,7 @@ namespace Canvas.MyDrawTools
     /// 矩形图元：m_p1 左下、m_p2 右上；所在格子的四根杆件
     /// </summary>
     [ProtoContract]
-    public abstract class ClosedObjectLite : DrawObjectBase, IDrawObject, ICanDockToFrame, IGrowableDrawObject
+    public abstract partial class ClosedObjectLite : DrawObjectBase, IDrawObject, ICanDockToFrame, IGrowableDrawObject
     {
         [ProtoMember(1)]
         protected UnitPoint m_p1;
@@ -137,7 +137,7 @@ namespace Canvas.MyDrawTools
 
         public abstract void Draw(ICanvas canvas, RectangleF unitrect);
 
-        public RectangleF GetBoundingRect(ICanvas canvas)
+        public virtual RectangleF GetBoundingRect(ICanvas canvas)
         {
             return ScreenUtils.ToScreen(canvas, GetUnitRect());
         }
@@ -183,7 +183,7 @@ namespace Canvas.MyDrawTools
     /// 带四根自身杆件的矩形图元(框、扇)
     /// </summary>
     [ProtoContract]
-    public abstract class ClosedObjectBase : ClosedObjectLite
+    public abstract partial class ClosedObjectBase : ClosedObjectLite
     {
         public Bar LeftBar { get; protected set; }
         public Bar RightBar { get; protected set; }

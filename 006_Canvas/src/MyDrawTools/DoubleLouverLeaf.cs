@@ -4,19 +4,15 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Canvas.MathUtil;
-using Canvas.Menus;
 using CydeTo;
 using CydeTo.DataTools;
 using CydeTo.Extensions;
-using Canvas.BarForms;
 using CydeTo.MathUtil;
 using DevExpress.XtraEditors;
 using ProtoBuf;
 using Canvas.DrawTools;
 using Canvas.UiTools;
 using DevExpress.XtraPrinting.Native;
-using Canvas.Geometry;
 
 namespace Canvas.MyDrawTools
 {

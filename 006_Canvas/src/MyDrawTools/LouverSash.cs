@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using Canvas.DrawTools;
 using CydeTo;
-using CydeTo.CCException;
 using CydeTo.DataTools;
 using CydeTo.Extensions;
 using CydeTo.MathUtil;

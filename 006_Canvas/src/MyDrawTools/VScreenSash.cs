@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Canvas.DrawTools;
 using CydeTo;
-using CydeTo.Collections;
 using CydeTo.DataTools;
 
 #endregion
