@@ -7,7 +7,7 @@ namespace Canvas.DrawTools
     /// 图元的公共状态：所在图层、颜色、线宽、选中和高亮
     /// </summary>
     [ProtoContract]
-    public abstract class DrawObjectBase
+    public abstract partial class DrawObjectBase
     {
         public virtual bool Selected { get; set; }
 

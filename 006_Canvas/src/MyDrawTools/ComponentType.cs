@@ -12,6 +12,13 @@ namespace Canvas.MyDrawTools
         Window = 0,
 
         [Description("门")]
-        Door = 1
+        Door = 1,
+        // 填充物的位置：室外、室内(CSG)，以及客户自备的部件
+        [Description("室外")]
+        Out = 2,
+        [Description("室内")]
+        CSG = 3,
+        [Description("客供件")]
+        GuestComponent = 4
     }
 }

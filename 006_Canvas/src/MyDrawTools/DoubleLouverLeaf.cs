@@ -1328,7 +1328,7 @@ namespace Canvas.MyDrawTools
         }
 
 
-        public List<BarUseType> GetBarUseTypes(HashSet<IGrowableDrawObject> Growables)
+        public List<BarUseType> GetBarUseTypes(IEnumerable<IGrowableDrawObject> Growables)
         {
             var barUseTypes = new List<BarUseType>();
             if (Growables == null) return barUseTypes;
@@ -1635,7 +1635,7 @@ namespace Canvas.MyDrawTools
 
         [ProtoMember(7)]
         private List<double> _fixedLeafSize;
-        private KFCStyle _kfcStyle = null;
+        private KFCStyle? _kfcStyle = null;
         public bool IsStandardLeaf
         {
             get { return Leafs.All(x => x.IsStandardLeaf); }

@@ -1361,7 +1361,7 @@ namespace Canvas.MyDrawTools
             GrowToContainer();
         }
 
-        public List<BarUseType> GetBarUseTypes(HashSet<IGrowableDrawObject> Growables)
+        public List<BarUseType> GetBarUseTypes(IEnumerable<IGrowableDrawObject> Growables)
         {
             var barUseTypes = new List<BarUseType>();
             // No growables means no use types to check, so every profile passes.

@@ -977,7 +977,7 @@ namespace Canvas.MyDrawTools {
                 var width = double.IsNaN(lf.ActualWidth) ? lf.TotalWidth : lf.ActualWidth;
                 var hotspot = default(RectangleF);
                 DrawUtils.DrawDim(canvas, System.Drawing.Color.Black, width.ToString("0.#"), new UnitPoint(lf.P1.X, lf.P1.Y),
-                    new UnitPoint(lf.P2.X, lf.P1.Y), -1, font, ref hotspot, false);
+                    new UnitPoint(lf.P2.X, lf.P1.Y), -1, font, out hotspot, false);
                 _dimHotspots[hotspot] = lf;
             });
         }
@@ -1113,7 +1113,7 @@ namespace Canvas.MyDrawTools {
 
         #region 搜索已使用的型材
 
-        public List<BarUseType> GetBarUseTypes(HashSet<IGrowableDrawObject> Growables)
+        public List<BarUseType> GetBarUseTypes(IEnumerable<IGrowableDrawObject> Growables)
         {
             List<BarUseType> barUseTypes = new List<BarUseType>();
             // A growable can match several of the casts and then adds several entries.

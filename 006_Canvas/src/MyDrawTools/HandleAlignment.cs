@@ -14,6 +14,12 @@ namespace Canvas.MyDrawTools
         [Description("竖向")]
         Vertical,
         [Description("横向")]
-        Horizontal
+        Horizontal,
+        [Description("靠左")]
+        Left,
+        [Description("靠右")]
+        Right,
+        Align_left = Left,
+        Align_right = Right
     }
 }

@@ -5,11 +5,11 @@ namespace Canvas.MyDrawTools
     /// <summary>
     /// 型材杆件：边框、中梃、扇的边
     /// </summary>
-    public interface IBar : IDrawObject
+    public partial interface IBar : IDrawObject
     {
         UnitPoint P1 { get; }
         UnitPoint P2 { get; }
-        BarPosition Position { get; }
+        BarPosition Position { get; set; }
         IDrawObject Owner { get; }
         double Left { get; }
         double Right { get; }
@@ -20,7 +20,7 @@ namespace Canvas.MyDrawTools
         double TopA { get; }
         double BottomA { get; }
         double ActualLength { get; }
-        CydeTo.DataTools.ProfileData ProfileData { get; }
+        CydeTo.DataTools.ProfileData ProfileData { get; set; }
         List<IGrowableDrawObject> UpGrowables { get; }
         List<IGrowableDrawObject> DownGrowables { get; }
         List<IGrowableDrawObject> LeftGrowables { get; }

@@ -11,8 +11,14 @@ namespace Canvas.MyDrawTools
     /// </summary>
     public partial class Leaf
     {
+        private LeafOpenWay leafOpenWay;
+
         [ProtoMember(20)]
-        public LeafOpenWay LeafOpenWay { get; set; }
+        public LeafOpenWay LeafOpenWay
+        {
+            get { return leafOpenWay; }
+            set { leafOpenWay = value; }
+        }
 
         [ProtoMember(21)]
         public BarJoinType BarJoinType { get; set; }

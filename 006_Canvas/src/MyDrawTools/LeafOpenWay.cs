@@ -43,5 +43,13 @@ namespace Canvas.MyDrawTools
         RightFixLeftMove,
         LeftWindRightWind,
         RightWindLeftWind,
+        左内开 = LeftWindow,
+        右内开 = RightWindow,
+        左外开 = LeftOutWindow,
+        右外开 = RightOutWindow,
+        Bt = LeftWindow,
+        Bb = RightWindow,
+        At = LeftOutWindow,
+        Ab = RightOutWindow,
     }
 }

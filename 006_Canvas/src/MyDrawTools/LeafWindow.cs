@@ -51,7 +51,7 @@ namespace Canvas.MyDrawTools
     /// 纱扇：网格填充的扇
     /// </summary>
     [ProtoContract]
-    public class ScreenLeaf : Leaf
+    public partial class ScreenLeaf : Leaf
     {
         public static string ObjectType
         {

@@ -27,37 +27,6 @@ namespace Canvas.MyDrawTools
         [ProtoMember(1)]
         public Shutter Shutter { get; set; }
 
-        [ProtoMember(2)]
-        public HandleVisible LiftHandlePosition { get; set; }
-
-        /// <summary>
-        /// 拉手(推拉执手)数量：HandlePosition 指定的边，隐藏执手时为 0
-        /// </summary>
-        public int PushHandleCount
-        {
-            get { return HideHandle ? 0 : SideCount(HandlePosition); }
-        }
-
-        public int NormalHandleCount
-        {
-            get { return SideCount(NormalHandlePosition); }
-        }
-
-        public int LockHandleCount
-        {
-            get { return SideCount(LockHandlePosition); }
-        }
-
-        public int LiftHandleCount
-        {
-            get { return SideCount(LiftHandlePosition); }
-        }
-
-        private static int SideCount(HandleVisible position)
-        {
-            return position == HandleVisible.All ? 2 : position == HandleVisible.None ? 0 : 1;
-        }
-
         protected override Color FillColor
         {
             get { return Color.FromArgb(40, Color.SaddleBrown); }

@@ -20,5 +20,21 @@ namespace CydeTo.DataTools
         ADMR_R,
         ADML_R45,
         AdmRBottomFlat,
+        // 扇料、百叶扇料与护栏扇的接法
+        Contained,
+        Rectangular,
+        Butt,
+        CornerBoth,
+        CornerBottom,
+        CornerLeft,
+        CornerRight,
+        Mixed,
+        OneOneJoin,
+        OneTwoJoin,
+        TwoTwoJoin,
+        Overlap,
+        OverlapV,
+        Slide,
+        M,
     }
 }

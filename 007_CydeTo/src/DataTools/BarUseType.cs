@@ -13,6 +13,14 @@ namespace CydeTo.DataTools
         sashDouble,
         foldSash,
         LeafOut,
-        FacadeOut
+        FacadeOut,
+        GlassIn,
+        LeafIn,
+        SashOut,
+        ParallelSashOut,
+        FacadeIn,
+        client_glass,
+        client_sashDouble,
+        client_foldSash
     }
 }

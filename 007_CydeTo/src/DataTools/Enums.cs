@@ -279,7 +279,14 @@ namespace CydeTo.DataTools
     {
         [DescriptionAttribute("未知")] Unknown = 0,
         [DescriptionAttribute("小面")] SmallFace = 1,
-        [DescriptionAttribute("大面")] BigFace = 2
+        [DescriptionAttribute("大面")] BigFace = 2,
+        // 型材面的内外：外面即小面，内面即大面
+        Out = SmallFace,
+        OUT = SmallFace,
+        FaceType_1 = SmallFace,
+        Inner = BigFace,
+        IN = BigFace,
+        FaceType_2 = BigFace
     }
     /// <summary>
     /// 封边类型

@@ -25,6 +25,12 @@ namespace CydeTo.DataTools {
         // 摘要:
         //     推拉
         [Description("推拉")]
-        Sash = 3
+        Sash = 3,
+        [Description("外")]
+        Out = 4,
+        [Description("内")]
+        Inner = 5,
+        [Description("压花")]
+        DebossPerghola = 6
     }
 }

@@ -106,7 +106,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// A relation between two profiles of a script.
     /// </summary>
-    public class ProfileRelationData
+    public partial class ProfileRelationData
     {
         public int id { get; set; }
         public int? profile_id { get; set; }

@@ -16,6 +16,10 @@ namespace CydeTo.DataTools {
         [Description("左")]
         Left = 4,
         [Description("右")]
-        Right = 5
+        Right = 5,
+        [Description("扇左")]
+        LeafLeft = 6,
+        [Description("扇下尾")]
+        LeafBottomTail = 7
     }
 }

@@ -17,7 +17,7 @@ namespace CydeTo.MathUtil
             return Math.Abs(value) < tolerance;
         }
 
-        public static bool IsEqual(double a, double b, double tolerance = RATIO)
+        public static bool IsEqual(this double a, double b, double tolerance = RATIO)
         {
             return Math.Abs(a - b) < tolerance;
         }
@@ -40,7 +40,7 @@ namespace CydeTo.MathUtil
             return IsEqual(a ?? 0, b ?? 0);
         }
 
-        public static double Round(this double value, int digits)
+        public static double Round(this double value, int digits = 0)
         {
             return Math.Round(value, digits, MidpointRounding.AwayFromZero);
         }
