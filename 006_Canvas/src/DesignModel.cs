@@ -41,6 +41,15 @@ namespace Canvas
             m_toolTypes[MyDrawTools.FrameCorner.ObjectType] = typeof(FrameCorner);
             m_toolTypes[MyDrawTools.FrameQuadrangle.ObjectType] = typeof(FrameQuadrangle);
             m_toolTypes[MyDrawTools.FlyScreen.ObjectType] = typeof(FlyScreen);
+            m_toolTypes[MyDrawTools.LouverWindow.ObjectType] = typeof(LouverWindow);
+            m_toolTypes[MyDrawTools.LouverSash.ObjectType] = typeof(LouverSash);
+            m_toolTypes[MyDrawTools.DoubleLouverLeaf.ObjectType] = typeof(DoubleLouverLeaf);
+            m_toolTypes[MyDrawTools.FoldLouverLeaf.ObjectType] = typeof(FoldLouverLeaf);
+            m_toolTypes[MyDrawTools.FoldScreenLeaf.ObjectType] = typeof(FoldScreenLeaf);
+            m_toolTypes[MyDrawTools.ScreenSash.ObjectType] = typeof(ScreenSash);
+            // Parts that are saved inside the leaf kinds without being tools of their own.
+            RegisterProtoType(typeof(Shutter), typeof(DrawObjectBase));
+            RegisterProtoType(typeof(Flip), typeof(DrawObjectBase));
         }
  
         /// <summary>

@@ -3,13 +3,20 @@ using System.Drawing.Drawing2D;
 
 namespace Canvas.DrawTools
 {
-    // 尺寸标注的画笔，以及打印时不画选中和热点的开关
+    // 尺寸标注的画笔、打印时不画选中和热点的开关，以及自己画整幅图的图元的入口
     public abstract partial class DrawObjectBase
     {
         /// <summary>
         /// 正在为打印或导出出图：不画选中标记和可点击的尺寸热点
         /// </summary>
         public static bool IsPrint { get; set; }
+
+        /// <summary>
+        /// 自己画整幅图的图元(俯视图)在这里画
+        /// </summary>
+        public virtual void Draw(ICanvas canvas)
+        {
+        }
 
         /// <summary>
         /// 尺寸线：两端带箭头

@@ -44,10 +44,16 @@ namespace Canvas.MyDrawTools
         [ProtoMember(4)]
         public BarPosition Position { get; set; }
 
+        private CydeTo.DataTools.ProfileData m_profileData;
+
         /// <summary>
-        /// 杆件所用的型材
+        /// 杆件所用的型材；系列还没给它型材时，是一根与杆件同宽的普通型材
         /// </summary>
-        public CydeTo.DataTools.ProfileData ProfileData { get; set; }
+        public CydeTo.DataTools.ProfileData ProfileData
+        {
+            get { return m_profileData ?? (m_profileData = new CydeTo.DataTools.ProfileData { ProfileWidth = BarWidth }); }
+            set { m_profileData = value; }
+        }
 
         private UnitPoint? m_p1A, m_p2A;
 

@@ -146,8 +146,12 @@ namespace Canvas.MyDrawTools
         {
         }
 
+        /// <summary>
+        /// 初始化时已长进框格的开启部分(百叶、折叠扇等)挂到框上，代替那一格的玻璃
+        /// </summary>
         public virtual eDrawObjectMouseDown OnMouseDown(ICanvas canvas, UnitPoint point, ISnapPoint snappoint)
         {
+            DockingFrame?.AttachOpening(this);
             return eDrawObjectMouseDown.Done;
         }
 

@@ -323,7 +323,7 @@ namespace Canvas.MyDrawTools
             }
             else if (obj is ClosedObjectLite && m_openings.Remove((ClosedObjectLite)obj))
             {
-                var center = HitUtil.CenterPointFrom2Points(((ClosedObjectLite)obj).P1, ((ClosedObjectLite)obj).P2);
+                var center = ((ClosedObjectLite)obj).GrowPoint;
                 var glass = new Glass();
                 glass.InitializeFromModel(null, center, Layer, null);
                 glass.GrowFromAnyPoint(this, center);
@@ -496,7 +496,7 @@ namespace Canvas.MyDrawTools
                 foreach (var o in layer.Objects.OfType<ClosedObjectLite>().Where(o => o.DockingFrame == frame && !(o is Frame) && !(o is Glass)))
                 {
                     o.Layer = layer;
-                    o.GrowFromAnyPoint(frame, HitUtil.CenterPointFrom2Points(o.P1, o.P2));
+                    o.GrowFromAnyPoint(frame, o.GrowPoint);
                     frame.m_openings.Add(o);
                 }
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using CydeTo.DataTools;
 
@@ -18,6 +19,36 @@ namespace Canvas.MyDrawTools
         public bool IsAlumWood
         {
             get { return Bars.Any(b => b.ProfileData != null && b.ProfileData.bridge_cut_type == (int)BridgeCutType.AlumWood); }
+        }
+
+        public List<FoldLouverLeaf> FoldLouverList
+        {
+            get { return m_openings.OfType<FoldLouverLeaf>().ToList(); }
+        }
+
+        public List<FoldScreenLeaf> FoldScreenLeafList
+        {
+            get { return m_openings.OfType<FoldScreenLeaf>().ToList(); }
+        }
+
+        public List<ScreenSash> ScreenSashList
+        {
+            get { return m_openings.OfType<ScreenSash>().ToList(); }
+        }
+
+        /// <summary>
+        /// 已经长进格子的开启部分挂到框上：那一格的玻璃去掉
+        /// </summary>
+        public void AttachOpening(ClosedObjectLite opening)
+        {
+            if (m_openings.Contains(opening)) return;
+            var glass = GlassList.FirstOrDefault(g => g.PointInObject(null, opening.GrowPoint));
+            if (glass != null)
+            {
+                GlassList.Remove(glass);
+                Layer?.DeleteObjects(new[] { glass });
+            }
+            m_openings.Add(opening);
         }
 
         public event Action<Frame> ComponentChanged;

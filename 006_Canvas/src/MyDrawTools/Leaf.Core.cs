@@ -14,6 +14,7 @@ namespace Canvas.MyDrawTools
         {
             LeafBarWidth = 50;
             HasBead = true;
+            ReCorrectSelfBars();
         }
 
         [ProtoMember(1)]

@@ -1,15 +1,12 @@
 using CydeTo;
 using CydeTo.MathUtil;
-using CydeTo.Printing;
 using Canvas.DrawTools;
-using Canvas.Geometry;
 using DevExpress.XtraPrinting.Native;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
-using Canvas.Tools;
 using CydeTo.Extensions;
 
 namespace Canvas.MyDrawTools

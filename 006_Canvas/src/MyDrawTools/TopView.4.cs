@@ -10,8 +10,6 @@ using CydeTo;
 using CydeTo.DataTools;
 using CydeTo.Extensions;
 using DevExpress.XtraPrinting.Native;
-using Leaf;
-using Leaf.Align;
 using netDxf.Entities;
 using DevExpress.XtraEditors;
 

@@ -6,11 +6,9 @@ using System.Linq;
 using System.Windows.Forms;
 using CydeTo;
 using CydeTo.Extensions;
-using CydeTo.Frames;
 using CydeTo.MathUtil;
 using CydeTo.Services.CcCenterService;
 using CydeTo.Services.CcCenterService.DTO;
-using CydeTo.utils.本地;
 using Canvas.DrawTools;
 using DevExpress.Printing;
 

@@ -6,7 +6,6 @@ using System.Drawing;
 using CydeTo;
 using CydeTo.DataTools;
 using System.Drawing.Drawing2D;
-using Canvas.MyPreviewComponent;
 
 namespace Canvas.MyDrawTools
 {
