@@ -12,7 +12,7 @@ namespace Canvas.MyDrawTools
     /// 矩形图元：m_p1 左下、m_p2 右上；所在格子的四根杆件
     /// </summary>
     [ProtoContract]
-    public abstract class ClosedObjectLite : DrawObjectBase, IDrawObject, ICanDockToFrame, IGrowableDrawObject
+    public abstract partial class ClosedObjectLite : DrawObjectBase, IDrawObject, ICanDockToFrame, IGrowableDrawObject
     {
         [ProtoMember(1)]
         protected UnitPoint m_p1;
@@ -137,7 +137,7 @@ namespace Canvas.MyDrawTools
 
         public abstract void Draw(ICanvas canvas, RectangleF unitrect);
 
-        public RectangleF GetBoundingRect(ICanvas canvas)
+        public virtual RectangleF GetBoundingRect(ICanvas canvas)
         {
             return ScreenUtils.ToScreen(canvas, GetUnitRect());
         }
@@ -146,8 +146,12 @@ namespace Canvas.MyDrawTools
         {
         }
 
+        /// <summary>
+        /// 初始化时已长进框格的开启部分(百叶、折叠扇等)挂到框上，代替那一格的玻璃
+        /// </summary>
         public virtual eDrawObjectMouseDown OnMouseDown(ICanvas canvas, UnitPoint point, ISnapPoint snappoint)
         {
+            DockingFrame?.AttachOpening(this);
             return eDrawObjectMouseDown.Done;
         }
 
@@ -183,7 +187,7 @@ namespace Canvas.MyDrawTools
     /// 带四根自身杆件的矩形图元(框、扇)
     /// </summary>
     [ProtoContract]
-    public abstract class ClosedObjectBase : ClosedObjectLite
+    public abstract partial class ClosedObjectBase : ClosedObjectLite
     {
         public Bar LeftBar { get; protected set; }
         public Bar RightBar { get; protected set; }

@@ -4,19 +4,15 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Canvas.MathUtil;
-using Canvas.Menus;
 using CydeTo;
 using CydeTo.DataTools;
 using CydeTo.Extensions;
-using Canvas.BarForms;
 using CydeTo.MathUtil;
 using DevExpress.XtraEditors;
 using ProtoBuf;
 using Canvas.DrawTools;
 using Canvas.UiTools;
 using DevExpress.XtraPrinting.Native;
-using Canvas.Geometry;
 
 namespace Canvas.MyDrawTools
 {
@@ -1332,7 +1328,7 @@ namespace Canvas.MyDrawTools
         }
 
 
-        public List<BarUseType> GetBarUseTypes(HashSet<IGrowableDrawObject> Growables)
+        public List<BarUseType> GetBarUseTypes(IEnumerable<IGrowableDrawObject> Growables)
         {
             var barUseTypes = new List<BarUseType>();
             if (Growables == null) return barUseTypes;
@@ -1639,7 +1635,7 @@ namespace Canvas.MyDrawTools
 
         [ProtoMember(7)]
         private List<double> _fixedLeafSize;
-        private KFCStyle _kfcStyle = null;
+        private KFCStyle? _kfcStyle = null;
         public bool IsStandardLeaf
         {
             get { return Leafs.All(x => x.IsStandardLeaf); }
