@@ -45,7 +45,7 @@ namespace Canvas.MyDrawTools
         public bool Active { get; set; }
 
         [ProtoMember(6)]
-        public int ActiveNumber { get; set; }
+        public int? ActiveNumber { get; set; }
 
         /// <summary>
         /// 扇所属的推拉窗、对开扇或折叠扇

@@ -8,7 +8,6 @@ namespace Canvas.UiTools
     using DevExpress.XtraLayout;
     using DevExpress.XtraLayout.Utils;
     using GridCanvas;
-    using Seal.Model;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -23,7 +22,7 @@ namespace Canvas.UiTools
         private CanvasCtrl canvasctrl;
         private ModelDesign m_modelData;
         private int _width;
-        private IContainer components;
+        private System.ComponentModel.IContainer components;
         private LayoutControl layoutControl1;
         private LayoutControlGroup layoutControlGroup1;
         private LabelControl labelControl1;
