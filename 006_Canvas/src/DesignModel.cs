@@ -41,6 +41,9 @@ namespace Canvas
             m_toolTypes[MyDrawTools.FrameCorner.ObjectType] = typeof(FrameCorner);
             m_toolTypes[MyDrawTools.FrameQuadrangle.ObjectType] = typeof(FrameQuadrangle);
             m_toolTypes[MyDrawTools.FlyScreen.ObjectType] = typeof(FlyScreen);
+            m_toolTypes[MyDrawTools.FrameDoorWindow.ObjectType] = typeof(FrameDoorWindow);
+            m_toolTypes[MyDrawTools.Fence.ObjectType] = typeof(Fence);
+            m_toolTypes[MyDrawTools.ReferenceWall.ObjectType] = typeof(ReferenceWall);
         }
  
         /// <summary>

@@ -7,7 +7,7 @@ namespace Canvas
     /// <summary>
     /// 一次绘制时的画布：CanvasCtrl 的坐标换算加上这次绘制的 Graphics
     /// </summary>
-    public class CanvasWrapper : ICanvas
+    public partial class CanvasWrapper : ICanvas
     {
         private readonly CanvasCtrl m_canvas;
         private Graphics m_graphics;

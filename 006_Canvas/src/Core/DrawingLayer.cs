@@ -107,13 +107,13 @@ namespace Canvas
         }
 
         /// <summary>
-        /// 用另一图层的图元替换本图层的图元
+        /// 把另一图层的图元加到本图层的图元之后
         /// </summary>
         public void CopyFrom(DrawingLayer layer)
         {
-            m_objects = new List<IDrawObject>();
             foreach (var obj in layer.Objects)
             {
+                if (m_objects.Contains(obj)) continue;
                 if (obj is DrawObjectBase)
                     ((DrawObjectBase)obj).Layer = this;
                 m_objects.Add(obj);

@@ -7,7 +7,7 @@ namespace Canvas
     /// <summary>
     /// 设计单位的矩形与屏幕矩形之间的换算(设计单位 Y 向上，矩形的 Y 是上边)
     /// </summary>
-    public static class ScreenUtils
+    public static partial class ScreenUtils
     {
         public static RectangleF GetRect(double x, double y, double w, double h)
         {

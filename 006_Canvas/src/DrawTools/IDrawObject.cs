@@ -38,6 +38,19 @@ namespace Canvas
         RectangleF BoundingRect { get; }
         void Draw(ICanvas canvas);
     }
+
+    public interface ISerialize
+    {
+        void GetObjectData(XmlWriter wr);
+        void AfterSerializedIn();
+    }
+
+    public interface ITransform
+    {
+        void Rotate(UnitPoint pivot, double angle);
+        void FlipHorizontal(UnitPoint pivot);
+        void FlipVertical(UnitPoint pivot);
+    }
 }
 
 namespace Canvas.DrawTools
@@ -63,18 +76,5 @@ namespace Canvas.DrawTools
         void Undo();
         void Redo();
         void OnKeyDown(ICanvas canvas, KeyEventArgs e);
-    }
-
-    public interface ISerialize
-    {
-        void GetObjectData(XmlWriter wr);
-        void AfterSerializedIn();
-    }
-
-    public interface ITransform
-    {
-        void Rotate(UnitPoint pivot, double angle);
-        void FlipHorizontal(UnitPoint pivot);
-        void FlipVertical(UnitPoint pivot);
     }
 }

@@ -1,10 +1,6 @@
 using BitmapUtil;
 using CydeTo;
 using CydeTo.DataTools;
-using CydeTo.Enums;
-using CydeTo.ObjectDesign.PostNode;
-using CydeTo.ObjectDesign.ProcessNode;
-using CydeTo.UseDLL;
 using Canvas.GridDesign.BarUi;
 using Canvas.GridDesign.FrameUi;
 using Canvas.GridDesign.GlassUi;
