@@ -58,11 +58,30 @@ namespace Canvas
         {
             lock (s_protoTypes)
             {
-                if (type == root || !root.IsAssignableFrom(type) || !s_protoTypes.Add(type))
+                if (type == root || !root.IsAssignableFrom(type) || HoldsInterfaces(type) || !s_protoTypes.Add(type))
                     return;
                 RegisterProtoType(type.BaseType, root);
-                RuntimeTypeModel.Default[type.BaseType].AddSubType(StableFieldNumber(type.FullName), type);
+                try
+                {
+                    RuntimeTypeModel.Default[type.BaseType].AddSubType(StableFieldNumber(type.FullName), type);
+                }
+                catch (InvalidOperationException)
+                {
+                    // A tool registered after a design was saved or loaded (the grille designer's)
+                    // stays out of the binary format.
+                }
             }
+        }
+
+        /// <summary>
+        /// 有成员是接口(或接口的列表)的图元写不进二进制格式(花件的内容另存为 XML)
+        /// </summary>
+        private static bool HoldsInterfaces(Type type)
+        {
+            return type.GetMembers(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+                .Where(m => m.IsDefined(typeof(ProtoMemberAttribute), false))
+                .Select(m => m is FieldInfo ? ((FieldInfo)m).FieldType : ((PropertyInfo)m).PropertyType)
+                .Any(t => t.IsInterface || (t.IsGenericType && t.GetGenericArguments().Any(a => a.IsInterface)));
         }
 
         // Subtype tags above the members' own numbers and past the range protobuf reserves
