@@ -7,6 +7,7 @@ using Canvas.GridDesign.GlassUi;
 using Canvas.MyDrawTools;
 using GridCanvas;
 using GridCanvas.MyDrawTools;
+using BarDirType = GridCanvas.MyDrawTools.BarDirType;
 using System.Collections.Generic;
 using System;
 using System.Drawing;
