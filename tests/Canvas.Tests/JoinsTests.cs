@@ -1,5 +1,11 @@
 using System.Linq;
+using System.Windows.Forms;
+using Canvas.Design;
 using Canvas.GridDesign;
+using Canvas.MyDrawTools;
+using Canvas.UiTools.FrameUi;
+using CydeTo;
+using CydeTo.DataTools;
 using GridCanvas;
 using GridCanvas.MyDrawTools;
 using Xunit;
@@ -28,13 +34,58 @@ namespace Canvas.Tests
 
             // The node lets the horizontal bar through: the vertical bar is cut around it, in two.
             var node = crosses.First(c => c.VBar.X < 500);
-            node.ThroughDir = BarDirType.Horizontal;
+            node.ThroughDir = GridCanvas.MyDrawTools.BarDirType.Horizontal;
             node.RunBreak(model);
             canvas.CheckCrossPoint();
             Assert.Equal(4, frame.AllBars.Count);
             var pieces = frame.AllBars.Where(b => b.IsVertical() && b.X < 500).OrderBy(b => b.P1.Y).ToList();
             Assert.Equal(new[] { 990.0, 2000.0 }, pieces.Select(b => b.P2.Y));
             Assert.Single(model.ActiveLayer.Objects.OfType<CrossPoint>());
+        }
+
+        [Fact]
+        public void ImportFrameJoinsTheTemplateBesideTheSelectedFrame()
+        {
+            Program.CurrentUserEntity = new UserEntity { Parameters = new ParameterData() };
+            var template = new DesignModel();
+            var drawing = new DrawCanvas(template);
+            drawing.Draw(Frame.ObjectType, 0, 0, 1000, 1200);
+            drawing.Draw(Mullion.ObjectType, 500, 600);
+            var canvas = new DesignCanvas(null, new DesignModel());
+            canvas.ImportFrame(template.SerializeModel());
+            var baseFrame = canvas.WindowFrames.Single();
+            Assert.Equal(1000, baseFrame.FrameWidth);
+
+            // With a frame on the canvas the join dialog opens; confirmed as it stands, the template
+            // joins on the base frame's left side through a couple, its mullion moving with it.
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) => Application.OpenForms.OfType<FramePropertyDlg>().FirstOrDefault()?.Confirm();
+            timer.Start();
+            canvas.ImportFrame(template.SerializeModel());
+            timer.Stop();
+            var joined = canvas.WindowFrames.Single(f => f != baseFrame);
+            var couple = canvas.GetDrawObjects<Couple>().Single();
+            Assert.Equal(-couple.BarWidth, joined.P2.X);
+            Assert.Same(joined, couple.LeftFrame);
+            Assert.Same(baseFrame, couple.RightFrame);
+            Assert.Equal(-couple.BarWidth / 2, couple.P1.X);
+            Assert.Equal(500 - 1000 - couple.BarWidth, canvas.GetDrawObjects<Mullion>().Single(m => m.DockingFrame == joined).P1.X);
+        }
+
+        // A canvas that takes its drawing clicks in design units.
+        private class DrawCanvas : CanvasCtrl
+        {
+            public DrawCanvas(DesignModel model) : base(null, model)
+            {
+            }
+
+            public void Draw(string tool, params double[] xy)
+            {
+                CommandSelectDrawTool(tool);
+                for (int i = 0; i < xy.Length; i += 2)
+                    HandleMouseDownWhenDrawing(new UnitPoint(xy[i], xy[i + 1]), null);
+                CommandEscape();
+            }
         }
     }
 }

@@ -28,7 +28,7 @@ namespace Canvas.Design
         public void CreateFloatFrame(Frame frame, Frame baseFrame, UnitPoint location, bool addToLayer)
         {
             var to = baseFrame.P1.Move(location.X, location.Y);
-            frame.Move(new UnitPoint(to.X - frame.P1.X, to.Y - frame.P1.Y));
+            PlaceCorners(frame, to.X - frame.P1.X, to.Y - frame.P1.Y);
             if (addToLayer) Model.AddObject(Model.ActiveLayer, frame);
         }
 
@@ -40,7 +40,7 @@ namespace Canvas.Design
             var couple = NewCouple(cornerAngle);
             SizeFrame(frame, width, height);
             var x = baseFrame.P2.X + couple.BarWidth + Math.Max(0, visualWallWidth);
-            frame.Move(new UnitPoint(x - frame.P1.X, baseFrame.P1.Y - frame.P1.Y));
+            PlaceCorners(frame, x - frame.P1.X, baseFrame.P1.Y - frame.P1.Y);
             PlaceCouple(couple, baseFrame.P2.X + couple.BarWidth / 2, baseFrame, frame);
         }
 
@@ -52,7 +52,7 @@ namespace Canvas.Design
             var couple = NewCouple(cornerAngle);
             SizeFrame(frame, width, height);
             var x = baseFrame.P1.X - couple.BarWidth;
-            frame.Move(new UnitPoint(x - frame.P2.X, baseFrame.P1.Y - frame.P1.Y));
+            PlaceCorners(frame, x - frame.P2.X, baseFrame.P1.Y - frame.P1.Y);
             PlaceCouple(couple, baseFrame.P1.X - couple.BarWidth / 2, frame, baseFrame);
         }
 
@@ -65,7 +65,7 @@ namespace Canvas.Design
             frame.DockingFrame = baseFrame;
             if (scriptId.HasValue) frame.ScriptId = scriptId;
             var x = isTopFrame ? baseFrame.P2.X - frame.TotalWidth : baseFrame.P1.X;
-            frame.Move(new UnitPoint(x - frame.P1.X, baseFrame.TopY - frame.P1.Y));
+            PlaceCorners(frame, x - frame.P1.X, baseFrame.TopY - frame.P1.Y);
             if (isTopFrame)
             {
                 frame.FrameAlignment = FrameAlignment.Right;
@@ -87,6 +87,15 @@ namespace Canvas.Design
             baseFrame.DockingFrame = frame;
             baseFrame.ReLocationHorzontalDimPos();
             return frame;
+        }
+
+        /// <summary>
+        /// 只挪框的两个角；框上的中梃、玻璃和扇由调用方随后整体平移(ReLocation)
+        /// </summary>
+        private static void PlaceCorners(Frame frame, double dx, double dy)
+        {
+            frame.P1 = frame.P1.Move(dx, dy);
+            frame.P2 = frame.P2.Move(dx, dy);
         }
 
         private static void SizeFrame(Frame frame, double width, double height)

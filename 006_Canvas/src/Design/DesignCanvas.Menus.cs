@@ -417,10 +417,9 @@ namespace Canvas.Design
         #endregion
 
         #region 还不在构建中的图元
-        // The items below act on models that are still out of the build (louvres, folding and
-        // vertical screens, fences, wall containers, arc splits, square bars, door bottoms,
-        // handles, locks and the grille designer): they redraw the canvas and change nothing
-        // until those models come in.
+        // The items below have no handler in the tree (wall containers, arc splits, square bars,
+        // door bottoms, fence frames and counts, handles, locks, the grille designer's entries):
+        // they redraw the canvas and change nothing.
         private void NotYetBuilt_ItemClick(object sender, ItemClickEventArgs e)
         {
             DoInvalidate(true);
@@ -461,17 +460,6 @@ namespace Canvas.Design
         private void bciLinkableArc_CheckedChanged(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
         private void bciOutFrameWithAntiTheft_CheckedChanged(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
         private void mniGlassMakeHole_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
-        // The handlers below stand in for those in DesignCanvas.Joins.cs (the template join, fences,
-        // folding leaves, louvre sashes, the grille designer and door frames), which is out of the
-        // build until those models and their dialogs come in; they go when it does.
-        private void bbiFenceHeight_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
-        private void bbiChangeFoldScreenLeafActiveSide_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
-        private void bbiChangeFoldLouverActiveSide_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
-        private void bbiFoldLouverHandleSet_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
-        private void bbiFoldLouverProperties_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
-        private void bbiFoldSashHandleSet_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
-        private void bbiSashSetting_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
-        private void bbiFrameDoorWindowJoinType_ItemClick(object sender, ItemClickEventArgs e) { NotYetBuilt_ItemClick(sender, e); }
         #endregion
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ProtoBuf;
 
 namespace Canvas.MyDrawTools
@@ -44,16 +45,25 @@ namespace Canvas.MyDrawTools
         }
 
         /// <summary>
-        /// 框连同中梃、玻璃、扇和它右边的拼管(左边没有框的拼管也算它的)整体平移
+        /// 框连同中梃、玻璃、扇整体平移，与它相拼的拼管随后贴着两边的框重新立好
         /// </summary>
         public void ReLocation(double offsetX, double offsetY)
         {
-            var offset = new UnitPoint(offsetX, offsetY);
-            Move(offset);
-            RightCoupleObject?.Move(offset);
-            var left = LeftCoupleObject as Couple;
-            if (left != null && left.LeftFrame == null)
-                left.Move(offset);
+            Move(new UnitPoint(offsetX, offsetY));
+            foreach (var couple in JoinCoupleObjects.OfType<Couple>())
+                FitCouple(couple);
+        }
+
+        /// <summary>
+        /// 拼管立在左框右边(没有左框时在右框左边)，上下盖住两边的框
+        /// </summary>
+        private static void FitCouple(Couple couple)
+        {
+            var frames = couple.Frames;
+            if (frames.Count == 0) return;
+            double x = couple.LeftFrame != null ? couple.LeftFrame.P2.X + couple.BarWidth / 2 : couple.RightFrame.P1.X - couple.BarWidth / 2;
+            couple.P1 = couple.P1A = new UnitPoint(x, frames.Min(f => f.BottomY));
+            couple.P2 = couple.P2A = new UnitPoint(x, frames.Max(f => f.TopY));
         }
     }
 }
