@@ -50,6 +50,9 @@ namespace Canvas
             // Parts that are saved inside the leaf kinds without being tools of their own.
             RegisterProtoType(typeof(Shutter), typeof(DrawObjectBase));
             RegisterProtoType(typeof(Flip), typeof(DrawObjectBase));
+            m_toolTypes[MyDrawTools.FrameDoorWindow.ObjectType] = typeof(FrameDoorWindow);
+            m_toolTypes[MyDrawTools.Fence.ObjectType] = typeof(Fence);
+            m_toolTypes[MyDrawTools.ReferenceWall.ObjectType] = typeof(ReferenceWall);
         }
  
         /// <summary>

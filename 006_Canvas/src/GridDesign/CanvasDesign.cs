@@ -1,16 +1,13 @@
 using BitmapUtil;
 using CydeTo;
 using CydeTo.DataTools;
-using CydeTo.Enums;
-using CydeTo.ObjectDesign.PostNode;
-using CydeTo.ObjectDesign.ProcessNode;
-using CydeTo.UseDLL;
 using Canvas.GridDesign.BarUi;
 using Canvas.GridDesign.FrameUi;
 using Canvas.GridDesign.GlassUi;
 using Canvas.MyDrawTools;
 using GridCanvas;
 using GridCanvas.MyDrawTools;
+using BarDirType = GridCanvas.MyDrawTools.BarDirType;
 using System.Collections.Generic;
 using System;
 using System.Drawing;
