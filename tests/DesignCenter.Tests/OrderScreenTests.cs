@@ -1,0 +1,63 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using CydeTo;
+using CydeTo.DataTools;
+using DesignCenter.GlassTools;
+using DesignCenter.LockSolution;
+using DevExpress.XtraEditors;
+using Xunit;
+
+[Collection("main server")]
+public class OrderScreenTests
+{
+    public OrderScreenTests()
+    {
+        System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
+    }
+
+    private static Task Call(object owner, string method)
+    {
+        return (Task)owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, null);
+    }
+
+    [Fact]
+    public async Task GlassEditorDlgListsTheRulesAndSavesTheGlass()
+    {
+        await ScreenTests.SignIn();
+        await new GlassDataHelper().LoadData();
+        await DataLoaderFactory.Instance.GetLoader<GlassValidation>().Load();
+        var saved = new TaskCompletionSource<bool>();
+        using (var dlg = new GlassEditorDlg(GlassDataHelper.GlassDatas.First(g => g.id == 2)))
+        {
+            dlg.ReloadGlassList = () => saved.SetResult(true);
+            await Call(dlg, "LoadGlassValidationAsync");
+            Assert.Equal(2, ((List<GlassValidation>)ScreenTests.Field<DevExpress.XtraGrid.GridControl>(dlg, "gcValidation").DataSource).Count);
+            ScreenTests.Field<TextEdit>(dlg, "tbName").Text = "5+12A+5 Low-E";
+            ScreenTests.Click(dlg, "okBut_Click");
+            Assert.Same(saved.Task, await Task.WhenAny(saved.Task, Task.Delay(10000)));
+        }
+        var stored = await MyHttpClient.GetAsyncData2<GlassData>("api/CCGlass/Getcc_glass/2");
+        Assert.Equal("5+12A+5 Low-E", stored.name);
+        Assert.Equal(2, stored.GlassValidations.Count);
+        Assert.Single(stored.cc_glass_items);
+    }
+
+    [Fact]
+    public async Task SashLockOpenWayPanelChecksTheSeriesOpenWays()
+    {
+        await ScreenTests.SignIn();
+        var series = new ProductSeriesData { id = 2 };
+        using (var panel = new SashLockOpenWayPanel())
+        {
+            panel.SystemMode = true;
+            panel.SetProductSeries(series);
+            for (int i = 0; i < 100 && panel.DataSource.Count == 0; i++) await Task.Delay(100);
+            var checkedWays = panel.DataSource;
+            Assert.Equal(new[] { "TwoLeaf_01_10", "TwoLeaf_10_20", "ThreeLeaf_00_11_22" }, checkedWays.Select(p => p.openway));
+            Assert.Equal(new[] { true, false, false }, checkedWays.Select(p => p.is_default));
+            Assert.All(checkedWays, p => Assert.Equal(2, p.category_id));
+        }
+    }
+}
