@@ -371,7 +371,7 @@ namespace DevExpress.XtraBars
 namespace DevExpress.XtraBars.Ribbon
 {
     /// <summary>An item of a gallery: an image with a caption.</summary>
-    public class GalleryItem
+    public partial class GalleryItem
     {
         internal GalleryItemGroup Group;
         bool isChecked;

@@ -6,6 +6,8 @@ using CydeTo;
 using CydeTo.DataTools;
 using DesignCenter.GlassTools;
 using DesignCenter.LockSolution;
+using DesignCenter.Order;
+using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using Xunit;
 
@@ -53,11 +55,17 @@ public class OrderScreenTests
         {
             panel.SystemMode = true;
             panel.SetProductSeries(series);
-            for (int i = 0; i < 100 && panel.DataSource.Count == 0; i++) await Task.Delay(100);
+            await Until(() => panel.DataSource.Count > 0);
             var checkedWays = panel.DataSource;
             Assert.Equal(new[] { "TwoLeaf_01_10", "TwoLeaf_10_20", "ThreeLeaf_00_11_22" }, checkedWays.Select(p => p.openway));
             Assert.Equal(new[] { true, false, false }, checkedWays.Select(p => p.is_default));
             Assert.All(checkedWays, p => Assert.Equal(2, p.category_id));
         }
+    }
+
+    internal static async Task Until(System.Func<bool> done)
+    {
+        for (int i = 0; i < 100 && !done(); i++) await Task.Delay(100);
+        Assert.True(done());
     }
 }

@@ -8,7 +8,7 @@ namespace DesignCenter.Helper
     /// <summary>
     /// Order calls the order screens share.
     /// </summary>
-    public static class CCOrderServices
+    public static partial class CCOrderServices
     {
         /// <summary>
         /// The orders read whole from the server, with their designs and material lists, for the

@@ -1,6 +1,5 @@
 using CydeTo;
 using CydeTo.DataTools;
-using CydeTo.DataTools.OrderHelper;
 using CydeTo.Localization;
 using CydeTo.MainFrame;
 using DesignCenter.Design;

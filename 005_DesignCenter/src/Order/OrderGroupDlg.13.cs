@@ -20,7 +20,6 @@ using DevExpress.XtraPrinting.Native;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.ViewInfo;
 using DevExpress.XtraRichEdit.API.Native;
-using CydeTo.ControlTools;
 using DevExpress.XtraRichEdit;
 using System.Net.Http;
 using Newtonsoft.Json;
@@ -30,15 +29,11 @@ using DevExpress.XtraRichEdit.Commands.Internal;
 using DevExpress.XtraSpreadsheet;
 using System.Threading.Tasks;
 using System.Web.UI;
-using ImageResizer;
 using System.Xml.Linq;
 using Canvas.Helper;
 using CydeTo.AnalysisService;
-using CydeTo.BomPriceSolution;
 using CydeTo.Localization;
-using CommModels;
 using XWidgets;
-using ControlMemory = CydeTo.ControlTools.ControlMemory;
 using Util = CydeTo.Utils.Util;
 
 namespace DesignCenter.Order {

@@ -24,7 +24,6 @@ using DesignCenter.Optimizer;
 using DesignCenter.OrderNavigator;
 using DevExpress.XtraPrinting.Native;
 using System.Net.Http;
-using DesignCenter.OrderNavigator.Template;
 using System.Net.Http.Headers;
 
 namespace DesignCenter.Order

@@ -14,16 +14,11 @@ using CydeTo.MainFrame;
 using System.Collections.Generic;
 using System.Linq;
 using CydeTo.Localization;
-using DesignCenter.Workflow;
-using Printing;
-using CydeTo.DataTools.Messaging;
-using DesignCenter.Message.Custom;
 using CydeTo.Model;
 using System.Drawing;
-using CydeTo.DataTools.Business;
 using CydeTo.Services.CcCenterService;
 using CydeTo.Services.CcCenterService.DTO;
-using CydeTo.GpsService.DTO;
+using CydeTo.Extensions;
 using System.Threading.Tasks;
 namespace DesignCenter.Order
 {

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using System.Net.Http;
 
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;

@@ -5,8 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 
 using CydeTo.MainFrame;
-using CydeTo.CCWidgteBLL;
-using CydeTo.OrderViews;
 using CydeTo;
 using Newtonsoft.Json.Linq;
 using CydeTo.Extensions;
@@ -22,8 +20,6 @@ using DevExpress.XtraEditors;
 using CydeTo.Localization;
 using static CydeTo.Extensions.EnumConvertorHelper;
 using DevExpress.XtraPrinting.Native;
-using CydeTo.Core;
-using CydeTo.CCWidgteBLL.OrderViews;
 using DevExpress.XtraReports.UI;
 using XWidgets;
 

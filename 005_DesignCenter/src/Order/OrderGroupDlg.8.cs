@@ -4,14 +4,12 @@ using System.Linq;
 using System.Net.Http;
 using System.Windows.Forms;
 using CydeTo;
-using CydeTo.DataModels;
 using CydeTo.DataTools;
 using CydeTo.Extensions;
 using CydeTo.Helper.Excel;
 using CydeTo.Localization;
 using CydeTo.MathUtil;
 using DevExpress.XtraEditors;
-using Order;
 using Helper;
 using XWidgets;
 

@@ -9,18 +9,15 @@ using System.Reflection;
 using System.Windows.Forms;
 using CydeTo.MainFrame;
 using CydeTo.Utils;
-using CydeTo.UI.Popup;
 using CydeTo;
 using System.Linq;
 using System.Collections;
-using CydeTo.Reporting;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
-using DesignCenter.Render;
 using DesignCenter.Design;
 #endregion
 

@@ -26,5 +26,9 @@ namespace Canvas.UiTools
         /// 不可编辑
         /// </summary>
         NotEdit,
+        /// <summary>
+        /// 审核订单
+        /// </summary>
+        CheckOrder,
     }
 }

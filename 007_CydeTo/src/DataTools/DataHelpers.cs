@@ -167,7 +167,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// Scripts with all their parts (api/Scripts/GetScriptInfoData), each fetched once.
     /// </summary>
-    public class ScriptInfoDataHelper
+    public partial class ScriptInfoDataHelper
     {
         public static ScriptInfoDataList ScriptInfoDatas { get; } = new ScriptInfoDataList();
 

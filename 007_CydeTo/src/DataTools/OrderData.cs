@@ -71,6 +71,7 @@ namespace CydeTo.DataTools
     /// </summary>
     public enum CCOrderStatus
     {
+        [Description("已审核")] Checked = 12,
         [Description("设计中")] Default = 0,
         [Description("图纸已生成")] DrawingHadCreated = 1,
         [Description("图纸已审核")] DrawingHadChecked = 2,

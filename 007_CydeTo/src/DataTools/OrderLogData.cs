@@ -59,7 +59,8 @@ namespace CydeTo.DataTools
     {
         [Description("设计")] Design = 0,
         [Description("估价")] 估价 = 1,
-        [Description("订单")] 订单 = 2
+        [Description("订单")] 订单 = 2,
+        [Description("本软件")] FromCC2020 = 3
     }
 
     /// <summary>

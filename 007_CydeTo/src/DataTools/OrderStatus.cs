@@ -25,7 +25,21 @@ namespace CydeTo.DataTools
         [Description("已接收")] Receive,
         [Description("已出库")] OutBound,
         [Description("已完成")] Finish,
-        [Description("结案")] 结案
+        [Description("结案")] 结案,
+        [Description("新订单")] NewOrder,
+        [Description("补图")] AddDrawing,
+        [Description("待确认")] WaitConfirm,
+        [Description("订单已确认")] OrderConfirmed,
+        [Description("财务审核中")] FinancialApproving,
+        [Description("财务审核通过")] FinancialApproved,
+        [Description("财务审核")] FinanceCheck,
+        [Description("业务审核")] Clerk,
+        [Description("已接收")] Received,
+        [Description("已导出")] Exported,
+        [Description("客服审核")] 客服审核,
+        [Description("客服已受理")] 客服已受理,
+        [Description("业务已审核")] 业务已审核,
+        [Description("财务审核通过")] 财务审核通过
     }
 
     /// <summary>

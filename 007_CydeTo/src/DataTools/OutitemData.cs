@@ -52,7 +52,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// A part of a bill-of-materials profile row.
     /// </summary>
-    public class OutitemBomItemData
+    public partial class OutitemBomItemData
     {
         public int id { get; set; }
         public string code { get; set; }
@@ -66,7 +66,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// One glass row of an order's bill of materials.
     /// </summary>
-    public class OutitemGlassData
+    public partial class OutitemGlassData
     {
         public int id { get; set; }
         public int order_id { get; set; }
@@ -111,7 +111,7 @@ namespace CydeTo.DataTools
         public double? quantity { get; set; }
         public int count { get; set; }
         public int seq { get; set; }
-        public int order { get; set; }
+        public OrderData order { get; set; }
         public bool is_fixed { get; set; }
         public bool is_steel { get; set; }
         public bool is_calc { get; set; }
@@ -123,7 +123,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// One addon row of an order's bill of materials.
     /// </summary>
-    public class OutitemAddonData
+    public partial class OutitemAddonData
     {
         public int id { get; set; }
         public int order_id { get; set; }
@@ -154,7 +154,7 @@ namespace CydeTo.DataTools
         public double? width { get; set; }
         public double? height { get; set; }
         public int count { get; set; }
-        public int order { get; set; }
+        public OrderData order { get; set; }
         public bool is_factory_install { get; set; }
         public bool optimizerable { get; set; }
         public bool? disable { get; set; }
@@ -228,7 +228,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// An order with all its output: the design order, the bill of materials, the prices and labels.
     /// </summary>
-    public class OrderOutitemMapper
+    public partial class OrderOutitemMapper
     {
         public int OrderId { get; set; }
         public OrderData Order { get; set; }

@@ -192,7 +192,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// A value an order gives one field of its form.
     /// </summary>
-    public class OrderAttrData
+    public partial class OrderAttrData
     {
         public int id { get; set; }
         public int? order_id { get; set; }

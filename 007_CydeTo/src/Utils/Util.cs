@@ -2,7 +2,7 @@ using System.Text;
 
 namespace CydeTo.Utils
 {
-    public static class Util
+    public static partial class Util
     {
         /// <summary>
         /// The number in text, or defaultValue when it holds none.

@@ -1,0 +1,7 @@
+namespace CydeTo.Config
+{
+    public partial class Config
+    {
+        public string ErpUrl => UrlErpInterface;
+    }
+}

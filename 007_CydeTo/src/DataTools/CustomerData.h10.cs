@@ -1,0 +1,7 @@
+namespace CydeTo.DataTools
+{
+    public partial class CustomerData
+    {
+        public int Id => id;
+    }
+}
