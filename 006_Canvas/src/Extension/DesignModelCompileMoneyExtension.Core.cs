@@ -152,13 +152,13 @@ namespace Canvas.Extension
                     {
                         var items = varData.ScriptTbVarItems ?? new List<ScriptTbVarItem>();
                         var row = items.Where(v => v.col == 0 && v.row > 0).OrderBy(v => v.row)
-                            .FirstOrDefault(v => compiler.ParseCondition(v.value, "多条件变化量的行", scriptName, varData.name, v.value));
+                            .FirstOrDefault(v => compiler.ParseCondition(v.txt, "多条件变化量的行", scriptName, varData.name, v.txt));
                         if (row == null)
                             continue;
                         foreach (var head in items.Where(v => v.row == 0 && v.col > 0))
                         {
                             var cell = items.FirstOrDefault(v => v.row == row.row && v.col == head.col);
-                            compiler.Produce(compiler.ParseName(head.value), compiler.ParseValue(cell == null ? null : cell.value, true));
+                            compiler.Produce(compiler.ParseName(head.txt), compiler.ParseValue(cell == null ? null : cell.txt, true));
                         }
                         continue;
                     }

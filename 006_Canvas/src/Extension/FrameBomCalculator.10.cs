@@ -101,10 +101,10 @@ namespace Canvas.Extension
                 //没有派生表达式的需要把形状插入
                 if (_designModel.WindowFrames != null && _designModel.WindowFrames.FirstOrDefault() != null)
                 {
-                    _outItemBomList.Where(a => !a.IsSystem).ForEach(FillAppendProfile);
-                    _outItemGlassList.Where(a => !a.IsSystem).ForEach(FillGlassShape);
-                    _outItemAddonList.Where(a => !a.IsSystem).ForEach(FillassAddonShape);
-                    _outItemTagDatas.Where(a => !a.IsSystem).ForEach(FillAppendTag);
+                    _outItemBomList.Where(a => !a.IsSystem && NeedsFrameGuid(a)).ForEach(AssignFirstFrameGuid);
+                    _outItemGlassList.Where(a => !a.IsSystem && NeedsFrameGuid(a)).ForEach(AssignFirstFrameGuid);
+                    _outItemAddonList.Where(a => !a.IsSystem && NeedsFrameGuid(a)).ForEach(AssignFirstFrameGuid);
+                    _outItemTagDatas.Where(a => !a.IsSystem && NeedsFrameGuid(a)).ForEach(AssignFirstFrameGuid);
                 }
             }
             catch (Exception ex)
@@ -112,11 +112,8 @@ namespace Canvas.Extension
                 XtraMessageBox.Show(ex.Message, Program.Vendor);
             }
 
-            // For each product_seq_id only one process-step row survives: the first row whose
-            // quantity equals the group's maximum. Rows with lower quantities for the same step
-            // are dropped, and ties keep the earliest row.
-            _processStepPriceDatas = _processStepPriceDatas.GroupBy(b => b.product_seq_id)
-                        .Select(c => c.Where(d => d.quantity == c.Max(e => e.quantity)).First()).ToList();
+            // Process-step rows of one step become one, their sub-order counts summed.
+            _processStepPriceDatas = _processStepPriceDatas.GroupBy(GetStepId).Select(MergeProcessSteps).ToList();
             //如果会员---关闭自动标签
             if (Program.CurrentUserEntity.Parameters.cc_vipCustomer == 8)
             {
@@ -151,50 +148,16 @@ namespace Canvas.Extension
             }
             else
             {
-                // Tags sharing name, code, format1 and format2 collapse into the first row, which
-                // keeps its own note fields. Its quantity becomes the sum, e.g. 2 + 3 gives "5".
-                // int.Parse throws on a non-numeric quantity.
-                _outItemTagDatas = _outItemTagDatas.GroupBy(a => new { a.tag_name
-                    , a.cc_code
-                    , a.format1
-                    , a.format2
-                }).Select(b =>
-                {
-                    b.First().quantity = b.Sum(c => int.Parse(c.quantity)).ToString();
-                    return b.First();
-                }).ToList();
+                // Tags of one frame sharing name and both formats collapse into one, their quantities summed.
+                _outItemTagDatas = _outItemTagDatas.GroupBy(GetTagKey).Select(MergeTags).ToList();
             }
 
-            // Glass rows merge only when code, visible size, description, type, unit and parent
-            // all match. Quantities and effect counts are summed and the highest price is kept, so
-            // 2 panes at 100 and 1 at 120 become 3 at 120.
-            _outItemGlassList = _outItemGlassList.GroupBy(a => new
-            {
-                a.glassCcCode
-                ,
-                a.visX
-                ,
-                a.visY
-                ,
-                a.glassDesc
-                ,
-                a.glass_type
-                ,
-                a.unitcode
-                ,
-                a.parentCode
-            }).Select(b =>
-            {
-                b.First()._quantity = b.Sum(c => c._quantity);
-                b.First()._effectCount = b.Sum(c => c._effectCount);
-                b.First().price = b.Max(d => d.price);
-                return b.First();
-            }).ToList();
+            // Glass rows of one frame with the same location, size, spec, type and pattern merge: their counts,
+            // costs, prices and rebates are summed.
+            _outItemGlassList = _outItemGlassList.GroupBy(GetGlassKey).Select(MergeGlasses).ToList();
 
-            // Solution items are read once and reused for every BOM row.
-            var solutionItems = ProfileSolutionItemHelper.ProfileSolutionItemDatas;
-            _outItemBomList.ForEach(a => _FillOutitemBom(a, solutionItems));
-            _outItemAddonList.ForEach(FillOutitemAddon);
+            _outItemBomList.ForEach(ApplyColorToBom);
+            _outItemAddonList.ForEach(SetAddonFrameIndex);
             LogWriter.LogWrite("FillOutItemMapper end");
 
             OrderOutitemMapper vo = new OrderOutitemMapper

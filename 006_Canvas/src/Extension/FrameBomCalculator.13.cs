@@ -5,7 +5,6 @@ using CydeTo.DataTools;
 using Canvas.MyDrawTools;
 using CydeTo;
 using CydeTo.Extensions;
-using ProgressMonitor = CydeTo.Time.ProgressMonitor;
 using System.Xml.XPath;
 using System.Xml.Serialization;
 using System.Xml.Schema;
@@ -44,7 +43,7 @@ namespace Canvas.Extension
                 // area also drives the weight.
                 area = area < Program.CurrentUserEntity.Parameters.cc_glassMiniArea ? Program.CurrentUserEntity.Parameters.cc_glassMiniArea : area;
                 decimal weightPerSqm = glass.GlassData != null ? glass.GlassData.weight_per_sqm ?? 0 : 0;
-                decimal weight = (decimal)MathUtil.MyMath.CalcWeight(area * (double)weightPerSqm);
+                decimal weight = (decimal)CydeTo.MathUtil.MyMath.CalcWeight(area * (double)weightPerSqm);
                 bool isstriple = glass.GlassData != null && glass.GlassData.type == GlassType.八度百叶;
                 if (glass.IsGlassLouvre || isstriple)
                 {

@@ -9,7 +9,6 @@ using Canvas.MyDrawTools;
 using Helper;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting.Native;
-using ConvertibleValue = CydeTo.Convertibles.MutiValues.ConvertibleValue;
 
 namespace Canvas.Extension
 {
@@ -279,7 +278,7 @@ namespace Canvas.Extension
             List<OutitemHoleData> _outItemHoleList2 = new List<OutitemHoleData>();
             if (null != b.ProfileData && null != b.ProfileData.cc_hole_datas)
             {
-                var hols = Helper.CopyHelper.ShallowCopyEntityList(b.ProfileData.cc_hole_datas);
+                var hols = CopyHelper.ShallowCopyEntityList(b.ProfileData.cc_hole_datas);
                 // Holes are grouped by reference edge and hole type so each group can be mirrored
                 // as a whole.
                 var hs = hols.GroupBy(h => new ud<ReferencePosition, HolingType>(h.reference_position, h.holing_type));

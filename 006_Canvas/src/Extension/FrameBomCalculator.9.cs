@@ -243,7 +243,7 @@ namespace Canvas.Extension
         /// </summary>
         private static ProcessStepPriceData MergeProcessSteps(IGrouping<int?, ProcessStepPriceData> o)
         {
-            var res = global::Helper.CopyHelper.ShallowCopyEntity(o.First());
+            var res = CopyHelper.ShallowCopyEntity(o.First());
             res.son_count = o.Sum(oo => oo.son_count);
             return res;
         }
@@ -256,7 +256,7 @@ namespace Canvas.Extension
 
         private static OutitemTagData MergeTags(IGrouping<Tuple<string, string, string, string>, OutitemTagData> o)
         {
-            var res = global::Helper.CopyHelper.ShallowCopyEntity(o.First());
+            var res = CopyHelper.ShallowCopyEntity(o.First());
             // Quantities are strings; they are summed as doubles and written with no decimals,
             // e.g. "1.2" and "2.1" give 3.3, stored as "3".
             res.quantity = o.Sum(oo => Convert.ToDouble(oo.quantity)).ToString("0");
@@ -277,7 +277,7 @@ namespace Canvas.Extension
 
         private OutitemGlassData MergeGlasses(IGrouping<Tuple<string, double, double, string, GlassType, string, string>, OutitemGlassData> gs)
         {
-            var res = global::Helper.CopyHelper.ShallowCopyEntity(gs.First());
+            var res = CopyHelper.ShallowCopyEntity(gs.First());
             if (_designModel.WindowFrames != null)
             {
                 var frame = _designModel.WindowFrames.FirstOrDefault(f => f.Guid == gs.Key.Item6);

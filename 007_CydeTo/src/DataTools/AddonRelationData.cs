@@ -9,7 +9,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// An addon that comes with another addon.
     /// </summary>
-    public class AddonRelationData
+    public partial class AddonRelationData
     {
         public int id { get; set; }
         public int? base_id { get; set; }
@@ -31,7 +31,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// An addon of an addon solution, taken when its condition holds.
     /// </summary>
-    public class AddonSolutionItemData
+    public partial class AddonSolutionItemData
     {
         public int id { get; set; }
         public int? addon_solution_id { get; set; }
@@ -82,7 +82,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// An addon or a glass that a grille template uses.
     /// </summary>
-    public class StripAddoData
+    public partial class StripAddoData
     {
         public int id { get; set; }
         public int? strip_id { get; set; }
@@ -90,7 +90,7 @@ namespace CydeTo.DataTools
         public string quantity { get; set; }
     }
 
-    public class StripGlassData
+    public partial class StripGlassData
     {
         public int id { get; set; }
         public int? strip_id { get; set; }

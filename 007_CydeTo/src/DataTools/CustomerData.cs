@@ -41,7 +41,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// One named parameter of a group.
     /// </summary>
-    public class ParamData
+    public partial class ParamData
     {
         public int id { get; set; }
         public string group { get; set; }

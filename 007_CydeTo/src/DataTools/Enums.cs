@@ -141,6 +141,11 @@ namespace CydeTo.DataTools
         [DescriptionAttribute("生产")] Produce,
         [DescriptionAttribute("组装")] Assembling,
         [DescriptionAttribute("分段加工")] STAGING_PROCESS,
+        固定配件 = Fixing,
+        [DescriptionAttribute("扇选配件")] 扇选配件,
+        [DescriptionAttribute("金钢网配件")] 金钢网配件,
+        [DescriptionAttribute("壁板下封料")] 壁板下封料,
+        [DescriptionAttribute("壁板边料")] 壁板边料,
     }
     /// <summary>
     /// 隔热条类型
@@ -160,7 +165,11 @@ namespace CydeTo.DataTools
         [DescriptionAttribute("铝木")] AlumWood = 4,     //铝木
         [DescriptionAttribute("塑钢")] PlasticSteel = 5, //塑钢
         [DescriptionAttribute("组合料")] Multiple = 6,   //组合料
-        [DescriptionAttribute("木料")] Wood = 7
+        [DescriptionAttribute("木料")] Wood = 7,
+        [DescriptionAttribute("拼柱")] 拼柱 = 8,
+        [DescriptionAttribute("柱杆套一般件")] 柱杆套一般件 = 9,
+        [DescriptionAttribute("柱杆套阳角")] 柱杆套阳角 = 10,
+        [DescriptionAttribute("柱杆套阴角")] 柱杆套阴角 = 11,
     }
     /// <summary>
     /// 材料归属
@@ -236,7 +245,11 @@ namespace CydeTo.DataTools
         [DescriptionAttribute("按纱扇"), DXDescriptionAttribute("按纱扇")] ScreenLeaf = 3,
         [DescriptionAttribute("按连接件"), DXDescriptionAttribute("按连接件")] Couple = 4,
         [DescriptionAttribute("按自定义材料"), DXDescriptionAttribute("按自定义材料")] CustomMaterials = 5,
-        [DescriptionAttribute("按副框矩管"), DXDescriptionAttribute("按副框矩管")] AuxFrameSquareBar = 6
+        [DescriptionAttribute("按副框矩管"), DXDescriptionAttribute("按副框矩管")] AuxFrameSquareBar = 6,
+        [DescriptionAttribute("全部"), DXDescriptionAttribute("全部")] All,
+        [DescriptionAttribute("按扇"), DXDescriptionAttribute("按扇")] Leaf,
+        [DescriptionAttribute("按外径"), DXDescriptionAttribute("按外径")] OutDiameter,
+        [DescriptionAttribute("次公式"), DXDescriptionAttribute("次公式")] 次公式,
     }
 
     /// <summary>
@@ -245,7 +258,8 @@ namespace CydeTo.DataTools
     public enum CoupleType
     {
         [DescriptionAttribute("无边")] WithoutFrame = 0,
-        [DescriptionAttribute("带边")] HasFrame = 1
+        [DescriptionAttribute("带边")] HasFrame = 1,
+        不带边 = WithoutFrame,
     }
 
     /// <summary>
@@ -279,7 +293,9 @@ namespace CydeTo.DataTools
     {
         [DescriptionAttribute("未知")] Unknown = 0,
         [DescriptionAttribute("小面")] SmallFace = 1,
-        [DescriptionAttribute("大面")] BigFace = 2
+        [DescriptionAttribute("大面")] BigFace = 2,
+        Small = SmallFace,
+        Big = BigFace,
     }
     /// <summary>
     /// 封边类型

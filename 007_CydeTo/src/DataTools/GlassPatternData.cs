@@ -3,7 +3,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// 玻璃款式：编码、成本与价格
     /// </summary>
-    public class GlassPatternData
+    public partial class GlassPatternData
     {
         public int id { get; set; }
         public string code { get; set; }
@@ -14,7 +14,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// 面玻与底玻组合的成本与价格
     /// </summary>
-    public class GlassCombinationData
+    public partial class GlassCombinationData
     {
         public int id { get; set; }
         public double cost { get; set; }

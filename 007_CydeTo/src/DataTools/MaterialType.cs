@@ -21,6 +21,11 @@ namespace CydeTo.DataTools {
         // 摘要:
         //     铝木料
         [Description("铝木料")]
-        AlumWood = 2
+        AlumWood = 2,
+        [Description("铝材")] Aluminum,
+        [Description("颜色料")] Color,
+        [Description("明细料")] MaterialItem,
+        [Description("纱网")] Screen,
+        [Description("辅料")] Clime,
     }
 }

@@ -52,7 +52,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// A part of a bill-of-materials profile row.
     /// </summary>
-    public class OutitemBomItemData
+    public partial class OutitemBomItemData
     {
         public int id { get; set; }
         public string code { get; set; }
@@ -66,7 +66,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// One glass row of an order's bill of materials.
     /// </summary>
-    public class OutitemGlassData
+    public partial class OutitemGlassData
     {
         public int id { get; set; }
         public int order_id { get; set; }
@@ -123,7 +123,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// One addon row of an order's bill of materials.
     /// </summary>
-    public class OutitemAddonData
+    public partial class OutitemAddonData
     {
         public int id { get; set; }
         public int order_id { get; set; }
@@ -181,7 +181,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// One label row of an order.
     /// </summary>
-    public class OutitemTagData
+    public partial class OutitemTagData
     {
         public int id { get; set; }
         public int order_id { get; set; }
@@ -197,8 +197,8 @@ namespace CydeTo.DataTools
         public string format2 { get; set; }
         public string format3 { get; set; }
         public string format4 { get; set; }
-        public double? quantity { get; set; }
-        public double? unit_quantity { get; set; }
+        public string quantity { get; set; }
+        public string unit_quantity { get; set; }
         public bool? disable { get; set; }
     }
 
@@ -249,13 +249,13 @@ namespace CydeTo.DataTools
     /// <summary>
     /// The price of one process step of an order.
     /// </summary>
-    public class ProcessStepPriceData
+    public partial class ProcessStepPriceData
     {
         public int id { get; set; }
         public int order_id { get; set; }
         public string name { get; set; }
-        public double? step_price { get; set; }
-        public double? quantity { get; set; }
+        public string step_price { get; set; }
+        public string quantity { get; set; }
         public double? son_count { get; set; }
     }
 }

@@ -3,7 +3,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// An addon that goes with a profile; a new one has no id until it is saved.
     /// </summary>
-    public class ProfileAddonData
+    public partial class ProfileAddonData
     {
         public int? id { get; set; }
         public int? profile_id { get; set; }

@@ -73,7 +73,8 @@ namespace CydeTo.DataTools
         insideLockTop = 65,
         left_right = 66,
         plateNoSlot = 67,
-        top = 68
+        top = 68,
+        铝材,
     }
 
     /// <summary>
@@ -85,7 +86,8 @@ namespace CydeTo.DataTools
         无 = 1,
         NoColor = 2,
         Surface1 = 3,
-        PAINTED = 4
+        PAINTED = 4,
+        四无色,
     }
 
     /// <summary>
@@ -102,7 +104,11 @@ namespace CydeTo.DataTools
         PE = 6,
         Surface = 7,
         yufuzhi = 8,
-        zifuzhi = 9
+        zifuzhi = 9,
+        型材,
+        辅料,
+        功能件,
+        轨道,
     }
 
     /// <summary>

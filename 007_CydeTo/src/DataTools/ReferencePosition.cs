@@ -10,6 +10,8 @@ namespace CydeTo.DataTools {
         [Description("端头逆时针")]
         TipAnticlockwise = 3,
         [Description("由左向右，由下向上")]
-        LeftToRightAndTopToDown = 4
+        LeftToRightAndTopToDown = 4,
+        [Description("左")] Left = 5,
+        [Description("右")] Right = 6,
     }
 }

@@ -31,7 +31,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// A script with all that belongs to it.
     /// </summary>
-    public class ScriptInfoData
+    public partial class ScriptInfoData
     {
         public ScriptData Script { get; set; }
         public List<ScriptVarData> Variables { get; set; }
@@ -56,17 +56,17 @@ namespace CydeTo.DataTools
     {
         public int id { get; set; }
         public string name { get; set; }
-        public int tb_type { get; set; }
+        public int? tb_type { get; set; }
         public int priority { get; set; }
         public List<ScriptTbVarItem> ScriptTbVarItems { get; set; }
     }
 
-    public class ScriptTbVarItem
+    public partial class ScriptTbVarItem
     {
         public int id { get; set; }
         public int row { get; set; }
         public int col { get; set; }
-        public string value { get; set; }
+        public string txt { get; set; }
         public string formula { get; set; }
     }
 

@@ -7,7 +7,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// A grille (strip) template, with its thumbnail once loaded.
     /// </summary>
-    public class StripTemplateData
+    public partial class StripTemplateData
     {
         public int id { get; set; }
         public string name { get; set; }

@@ -13,7 +13,10 @@ namespace CydeTo.DataTools.Addon
         /// <summary>
         /// Collid means wall and sash placements both exist and clash.
         /// </summary>
-        Collid,//两者都存在，并且是冲突的
+        Collid,//两者都存在，并且是冲突的,
+        CrashPosition,
+        HookPosition,
+        EdgePosition,
     }
 
     /// <summary>
@@ -46,5 +49,7 @@ namespace CydeTo.DataTools.Addon
         /// 带纱开扇
         /// </summary>
         Screen,
+
+        GLASS = Glass,
     }
 }

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace CydeTo.DataTools
+{
+    public partial class ParamData
+    {
+        public string item { get; set; }
+    }
+}

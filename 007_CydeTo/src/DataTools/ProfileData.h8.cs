@@ -1,0 +1,51 @@
+using System.Linq;
+
+namespace CydeTo.DataTools
+{
+    /// <summary>
+    /// What a bill of materials reads of a profile: its cut length and cut description on a bar, its material, and
+    /// its items linked to the profiles they are made of.
+    /// </summary>
+    public partial class ProfileData
+    {
+        public double ActualLength { get; set; }
+        public string CutDesc { get; set; }
+
+        /// <summary>
+        /// An aluminium-wood profile (bridge cut type 4).
+        /// </summary>
+        public bool IsAlumWood => bridge_cut_type == (int)BridgeCutType.AlumWood;
+
+        /// <summary>
+        /// A thermal break (a strip or a glued break, bridge cut types 2 and 3): it takes the whole colour.
+        /// </summary>
+        public bool IsBridgeCutOff => bridge_cut_type == (int)BridgeCutType.Strip || bridge_cut_type == (int)BridgeCutType.Glue;
+
+        /// <summary>
+        /// Links each item to the profile it is made of (its linked_profile_id); force links again the items
+        /// already linked.
+        /// </summary>
+        public void RefreshProfileItem(bool force)
+        {
+            if (cc_profile_item == null)
+                return;
+            foreach (var pi in cc_profile_item.Where(p => p.linked_profile_id > 0 && (force || p.LinkProfileData == null)))
+            {
+                var linked = ProfileDataHelper.ProfileDatas.FirstOrDefault(p => p.id == pi.linked_profile_id);
+                if (linked != null)
+                    pi.LinkProfileData = CopyHelper.ShallowCopyEntity(linked);
+            }
+        }
+    }
+
+    public partial class ProfileItemData
+    {
+        public FaceType face_type { get; set; }
+    }
+
+    public partial class GlassItemData
+    {
+        public string cut_angle { get; set; }
+        public SurfaceColorType surface_color { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace CydeTo.DataTools
+{
+    public partial class ScriptInfoData
+    {
+        public List<ScriptProcessStepPriceData> ScriptProcessStepPriceData { get; set; }
+    }
+}
