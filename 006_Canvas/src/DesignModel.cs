@@ -13,7 +13,7 @@ namespace Canvas
     /// <summary>
     /// 设计文件
     /// </summary>
-    public class DesignModel : DataModel
+    public partial class DesignModel : DataModel
     { 
         /// <summary>
         /// 注册图形工具

@@ -63,6 +63,7 @@ namespace Canvas.Extension
                 frame.SashList.ForEach(s => IfUsePaifengTask(s));
 
                 barsInFrame.ForEach(o => o.SetNumResult(compiler));
+                CalculateBoms(compiler, frame);
                 frame.PrepareAuxVariables(compiler);
 
                 var auxCollector = frame.AuxBarCaculators;

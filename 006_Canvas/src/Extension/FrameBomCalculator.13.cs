@@ -29,7 +29,7 @@ namespace Canvas.Extension
             var count = this._count;
             // Only plain glass plates and plates combined as a whole are taken; other plate types
             // are left out.
-            var list = frame.GlassList.Where(x => x.Type == GlassPlateType.GlassPlate || x.PlateCombinationMode == PlateCombinationMode.Whole).ToList();
+            var list = frame.GlassList.Where(x => x.Type == GlassFillType.Glass || x.PlateCombinationMode == PlateCombinationMode.Whole).ToList();
             // This may replace the list through the ref argument, so the list used from here on is
             // that result.
             this.RtnGlassByCustomerVip(ref list);
@@ -82,7 +82,7 @@ namespace Canvas.Extension
                                     theory_height = louver_height,
                                     thick = glass.GlassThick,
                                     count = count,
-                                    weight = weight,
+                                    weight = (double)weight,
                                     cost = unitArea * count * cost,
                                     price = unitArea * count * price,
                                     rebate_money = unitArea * count * cost * rebate,
@@ -130,7 +130,7 @@ namespace Canvas.Extension
                             theory_width = glass.ActualWidth,
                             height = n * louver_overlap + r,
                             theory_height = n * louver_overlap + r,
-                            weight = weight,
+                            weight = (double)weight,
                             WidthFormulaString = glass.WidthFormulaString,
                             HeightFormulaString = glass.HeightFormulaString,
 						    thick = glass.GlassThick,

@@ -201,7 +201,7 @@ namespace Canvas.Extension
                 height = height,
                 theory_height = height,
                 theory_width = width,
-                weight = weight, 
+                weight = (double)weight,
                 thick = glass.GlassThick,
                 WidthFormulaString = glass.WidthFormulaString,
                 HeightFormulaString = glass.HeightFormulaString,

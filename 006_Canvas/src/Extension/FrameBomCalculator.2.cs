@@ -176,7 +176,7 @@ namespace Canvas.Extension
                             item.note = "";
                             item.anchor = "";
                             // Count comes from the part itself, not from the bar count passed in.
-                            item.count = pi.count;
+                            item.count = Convert.ToInt32(pi.count);
                             item.length = pi.length;
                             item.weight = itemBom.weight;
                             item.profile_type = pi.LinkProfileData.profile_type;

@@ -11,7 +11,6 @@ using CydeTo.MathUtil;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting.Native;
 using Newtonsoft.Json;
-using DevExpress.XtraBars;
 using NCalc;
 using Newtonsoft.Json.Linq;
 

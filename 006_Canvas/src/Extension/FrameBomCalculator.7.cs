@@ -325,7 +325,7 @@ namespace Canvas.Extension
         {
             // An item's cost replaces the profile's. Either is divided by 1000, so 36 becomes
             // 0.036.
-            return ((pi == null ? pd.cost : pi.cost) / 1000);
+            return ((pi == null ? pd.cost ?? 0 : pi.cost) / 1000);
         }
         private double CalcProcessCost(ProfileData pd, ProfileItemData pi = null)
         {

@@ -281,7 +281,7 @@ namespace Canvas.Extension
                 var hols = CopyHelper.ShallowCopyEntityList(b.ProfileData.cc_hole_datas);
                 // Holes are grouped by reference edge and hole type so each group can be mirrored
                 // as a whole.
-                var hs = hols.GroupBy(h => new ud<ReferencePosition, HolingType>(h.reference_position, h.holing_type));
+                var hs = hols.GroupBy(h => new { h.reference_position, h.holing_type });
                 foreach (var h in hs)
                 {
                     // Only fixing bars are mirrored. On a right-hand bar, positions measured from

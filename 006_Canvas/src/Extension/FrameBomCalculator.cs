@@ -10,6 +10,7 @@ using CydeTo.DataTools;
 using CydeTo.DataTools.Addon;
 using CydeTo.Extensions;
 using DevExpress.XtraEditors;
+using GridCanvas.MyDrawTools;
 using DevExpress.XtraPrinting.Native;
 using Newtonsoft.Json;
 

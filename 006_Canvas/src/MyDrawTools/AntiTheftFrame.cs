@@ -7,7 +7,7 @@ namespace Canvas.MyDrawTools
     /// <summary>
     /// 防盗框：框的一格里的防护栏，由竖向的防护条组成
     /// </summary>
-    public class AntiTheftFrame : ClosedObjectLite
+    public partial class AntiTheftFrame : ClosedObjectLite
     {
         public bool Enable { get; set; } = true;
 

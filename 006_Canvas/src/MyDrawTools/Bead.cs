@@ -6,7 +6,7 @@ namespace Canvas.MyDrawTools
     /// <summary>
     /// 压线：压住玻璃或纱网的一圈杆件，随它所在的扇或框
     /// </summary>
-    public class Bead
+    public partial class Bead
     {
         public enum InstallMode
         {

@@ -11,7 +11,7 @@ namespace Canvas.MyDrawTools
     /// 拼管：立在框的左边或右边，把左右两个框拼在一起
     /// </summary>
     [ProtoContract]
-    public class Couple : Bar, ICoupleObject
+    public partial class Couple : Bar, ICoupleObject
     {
         public new static string ObjectType
         {

@@ -10,7 +10,7 @@ namespace Canvas.MyDrawTools
     /// 对开扇：一个框格里左右两扇，各在外侧装铰链，从中间打开
     /// </summary>
     [ProtoContract]
-    public class DoubleLeaf : LeafGroup, IHasLeafWindows, IOpening
+    public partial class DoubleLeaf : LeafGroup, IHasLeafWindows, IOpening
     {
         public static string ObjectType
         {

@@ -88,7 +88,7 @@ namespace Canvas.MyDrawTools
     /// <summary>
     /// 玻璃的款式与面玻、底玻的组合
     /// </summary>
-    public class GlassInfo
+    public partial class GlassInfo
     {
         public GlassPatternData GlassPattern { get; set; }
         public GlassCombinationData GlassCombination { get; set; }

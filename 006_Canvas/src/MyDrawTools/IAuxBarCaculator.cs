@@ -6,7 +6,7 @@ namespace Canvas.MyDrawTools
     /// <summary>
     /// 报价时按公式算出自身辅料(勾企、假中梃、护栏杆件等)的图元
     /// </summary>
-    public interface IAuxBarCaculator
+    public partial interface IAuxBarCaculator
     {
         void CalcAuxBar(Compiler compiler, Action<IBar, Compiler> calcAuxBar);
     }
@@ -14,7 +14,7 @@ namespace Canvas.MyDrawTools
     /// <summary>
     /// 按订单的内外色给自身型材上色的图元
     /// </summary>
-    public interface IColorCaculator
+    public partial interface IColorCaculator
     {
         void CalcColor(IColorInfo orderInfo);
     }

@@ -5,7 +5,7 @@ namespace Canvas.MyDrawTools
     /// <summary>
     /// 型材杆件：边框、中梃、扇的边
     /// </summary>
-    public interface IBar : IDrawObject
+    public partial interface IBar : IDrawObject
     {
         UnitPoint P1 { get; }
         UnitPoint P2 { get; }

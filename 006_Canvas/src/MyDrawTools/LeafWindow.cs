@@ -8,7 +8,7 @@ namespace Canvas.MyDrawTools
     /// 玻扇：推拉窗里的一扇，朝另一侧推开
     /// </summary>
     [ProtoContract]
-    public class LeafWindow : Leaf
+    public partial class LeafWindow : Leaf
     {
         public static string ObjectType
         {
@@ -51,7 +51,7 @@ namespace Canvas.MyDrawTools
     /// 纱扇：网格填充的扇
     /// </summary>
     [ProtoContract]
-    public class ScreenLeaf : Leaf
+    public partial class ScreenLeaf : Leaf
     {
         public static string ObjectType
         {

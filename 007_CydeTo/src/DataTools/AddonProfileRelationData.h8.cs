@@ -11,7 +11,7 @@ namespace CydeTo.DataTools
         public string count { get; set; }
         public string color { get; set; }
         public string cut_angle { get; set; }
-        public string length { get; set; }
+        public double? length { get; set; }
         public string note { get; set; }
         public bool optimizerable { get; set; }
         public double ActualMeterWeight { get; set; }

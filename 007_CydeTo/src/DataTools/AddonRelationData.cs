@@ -41,7 +41,7 @@ namespace CydeTo.DataTools
         public string category { get; set; }
         public string enable_condition { get; set; }
         public string quantity { get; set; }
-        public double? rebate { get; set; }
+        public string rebate { get; set; }
         public bool is_factory_install { get; set; }
         public AddonData cc_addon { get; set; }
     }
@@ -62,11 +62,13 @@ namespace CydeTo.DataTools
     public class GasketData
     {
         public int id { get; set; }
+        public int? series_id { get; set; }
+        public GasketType type { get; set; }
         public string code { get; set; }
         public string name { get; set; }
         public string unit { get; set; }
         public string category { get; set; }
-        public double? length { get; set; }
+        public string length { get; set; }
         public bool is_factory_install { get; set; }
     }
 

@@ -11,5 +11,6 @@ namespace CydeTo.DataTools
         public string count { get; set; }
         public string color { get; set; }
         public string enable_condition { get; set; }
+        public bool? is_factory_install { get; set; }
     }
 }

@@ -51,6 +51,8 @@ namespace CydeTo.DataTools
             Register(new DataLoader<CCLockSolutionItem>("api/CCLockSolutionItem/Getcc_lock_solution_item"));
             Register(new DataLoader<CCLeafLockSolutionItem>("api/CCLeafLockSolutionItem/Getcc_leaf_lock_solution_item"));
             Register(new DataLoader<CCGlassSolutionItem>("api/CCGlassSolutionItem/Getcc_glass_solution_item"));
+            Register(new DataLoader<GasketData>("api/CCGasket/Getcc_gasket"));
+            Register(new DataLoader<CCProcessCostData>("api/CCProcessCost/Getcc_process_cost"));
         }
 
         /// <summary>

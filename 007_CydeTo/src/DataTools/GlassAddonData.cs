@@ -3,7 +3,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// An add-on that a glass brings along (cc_glass_addons): the add-on, its count and when it applies.
     /// </summary>
-    public class GlassAddonData
+    public partial class GlassAddonData
     {
         public int id { get; set; }
         public int cc_glass_id { get; set; }

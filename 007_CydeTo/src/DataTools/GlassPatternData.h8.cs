@@ -7,6 +7,7 @@ namespace CydeTo.DataTools
         public string separator_name { get; set; }
         public string glass_design { get; set; }
         public string glass_combination { get; set; }
+        public List<GlassDesignDataRelationGlassType> DesignIds { get; set; }
     }
 
     public partial class GlassCombinationData

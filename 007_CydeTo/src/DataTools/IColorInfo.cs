@@ -8,12 +8,12 @@ namespace CydeTo.DataTools
         /// <summary>
         /// 内部颜色
         /// </summary>
-        string innerColor { get; }
+        string innerColor { get; set; }
 
         /// <summary>
         /// 外部颜色
         /// </summary>
-        string outterColor { get; }
+        string outterColor { get; set; }
 
         /// <summary>
         /// 总体颜色
@@ -24,5 +24,15 @@ namespace CydeTo.DataTools
         /// 反颜色
         /// </summary>
         string ReverseColor { get; }
+
+        /// <summary>
+        /// 生产方式
+        /// </summary>
+        string Method { get; }
+
+        /// <summary>
+        /// 是否按理论计算
+        /// </summary>
+        bool Rationale { get; }
     }
 }

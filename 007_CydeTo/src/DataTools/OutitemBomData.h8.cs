@@ -9,7 +9,7 @@ namespace CydeTo.DataTools
         public string part_code { get; set; }
         public string parent_code { get; set; }
         public string ab_axis { get; set; }
-        public string profile_spec { get; set; }
+        public double profile_spec { get; set; }
         public double? cost { get; set; }
         public double? rebate_money { get; set; }
         public double? glue_volume { get; set; }

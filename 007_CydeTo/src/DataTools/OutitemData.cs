@@ -34,7 +34,7 @@ namespace CydeTo.DataTools
         public string produce_method { get; set; }
         public BarType profile_type { get; set; }
         public BomUsage bar_usage { get; set; }
-        public MaterialType material_type { get; set; }
+        public MaterialType? material_type { get; set; }
         public double length { get; set; }
         public double theory_length { get; set; }
         public double total_length { get; set; }
@@ -91,7 +91,7 @@ namespace CydeTo.DataTools
         public string glass_combination { get; set; }
         public string glass_design_info { get; set; }
         public string glass_file { get; set; }
-        public string shape { get; set; }
+        public int shape { get; set; }
         public string format1 { get; set; }
         public string format2 { get; set; }
         public string HeightFormulaString { get; set; }
@@ -144,7 +144,7 @@ namespace CydeTo.DataTools
         public string requirement { get; set; }
         public string format1 { get; set; }
         public string format2 { get; set; }
-        public AddonType type { get; set; }
+        public string type { get; set; }
         public double? quantity { get; set; }
         public double? theory_quantity { get; set; }
         public double? price { get; set; }

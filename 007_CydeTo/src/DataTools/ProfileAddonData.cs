@@ -13,7 +13,7 @@ namespace CydeTo.DataTools
         public string spec { get; set; }
         public string color { get; set; }
         public string unit { get; set; }
-        public double quantity { get; set; }
+        public string quantity { get; set; }
         public double? cost { get; set; }
         public string category { get; set; }
         public string position { get; set; }

@@ -43,7 +43,7 @@ namespace CydeTo.DataTools
         public double rebate { get; set; }
         public double coating_length { get; set; }
         public string covering_wall_length { get; set; }
-        public double glue_volume_kgm { get; set; }
+        public double? glue_volume_kgm { get; set; }
         public double? meter_weight { get; set; }
         public double ActualMeterWeight { get; set; }
         public double weight { get; set; }
@@ -88,11 +88,11 @@ namespace CydeTo.DataTools
         public ProfileItemType bom_type { get; set; }
         public SurfaceColorType surface_color { get; set; }
         public int? bridge_cut_type { get; set; }
-        public double? length { get; set; }
-        public double? cut_angle { get; set; }
-        public double? count { get; set; }
-        public double? cost { get; set; }
-        public double? rebate_money { get; set; }
+        public double length { get; set; }
+        public string cut_angle { get; set; }
+        public string count { get; set; }
+        public double cost { get; set; }
+        public double rebate_money { get; set; }
         public double weight { get; set; }
         public double ActualLength { get; set; }
         public double ActualMeterWeight { get; set; }

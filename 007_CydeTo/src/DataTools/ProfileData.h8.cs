@@ -43,6 +43,16 @@ namespace CydeTo.DataTools
         public FaceType face_type { get; set; }
     }
 
+    public partial class ProfileItemData
+    {
+        public string processing { get; set; }
+
+        /// <summary>
+        /// A thermal break (bridge cut types 2 and 3), as on a profile.
+        /// </summary>
+        public bool IsBridgeCutOff => bridge_cut_type == (int)BridgeCutType.Strip || bridge_cut_type == (int)BridgeCutType.Glue;
+    }
+
     public partial class GlassItemData
     {
         public string cut_angle { get; set; }

@@ -84,7 +84,7 @@ namespace CydeTo.DataTools
         public string format2 { get; set; }
         public string format3 { get; set; }
         public string format4 { get; set; }
-        public int calculation { get; set; }
+        public CalculationType calculation { get; set; }
     }
 
     /// <summary>

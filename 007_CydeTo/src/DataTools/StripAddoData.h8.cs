@@ -6,7 +6,7 @@ namespace CydeTo.DataTools
     {
         public string name { get; set; }
         public string code { get; set; }
-        public string count { get; set; }
+        public double? count { get; set; }
         public string enable_condition { get; set; }
     }
 }

@@ -11,6 +11,9 @@ namespace CydeTo.DataTools
         public string name { get; set; }
         public string code { get; set; }
         public string condition { get; set; }
+        public string width { get; set; }
+        public string height { get; set; }
+        public string count { get; set; }
         public List<StripItemData> stripitems { get; set; }
         public List<StripConsumeData> consumes { get; set; }
     }

@@ -8,6 +8,7 @@ namespace CydeTo.DataTools
     public partial class StripTemplateData
     {
         public string code { get; set; }
+        public int type { get; set; }
         public List<StripItemData> stripitems { get; set; }
         public List<VarsData> Vars { get; set; }
     }

@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+using System.Linq;
+using CydeTo.DataTools;
+
+namespace Canvas.MyDrawTools
+{
+    // A leaf's hardware as the bill of materials reads it: its handles and the addons set on it.
+    public partial class Leaf
+    {
+        public List<Handle> Handles { get; set; } = new List<Handle>();
+
+        public List<LeafAddon> Addons { get; set; } = new List<LeafAddon>();
+
+        /// <summary>
+        /// The leaves made one with this leaf (a glass leaf and a screen leaf in one).
+        /// </summary>
+        public List<Leaf> MatchedLeaves { get; } = new List<Leaf>();
+
+        /// <summary>
+        /// The handle variables of the leaf's bar at pos (its position's name): how many shown handles the leaf has
+        /// and whether one is on that bar.
+        /// </summary>
+        public void CalcHandleVar(string pos, Compiler compiler)
+        {
+            var shown = (Handles ?? new List<Handle>()).Where(h => h.Visible).ToList();
+            compiler.Produce("执手数量", shown.Count);
+            compiler.Produce("带执手", shown.Any(h => CydeTo.Extensions.EnumConvertorHelper.GetDescription(h.Anchor) == pos) ? "是" : "否");
+        }
+    }
+
+    /// <summary>
+    /// An addon set on a leaf (a rod lock, a hinge …).
+    /// </summary>
+    public class LeafAddon
+    {
+        public AddonData Addon { get; set; }
+    }
+
+    public partial class ScreenLeaf
+    {
+        public List<FlyScreen> FlyScreens { get; } = new List<FlyScreen>();
+
+        /// <summary>
+        /// The glass leaf inside the screen leaf, if any.
+        /// </summary>
+        public LeafWindow InnerWindow { get; set; }
+
+        public bool HasInnerWindow
+        {
+            get { return InnerWindow != null; }
+        }
+    }
+
+    public partial class DoubleLeaf
+    {
+        public List<Leaf> MatchedLeaves { get; } = new List<Leaf>();
+    }
+}

@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using CydeTo.DataTools;
+using CydeTo.DataTools.Addon;
+
+namespace Canvas.MyDrawTools
+{
+    /// <summary>
+    /// The locks and handles of one leaf of a sliding sash.
+    /// </summary>
+    public class LockAndHandle
+    {
+        public List<Lock> Locks { get; } = new List<Lock>();
+
+        public List<SashHandle> Handles { get; } = new List<SashHandle>();
+    }
+
+    /// <summary>
+    /// A piece of hardware of a sliding sash's leaf: its addon, where it sits, on which side, on what leaf.
+    /// </summary>
+    public abstract class WhAddon : IHaveWhAddon
+    {
+        public AddonData AddonData { get; set; }
+
+        public LockAndHandlePosition Position { get; set; }
+
+        public PositionSide Side { get; set; }
+
+        public SashLeafType LeafType { get; set; }
+    }
+
+    public class Lock : WhAddon
+    {
+        /// <summary>
+        /// The lock has an auxiliary lock with it.
+        /// </summary>
+        public bool IsContainAuxLock { get; set; }
+    }
+
+    public class SashHandle : WhAddon
+    {
+    }
+}

@@ -1,0 +1,146 @@
+using System.Collections.Generic;
+using CydeTo.Extensions;
+
+namespace Canvas.MyDrawTools
+{
+    /// <summary>
+    /// The open ways of a sliding sash (as SashOpenWayHelper lists them), each with its track layout as JSON in its
+    /// DX description: the count of tracks, one more than the highest track a leaf of the open way runs on.
+    /// </summary>
+    public enum SashOpenWay
+    {
+        [DXDescription("{\"TrackNum\":1}")] OneLeaf_00,
+        [DXDescription("{\"TrackNum\":1}")] OneLeaf_10,
+        [DXDescription("{\"TrackNum\":2}")] TwoLeaf_00_11,
+        [DXDescription("{\"TrackNum\":3}")] TwoLeaf_00_11_220,
+        [DXDescription("{\"TrackNum\":3}")] TwoLeaf_01_12_201,
+        [DXDescription("{\"TrackNum\":3}")] TwoLeaf_00_11_221,
+        [DXDescription("{\"TrackNum\":3}")] TwoLeaf_01_12_200,
+        [DXDescription("{\"TrackNum\":3}")] TwoLeaf_00_12_211,
+        [DXDescription("{\"TrackNum\":2}")] TwoLeaf_01_10,
+        [DXDescription("{\"TrackNum\":3}")] TwoLeaf_02_11_200,
+        [DXDescription("{\"TrackNum\":3}")] TwoLeaf_01_10_221,
+        [DXDescription("{\"TrackNum\":3}")] TwoLeaf_02_11_201,
+        [DXDescription("{\"TrackNum\":3}")] TwoLeaf_01_10_220,
+        [DXDescription("{\"TrackNum\":3}")] TwoLeaf_02_10_210,
+        [DXDescription("{\"TrackNum\":1}")] TwoLeaf_10_20,
+        [DXDescription("{\"TrackNum\":2}")] ThreeLeaf_01_10_21,
+        [DXDescription("{\"TrackNum\":3}")] ThreeLeaf_01_10_21_320,
+        [DXDescription("{\"TrackNum\":3}")] ThreeLeaf_01_10_21_321,
+        [DXDescription("{\"TrackNum\":3}")] ThreeLeaf_01_10_21_322,
+        [DXDescription("{\"TrackNum\":3}")] ThreeLeaf_01_10_21_320_422,
+        [DXDescription("{\"TrackNum\":3}")] ThreeLeaf_02_11_22_300_402,
+        [DXDescription("{\"TrackNum\":3}")] ThreeLeaf_02_11_22_302,
+        [DXDescription("{\"TrackNum\":2}")] ThreeLeaf_00_11_20,
+        [DXDescription("{\"TrackNum\":3}")] ThreeLeaf_01_12_21_300,
+        [DXDescription("{\"TrackNum\":3}")] ThreeLeaf_01_12_21_301,
+        [DXDescription("{\"TrackNum\":3}")] ThreeLeaf_01_12_21_302,
+        [DXDescription("{\"TrackNum\":3}")] ThreeLeaf_00_11_20_320_422,
+        [DXDescription("{\"TrackNum\":3}")] ThreeLeaf_00_11_20_320,
+        [DXDescription("{\"TrackNum\":3}")] ThreeLeaf_00_11_20_322,
+        [DXDescription("{\"TrackNum\":3}")] ThreeLeaf_02_11_20,
+        [DXDescription("{\"TrackNum\":3}")] ThreeLeaf_02_11_20_300,
+        [DXDescription("{\"TrackNum\":3}")] ThreeLeaf_02_11_20_322,
+        [DXDescription("{\"TrackNum\":3}")] ThreeLeaf_02_11_20_300_422,
+        [DXDescription("{\"TrackNum\":3}")] ThreeLeaf_00_11_22,
+        [DXDescription("{\"TrackNum\":3}")] ThreeLeaf_00_11_22_320,
+        [DXDescription("{\"TrackNum\":3}")] ThreeLeaf_00_11_22_302,
+        [DXDescription("{\"TrackNum\":3}")] ThreeLeaf_00_11_22_302_420,
+        [DXDescription("{\"TrackNum\":4}")] ThreeLeaf_01_12_23_301_402,
+        [DXDescription("{\"TrackNum\":5}")] ThreeLeaf_00_11_22_340_431,
+        [DXDescription("{\"TrackNum\":5}")] ThreeLeaf_02_11_20_331_442,
+        [DXDescription("{\"TrackNum\":4}")] ThreeLeaf_03_12_21_300_401,
+        [DXDescription("{\"TrackNum\":4}")] ThreeLeaf_00_11_22_330_431,
+        [DXDescription("{\"TrackNum\":5}")] ThreeLeaf_02_13_24_311_402,
+        [DXDescription("{\"TrackNum\":5}")] ThreeLeaf_04_13_22_300_411,
+        [DXDescription("{\"TrackNum\":2}")] ThreeLeaf_01_11_20,
+        [DXDescription("{\"TrackNum\":2}")] ThreeLeaf_00_10_21,
+        [DXDescription("{\"TrackNum\":2}")] ThreeLeaf_00_11_21,
+        [DXDescription("{\"TrackNum\":2}")] ThreeLeaf_01_10_20,
+        [DXDescription("{\"TrackNum\":3}")] ThreeLeaf_01_11_20_322,
+        [DXDescription("{\"TrackNum\":3}")] ThreeLeaf_01_11_22_302,
+        [DXDescription("{\"TrackNum\":3}")] ThreeLeaf_00_11_21_320,
+        [DXDescription("{\"TrackNum\":3}")] ThreeLeaf_02_11_21_300,
+        [DXDescription("{\"TrackNum\":2}")] ThreeLeaf_00_11_21_301_402,
+        [DXDescription("{\"TrackNum\":2}")] ThreeLeaf_01_11_20_300_401,
+        [DXDescription("{\"TrackNum\":3}")] ThreeLeaf_01_12_22_301_402,
+        [DXDescription("{\"TrackNum\":3}")] ThreeLeaf_02_12_21_300_401,
+        [DXDescription("{\"TrackNum\":3}")] ThreeLeaf_01_10_20_321_422,
+        [DXDescription("{\"TrackNum\":3}")] ThreeLeaf_00_10_21_320_421,
+        [DXDescription("{\"TrackNum\":2}")] FourLeaf_00_11_21_30,
+        [DXDescription("{\"TrackNum\":2}")] FourLeaf_01_10_20_31,
+        [DXDescription("{\"TrackNum\":3}")] FourLeaf_01_12_22_31_401_502,
+        [DXDescription("{\"TrackNum\":3}")] FourLeaf_01_10_20_31_421_522,
+        [DXDescription("{\"TrackNum\":3}")] FourLeaf_00_11_21_30_421_522,
+        [DXDescription("{\"TrackNum\":3}")] FourLeaf_02_11_21_32_401_502,
+        [DXDescription("{\"TrackNum\":3}")] FourLeaf_02_10_20_32_411_512,
+        [DXDescription("{\"TrackNum\":3}")] FourLeaf_00_12_22_30_411_512,
+        [DXDescription("{\"TrackNum\":3}")] FourLeaf_02_11_21_32_400_503,
+        [DXDescription("{\"TrackNum\":3}")] FourLeaf_00_11_21_30_420_523,
+        [DXDescription("{\"TrackNum\":2}")] FourLeaf_00_11_20_31,
+        [DXDescription("{\"TrackNum\":2}")] FourLeaf_01_10_21_30,
+        [DXDescription("{\"TrackNum\":3}")] FourLeaf_02_10_20_32_410_513,
+        [DXDescription("{\"TrackNum\":4}")] FourLeaf_00_11_22_33,
+        [DXDescription("{\"TrackNum\":4}")] FourLeaf_03_12_21_30,
+        [DXDescription("{\"TrackNum\":7}")] FourLeaf_03_14_25_36_421_512_603,
+        [DXDescription("{\"TrackNum\":2}")] FourLeaf_00_10_21_31,
+        [DXDescription("{\"TrackNum\":3}")] FiveLeaf_01_11_20_30_41_522_623,
+        [DXDescription("{\"TrackNum\":3}")] FiveLeaf_01_10_20_31_41_521_622,
+        [DXDescription("{\"TrackNum\":3}")] FiveLeaf_01_11_22_32_41_502_603,
+        [DXDescription("{\"TrackNum\":3}")] FiveLeaf_01_12_22_31_41_501_602,
+        [DXDescription("{\"TrackNum\":2}")] FiveLeaf_01_11_20_30_41,
+        [DXDescription("{\"TrackNum\":2}")] FiveLeaf_01_10_20_31_41,
+        [DXDescription("{\"TrackNum\":3}")] FiveLeaf_01_11_22_32_41,
+        [DXDescription("{\"TrackNum\":3}")] FiveLeaf_01_12_22_31_41,
+        [DXDescription("{\"TrackNum\":3}")] FiveLeaf_02_11_20_30_41,
+        [DXDescription("{\"TrackNum\":5}")] FiveLeaf_04_13_22_31_40,
+        [DXDescription("{\"TrackNum\":5}")] FiveLeaf_00_11_22_33_44,
+        [DXDescription("{\"TrackNum\":3}")] SixLeaf_01_11_20_30_41_51_622_723,
+        [DXDescription("{\"TrackNum\":3}")] SixLeaf_00_11_22_32_41_50,
+        [DXDescription("{\"TrackNum\":4}")] SixLeaf_00_11_23_33_41_50_622_723,
+        [DXDescription("{\"TrackNum\":2}")] SixLeaf_01_10_21_31_40_51,
+        [DXDescription("{\"TrackNum\":3}")] SixLeaf_01_11_22_32_41_51_602_703,
+        [DXDescription("{\"TrackNum\":3}")] SixLeaf_00_11_21_30_40_51_620_723_824,
+        [DXDescription("{\"TrackNum\":3}")] SixLeaf_02_11_21_32_42_51_600_703_804,
+        [DXDescription("{\"TrackNum\":3}")] SixLeaf_01_10_20_31_41_50_621_722_825,
+        [DXDescription("{\"TrackNum\":3}")] SixLeaf_01_12_22_31_41_52_601_702_805,
+        [DXDescription("{\"TrackNum\":3}")] SixLeaf_01_10_21_31_40_51_621_724,
+        [DXDescription("{\"TrackNum\":3}")] SixLeaf_00_11_22_32_41_50_602_703,
+        [DXDescription("{\"TrackNum\":3}")] SixLeaf_02_11_20_30_41_52_622_723,
+        [DXDescription("{\"TrackNum\":3}")] SixLeaf_02_11_20_30_41_52,
+        [DXDescription("{\"TrackNum\":2}")] SixLeaf_01_10_20_31_41_50,
+        [DXDescription("{\"TrackNum\":3}")] SixLeaf_02_11_21_32_42_51_601_702_805,
+        [DXDescription("{\"TrackNum\":5}")] SixLeaf_02_11_20_30_41_52_631_742_843_934,
+        [DXDescription("{\"TrackNum\":2}")] SixLeaf_01_11_20_30_41_51,
+        [DXDescription("{\"TrackNum\":2}")] SixLeaf_00_11_21_31_41_50,
+        [DXDescription("{\"TrackNum\":2}")] SixLeaf_00_11_20_30_41_50,
+        [DXDescription("{\"TrackNum\":3}")] SixLeaf_00_11_22_32_41_50_612_713,
+        [DXDescription("{\"TrackNum\":2}")] SixLeaf_00_10_21_31_40_50,
+        [DXDescription("{\"TrackNum\":5}")] SixLeaf_02_13_24_34_43_52_611_702_803_914,
+        [DXDescription("{\"TrackNum\":3}")] SixLeaf_01_11_21_30_40_50_623_724_825,
+        [DXDescription("{\"TrackNum\":6}")] SixLeaf_00_11_22_33_44_55,
+        [DXDescription("{\"TrackNum\":6}")] SixLeaf_05_14_23_32_41_50,
+        [DXDescription("{\"TrackNum\":3}")] SixLeaf_00_11_21_30_40_51_620_723_724,
+        [DXDescription("{\"TrackNum\":3}")] SixLeaf_01_10_20_31_41_50_621_722_725,
+        [DXDescription("{\"TrackNum\":3}")] SevenLeaf_02_11_21_32_42_51_60,
+        [DXDescription("{\"TrackNum\":2}")] EightLeaf_00_11_20_31_41_50_61_70,
+        [DXDescription("{\"TrackNum\":4}")] EightLeaf_00_11_22_33_43_52_61_70,
+        [DXDescription("{\"TrackNum\":3}")] EightLeaf_00_11_20_31_41_50_61_70_821_922_1025_1126,
+        [DXDescription("{\"TrackNum\":4}")] EightLeaf_03_12_21_30_40_51_62_73,
+    }
+
+    /// <summary>
+    /// A sliding sash's track layout.
+    /// </summary>
+    public class SashTrackValue
+    {
+        public int TrackNum { get; set; }
+
+        /// <summary>
+        /// The tracks (from 0) whose leaves dock to the left or the right side of the frame.
+        /// </summary>
+        public List<int> LeftDock { get; set; }
+
+        public List<int> RightDock { get; set; }
+    }
+}
