@@ -5,7 +5,6 @@ using CydeTo.DataTools;
 using Canvas.MyDrawTools;
 using CydeTo;
 using CydeTo.Extensions;
-using ProgressMonitor = CydeTo.Time.ProgressMonitor;
 using System.Xml.XPath;
 using System.Xml.Serialization;
 using System.Xml.Schema;
@@ -30,7 +29,7 @@ namespace Canvas.Extension
             var count = this._count;
             // Only plain glass plates and plates combined as a whole are taken; other plate types
             // are left out.
-            var list = frame.GlassList.Where(x => x.Type == GlassPlateType.GlassPlate || x.PlateCombinationMode == PlateCombinationMode.Whole).ToList();
+            var list = frame.GlassList.Where(x => x.Type == GlassFillType.Glass || x.PlateCombinationMode == PlateCombinationMode.Whole).ToList();
             // This may replace the list through the ref argument, so the list used from here on is
             // that result.
             this.RtnGlassByCustomerVip(ref list);
@@ -44,7 +43,7 @@ namespace Canvas.Extension
                 // area also drives the weight.
                 area = area < Program.CurrentUserEntity.Parameters.cc_glassMiniArea ? Program.CurrentUserEntity.Parameters.cc_glassMiniArea : area;
                 decimal weightPerSqm = glass.GlassData != null ? glass.GlassData.weight_per_sqm ?? 0 : 0;
-                decimal weight = (decimal)MathUtil.MyMath.CalcWeight(area * (double)weightPerSqm);
+                decimal weight = (decimal)CydeTo.MathUtil.MyMath.CalcWeight(area * (double)weightPerSqm);
                 bool isstriple = glass.GlassData != null && glass.GlassData.type == GlassType.八度百叶;
                 if (glass.IsGlassLouvre || isstriple)
                 {
@@ -83,7 +82,7 @@ namespace Canvas.Extension
                                     theory_height = louver_height,
                                     thick = glass.GlassThick,
                                     count = count,
-                                    weight = weight,
+                                    weight = (double)weight,
                                     cost = unitArea * count * cost,
                                     price = unitArea * count * price,
                                     rebate_money = unitArea * count * cost * rebate,
@@ -131,7 +130,7 @@ namespace Canvas.Extension
                             theory_width = glass.ActualWidth,
                             height = n * louver_overlap + r,
                             theory_height = n * louver_overlap + r,
-                            weight = weight,
+                            weight = (double)weight,
                             WidthFormulaString = glass.WidthFormulaString,
                             HeightFormulaString = glass.HeightFormulaString,
 						    thick = glass.GlassThick,

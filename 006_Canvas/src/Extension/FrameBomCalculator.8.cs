@@ -9,7 +9,6 @@ using Canvas.MyDrawTools;
 using Helper;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting.Native;
-using ConvertibleValue = CydeTo.Convertibles.MutiValues.ConvertibleValue;
 
 namespace Canvas.Extension
 {
@@ -279,10 +278,10 @@ namespace Canvas.Extension
             List<OutitemHoleData> _outItemHoleList2 = new List<OutitemHoleData>();
             if (null != b.ProfileData && null != b.ProfileData.cc_hole_datas)
             {
-                var hols = Helper.CopyHelper.ShallowCopyEntityList(b.ProfileData.cc_hole_datas);
+                var hols = CopyHelper.ShallowCopyEntityList(b.ProfileData.cc_hole_datas);
                 // Holes are grouped by reference edge and hole type so each group can be mirrored
                 // as a whole.
-                var hs = hols.GroupBy(h => new ud<ReferencePosition, HolingType>(h.reference_position, h.holing_type));
+                var hs = hols.GroupBy(h => new { h.reference_position, h.holing_type });
                 foreach (var h in hs)
                 {
                     // Only fixing bars are mirrored. On a right-hand bar, positions measured from

@@ -10,8 +10,10 @@ using CydeTo.DataTools;
 using CydeTo.DataTools.Addon;
 using CydeTo.Extensions;
 using DevExpress.XtraEditors;
+using GridCanvas.MyDrawTools;
 using DevExpress.XtraPrinting.Native;
 using Newtonsoft.Json;
+using BarDirType = Canvas.MyDrawTools.BarDirType;
 
 #endregion
 

@@ -25,8 +25,15 @@ namespace Canvas.MyDrawTools
             BarDirType = dirType;
         }
 
+        /// <summary>
+        /// 杆件的类型，没设时取它型材的类型
+        /// </summary>
         [ProtoMember(10)]
-        public BarType BarType { get; set; }
+        public BarType BarType
+        {
+            get { return m_barType ?? (ProfileData == null ? BarType.Other : ProfileData.profile_type); }
+            set { m_barType = value; }
+        }
 
         [ProtoMember(11)]
         public BarDirType BarDirType { get; set; }
@@ -42,8 +49,6 @@ namespace Canvas.MyDrawTools
 
         [ProtoMember(15)]
         public bool IsVisibility { get; set; } = true;
-
-        public BomUsage BarUsage { get; set; }
 
         /// <summary>
         /// 下料长度的公式，如 "1500-45-45+10+10"
@@ -89,16 +94,6 @@ namespace Canvas.MyDrawTools
         private Frame OwnerFrame
         {
             get { return Owner as Frame ?? (this as Mullion)?.DockingFrame; }
-        }
-
-        public List<Mullion> UpMullions
-        {
-            get { return OwnerFrame == null ? new List<Mullion>() : OwnerFrame.VerticalMullions.Where(m => m.ContainerP1Bar == this).ToList(); }
-        }
-
-        public List<Mullion> DownMullions
-        {
-            get { return OwnerFrame == null ? new List<Mullion>() : OwnerFrame.VerticalMullions.Where(m => m.ContainerP2Bar == this).ToList(); }
         }
 
         /// <summary>

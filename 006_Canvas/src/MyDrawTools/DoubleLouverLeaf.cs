@@ -17,7 +17,7 @@ using DevExpress.XtraPrinting.Native;
 namespace Canvas.MyDrawTools
 {
     [ProtoContract]
-    public class DoubleLouverLeaf : ClosedObjectLite, IFrameDockable, IAuxBarCaculator, IColorCaculator, IOpening,
+    public partial class DoubleLouverLeaf : ClosedObjectLite, IFrameDockable, IAuxBarCaculator, IColorCaculator, IOpening,
         IHaveDockingFrameId, IHaveRelation, ISupportReferenceLine, IStandardLeaf
     {
         /// <summary>

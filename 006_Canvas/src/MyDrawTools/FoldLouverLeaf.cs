@@ -20,7 +20,7 @@ namespace Canvas.MyDrawTools
     /// point, with couples between leaves on a side and fake mullions between the sides.
     /// </summary>
     [ProtoContract]
-    public class FoldLouverLeaf : ClosedObjectLite, IFrameDockable, IAuxBarCaculator, IOpening
+    public partial class FoldLouverLeaf : ClosedObjectLite, IFrameDockable, IAuxBarCaculator, IOpening
     {
         public static string MenuName = "FoldLouverLeaf";
 

@@ -14,7 +14,7 @@ using ProtoBuf;
 
 namespace Canvas.MyDrawTools {
     [ProtoContract]
-    public class FoldScreenLeaf : ClosedObjectLite, IFrameDockable, IAuxBarCaculator, IOpening, IGrowableDrawObject, IColorCaculator, IHasScreenLeafs, IHaveBars {
+    public partial class FoldScreenLeaf : ClosedObjectLite, IFrameDockable, IAuxBarCaculator, IOpening, IGrowableDrawObject, IColorCaculator, IHasScreenLeafs, IHaveBars {
         #region Constructor and Properties
 
         public static string MenuName = "FoldScreenLeaf";

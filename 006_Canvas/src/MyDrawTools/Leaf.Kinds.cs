@@ -28,6 +28,8 @@ namespace Canvas.MyDrawTools
             public LeafAddonType AddonType { get; set; }
 
             public int? AddonId { get; set; }
+
+            public AddonData Addon { get; set; }
         }
 
         // 门底铰的型材类型(BarType 27)
@@ -63,7 +65,7 @@ namespace Canvas.MyDrawTools
         public Bar DoorBottomBar { get; set; }
 
         [ProtoMember(48)]
-        public List<Handle> Handles { get; set; }
+        public List<Handle> Handles { get; set; } = new List<Handle>();
 
         /// <summary>
         /// 开向的说明，如 "左内开"
@@ -173,6 +175,7 @@ namespace Canvas.MyDrawTools
                 {
                     AddonType = h.Shape == HandleShape.LockHandle ? LeafAddonType.Lock : LeafAddonType.Handle,
                     AddonId = h.ActualAddonId ?? h.DefaultAddonId,
+                    Addon = AddonDataHelper.AddonDatas?.FirstOrDefault(a => a.id == (h.ActualAddonId ?? h.DefaultAddonId)),
                 }).ToList();
             }
         }

@@ -3,7 +3,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// An addon that goes with a profile; a new one has no id until it is saved.
     /// </summary>
-    public class ProfileAddonData
+    public partial class ProfileAddonData
     {
         public int? id { get; set; }
         public int? profile_id { get; set; }
@@ -13,7 +13,7 @@ namespace CydeTo.DataTools
         public string spec { get; set; }
         public string color { get; set; }
         public string unit { get; set; }
-        public double quantity { get; set; }
+        public string quantity { get; set; }
         public double? cost { get; set; }
         public string category { get; set; }
         public string position { get; set; }
