@@ -54,5 +54,30 @@ namespace Canvas.Tests
             var again = loaded.ActiveLayer.WindowFrames.Single().FoldLouverList.Single();
             Assert.Equal(fold.LouverWindows.Select(l => l.P1.X), again.LouverWindows.Select(l => l.P1.X));
         }
+
+        private static int InkedPixels(System.Drawing.Bitmap image)
+        {
+            int count = 0;
+            for (int x = 0; x < image.Width; x += 2)
+                for (int y = 0; y < image.Height; y += 2)
+                    if (image.GetPixel(x, y).ToArgb() != System.Drawing.Color.White.ToArgb()) count++;
+            return count;
+        }
+
+        [Fact]
+        public void TopViewDrawsTheFramesSeenFromAbove()
+        {
+            Program.CurrentUserEntity = new UserEntity { Parameters = new ParameterData() };
+            var model = new DesignModel();
+            var canvas = new ClickCanvas(model);
+            canvas.Draw(Frame.ObjectType, 0, 0, 1500, 1200);
+            canvas.Draw(Sash.ObjectType, 750, 600);
+            canvas.Draw(TopView.ObjectType, 0, 1300);
+
+            var view = model.ActiveLayer.Objects.OfType<TopView>().Single();
+            Assert.Same(canvas.WindowFrames.Single(), view.Frame);
+            // The sash's two leaves stand on their tracks above the frame: the picture with the top view has more ink.
+            Assert.True(InkedPixels(canvas.ExportWindowImageWithNotTopView(false)) > InkedPixels(canvas.ExportWindowImageWithNotTopView(true)));
+        }
     }
 }

@@ -229,7 +229,7 @@ namespace Canvas
         }
 
         /// <summary>
-        /// 把当前图元画到一张图片上(俯视图还不在构建中，notTopView 暂无作用)
+        /// 把当前图元画到一张图片上；notTopView 时不画俯视图
         /// </summary>
         public Bitmap ExportWindowImageWithNotTopView(bool notTopView)
         {
@@ -239,7 +239,7 @@ namespace Canvas
                 g.Clear(Color.White);
                 var dc = new CanvasWrapper(this, g, ClientRectangle);
                 var unitrect = ScreenUtils.ToUnitNormalized(dc, ClientRectangle);
-                foreach (var obj in m_model.ActiveLayer.Objects)
+                foreach (var obj in m_model.ActiveLayer.Objects.Where(o => !(notTopView && o is MyDrawTools.TopView)))
                     obj.Draw(dc, unitrect);
             }
             return bmp;

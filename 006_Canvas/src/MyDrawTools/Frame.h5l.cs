@@ -51,6 +51,24 @@ namespace Canvas.MyDrawTools
             m_openings.Add(opening);
         }
 
+        public List<FoldLeaf> FoldLeafList
+        {
+            get { return m_openings.OfType<FoldLeaf>().ToList(); }
+        }
+
+        public bool IsDoor
+        {
+            get { return ComponentType == ComponentType.Door; }
+        }
+
+        /// <summary>
+        /// 框的编号：在图层里的先后，从 1 起
+        /// </summary>
+        public int Num
+        {
+            get { return Layer == null ? 0 : Layer.WindowFrames.IndexOf(this) + 1; }
+        }
+
         public event Action<Frame> ComponentChanged;
 
         public void OnComponentChanged()

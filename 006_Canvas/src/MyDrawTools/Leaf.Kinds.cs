@@ -21,13 +21,12 @@ namespace Canvas.MyDrawTools
         }
 
         /// <summary>
-        /// 扇上的一件五金：执手或锁
+        /// 五金所在的边
         /// </summary>
-        public class LeafAddon
+        public enum HanlePostion
         {
-            public LeafAddonType AddonType { get; set; }
-
-            public int? AddonId { get; set; }
+            Left,
+            Right,
         }
 
         // 门底铰的型材类型(BarType 27)
@@ -64,6 +63,9 @@ namespace Canvas.MyDrawTools
 
         [ProtoMember(48)]
         public List<Handle> Handles { get; set; }
+
+        [ProtoMember(49)]
+        public HandleVisible HookLockPosition { get; set; }
 
         /// <summary>
         /// 开向的说明，如 "左内开"
@@ -163,19 +165,9 @@ namespace Canvas.MyDrawTools
         }
 
         /// <summary>
-        /// 执手和锁
+        /// 扇上的执手和锁，按开向生成锁点时随之生成
         /// </summary>
-        public List<LeafAddon> Addons
-        {
-            get
-            {
-                return Handles?.Where(h => h.Visible).Select(h => new LeafAddon
-                {
-                    AddonType = h.Shape == HandleShape.LockHandle ? LeafAddonType.Lock : LeafAddonType.Handle,
-                    AddonId = h.ActualAddonId ?? h.DefaultAddonId,
-                }).ToList();
-            }
-        }
+        public List<CadAddonType> Addons { get; set; }
 
         public double LockHeight
         {
@@ -274,10 +266,13 @@ namespace Canvas.MyDrawTools
         {
             var sides = openWay.GetHandlePositions();
             Handles = new List<Handle>();
+            Addons = new List<CadAddonType>();
             foreach (var side in sides)
             {
                 var anchor = side == '左' ? HandleAnchor.Left : side == '右' ? HandleAnchor.Right : side == '上' ? HandleAnchor.Top : HandleAnchor.Bottom;
                 Handles.Add(new Handle { Anchor = anchor, Shape = HandleShape.NormalHandle });
+                if (side == '左' || side == '右')
+                    Addons.Add(new CadAddonType { AddonType = LeafAddonType.Handle, Postion = side == '左' ? HanlePostion.Left : HanlePostion.Right });
             }
         }
 

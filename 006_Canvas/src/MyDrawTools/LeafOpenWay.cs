@@ -43,6 +43,7 @@ namespace Canvas.MyDrawTools
         RightFixLeftMove,
         LeftWindRightWind,
         RightWindLeftWind,
+        固定 = Fixed,
         左内开 = LeftWindow,
         右内开 = RightWindow,
         左外开 = LeftOutWindow,

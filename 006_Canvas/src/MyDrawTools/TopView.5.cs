@@ -19,6 +19,7 @@ namespace Canvas.MyDrawTools
         public override void Draw(ICanvas canvas)
         {
             points.Clear();
+            int upFrameCount = 0;
             if (AllFrames.Count <= 0)
             {
                 return;
@@ -28,6 +29,7 @@ namespace Canvas.MyDrawTools
             double frameDisplayScale = SetDisplayScale();
             frame_sumWidth = AllFrames.Sum(e => e.TotalWidth);
             cptr = new PointF(MyToScreen(canvas, AllFrames.First().P1.X), SetDrawTopViewCenterY(canvas));
+            cpt = cptr;
 
             // The display scale is clamped to 0.85, so some visible height is always left free.
             if (frameDisplayScale >= 0.85)
@@ -120,17 +122,39 @@ namespace Canvas.MyDrawTools
 
                 var screenLeaf = frame.LeafList.Where(l => l is ScreenLeaf);
                 var foldLeaf = frame.FoldLeafList.Where(l => l != null);
+                var scope = new bka { uct = this, canvas = canvas, pen = pen, cpt = cpt, cptr = cptr, leftX = leftX, points = points, isdoor = frame.IsDoor, unitrect = m_unitrect,
+                    font = new Font(FontFamily.GenericSansSerif, Math.Max(1, MyToScreen(canvas, DefaultFontSize)), GraphicsUnit.Pixel) };
+                var sashScope = new bka.bkb { udm = scope };
                 frame.LeafList.ForEach(leaf =>
                 {
+                    if (screenLeaf.Contains(leaf))
+                        sashScope.DrawScreenLeaf((ScreenLeaf)leaf);
                 });
-                frame.SashList.ForEach(_ =>
+                frame.SashList.ForEach(s =>
                 {
-
+                    sashScope.DrawSash(s);
                 });
-                frame.ScreenSashList.ForEach(_ =>
+                frame.ScreenSashList.ForEach(s =>
                 {
-
+                    sashScope.DrawScreenSash(s);
                 });
+                // Folding leaves: the left ones fold from P1 rightwards, the right ones from P2 leftwards.
+                foreach (var fold in foldLeaf)
+                {
+                    var reverseRight = Enumerable.Reverse(fold.RightLeafs).ToList();
+                    var left = new bka.bkg { owner = scope, sashScope = sashScope, foldScope = new bka.FoldLeafScope { firstFoldLeaf = fold }, isDrawToInner = true, reverseRightLeafs = reverseRight };
+                    fold.LeftLeafs.ForEach(left.DrawFoldLeaf);
+                    bool toInner = true;
+                    reverseRight.ForEach(lf => DrawFoldLeafRight(canvas, lf, fold, reverseRight, frame.IsDoor, ref toInner));
+                }
+                foreach (var fold in frame.FoldScreenLeafList)
+                {
+                    bool toInner = true;
+                    fold.LeftLeafs.ForEach(lf => DrawFoldScreenLeafLeft(canvas, lf, fold, frame.IsDoor, ref toInner));
+                    var reverseRight = Enumerable.Reverse(fold.RightLeafs).ToList();
+                    toInner = true;
+                    reverseRight.ForEach(lf => DrawFoldScreenLeafRight(canvas, lf, fold, reverseRight, frame.IsDoor, ref toInner));
+                }
             });
         }
 

@@ -24,6 +24,8 @@ namespace Canvas.MyDrawTools
 
         private RectangleF m_screenRect = RectangleF.Empty;
 
+        private RectangleF m_unitrect;
+
         public UnitPoint P1
         {
             get { return m_p1; }
@@ -88,9 +90,12 @@ namespace Canvas.MyDrawTools
         public void Draw(ICanvas canvas, RectangleF unitrect)
         {
             ScreenPoint = canvas.ToScreen(m_p1);
+            m_unitrect = unitrect;
             var state = canvas.Graphics.Save();
             try
             {
+                // The painter places x by lengths from the model's origin: shift the picture to where that origin is drawn.
+                canvas.Graphics.TranslateTransform(canvas.ToScreen(new UnitPoint(0, 0)).X, 0);
                 Draw(canvas);
             }
             finally
