@@ -47,6 +47,7 @@ namespace Canvas
             m_toolTypes[MyDrawTools.FoldLouverLeaf.ObjectType] = typeof(FoldLouverLeaf);
             m_toolTypes[MyDrawTools.FoldScreenLeaf.ObjectType] = typeof(FoldScreenLeaf);
             m_toolTypes[MyDrawTools.ScreenSash.ObjectType] = typeof(ScreenSash);
+            m_toolTypes[MyDrawTools.VScreenSash.ObjectType] = typeof(VScreenSash);
             m_toolTypes[MyDrawTools.TopView.ObjectType] = typeof(TopView);
             // Parts that are saved inside the leaf kinds without being tools of their own.
             RegisterProtoType(typeof(Shutter), typeof(DrawObjectBase));

@@ -14,6 +14,11 @@ namespace Canvas
             return new RectangleF((float)x, (float)y, (float)w, (float)h);
         }
 
+        public static RectangleF ToScreen(this RectangleF unitrect, ICanvas canvas)
+        {
+            return ToScreen(canvas, unitrect);
+        }
+
         public static RectangleF ToScreen(ICanvas canvas, RectangleF unitrect)
         {
             PointF p = canvas.ToScreen(new UnitPoint(unitrect.X, unitrect.Y));

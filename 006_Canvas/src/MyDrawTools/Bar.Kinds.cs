@@ -131,6 +131,7 @@ namespace Canvas.MyDrawTools
     /// </summary>
     public enum BarDirType
     {
+        None,
         Vertical,
         Horizontal,
         IBarVertical,

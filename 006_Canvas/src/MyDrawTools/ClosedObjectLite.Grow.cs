@@ -1,3 +1,5 @@
+using CydeTo.DataTools;
+
 namespace Canvas.MyDrawTools
 {
     public abstract partial class ClosedObjectLite
@@ -16,6 +18,13 @@ namespace Canvas.MyDrawTools
         public virtual void GrowToContainer2()
         {
             GrowToContainer();
+        }
+
+        /// <summary>
+        /// 按订单颜色给自身的型材上色；没有自身杆件的图元没有要上色的
+        /// </summary>
+        public virtual void SetColor(IColorInfo colorInfo)
+        {
         }
     }
 }

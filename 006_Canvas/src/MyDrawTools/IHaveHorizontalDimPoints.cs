@@ -3,10 +3,10 @@ using System.Collections.Generic;
 namespace Canvas.MyDrawTools
 {
     /// <summary>
-    /// X positions that horizontal dimension lines should mark.
+    /// Vertical reference lines at the X positions that horizontal dimension lines should mark.
     /// </summary>
     public interface IHaveHorizontalDimPoints
     {
-        IEnumerable<double> DimXs { get; }
+        IEnumerable<ReferenceSnapLine> GetDimPoints();
     }
 }

@@ -46,12 +46,6 @@ namespace Canvas.MyDrawTools
         [ProtoMember(43)]
         public HandleVisible LiftHandlePosition { get; set; }
 
-        /// <summary>
-        /// 单轨时藏起的扇：不画、不出料
-        /// </summary>
-        [ProtoMember(44)]
-        public bool IsHidden { get; set; }
-
         [ProtoMember(45)]
         public List<Bar> HookBars { get; set; } = new List<Bar>();
 
@@ -247,6 +241,11 @@ namespace Canvas.MyDrawTools
         /// <summary>
         /// 扇料的颜色：外开扇取外色，其余取内色
         /// </summary>
+        public override void SetColor(IColorInfo colorInfo)
+        {
+            CalcColor(colorInfo);
+        }
+
         public virtual void CalcColor(IColorInfo colorInfo)
         {
             var color = IsOut ? colorInfo.outterColor : colorInfo.innerColor;

@@ -1,27 +1,16 @@
 using CydeTo.DataTools;
 using CydeTo.Helper;
-using CydeTo.ModuleFramework;
 
-using Canvas.Drawing;
-using Canvas.Drawing.Dimension;
-using Canvas.Geometry;
-using Canvas.Helper;
-using Canvas.Part;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting.Native;
-using Helper;
-using Interface;
 using Newtonsoft.Json;
 using ProtoBuf;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using UI.Part;
-using Canvas.CacheData;
 
-using Helper;
 
 namespace Canvas.MyDrawTools
 {

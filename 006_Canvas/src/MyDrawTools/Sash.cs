@@ -1,9 +1,4 @@
 using CydeTo.DataTools;
-using Canvas.Base;
-using Canvas.Base.Dxf;
-using Canvas.Base.Primitive;
-using Canvas.Drawers;
-using Canvas.Util;
 using System;
 using System.Collections.Generic;
 using System.Linq;

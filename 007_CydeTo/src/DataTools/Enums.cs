@@ -141,6 +141,7 @@ namespace CydeTo.DataTools
         [DescriptionAttribute("生产")] Produce,
         [DescriptionAttribute("组装")] Assembling,
         [DescriptionAttribute("分段加工")] STAGING_PROCESS,
+        [DescriptionAttribute("屏风")] 屏风,
     }
     /// <summary>
     /// 隔热条类型

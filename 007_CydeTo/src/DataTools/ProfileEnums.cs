@@ -73,7 +73,8 @@ namespace CydeTo.DataTools
         insideLockTop = 65,
         left_right = 66,
         plateNoSlot = 67,
-        top = 68
+        top = 68,
+        辅助轨道 = 69
     }
 
     /// <summary>

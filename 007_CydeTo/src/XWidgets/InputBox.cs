@@ -5,7 +5,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// Asks for one value in a dialog.
     /// </summary>
-    public static class InputBox
+    public static partial class InputBox
     {
         public static DialogResult Show(string caption, string prompt, string defaultValue, out string value)
         {
