@@ -11,7 +11,7 @@ namespace Canvas.MyDrawTools
 
         public Leaf.HanlePostion Postion { get; set; }
 
-        public AddonData Addon { get; set; } = new AddonData();
+        public AddonData Addon { get; set; }
 
         public bool IsOuter { get; set; }
 

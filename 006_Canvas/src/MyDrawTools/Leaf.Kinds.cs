@@ -158,10 +158,32 @@ namespace Canvas.MyDrawTools
             return base.PointInObject(canvas, point);
         }
 
+        private List<Handle> m_addonHandles;
+        private List<CadAddonType> m_addons;
+
         /// <summary>
-        /// 扇上的执手和锁，按开向生成锁点时随之生成
+        /// 扇上选定了五金的执手和锁(可见的锁点里五金在五金表中的)：哪一边、室内还是室外；
+        /// 锁点换过之后重新生成，俯视图记下的相撞标记留在各件上
         /// </summary>
-        public List<CadAddonType> Addons { get; set; }
+        public List<CadAddonType> Addons
+        {
+            get
+            {
+                if (Handles == null) return null;
+                if (m_addons == null || !ReferenceEquals(m_addonHandles, Handles))
+                {
+                    m_addonHandles = Handles;
+                    m_addons = Handles.Where(h => h.Visible).Select(h => new CadAddonType
+                    {
+                        AddonType = h.Shape == HandleShape.LockHandle ? LeafAddonType.Lock : LeafAddonType.Handle,
+                        Postion = h.Anchor == HandleAnchor.Left ? HanlePostion.Left : HanlePostion.Right,
+                        IsOuter = h.Position == Canvas.MyDrawTools.HandlePosition.Outter,
+                        Addon = AddonDataHelper.AddonDatas?.FirstOrDefault(a => a.id == (h.ActualAddonId ?? h.DefaultAddonId)),
+                    }).Where(a => a.Addon != null).ToList();
+                }
+                return m_addons;
+            }
+        }
 
         public double LockHeight
         {
@@ -265,13 +287,10 @@ namespace Canvas.MyDrawTools
         {
             var sides = openWay.GetHandlePositions();
             Handles = new List<Handle>();
-            Addons = new List<CadAddonType>();
             foreach (var side in sides)
             {
                 var anchor = side == '左' ? HandleAnchor.Left : side == '右' ? HandleAnchor.Right : side == '上' ? HandleAnchor.Top : HandleAnchor.Bottom;
                 Handles.Add(new Handle { Anchor = anchor, Shape = HandleShape.NormalHandle });
-                if (side == '左' || side == '右')
-                    Addons.Add(new CadAddonType { AddonType = LeafAddonType.Handle, Postion = side == '左' ? HanlePostion.Left : HanlePostion.Right });
             }
         }
 
