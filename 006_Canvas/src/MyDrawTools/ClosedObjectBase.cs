@@ -147,11 +147,17 @@ namespace Canvas.MyDrawTools
         }
 
         /// <summary>
-        /// 初始化时已长进框格的开启部分(百叶、折叠扇等)挂到框上，代替那一格的玻璃
+        /// 初始化时已长进框格的开启部分(百叶、折叠扇等)挂到所在的框上，代替那一格的玻璃
         /// </summary>
         public virtual eDrawObjectMouseDown OnMouseDown(ICanvas canvas, UnitPoint point, ISnapPoint snappoint)
         {
-            DockingFrame?.AttachOpening(this);
+            var layer = Layer ?? canvas?.DataModel?.ActiveLayer as DrawingLayer;
+            var frame = this is IOpening ? DockingFrame ?? (layer == null ? null : Frame.FindFrame(canvas, layer, GrowPoint)) : null;
+            if (frame != null)
+            {
+                DockingFrame = frame;
+                frame.AttachOpening(this);
+            }
             return eDrawObjectMouseDown.Done;
         }
 

@@ -420,6 +420,7 @@ namespace Canvas.MyDrawTools
         {
             Width = layer.Width;
             Color = layer.Color;
+            Layer = layer;
             Selected = true;
             HasHook = true;
             if (ScreenLeafs.Count == 0)
