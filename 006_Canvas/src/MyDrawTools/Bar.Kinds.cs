@@ -126,6 +126,7 @@ namespace Canvas.MyDrawTools
     /// </summary>
     public enum BarDirType
     {
+        None,
         Vertical,
         Horizontal,
         IBarVertical,

@@ -21,15 +21,12 @@ namespace Canvas.MyDrawTools
         }
 
         /// <summary>
-        /// 扇上的一件五金：执手或锁
+        /// 五金所在的边
         /// </summary>
-        public class LeafAddon
+        public enum HanlePostion
         {
-            public LeafAddonType AddonType { get; set; }
-
-            public int? AddonId { get; set; }
-
-            public AddonData Addon { get; set; }
+            Left,
+            Right,
         }
 
         // 门底铰的型材类型(BarType 27)
@@ -49,12 +46,6 @@ namespace Canvas.MyDrawTools
         [ProtoMember(43)]
         public HandleVisible LiftHandlePosition { get; set; }
 
-        /// <summary>
-        /// 单轨时藏起的扇：不画、不出料
-        /// </summary>
-        [ProtoMember(44)]
-        public bool IsHidden { get; set; }
-
         [ProtoMember(45)]
         public List<Bar> HookBars { get; set; } = new List<Bar>();
 
@@ -66,6 +57,9 @@ namespace Canvas.MyDrawTools
 
         [ProtoMember(48)]
         public List<Handle> Handles { get; set; } = new List<Handle>();
+
+        [ProtoMember(49)]
+        public HandleVisible HookLockPosition { get; set; }
 
         /// <summary>
         /// 开向的说明，如 "左内开"
@@ -164,19 +158,30 @@ namespace Canvas.MyDrawTools
             return base.PointInObject(canvas, point);
         }
 
+        private List<Handle> m_addonHandles;
+        private List<CadAddonType> m_addons;
+
         /// <summary>
-        /// 执手和锁
+        /// 扇上选定了五金的执手和锁(可见的锁点里五金在五金表中的)：哪一边、室内还是室外；
+        /// 锁点换过之后重新生成，俯视图记下的相撞标记留在各件上
         /// </summary>
-        public List<LeafAddon> Addons
+        public List<CadAddonType> Addons
         {
             get
             {
-                return Handles?.Where(h => h.Visible).Select(h => new LeafAddon
+                if (Handles == null) return null;
+                if (m_addons == null || !ReferenceEquals(m_addonHandles, Handles))
                 {
-                    AddonType = h.Shape == HandleShape.LockHandle ? LeafAddonType.Lock : LeafAddonType.Handle,
-                    AddonId = h.ActualAddonId ?? h.DefaultAddonId,
-                    Addon = AddonDataHelper.AddonDatas?.FirstOrDefault(a => a.id == (h.ActualAddonId ?? h.DefaultAddonId)),
-                }).ToList();
+                    m_addonHandles = Handles;
+                    m_addons = Handles.Where(h => h.Visible).Select(h => new CadAddonType
+                    {
+                        AddonType = h.Shape == HandleShape.LockHandle ? LeafAddonType.Lock : LeafAddonType.Handle,
+                        Postion = h.Anchor == HandleAnchor.Left ? HanlePostion.Left : HanlePostion.Right,
+                        IsOuter = h.Position == Canvas.MyDrawTools.HandlePosition.Outter,
+                        Addon = AddonDataHelper.AddonDatas?.FirstOrDefault(a => a.id == (h.ActualAddonId ?? h.DefaultAddonId)),
+                    }).Where(a => a.Addon != null).ToList();
+                }
+                return m_addons;
             }
         }
 
@@ -258,6 +263,11 @@ namespace Canvas.MyDrawTools
         /// <summary>
         /// 扇料的颜色：外开扇取外色，其余取内色
         /// </summary>
+        public override void SetColor(IColorInfo colorInfo)
+        {
+            CalcColor(colorInfo);
+        }
+
         public virtual void CalcColor(IColorInfo colorInfo)
         {
             var color = IsOut ? colorInfo.outterColor : colorInfo.innerColor;

@@ -2,7 +2,7 @@ using CydeTo.DataTools;
 
 namespace Canvas.MyDrawTools
 {
-    // What the bill of materials asks of the louvre and fold kinds as colour and auxiliary-bar calculators.
+    // What the bill of materials asks of the louvre, fold and screen kinds as colour and auxiliary-bar calculators.
     public partial class DoubleLouverLeaf
     {
         // The kind's bars are counted with its leaves' bars, so it adds no length of its own to the frame's colour
@@ -77,6 +77,13 @@ namespace Canvas.MyDrawTools
             myColor = color;
         }
 
+        public void SetFormula(Compiler compiler)
+        {
+        }
+    }
+
+    public partial class VScreenSash
+    {
         public void SetFormula(Compiler compiler)
         {
         }

@@ -19,7 +19,7 @@ namespace Canvas.MyDrawTools
     /// are joined.
     /// </summary>
     [ProtoBuf.ProtoContract]
-    public class VScreenSash : DrawObjectBase, IGrowableDrawObject, IDrawObject, IFrameDockable, IAuxBarCaculator, ICanDockToFrame, ISupportOverlap, IHaveBars, IHasScreenLeafs, IHasLeafs
+    public partial class VScreenSash : DrawObjectBase, IGrowableDrawObject, IDrawObject, IFrameDockable, IAuxBarCaculator, ICanDockToFrame, ISupportOverlap, IHaveBars, IHasScreenLeafs, IHasLeafs
     {
         public VScreenSash()
         {
@@ -420,6 +420,7 @@ namespace Canvas.MyDrawTools
         {
             Width = layer.Width;
             Color = layer.Color;
+            Layer = layer;
             Selected = true;
             HasHook = true;
             if (ScreenLeafs.Count == 0)

@@ -146,6 +146,7 @@ namespace CydeTo.DataTools
         [DescriptionAttribute("金钢网配件")] 金钢网配件,
         [DescriptionAttribute("壁板下封料")] 壁板下封料,
         [DescriptionAttribute("壁板边料")] 壁板边料,
+        [DescriptionAttribute("屏风")] 屏风,
     }
     /// <summary>
     /// 隔热条类型
