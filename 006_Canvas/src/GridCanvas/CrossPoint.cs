@@ -12,7 +12,7 @@ namespace GridCanvas
     /// 横、竖格条的交点：ThroughDir 那根格条通过，另一根在这里断开
     /// </summary>
     [ProtoContract]
-    public class CrossPoint : GridObject
+    public class CrossPoint : RectangleObject
     {
         public static string ObjectType
         {

@@ -14,7 +14,7 @@ namespace GridCanvas
     /// 格条设计的框：一块玻璃里的格条布局，按行列分成格条和小玻璃，花件断开格条
     /// </summary>
     [ProtoContract]
-    public partial class GridFrame : GridObject
+    public partial class GridFrame : RectangleObject
     {
         public static string ObjectType
         {

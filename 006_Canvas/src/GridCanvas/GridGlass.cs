@@ -11,7 +11,7 @@ namespace GridCanvas
     /// 格条分出的一块玻璃：所在行列，可定宽、定高，可带变量
     /// </summary>
     [ProtoContract]
-    public class GridGlass : GridObject
+    public class GridGlass : RectangleObject
     {
         public static string ObjectType
         {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Canvas.MyDrawTools;
 using CydeTo.Extensions;
 using DevExpress.XtraEditors;
@@ -7,49 +8,34 @@ using DevExpress.XtraEditors;
 namespace Canvas.UiTools.FrameUi
 {
     /// <summary>
-    /// 推拉百叶扇的执手(勾)：每一扇执手在哪一边，和执手离地高度
+    /// 推拉百叶扇的执手(勾)：每一扇执手在哪一边(无、左、右、全部)，和执手离地高度
     /// </summary>
-    public class SashHandleEditor : EditorForm
+    public class SashHandleEditor : LeafHandleEditor<ComboBoxEdit>
     {
-        private readonly List<Tuple<Leaf, ComboBoxEdit, TextEdit>> m_rows = new List<Tuple<Leaf, ComboBoxEdit, TextEdit>>();
-
         public event Action OnSashHookCompleted;
 
-        public SashHandleEditor(IEnumerable<Leaf> leafs) : base("执手设置")
+        public SashHandleEditor(IEnumerable<Leaf> leafs) : base(leafs, PositionEditor)
         {
-            int n = 0;
-            foreach (var leaf in leafs)
-            {
-                n++;
-                var position = AddRow(string.Format("第{0}扇执手", n), new ComboBoxEdit());
-                foreach (HandleVisible v in Enum.GetValues(typeof(HandleVisible)))
-                    position.Properties.Items.Add(v.GetDescription());
-                position.EditValue = leaf.HandlePosition.GetDescription();
-                var height = AddRow("执手离地高", new TextEdit { Text = leaf.HandleHeightToGround.ToString("0.##") });
-                m_rows.Add(Tuple.Create(leaf, position, height));
-            }
-            AddButtons();
         }
 
-        protected override bool Apply()
+        private static ComboBoxEdit PositionEditor(Leaf leaf)
         {
-            var heights = new List<double>();
-            foreach (var row in m_rows)
-            {
-                double h;
-                if (!TryNumber(row.Item3, out h)) return false;
-                heights.Add(h);
-            }
-            for (int i = 0; i < m_rows.Count; i++)
-            {
-                var leaf = m_rows[i].Item1;
-                foreach (HandleVisible v in Enum.GetValues(typeof(HandleVisible)))
-                    if (v.GetDescription() == m_rows[i].Item2.Text) leaf.HandlePosition = v;
-                leaf.HideHandle = leaf.HandlePosition == HandleVisible.None;
-                leaf.HandleHeightToGround = heights[i];
-            }
+            var position = new ComboBoxEdit();
+            foreach (HandleVisible v in Enum.GetValues(typeof(HandleVisible)))
+                position.Properties.Items.Add(v.GetDescription());
+            position.EditValue = leaf.HandlePosition.GetDescription();
+            return position;
+        }
+
+        protected override void ApplyHandle(Leaf leaf, ComboBoxEdit editor)
+        {
+            leaf.HandlePosition = Enum.GetValues(typeof(HandleVisible)).Cast<HandleVisible>().FirstOrDefault(v => v.GetDescription() == editor.Text);
+            leaf.HideHandle = leaf.HandlePosition == HandleVisible.None;
+        }
+
+        protected override void Completed()
+        {
             OnSashHookCompleted?.Invoke();
-            return true;
         }
     }
 }

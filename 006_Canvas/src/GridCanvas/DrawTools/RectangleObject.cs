@@ -2,17 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Canvas;
-using Canvas.DrawTools;
 using ProtoBuf;
 
-namespace GridCanvas
+namespace Canvas.DrawTools
 {
     /// <summary>
-    /// 格条设计里的矩形图元：P1 左下、P2 右上
+    /// 矩形图元：P1 左下、P2 右上
     /// </summary>
     [ProtoContract]
-    public abstract class GridObject : DrawObjectBase, IDrawObject
+    public abstract class RectangleObject : DrawObjectBase, IDrawObject
     {
         [ProtoMember(1)]
         public UnitPoint P1 { get; set; }
@@ -55,7 +53,7 @@ namespace GridCanvas
 
         public virtual IDrawObject Clone()
         {
-            var obj = (GridObject)MemberwiseClone();
+            var obj = (RectangleObject)MemberwiseClone();
             obj.Selected = false;
             return obj;
         }
@@ -124,70 +122,6 @@ namespace GridCanvas
         protected Pen OutlinePen(ICanvas canvas)
         {
             return Selected ? DrawUtils.SelectedPen : canvas.CreatePen(Color, Width);
-        }
-    }
-
-    /// <summary>
-    /// 格条设计里的文字提示
-    /// </summary>
-    [ProtoContract]
-    public class Tooltip : GridObject
-    {
-        public static string ObjectType
-        {
-            get { return "tooltip"; }
-        }
-
-        [ProtoMember(1)]
-        public string Text { get; set; }
-
-        public override string Id
-        {
-            get { return ObjectType; }
-        }
-
-        /// <summary>
-        /// 文字从 P1 起向右写，外框按字的大小
-        /// </summary>
-        public override RectangleF GetBoundingRect(ICanvas canvas)
-        {
-            var at = canvas.ToScreen(P1);
-            using (var font = new Font(FontFamily.GenericSansSerif, 9))
-            {
-                var size = canvas.Graphics == null ? new SizeF((Text ?? "").Length * 7, 14) : canvas.Graphics.MeasureString(Text ?? "", font);
-                return new RectangleF(at.X, at.Y - size.Height, size.Width, size.Height);
-            }
-        }
-
-        public override void Draw(ICanvas canvas, RectangleF unitrect)
-        {
-            var rc = GetBoundingRect(canvas);
-            using (var font = new Font(FontFamily.GenericSansSerif, 9))
-            using (var brush = new SolidBrush(Color))
-                canvas.Graphics.DrawString(Text ?? "", font, brush, rc.X, rc.Y);
-        }
-    }
-
-    /// <summary>
-    /// 参考线：画格条时对齐用
-    /// </summary>
-    [ProtoContract]
-    public class GridReferenceLine : Line
-    {
-        public new static string ObjectType
-        {
-            get { return "gridReferenceLine"; }
-        }
-
-        public override string Id
-        {
-            get { return ObjectType; }
-        }
-
-        public override void Draw(ICanvas canvas, RectangleF unitrect)
-        {
-            using (var pen = new Pen(Color.SteelBlue) { DashStyle = System.Drawing.Drawing2D.DashStyle.DashDot })
-                canvas.DrawLine(canvas, Selected ? DrawUtils.SelectedPen : pen, P1, P2);
         }
     }
 }
