@@ -1,8 +1,10 @@
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Canvas.Design;
 using Canvas.GridDesign;
 using Canvas.MyDrawTools;
+using Canvas.UiTools;
 using Canvas.UiTools.FrameUi;
 using CydeTo;
 using CydeTo.DataTools;
@@ -70,6 +72,37 @@ namespace Canvas.Tests
             Assert.Same(baseFrame, couple.RightFrame);
             Assert.Equal(-couple.BarWidth / 2, couple.P1.X);
             Assert.Equal(500 - 1000 - couple.BarWidth, canvas.GetDrawObjects<Mullion>().Single(m => m.DockingFrame == joined).P1.X);
+        }
+
+        [Fact]
+        public void SashSettingMarksTheLeafCheckedActive()
+        {
+            Program.CurrentUserEntity = new UserEntity { Parameters = new ParameterData() };
+            var model = new DesignModel();
+            var drawing = new DrawCanvas(model);
+            drawing.Draw(Frame.ObjectType, 0, 0, 1500, 1200);
+            drawing.Draw(Sash.ObjectType, 750, 600);
+            var canvas = new DesignCanvas(null, model);
+            var sash = canvas.GetDrawObjects<Sash>().Single();
+            model.AddSelectedObject(sash);
+
+            // The sash menu's setting opens the active-leaf dialog; the second leaf checked there and
+            // confirmed becomes the sash's first active leaf.
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var dlg = Application.OpenForms.OfType<SashApplyDlg>().FirstOrDefault();
+                if (dlg == null) return;
+                timer.Stop();
+                var controls = dlg.Controls.Find("leafck2", true).Concat(dlg.Controls.Find("sbOK", true)).ToList();
+                ((DevExpress.XtraEditors.CheckEdit)controls[0]).Checked = true;
+                ((DevExpress.XtraEditors.SimpleButton)controls[1]).PerformClick();
+            };
+            timer.Start();
+            var item = typeof(DesignCanvas).GetField("bbiSashSetting", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(canvas);
+            typeof(DevExpress.XtraBars.BarItem).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(item, new object[] { null });
+            Assert.Equal(new[] { false, true }, sash.LeafWindows.Select(l => l.Active));
+            Assert.Equal(1, sash.LeafWindows[1].ActiveNumber);
         }
 
         // A canvas that takes its drawing clicks in design units.

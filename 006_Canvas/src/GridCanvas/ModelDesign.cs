@@ -60,7 +60,7 @@ namespace GridCanvas
     }
 
     /// <summary>
-    /// 花件断开格条的一次修改：断开前各格条的两端，新出的格条，去掉了的格条
+    /// 花件断开格条的一次修改：所断的格条，新出的格条，去掉了的格条
     /// </summary>
     public class EditCommandBreakByFlower
     {
@@ -69,7 +69,7 @@ namespace GridCanvas
             Frame = frame;
             Flower = flower;
             Layer = layer;
-            OriginalEnds = bars.ToDictionary(b => b, b => new[] { b.P1, b.P2 });
+            Bars = bars;
         }
 
         public GridFrame Frame { get; }
@@ -78,7 +78,7 @@ namespace GridCanvas
 
         public DrawingLayer Layer { get; }
 
-        public Dictionary<GridBar, UnitPoint[]> OriginalEnds { get; }
+        public List<GridBar> Bars { get; }
 
         public List<GridBar> NewBars { get; } = new List<GridBar>();
 
