@@ -11,7 +11,6 @@ namespace Canvas.MyDrawTools
     /// 推拉窗：在框的一格里，按开启方式字符串(如 "TwoLeaf_01_10")排玻扇和纱扇，
     /// 不同轨道相邻的扇搭接 OverLap
     /// </summary>
-    [ProtoContract]
     public partial class Sash : ClosedObjectLite, IHasLeafWindows, IHasScreenLeafs
     {
         public static string ObjectType

@@ -46,7 +46,7 @@ namespace Canvas.MyDrawTools
         }
     }
 
-    public class SashLeafBar
+    public partial class SashLeafBar
     {
         public List<Bar> SideBars { get; } = new List<Bar>();
         public List<Bar> OverlapBars { get; } = new List<Bar>();
