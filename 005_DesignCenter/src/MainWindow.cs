@@ -18,6 +18,7 @@ namespace DesignCenter
             Tuple.Create("Contracts", "order_group_list", typeof(OrderNavigator.CommonControl.OrderGroupListControl)),
             Tuple.Create("Orders", "order_list", typeof(OrderNavigator.CommonControl.OrderListControl)),
             Tuple.Create("Privileges", "privilege_action_set", typeof(SystemConfiguration.PrivilegeActionSetDlg)),
+            Tuple.Create("Design templates", "design_template", typeof(Design.DesignEditorDlg)),
         };
 
         public MainWindow()

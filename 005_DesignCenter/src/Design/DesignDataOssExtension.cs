@@ -2,11 +2,10 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
-using System.Net.Http;
 using Canvas;
 using Canvas.Extension;
 using CydeTo.DataTools;
-using CydeTo.Extensions.OssApi;
+using CydeTo.Extensions;
 
 namespace DesignCenter.Design
 {
@@ -24,7 +23,7 @@ namespace DesignCenter.Design
             using (var stream = new MemoryStream())
             {
                 image.Save(stream, ImageFormat.Png);
-                design.thumb_url = Put(folder, stream.ToArray(), ".png");
+                design.thumb_url = OssExtension.Put(folder, stream.ToArray(), ".png");
             }
         }
 
@@ -32,17 +31,7 @@ namespace DesignCenter.Design
         {
             if (design.content == null)
                 return;
-            design.content_url = Put("design_content", design.content, ".bin");
-        }
-
-        private static string Put(string folder, byte[] data, string extension)
-        {
-            var url = Oss.BaseUrl + folder + "/" + Guid.NewGuid().ToString("N") + extension;
-            using (var client = new HttpClient())
-            {
-                client.PutAsync(url, new ByteArrayContent(data)).Result.EnsureSuccessStatusCode();
-            }
-            return url;
+            design.content_url = OssExtension.Put("design_content", design.content, ".bin");
         }
     }
 }

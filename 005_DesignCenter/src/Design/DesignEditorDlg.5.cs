@@ -51,7 +51,7 @@ namespace DesignCenter.Design
                 // StopWaiting is called with no waiting shown.
                 if (this.m_canvas.WindowFrames.Any()
                     && !global::Canvas.Helper.GlassValidateHelper.Validate(
-                        this.m_canvas.WindowFrames.SelectMany(p => p.FrameGlass)))
+                        this.m_canvas.WindowFrames.SelectMany(p => p.GlassList)))
                 {
                     WaitHelper.StopWaiting();
                     return false;
@@ -139,9 +139,9 @@ namespace DesignCenter.Design
                     order.profile_solution_name = SelectedProfileSolutionData == null ? "" : SelectedProfileSolutionData.solution_name;
                     order.addon_solution_id = SelectedAddonSolutionData == null ? -1 :(int)SelectedAddonSolutionData.id;
                     order.addon_solution_name = SelectedAddonSolutionData == null ? "" : SelectedAddonSolutionData.solution_name;
-                    order.profile_cost = this._outitemBomList.Sum(p => p.CcBom.money_actual);
-                    order.glass_cost = this._outitemGlassList.Sum(p => p.CCMoney);
-                    order.addon_cost = this._outitemAddonList.Sum(p => p.CCMoney);
+                    order.profile_cost = this._outitemBomList.Sum(GetBomCost);
+                    order.glass_cost = this._outitemGlassList.Sum(GetGlassCost);
+                    order.addon_cost = this._outitemAddonList.Sum(GetAddonCost);
                     order.thumb_url = _ccOrderData == null ? "" : _ccOrderData.thumb_url;
                     order.emf_url = _ccOrderData == null ? "" : _ccOrderData.emf_url;
                     order.top_view_url = _ccOrderData == null ? "" : _ccOrderData.top_view_url;
@@ -372,13 +372,13 @@ namespace DesignCenter.Design
                         // The same number is written into the "advertisingNumber" attribute on
                         // both the order info and the mapper, since each carries its own attribute
                         // list to the server.
-                        if (result1.OrderInfo.orderAttrs != null && result1.OrderInfo.orderAttrs.FirstOrDefault(p => p.attrCode == "advertisingNumber") != null)
+                        if (result1.OrderInfo.orderAttrs != null && result1.OrderInfo.orderAttrs.FirstOrDefault(p => p.key == "advertisingNumber") != null)
                         {
-                            result1.OrderInfo.orderAttrs.FirstOrDefault(p => p.attrCode == "advertisingNumber").value = tmp;
+                            result1.OrderInfo.orderAttrs.FirstOrDefault(p => p.key == "advertisingNumber").value = tmp;
                         }
-                        if (result1.OrderMapper.OrderAttrs != null && result1.OrderMapper.OrderAttrs.FirstOrDefault(p => p.attrCode == "advertisingNumber") != null)
+                        if (result1.OrderMapper.OrderAttrs != null && result1.OrderMapper.OrderAttrs.FirstOrDefault(p => p.key == "advertisingNumber") != null)
                         {
-                            result1.OrderMapper.OrderAttrs.FirstOrDefault(p => p.attrCode == "advertisingNumber").value = tmp;
+                            result1.OrderMapper.OrderAttrs.FirstOrDefault(p => p.key == "advertisingNumber").value = tmp;
                         }
                     }
 

@@ -65,17 +65,17 @@ namespace DesignCenter.Design
                 {
                     hasError = this.m_canvas.WindowFrames.Any(c => c.Profiles.Count > 0 && (c.FrameWidth <= 0 || c.FrameHeight <= 0));
                 }
-                else if (this.OrderInfoData.orderAttrs.Any(c => c.locked && string.IsNullOrEmpty(c.attrValue)))
+                else if (this.OrderInfoData.orderAttrs.Any(c => c.locked && string.IsNullOrEmpty(c.value)))
                 {
                     // Reached only when some locked attribute is empty, so this test is always
                     // true here. A locked value that converts to 0 would also count as missing.
-                    hasError = this.OrderInfoData.orderAttrs.Any(c => c.locked && (string.IsNullOrEmpty(c.attrValue) || ConvertUtil.ToInt(c.attrValue) == 0));
+                    hasError = this.OrderInfoData.orderAttrs.Any(c => c.locked && (string.IsNullOrEmpty(c.value) || CydeTo.Utils.Util.ToDouble(c.value, 0) == 0));
                 }
                 else if (Program.CurrentUserEntity.Parameters.cc_checkOrderFormatOnSaving)
                 {
                     // Applies only when the format check is switched on. Every attribute shown on
                     // the order node must be non-empty.
-                    hasError = this.OrderInfoData.orderAttrs.Where(c => c.ShowOnOrderNode).Any(c => string.IsNullOrEmpty(c.attrValue));
+                    hasError = this.OrderInfoData.orderAttrs.Where(c => c.ShowOnOrderNode).Any(c => string.IsNullOrEmpty(c.value));
                 }
                 else
                 {
@@ -290,40 +290,6 @@ namespace DesignCenter.Design
 				return new List<OutitemCostData>();
 			}
 		}
-		/// <summary>
-		/// Computes the price (money) first and the cost second, and returns the price items,
-		/// end-user price items and cost items together. If any step fails, all three lists come
-		/// back empty after a message. In that case money may already hold its new value while cost
-		/// stays zero.
-		/// </summary>
-		private async Task<Tuple<List<OutitemMoneyData>, List<OutitemMoneyEndUserData>, List<OutitemCostData>>> CompileMoneyAndCost()
-        {
-            Tuple<List<OutitemMoneyData>, List<OutitemMoneyEndUserData>, List<OutitemCostData>> result;
-            CydeTo.Time.LogWriter.LogWrite("CompileMoney start");
-            try
-            {
-                List<OutitemMoneyData> moList = await this._modelData.CompileMoney(this.orderInfoControl1.Customer, (long)this.OrderInfoData.scriptId, this._outitemMoneyList, this.orderInfoControl1.DataSource.orderAttrs, this.orderInfoControl1.Count, this._outitemBomList, this._outitemGlassList, this._outitemAddonList, null);
-                this.OrderInfoData.money = moList.Sum((OutitemMoneyData oi) => oi.money);
-                LogWriter.LogWrite("CompileMoney end");
-                CydeTo.Time.LogWriter.LogWrite("CompileCost start");
-                // This is cleared only after money is set. A failure inside CompileCost therefore
-                // leaves money computed and cost at zero.
-                this.OrderInfoData.cost = 0.0;
-                List<OutitemCostData> ciList = await this._modelData.CompileCost(this.orderInfoControl1.Customer, (long)this.OrderInfoData.scriptId, this.orderInfoControl1.DataSource.orderAttrs, this.orderInfoControl1.Count, this._outitemBomList, this._outitemGlassList, this._outitemAddonList);
-                // End-user price items come from the canvas, not from _modelData, so this step
-                // does not depend on the compile calls above.
-                List<OutitemMoneyEndUserData> moeuList = this.m_canvas.GetOutItemMoneyEndUserData();
-                this.OrderInfoData.cost = ciList.Sum((OutitemCostData oi) => oi.money);
-                CydeTo.Time.LogWriter.LogWrite("CompileCost end");
-                result = new Tuple<List<OutitemMoneyData>, List<OutitemMoneyEndUserData>, List<OutitemCostData>>(moList, moeuList, ciList);
-            }
-            catch (Exception e)
-            {
-                XtraMessageBox.Show(e.Message, Program.Vendor);
-                result = new Tuple<List<OutitemMoneyData>, List<OutitemMoneyEndUserData>, List<OutitemCostData>>(new List<OutitemMoneyData>(), new List<OutitemMoneyEndUserData>(), new List<OutitemCostData>());
-            }
-            return result;
-        }
 		#endregion
     }
 }

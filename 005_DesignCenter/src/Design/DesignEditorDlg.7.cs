@@ -163,7 +163,7 @@ namespace DesignCenter.Design
 
             //当前框款式脚本变量
             int? scriptId = frame != null ? frame.ScriptId : OrderInfoData.scriptId;
-            ScriptInfoData scriptInfo = await scriptId.GetScriptInfoById(false);
+            ScriptInfoData scriptInfo = await ScriptInfoDataHelper.GetScriptInfoById(scriptId, false);
             // Without a script or its variables, the script variables and the leaf minimum-area
             // check are both skipped.
             if (scriptInfo == null || scriptInfo.Variables == null)
@@ -179,135 +179,7 @@ namespace DesignCenter.Design
        
         #endregion
 
-        /// <summary>
-        /// 更新添加物
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        public async void UpdateLeafLock(object sender, EventArgs e)
-        {
-            var simpleButton = sender as SimpleButton;
-            if (simpleButton == null)
-            {
-                return;
-            }
-
-            // _selectedLeaf must be set before this runs, because its members are used directly.
-            var leafs = new List<Leaf> { _selectedLeaf };
-            foreach (var leaf in leafs)
-            {
-                // The button's Tag must hold a LeafOpenWay value or the cast throws.
-                leaf.LeafOpenWay = (LeafOpenWay)simpleButton.Tag;
-                // Moving open ways mark the leaf as an added item, and all other open ways clear
-                // it.
-                leaf.LeafSourceType = leaf.LeafOpenWay.IsMove() ? LeafSourceType.添加 : LeafSourceType.无;
-                await leaf.SetLeafLockModels(leaf.LeafOpenWay);
-                if (leaf.DockingFrame != null)
-                {
-                    leaf.DockingFrame.SetFrameInstallMode();  
-                }
-                   
-            }
-
-            // The canvas is redrawn once, after every leaf has been updated.
-            m_canvas.DoInvalidate(true);
-        }
-
-        /// <summary>
-        /// 轻量级页面更改事件
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        public async void flClient_TabPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)
-        {
-            // Switching to the light-model page is refused while framing or when there is no
-            // order, and the canvas page is selected again.
-            if (e.Page == tpLClient)
-            {
-                //不管订单有无保存的轻量级 还是 没有保存的轻量级 都不显示面板 所以 return
-                if (OrderInfoData == null || OrderInfoData.isFraming)
-                {
-                    new AlertInfo("添框中，不可以切换到轻量级！").Show();
-                    this.flClient.SelectedTabPage = this.tpCanvas;
-                    return;
-                }
-            }
-
-            if (e.Page == tpCanvas)
-            {
-                if (this.tcEditor.SelectedTabPage.Name.Equals(this.tpWindow.Name))
-                    pgProperty.Enabled = false;
-            }
-
-            #region 轻量级处理
-
-            var lightModelId = default(int?);
-            lightModelId = m_canvas.Env.OrderInfoData.scriptId;
-            ScriptInfoData scriptInfoData = await lightModelId.GetScriptInfoById(false);
-
-            //【轻量级原始图的屏蔽问题】订单编辑界面 需要 款式类型对应 top：上轻量级 left：左轻量级 right：右轻量级
-            //修改BUG#5470 1-top 轻量级屏蔽逻辑
-            if (scriptInfoData == null || scriptInfoData.Script.Parameter.FrameType != FrameType.上轻量级)
-            {
-                cboFrame.DataSource = new List<FrameData>();  //左侧标签,左侧轻量级
-                cboTopLight.DataSource = new List<FrameData>(); //右侧标签 , 右侧轻量级
-                chLeft.Enabled = chLeft1.Enabled = chRight.Enabled = false;  //左侧标签点击--轻量级标签点击
-                return;
-            }
-            //左侧标签,左侧轻量级圆弧框型
-            cboFrame.DataSource = frameTypes.Where(o => o.arc && o.framePlateType == "SLABSIDE")
-                .OrderBy(o => o.orderIndex)
-                .ToList();
-            //右侧标签 , 右侧轻量级--二次元+半圆+三半圆
-            cboTopLight.DataSource =
-                frameTypes.Where(o => o.orderIndex == 31 || o.orderIndex == 32 || o.orderIndex == 33)
-                    .OrderBy(o => o.orderIndex).ToList();
-
-            // When the tab text contains "D3", chHore, chVert, chTopLeft and chTopRight are set to
-            // false, and that same false disables chLeft, chLeft1 and chRight. Otherwise only the
-            // last three are enabled and the other four are left as they were.
-            chLeft.Enabled =
-                chLeft1.Enabled =
-                    chRight.Enabled =
-                        flClient.Text.Contains("D3")
-                            ? chHore.Enabled = chVert.Enabled = chTopLeft.Enabled = chTopRight.Enabled = false
-                            : true;
-            #endregion
 
 
-            if (e.Page != flClient.SelectedTabPage)
-            {
-                modelCommonSettingsView.Save();
-                modelCommonSettingsView.CommonSettingsToDoorSizeStructureAttrsView();
-                commonSettingView.Save();
-            }
-        }
-
-        public async Task<bool> CompileScriptAreaExpress()
-        {
-            bool isShow;
-            var ret = await m_canvas.CompileScriptAreaExpress(out isShow);
-            if(!ret)
-            {
-                // Only when isShow is set are the door size structure attributes shown for editing
-                // in the settings grid.
-                if(isShow)
-                {
-                    modelCommonSettingsView.CommonSettingsToDoorSizeStructureAttrsView();
-                    commonSettingView.Enabled = false;
-                    commonSettingView.pgCommonSetting.SelectedObject = modelCommonSettingsView.DoorSizeStructureAttrs;
-                    commonSettingView.Show();
-                    commonSettingView.Enabled = true;                    
-                }
-                return false;
-            }
-            else
-            {
-                //还原
-                commonSettingView.pgCommonSetting.SelectedObject = null;
-                modelCommonSettingsView.DoorSizeStructureAttrs = null;
-                return true;
-            }
-        }
     }
 }

@@ -119,7 +119,7 @@ namespace DesignCenter.Design
                     var size = gc_annex.Gallery.ImageSize;
                     // Resizes to exactly the gallery image size, so an image larger in only one
                     // dimension is also stretched or squeezed in the other.
-                    image = image.Resize(gc_annex.Gallery.ImageSize.Width, size.Height);
+                    image = image.ResizeImage(gc_annex.Gallery.ImageSize.Width, size.Height);
                 }
             }
 
@@ -203,7 +203,7 @@ namespace DesignCenter.Design
                     OrderOutitemMapper ouitemMapper = await this.FillOuitemMapper2(true);
                     //影响到Bom数量或者尺寸的参数发生修改，删除
                     ouitemMapper.OutitemBomList = ouitemMapper.OutitemBomList.
-                           Where(p => p.CCOutitemBomData.material_des != "已删除").ToList();
+                           Where(p => p.material_des != "已删除").ToList();
 
                     form.OutitemMapper = ouitemMapper;
 

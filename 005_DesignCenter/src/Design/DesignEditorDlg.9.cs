@@ -129,12 +129,12 @@ namespace DesignCenter.Design
             {
                 foreach (ProcessStepPriceData price in this.processStepPriceDatas)
                 {
-                    price.order_id = new int?(orderInfo.orderId);
+                    price.order_id = orderInfo.orderId;
                 }
 
                 foreach (OutitemTagData tag in this.outitemTagDatas)
                 {
-                    tag.order_id = new int?(orderInfo.orderId);
+                    tag.order_id = orderInfo.orderId;
                 }
             }
 
@@ -142,53 +142,8 @@ namespace DesignCenter.Design
             return mapper;
         }
 
-        /// <summary>
-        /// Stops quietly unless the MuntinLouver check returns Type 0. As an async void method, a
-        /// failed await cannot be caught by the caller.
-        /// </summary>
-        private async void AddWallContainer()
-        {
-            CheckFunctionOutput output = await CcCenterService.GetGetCheckFunctionOutput(CenterFunctionKey.MuntinLouver, false);
-            if (output.Type != 0)
-            {
-                return;
-            }
 
-            Frame frame = this.SelectedFrame.FirstOrDefault<Frame>();
-            int? scriptId = frame == null ? default(int?) : frame.ScriptId;
-            // The order's script takes priority over the selected frame's script whenever
-            // script_id is above zero.
-            if (this._currentOrder != null && this._currentOrder.script_id > 0)
-            {
-                scriptId = new int?(this._currentOrder.script_id);
-            }
 
-            ScriptInfoData scriptInfo = await ScriptInfoDataHelper.GetScriptInfoById(scriptId, false);
-            // A missing script info becomes a null script here rather than aborting.
-            this.m_canvas.CreateWallContainer((scriptInfo == null) ? null : scriptInfo.Script);
-        }
-
-        /// <summary>
-        /// The louver sash tool is chosen only when the LouverSash check returns Type 0. The fold
-        /// and screen tool methods below follow the same pattern with their own keys.
-        /// </summary>
-        private async void SelectLouverSashTool()
-        {
-            CheckFunctionOutput output = await CcCenterService.GetGetCheckFunctionOutput(CenterFunctionKey.LouverSash, false);
-            if (output.Type == 0)
-            {
-                this.m_canvas.CommandSelectDrawTool(LouverSash.MenuName);
-            }
-        }
-
-        private async void SelectFoldLouverLeafTool()
-        {
-            CheckFunctionOutput output = await CcCenterService.GetGetCheckFunctionOutput(CenterFunctionKey.FoldLouverLeaf, false);
-            if (output.Type == 0)
-            {
-                this.m_canvas.CommandSelectDrawTool(FoldLouverLeaf.MenuName);
-            }
-        }
 
         private async void SelectFoldLeafTool()
         {
@@ -199,22 +154,6 @@ namespace DesignCenter.Design
             }
         }
 
-        private async void SelectFoldScreenLeafTool()
-        {
-            CheckFunctionOutput output = await CcCenterService.GetGetCheckFunctionOutput(CenterFunctionKey.FoldScreenLeaf, false);
-            if (output.Type == 0)
-            {
-                this.m_canvas.CommandSelectDrawTool(FoldScreenLeaf.MenuName);
-            }
-        }
 
-        private async void SelectVScreenSashTool()
-        {
-            CheckFunctionOutput output = await CcCenterService.GetGetCheckFunctionOutput(CenterFunctionKey.VScreenSash, false);
-            if (output.Type == 0)
-            {
-                this.m_canvas.CommandSelectDrawTool(VScreenSash.MenuName);
-            }
-        }
     }
 }

@@ -39,6 +39,7 @@ namespace DesignCenter.Design
         private XtraTabPage tpLClient;
         private DesignCanvas m_canvas;
         private OrderInfoControl orderInfoControl1;
+        private ProfilePanel rightPanel;
         private PropertyGrid pgProperty;
         private GalleryControl gc_annex;
         private ComboBox cboFrame;
@@ -60,8 +61,8 @@ namespace DesignCenter.Design
         private CCOrderData _ccOrderData;
         private OrderData _currentOrder;
         private FinanceOrderGroup _financeOrderGroup;
-        private string _filename;
-        private string _filename_Eng;
+        private string _filename = "";
+        private string _filename_Eng = "";
         private int _catelogId;
         private int _seriesId;
         private bool _isLoadingData;
@@ -86,6 +87,10 @@ namespace DesignCenter.Design
         private List<ProcessStepPriceData> processStepPriceDatas;
         private List<ImageModel> imageList = new List<ImageModel>();
         private GalleryItem rightClickGalleryItem;
+
+        // The drawing's top view: TopView is still out of the build, so there is none and an
+        // order's top_view_data stays empty.
+        private DesignModel _topView;
 
         #endregion
 
@@ -163,6 +168,12 @@ namespace DesignCenter.Design
 
         public List<OrderOutitemMapper> SubOrderList { get; set; }
 
+        /// <summary>The library folder a template is saved into; none keeps the template's own.</summary>
+        public DesignCatelogData DesignCatelog { get; set; }
+
+        /// <summary>The order attributes of the order saved last, which the next new order starts from.</summary>
+        public List<OrderAttrData> OrderAttrs { get; set; }
+
         #endregion
 
         public void SetPositionInfo(UnitPoint unitpos)
@@ -198,6 +209,11 @@ namespace DesignCenter.Design
         public System.Threading.Tasks.Task ShowPendingOrderInfo(CCOrderData ccOrder, bool needAutoSetProfile)
         {
             return LoadCCOrder(ccOrder, needAutoSetProfile);
+        }
+
+        private Task LoadOrderGroupThumbAsync(CCOrderData order)
+        {
+            return UpdateAnnexAsync(order);
         }
 
         private System.Threading.Tasks.Task<double> GetComputedArea()
@@ -279,7 +295,17 @@ namespace DesignCenter.Design
 
         public Task ShowOrderInfo(OrderData orderData, bool needAutoSetProfile = false, EditorMode editmode = EditorMode.Order)
         {
+            _currentOrder = orderData;
             return ShowPendingOrderInfo(orderData, needAutoSetProfile, editmode);
+        }
+
+        /// <summary>
+        /// Loads the design order of a production order onto the canvas.
+        /// </summary>
+        private Task ShowPendingOrderInfo(int? ccOrderId, int? ccOrderItemId, bool needAutoSetProfile, EditorMode editmode)
+        {
+            var ccOrder = ccOrderId.HasValue ? new CCOrderData { id = ccOrderId.Value, order_id = _currentOrder == null ? (int?)null : _currentOrder.id } : null;
+            return LoadCCOrder(ccOrder, needAutoSetProfile);
         }
 
         #endregion
@@ -333,6 +359,10 @@ namespace DesignCenter.Design
             Frame.InitFrames(m_canvas, _modelData.ActiveLayer as DrawingLayer);
             _catelogId = design.catelog_id ?? 0;
             ResetProfileData();
+            var solutions = rightPanel.LoadProfileData(design.profile_solution_id, design.addon_solution_id);
+            SelectedProfileSolutionData = solutions.Item1;
+            SelectedAddonSolutionData = solutions.Item2;
+            SelectedSeriesData = rightPanel._currentSeries;
             UpdateTopView();
             SetNullFrameScriptId();
             m_canvas.DoInvalidate(true);
@@ -401,6 +431,7 @@ namespace DesignCenter.Design
             this.tpLClient = new XtraTabPage();
             this.m_canvas = new DesignCanvas(this, _modelData);
             this.orderInfoControl1 = new OrderInfoControl();
+            this.rightPanel = new ProfilePanel();
             this.pgProperty = new PropertyGrid();
             this.gc_annex = new GalleryControl();
             this.cboFrame = new ComboBox();
@@ -436,7 +467,6 @@ namespace DesignCenter.Design
             this.flClient.Dock = DockStyle.Fill;
             this.flClient.Name = "flClient";
             this.flClient.TabPages.AddRange(new XtraTabPage[] { this.tpCanvas, this.tpLClient });
-            this.flClient.SelectedPageChanged += new TabPageChangedEventHandler(this.flClient_TabPageChanged);
             this.tpWindow.Name = "tpWindow";
             this.tpWindow.Controls.Add(this.flClient);
             this.tcEditor.Dock = DockStyle.Fill;
@@ -457,9 +487,15 @@ namespace DesignCenter.Design
             this.xtraTabControl1.Name = "xtraTabControl1";
             this.xtraTabControl1.TabPages.AddRange(new XtraTabPage[] { this.page_order, this.page_property });
 
+            this.rightPanel.Dock = DockStyle.Left;
+            this.rightPanel.Width = 220;
+            this.rightPanel.Name = "rightPanel";
+            this.rightPanel.OnProductSeriesSelected += this.rightPanel_OnProductSeriesSelected;
+
             this.ClientSize = new System.Drawing.Size(1200, 760);
             this.Controls.Add(this.tcEditor);
             this.Controls.Add(this.xtraTabControl1);
+            this.Controls.Add(this.rightPanel);
             this.Name = "DesignEditorDlg";
             this.Text = CommonWords.Design;
         }

@@ -48,7 +48,7 @@ namespace DesignCenter.Design
 
         private void ResetOrderAttrId(OrderAttrData a) { a.id = 0; }
 
-        private IEnumerable<Glass> GetFrameGlasses(Frame frame) { return frame.FrameGlass; }
+        private IEnumerable<Glass> GetFrameGlasses(Frame frame) { return frame.GlassList; }
 
         private double GetBomCost(OutitemBomData o) { return o.cc_outitem_bom_item == null ? 0 : o.cc_outitem_bom_item.Sum(i => i.cost ?? 0); }
 
@@ -89,6 +89,6 @@ namespace DesignCenter.Design
         private void fjz(OutitemBomData p) { _outitemBomList.Remove(p); }
 
         /// <summary>The tag whose note and formats the rows added by hand take.</summary>
-        private static bool fka(ScriptTagData t) { return t.calculation == CalculationType.次公式; }
+        private static bool fka(ScriptTagData t) { return (CalculationType)t.calculation == CalculationType.次公式; }
     }
 }

@@ -356,7 +356,7 @@ namespace DesignCenter.Design
                 {
                     endUserMoneys = oldEndUserMoneys;
                 }
-                if (_currentOrder != null && _currentOrder.CCOrder != null && _currentOrder.CCOrder.cost_type == QuoteType.Manual)
+                if (_currentOrder != null && _currentOrder.CCOrder != null && (QuoteType)_currentOrder.CCOrder.cost_type == QuoteType.Manual)
                 {
                     List<OutitemCostData> oldCosts = _currentOrder == null || _currentOrder.outitem_cost == null ? null : _currentOrder.outitem_cost.ToList();
                     if (oldCosts != null && oldCosts.Count != 0)
@@ -506,7 +506,7 @@ namespace DesignCenter.Design
                     OrderOutitemMapper postResult = await CydeTo.MyHttpClient.PostAsJsonAsync<OrderOutitemMapper>("api/OrderGroup/PostFullOrder", fullData, true);
                     // The group list gets a shallow copy, so later edits to _currentOrder, such as
                     // the display fields set below, do not change the group's entry.
-                    savedOrder = global::Helper.CopyHelper.ShallowCopyEntity<OrderData>(postResult.Order);
+                    savedOrder = CopyHelper.ShallowCopyEntity<OrderData>(postResult.Order);
                     _currentOrder = postResult.Order;
                     _currentOrder.project_addr = OrderInfoData.projectAddr;
                     // The buyer is filled from the project address, the same as project_addr.
@@ -623,13 +623,13 @@ namespace DesignCenter.Design
                     // order instead of overwriting this one.
                     if (_currentOrder != null)
                     {
-                        _currentOrder = global::Helper.CopyHelper.ShallowCopyEntity<OrderData>(_currentOrder);
+                        _currentOrder = CopyHelper.ShallowCopyEntity<OrderData>(_currentOrder);
                         _currentOrder.id = -1;
                         _currentOrder.outitem_money = null;
                     }
                     if (_ccOrderData != null)
                     {
-                        _ccOrderData = global::Helper.CopyHelper.ShallowCopyEntity<CCOrderData>(_ccOrderData);
+                        _ccOrderData = CopyHelper.ShallowCopyEntity<CCOrderData>(_ccOrderData);
                         _ccOrderData.id = -1;
                     }
                     using (AlertDlg alertDlg = new AlertDlg(MessageInfo.SaveSuccess, string.Format(MessageInfo.SaveIfContinue, CommonWords.Order)))

@@ -13,7 +13,7 @@ namespace Canvas
     /// 画布的数据：图层、选中的图元和按名字注册的图形工具
     /// </summary>
     [ProtoContract]
-    public class DataModel : IModel
+    public partial class DataModel : IModel
     {
         // Tools are selected by MenuName and registered by ObjectType, which differ only in the
         // case of the first letter ("Sash" and "sash").

@@ -3,7 +3,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// A customer (dealer) of the company.
     /// </summary>
-    public class CustomerData
+    public partial class CustomerData
     {
         public int id { get; set; }
         public string name { get; set; }

@@ -43,7 +43,7 @@ namespace CydeTo.DataTools
         public string product_name { get; set; }
         public CCOrderStatus status { get; set; }
         public string order_status { get; set; }
-        public QuoteType quote_type { get; set; }
+        public QuoteType? quote_type { get; set; }
         public AgentOrderStatus agent_status { get; set; }
         public CCOrderSource source { get; set; }
         public int? order_confirm_log_id { get; set; }
@@ -77,7 +77,12 @@ namespace CydeTo.DataTools
         [Description("图纸已确认")] DrawingHadConfirmed = 3,
         [Description("报价单已生成")] QuotationHadCreated = 4,
         [Description("报价单已审核")] QuotationHadChecked = 5,
-        [Description("报价单已确认")] QuotationHadConfirmed = 6
+        [Description("报价单已确认")] QuotationHadConfirmed = 6,
+        [Description("意向单")] Pending = 7,
+        [Description("意向单已确认")] Confirm = 8,
+        [Description("已取消")] Canceled = 9,
+        [Description("意向单已取消")] PendingCanceled = 10,
+        [Description("已下单")] Ordered = 11
     }
 
     /// <summary>

@@ -5,7 +5,7 @@ namespace CydeTo.DataTools
 {
     public partial class OrderData
     {
-        public bool money_lock { get; set; }
+        public bool? money_lock { get; set; }
 
         /// <summary>
         /// The design column's text: whether the order has a design yet.

@@ -5,6 +5,7 @@ namespace CydeTo.DataTools
     /// </summary>
     public enum BarType
     {
+        管材 = 70,
         Other = 0,
         Bar1 = 1,
         BarKC = 2,

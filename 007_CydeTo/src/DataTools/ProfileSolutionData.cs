@@ -5,7 +5,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// A profile solution of a product series, with its items.
     /// </summary>
-    public class ProfileSolutionData
+    public partial class ProfileSolutionData
     {
         public int id { get; set; }
         public string solution_name { get; set; }

@@ -12,6 +12,8 @@ namespace CydeTo.DataTools {
         [Description("系统报价")]
         Auto = SystemQuote,
         [Description("手动报价")]
-        Manual = CustomQuote
+        Manual = CustomQuote,
+        [Description("无报价")]
+        无报价 = 2
     }
 }

@@ -56,7 +56,7 @@ namespace CydeTo.DataTools
     {
         public int id { get; set; }
         public string name { get; set; }
-        public int? tb_type { get; set; }
+        public byte? tb_type { get; set; }
         public int priority { get; set; }
         public List<ScriptTbVarItem> ScriptTbVarItems { get; set; }
     }
@@ -192,7 +192,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// A value an order gives one field of its form.
     /// </summary>
-    public class OrderAttrData
+    public partial class OrderAttrData
     {
         public int id { get; set; }
         public int? order_id { get; set; }

@@ -18,7 +18,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// A right that a role holds.
     /// </summary>
-    public class Privilege_ActionData
+    public partial class Privilege_ActionData
     {
         public int ID { get; set; }
         public string Name { get; set; }

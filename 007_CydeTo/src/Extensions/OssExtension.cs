@@ -8,7 +8,7 @@ namespace CydeTo.Extensions
     /// <summary>
     /// Images kept in the object store, fetched by their url.
     /// </summary>
-    public static class OssExtension
+    public static partial class OssExtension
     {
         public static async Task<Image> GetImageFromUrl(this string url)
         {

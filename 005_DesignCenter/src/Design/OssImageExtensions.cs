@@ -1,0 +1,65 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using Canvas.Extension;
+using CydeTo.DataTools;
+using CydeTo.Extensions;
+
+namespace DesignCenter.Design
+{
+    /// <summary>
+    /// An order's pictures kept in the object store: the window's picture goes into thumb_url, each
+    /// glass row's picture into its glass_file.
+    /// </summary>
+    public static class OssImageExtensions
+    {
+        public static void UploadWindowImageToOss(this CCOrderData order, string folder)
+        {
+            if (order.content == null || order.content.Length == 0)
+                return;
+            using (Image image = CanvasExtension.GetWindowImage(order.content))
+            using (var stream = new MemoryStream())
+            {
+                image.Save(stream, ImageFormat.Png);
+                order.thumb_url = OssExtension.Put(folder, stream.ToArray(), ".png");
+            }
+        }
+
+        public static void UploadGlassImageToOss(this List<OutitemGlassData> glasses, string folder)
+        {
+            foreach (var glass in glasses)
+            {
+                if (glass.image != null && glass.image.Length > 0)
+                {
+                    glass.glass_file = OssExtension.Put(folder, glass.image, ".png");
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// The attributes an order's drawing carries.
+    /// </summary>
+    public static class DrawingAttrExtension
+    {
+        /// <summary>
+        /// The drawing carries the window code it is saved under.
+        /// </summary>
+        public static System.Threading.Tasks.Task SetDrawingAttr(this CCOrderData order, string ccCode)
+        {
+            order.cc_code = ccCode;
+            return System.Threading.Tasks.Task.CompletedTask;
+        }
+    }
+
+    /// <summary>
+    /// What the editor posts to save an order: the order panel's data and the order's lists
+    /// (api/OrderGroup/PostFullOrder, PutFullOrder).
+    /// </summary>
+    public class OrderFullData
+    {
+        public Canvas.UiTools.OrderInfoControlData OrderInfo { get; set; }
+        public OrderOutitemMapper OrderMapper { get; set; }
+    }
+}

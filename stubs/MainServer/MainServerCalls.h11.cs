@@ -1,0 +1,119 @@
+// The main server's calls of the design editor whose meaning isn't the generic REST one: an order
+// saved whole (its design order, production order and lists) and read back by order, a window code
+// checked for uniqueness in its contract, a template's use counted, and an order's annex photos.
+using System;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+
+namespace MainServer
+{
+    public partial class Program
+    {
+        private static readonly string[] OrderLists = { "OutitemBomList", "OutitemGlassList", "OutitemAddonList", "OutitemMoneyList", "OutitemMoneyEndUserList", "OutitemCostList", "OutitemTagList", "ProcessStepPriceList", "OrderAttrs" };
+
+        // Runs after Calls is made: MainServerCalls.cs comes first among the files of the class.
+        private static readonly bool OrderCallsAdded = AddOrderCalls();
+
+        private static bool AddOrderCalls()
+        {
+            Calls["POST OrderGroup/PostFullOrder"] = (data, call, id) => SaveFullOrder(data, (JObject)call.Json);
+            Calls["PUT OrderGroup/PutFullOrder"] = (data, call, id) => SaveFullOrder(data, (JObject)call.Json);
+            Calls["POST OrderGroup/CheckCCCode"] = (data, call, id) => Records(data, "Order").OfType<JObject>().Any(o =>
+                Matches(o["cc_code"], call.Query["ccCode"]) && Matches(o["finance_group_id"], call.Query["financeId"]) && !Matches(o["id"], call.Query["orderId"]));
+            Calls["GET CCOutitem/GetOutitemMaterialByOrderId"] = (data, call, id) => OrderMaterials(data, call.Query["order_id"]);
+            Calls["PUT CCDesign/PutDesignFrequency"] = (data, call, id) => CountDesignUse(data, id);
+            Calls["GET OrderAnnexPhoto/GetOrderAnnexPhotoByOrderId"] = (data, call, id) => new JArray(Records(data, "OrderAnnexPhoto").Where(p => Matches(p["order_id"], call.Query["orderid"])));
+            Calls["GET OrderAnnexPhoto/Removeorderannexphoto"] = (data, call, id) =>
+            {
+                var photo = Find(Records(data, "OrderAnnexPhoto"), id);
+                photo?.Remove();
+                return photo == null ? null : new JValue("ok");
+            };
+            return true;
+        }
+
+        /// <summary>
+        /// Keeps the design order (CCOrder) and its production order (Order), adding them when they
+        /// are new, and replaces the order's lists; answers both with the lists.
+        /// </summary>
+        private static JToken SaveFullOrder(JObject data, JObject full)
+        {
+            var info = (JObject)full["OrderInfo"] ?? new JObject();
+            var mapper = (JObject)full["OrderMapper"];
+            var ccOrders = Records(data, "CCOrder");
+            var orders = Records(data, "Order");
+            var ccOrder = (JObject)mapper["CadOrder"];
+            var heldCc = ccOrder["id"] != null && ccOrder["id"].Type == JTokenType.Integer && (int)ccOrder["id"] > 0 ? Find(ccOrders, (string)ccOrder["id"]) : null;
+            if (heldCc != null)
+            {
+                heldCc.Merge(ccOrder, ReplaceArrays);
+                ccOrder = heldCc;
+            }
+            else
+            {
+                ccOrder = Add(ccOrders, ccOrder);
+            }
+            var order = Find(orders, (string)ccOrder["order_id"]);
+            if (order == null)
+            {
+                order = Add(orders, new JObject { ["id"] = 0 });
+                ccOrder["order_id"] = order["id"];
+            }
+            order.Merge(new JObject
+            {
+                ["cc_code"] = info["cc_code"],
+                ["count"] = info["count"],
+                ["money"] = info["money"],
+                ["finance_group_id"] = info["financeGroupId"],
+                ["script_id"] = info["scriptId"],
+                ["customer_id"] = info["customerId"],
+                ["cc_order_id"] = ccOrder["id"],
+                ["status"] = ccOrder["order_status"]
+            });
+            var materials = Records(data, "CCOutitem");
+            Find(materials, (string)order["id"])?.Remove();
+            var lists = new JObject { ["id"] = order["id"], ["OrderId"] = order["id"] };
+            foreach (var name in OrderLists)
+            {
+                lists[name] = mapper[name] ?? new JArray();
+            }
+            materials.Add(lists);
+            var answer = (JObject)lists.DeepClone();
+            answer.Remove("id");
+            answer["Order"] = order.DeepClone();
+            answer["CadOrder"] = ccOrder.DeepClone();
+            answer["Order"]["CCOrder"] = ccOrder.DeepClone();
+            return answer;
+        }
+
+        /// <summary>
+        /// The lists of the order (a design order's own are asked for by its negated id).
+        /// </summary>
+        private static JToken OrderMaterials(JObject data, string orderId)
+        {
+            int id = int.Parse(orderId);
+            if (id < 0)
+            {
+                var ccOrder = Find(Records(data, "CCOrder"), (-id).ToString());
+                id = ccOrder == null || ccOrder["order_id"] == null || ccOrder["order_id"].Type != JTokenType.Integer ? 0 : (int)ccOrder["order_id"];
+            }
+            var lists = Find(Records(data, "CCOutitem"), id.ToString());
+            var answer = new JObject { ["OrderId"] = id };
+            foreach (var name in OrderLists)
+            {
+                answer[name] = lists == null ? new JArray() : lists[name].DeepClone();
+            }
+            return answer;
+        }
+
+        private static JToken CountDesignUse(JObject data, string id)
+        {
+            var design = Find(Records(data, "CCDesign"), id);
+            if (design != null)
+            {
+                design["frequency"] = (design["frequency"] == null || design["frequency"].Type != JTokenType.Integer ? 0 : (int)design["frequency"]) + 1;
+            }
+            return design;
+        }
+    }
+}
