@@ -20,6 +20,7 @@ namespace DesignCenter
             Tuple.Create("Privileges", "privilege_action_set", typeof(SystemConfiguration.PrivilegeActionSetDlg)),
             Tuple.Create("Brands for burden", "brand_for_burden", typeof(CydeTo.UiTools.BrandForBurdenDlg)),
             Tuple.Create("Customer discounts", "customer_money_discount", typeof(CydeTo.UiTools.CustomerMoneyDiscountPanel)),
+            Tuple.Create("Design templates", "design_template", typeof(Design.DesignEditorDlg)),
         };
 
         public MainWindow()

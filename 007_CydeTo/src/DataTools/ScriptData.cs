@@ -56,7 +56,7 @@ namespace CydeTo.DataTools
     {
         public int id { get; set; }
         public string name { get; set; }
-        public int? tb_type { get; set; }
+        public byte? tb_type { get; set; }
         public int priority { get; set; }
         public List<ScriptTbVarItem> ScriptTbVarItems { get; set; }
     }
