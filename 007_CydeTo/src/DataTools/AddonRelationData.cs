@@ -9,7 +9,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// An addon that comes with another addon.
     /// </summary>
-    public class AddonRelationData
+    public partial class AddonRelationData
     {
         public int id { get; set; }
         public int? base_id { get; set; }
@@ -31,7 +31,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// An addon of an addon solution, taken when its condition holds.
     /// </summary>
-    public class AddonSolutionItemData
+    public partial class AddonSolutionItemData
     {
         public int id { get; set; }
         public int? addon_solution_id { get; set; }
@@ -41,7 +41,7 @@ namespace CydeTo.DataTools
         public string category { get; set; }
         public string enable_condition { get; set; }
         public string quantity { get; set; }
-        public double? rebate { get; set; }
+        public string rebate { get; set; }
         public bool is_factory_install { get; set; }
         public AddonData cc_addon { get; set; }
     }
@@ -62,11 +62,13 @@ namespace CydeTo.DataTools
     public class GasketData
     {
         public int id { get; set; }
+        public int? series_id { get; set; }
+        public GasketType type { get; set; }
         public string code { get; set; }
         public string name { get; set; }
         public string unit { get; set; }
         public string category { get; set; }
-        public double? length { get; set; }
+        public string length { get; set; }
         public bool is_factory_install { get; set; }
     }
 
@@ -82,7 +84,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// An addon or a glass that a grille template uses.
     /// </summary>
-    public class StripAddoData
+    public partial class StripAddoData
     {
         public int id { get; set; }
         public int? strip_id { get; set; }
@@ -90,7 +92,7 @@ namespace CydeTo.DataTools
         public string quantity { get; set; }
     }
 
-    public class StripGlassData
+    public partial class StripGlassData
     {
         public int id { get; set; }
         public int? strip_id { get; set; }

@@ -34,7 +34,7 @@ namespace CydeTo.DataTools
         public string produce_method { get; set; }
         public BarType profile_type { get; set; }
         public BomUsage bar_usage { get; set; }
-        public MaterialType material_type { get; set; }
+        public MaterialType? material_type { get; set; }
         public double length { get; set; }
         public double theory_length { get; set; }
         public double total_length { get; set; }
@@ -91,7 +91,7 @@ namespace CydeTo.DataTools
         public string glass_combination { get; set; }
         public string glass_design_info { get; set; }
         public string glass_file { get; set; }
-        public string shape { get; set; }
+        public int shape { get; set; }
         public string format1 { get; set; }
         public string format2 { get; set; }
         public string HeightFormulaString { get; set; }
@@ -144,7 +144,7 @@ namespace CydeTo.DataTools
         public string requirement { get; set; }
         public string format1 { get; set; }
         public string format2 { get; set; }
-        public AddonType type { get; set; }
+        public string type { get; set; }
         public double? quantity { get; set; }
         public double? theory_quantity { get; set; }
         public double? price { get; set; }
@@ -163,7 +163,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// One priced line of an order: a script money item and what it came to.
     /// </summary>
-    public class OutitemMoneyData
+    public partial class OutitemMoneyData
     {
         public int id { get; set; }
         public int order_id { get; set; }
@@ -181,7 +181,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// One label row of an order.
     /// </summary>
-    public class OutitemTagData
+    public partial class OutitemTagData
     {
         public int id { get; set; }
         public int order_id { get; set; }
@@ -197,8 +197,8 @@ namespace CydeTo.DataTools
         public string format2 { get; set; }
         public string format3 { get; set; }
         public string format4 { get; set; }
-        public double? quantity { get; set; }
-        public double? unit_quantity { get; set; }
+        public string quantity { get; set; }
+        public string unit_quantity { get; set; }
         public bool? disable { get; set; }
     }
 
@@ -249,13 +249,13 @@ namespace CydeTo.DataTools
     /// <summary>
     /// The price of one process step of an order.
     /// </summary>
-    public class ProcessStepPriceData
+    public partial class ProcessStepPriceData
     {
         public int id { get; set; }
         public int order_id { get; set; }
         public string name { get; set; }
-        public double? step_price { get; set; }
-        public double? quantity { get; set; }
+        public string step_price { get; set; }
+        public string quantity { get; set; }
         public double? son_count { get; set; }
     }
 }
