@@ -61,28 +61,6 @@ namespace DesignCenter.Order
             this.bbiwhatPreview = Item("预览", null);
             this.bbiwechatConfirm = Item("微信确认", this.bbiwechatConfirm_ItemClick);
             this.bsiGroupArea = new DevExpress.XtraBars.BarStaticItem();
-            var tools = new DevExpress.XtraBars.Bar(this.barManager1, "tools");
-            tools.AddItems(new DevExpress.XtraBars.BarItem[] {
-                this.bbiSave, Item("设计下单", (s, e) => this.Design()), Item("图库下单", (s, e) => this.OrderAdd()),
-                Item("条件下单", (s, e) => this.conditionBtnAddOrder_Click(s, e)), this.bbiBatchOrder,
-                Item("业务审核", (s, e) => this.StateChange()), Item("业务反审核", (s, e) => this.UnSubmitClerk()),
-                Item("客服审核", (s, e) => this.CustomerService_Check()), Item("财务审核", (s, e) => this.OrderFinCheckAsync()),
-                Item("反审核", (s, e) => this.btnUnreview_ClickAsync()), this.bbiPrint, Item("打印标签", (s, e) => this.PrintLabel()),
-                Item("打印意向单", this.btn_print_CCOrder_ItemClick), Item("型材锯切表", (s, e) => this.SaveGroupOutitemToExcelAsync()),
-                Item("五金表", (s, e) => this.SaveGroupAddonToExcelAsync()), Item("配件表", (s, e) => this.addonBtn_Click()),
-                Item("玻璃表", (s, e) => this.glassBtn_Click()), Item("下料数据", (s, e) => this.OrderData_Import()),
-                Item("优化", (s, e) => this.AnalysisData()), Item("子单", (s, e) => this.btnGetSubOrder_Click(s, e)),
-                Item("发送ERP", (s, e) => this.sendOrder()), this.bbiLock, this.bbiUnlock, this.bbiwhatPreview, this.bbiwechatConfirm,
-                this.bsiGroupArea });
-            var orderMenu = new DevExpress.XtraBars.Bar(this.barManager1, "orders");
-            orderMenu.AddItems(new DevExpress.XtraBars.BarItem[] {
-                Item("意向单日志", this.btn_pending_cell_log_ItemClick), Item("订单日志", this.btn_order_cell_log_ItemClick),
-                Item("编辑订单", this.btn_edit_ItemClick), Item("删除意向单", this.btn_delete_CCOrder_ItemClick),
-                Item("标记已审", (s, e) => this.MarkAsCheck(this.GetSelectedCCOrder())), Item("取消标记", (s, e) => this.MarkAssignNotCheck(this.GetSelectedCCOrder())),
-                Item("保存顺序", (s, e) => this.SaveCcOrderIndex(this.CurrentGroup.CCOrders)),
-                Item("删除原单", this.biDeleteThumb_ItemClick), Item("删除全部原单", this.delImage_ItemClick),
-                Item("下载原单", this.oriImage_ItemClick), Item("下载全部原单", this.bbiDownOriImage_ItemClick) });
-
             this.slueCustomer = new DevExpress.XtraEditors.SearchLookUpEdit();
             this.slueCustomer.Properties.DisplayMember = "name";
             this.slueCustomer.Properties.ValueMember = "id";
@@ -94,7 +72,7 @@ namespace DesignCenter.Order
             this.teProductAddr = new DevExpress.XtraEditors.TextEdit();
             this.teFOGcode = new DevExpress.XtraEditors.TextEdit { ReadOnly = true };
             this.deHandleTime = new DevExpress.XtraEditors.DateEdit();
-            this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl { Dock = System.Windows.Forms.DockStyle.Top, Height = 120 };
+            this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl { Dock = System.Windows.Forms.DockStyle.Top, Height = 170 };
             this.layoutControl1.Root.AddItem("经销商", this.slueCustomer);
             this.lci_EndUserSelector = this.layoutControl1.Root.AddItem("终端客户", this.sule_EndUser);
             this.layoutControlItem11 = this.layoutControl1.Root.AddItem("客户", this.teBuyer);
@@ -131,6 +109,27 @@ namespace DesignCenter.Order
             this.Controls.Add(this.splitContainerControl2);
             this.Controls.Add(this.layoutControl3);
             this.Controls.Add(this.layoutControl1);
+            var tools = new DevExpress.XtraBars.Bar(this.barManager1, "tools");
+            tools.AddItems(new DevExpress.XtraBars.BarItem[] {
+                this.bbiSave, Item("设计下单", (s, e) => this.Design()), Item("图库下单", (s, e) => this.OrderAdd()),
+                Item("条件下单", (s, e) => this.conditionBtnAddOrder_Click(s, e)), this.bbiBatchOrder,
+                Item("业务审核", (s, e) => this.StateChange()), Item("业务反审核", (s, e) => this.UnSubmitClerk()),
+                Item("客服审核", (s, e) => this.CustomerService_Check()), Item("财务审核", (s, e) => this.OrderFinCheckAsync()),
+                Item("反审核", (s, e) => this.btnUnreview_ClickAsync()), this.bbiPrint, Item("打印标签", (s, e) => this.PrintLabel()),
+                Item("打印意向单", this.btn_print_CCOrder_ItemClick), Item("型材锯切表", (s, e) => this.SaveGroupOutitemToExcelAsync()),
+                Item("五金表", (s, e) => this.SaveGroupAddonToExcelAsync()), Item("配件表", (s, e) => this.addonBtn_Click()),
+                Item("玻璃表", (s, e) => this.glassBtn_Click()), Item("下料数据", (s, e) => this.OrderData_Import()),
+                Item("优化", (s, e) => this.AnalysisData()), Item("子单", (s, e) => this.btnGetSubOrder_Click(s, e)),
+                Item("发送ERP", (s, e) => this.sendOrder()), this.bbiLock, this.bbiUnlock, this.bbiwhatPreview, this.bbiwechatConfirm,
+                this.bsiGroupArea });
+            var orderMenu = new DevExpress.XtraBars.Bar(this.barManager1, "orders");
+            orderMenu.AddItems(new DevExpress.XtraBars.BarItem[] {
+                Item("意向单日志", this.btn_pending_cell_log_ItemClick), Item("订单日志", this.btn_order_cell_log_ItemClick),
+                Item("编辑订单", this.btn_edit_ItemClick), Item("删除意向单", this.btn_delete_CCOrder_ItemClick),
+                Item("标记已审", (s, e) => this.MarkAsCheck(this.GetSelectedCCOrder())), Item("取消标记", (s, e) => this.MarkAssignNotCheck(this.GetSelectedCCOrder())),
+                Item("保存顺序", (s, e) => this.SaveCcOrderIndex(this.CurrentGroup.CCOrders)),
+                Item("删除原单", this.biDeleteThumb_ItemClick), Item("删除全部原单", this.delImage_ItemClick),
+                Item("下载原单", this.oriImage_ItemClick), Item("下载全部原单", this.bbiDownOriImage_ItemClick) });
             this.ClientSize = new System.Drawing.Size(1100, 700);
             this.Text = "合同";
             this.Shown += new System.EventHandler(this.OrderGroupDlg_Shown);
