@@ -21,6 +21,8 @@ namespace DesignCenter
             Tuple.Create("Brands for burden", "brand_for_burden", typeof(CydeTo.UiTools.BrandForBurdenDlg)),
             Tuple.Create("Customer discounts", "customer_money_discount", typeof(CydeTo.UiTools.CustomerMoneyDiscountPanel)),
             Tuple.Create("Design templates", "design_template", typeof(Design.DesignEditorDlg)),
+            Tuple.Create("New contract", "order_group", typeof(Order.OrderGroupDlg)),
+            Tuple.Create("Pending-order project", "order_project", typeof(Order.CCOrderProjectMgmDlg)),
         };
 
         public MainWindow()
