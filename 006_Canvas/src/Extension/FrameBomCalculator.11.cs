@@ -234,7 +234,7 @@ namespace Canvas.Extension
         {
 
 
-            frame.Bars.ForEach(bar =>
+            frame.GetBarsInFrame2().ForEach(bar =>
                 {
                     //设置好颜色后进行公式求解
                     SetBarColor(_colorInfo, bar.ProfileData); //对双色铝材进行内外色切换

@@ -11,7 +11,7 @@ namespace Canvas.MyDrawTools
     // the colour and auxiliary-bar calculators among its children.
     public partial class Frame
     {
-        public int? AddonSolutionId { get; set; }
+        public int AddonSolutionId { get; set; }
 
         public StripTemplateData StripTemplate { get; set; }
 

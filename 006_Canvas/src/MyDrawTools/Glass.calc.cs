@@ -6,7 +6,7 @@ namespace Canvas.MyDrawTools
     // 报价与算料用到的玻璃尺寸：面积以平方米计，位置是玻璃所在的格子
     public partial class Glass
     {
-        public GlassInfo GlassInfo { get; set; }
+        public GlassInfo GlassInfo { get; set; } = new GlassInfo();
 
         public GlassPatternData GlassPattern
         {

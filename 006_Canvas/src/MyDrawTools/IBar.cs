@@ -43,16 +43,19 @@ namespace Canvas.MyDrawTools
         Frame DockingFrame { get; set; }
     }
 
+    /// <summary>
+    /// Where a bar sits; the description is the position the formulas and notes name (定位).
+    /// </summary>
     public enum BarPosition
     {
-        Top,
-        Bottom,
-        Left,
-        Right,
-        TopLeft,
-        TopRight,
-        BottomLeft,
-        BottomRight,
+        [System.ComponentModel.Description("上")] Top,
+        [System.ComponentModel.Description("下")] Bottom,
+        [System.ComponentModel.Description("左")] Left,
+        [System.ComponentModel.Description("右")] Right,
+        [System.ComponentModel.Description("左上")] TopLeft,
+        [System.ComponentModel.Description("右上")] TopRight,
+        [System.ComponentModel.Description("左下")] BottomLeft,
+        [System.ComponentModel.Description("右下")] BottomRight,
         LeftMiddleBar,
         RightMiddleBar,
         IBarUp,

@@ -34,7 +34,7 @@ namespace CydeTo.DataTools
     public partial class AddonSolutionItemData
     {
         public int id { get; set; }
-        public int? addon_solution_id { get; set; }
+        public int addon_solution_id { get; set; }
         public string addon_id { get; set; }
         public string code { get; set; }
         public string name { get; set; }

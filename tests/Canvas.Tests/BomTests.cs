@@ -1,0 +1,153 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Canvas.Extension;
+using Canvas.MyDrawTools;
+using Canvas.UiTools;
+using CydeTo;
+using CydeTo.DataTools;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Canvas.Tests
+{
+    // The bill of materials of a frame 1500 x 1200 with a mullion at x = 700, a sash in the right cell and glass in
+    // the left one, by the profiles, glass and script of stubs/MainServer/seed.h8.json.
+    public class BomTests
+    {
+        private class ClickCanvas : CanvasCtrl
+        {
+            public ClickCanvas(DesignModel model) : base(null, model)
+            {
+                Size = new System.Drawing.Size(1800, 1500);
+                m_screenResolution = 1;
+            }
+
+            public void Click(double x, double y)
+            {
+                var p = ToScreen(new UnitPoint(x, y));
+                var e = new MouseEventArgs(MouseButtons.Left, 1, (int)p.X, (int)p.Y, 0);
+                OnMouseDown(e);
+                OnMouseUp(e);
+            }
+        }
+
+        // The seed's records of a kind, as the main server hands them to the loaders.
+        private class SeedLoader<T> : BaseDataLoader<T>
+        {
+            private readonly string _key;
+
+            public SeedLoader(string key)
+            {
+                _key = key;
+            }
+
+            protected override Task<List<T>> LoadInternal()
+            {
+                return Task.FromResult((Seed()[_key] ?? new JArray()).ToObject<List<T>>());
+            }
+        }
+
+        private static JToken Seed()
+        {
+            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", ".."));
+            return JObject.Parse(File.ReadAllText(Path.Combine(root, "stubs", "MainServer", "seed.h8.json")))["mainServer"];
+        }
+
+        private static async Task<ScriptInfoData> Load()
+        {
+            Program.CurrentUserEntity = new UserEntity { Parameters = new ParameterData() };
+            var script = Seed()["Scripts/GetScriptInfoData"].ToObject<ScriptInfoData>();
+            ScriptInfoDataHelper.ScriptInfoDatas.RemoveAll(s => s.Script.id == script.Script.id);
+            ScriptInfoDataHelper.ScriptInfoDatas.Add(script);
+            DataLoaderFactory.Instance.Register(new SeedLoader<ProfileData>("CCProfile"));
+            DataLoaderFactory.Instance.Register(new SeedLoader<AddonData>("CCAddon"));
+            DataLoaderFactory.Instance.Register(new SeedLoader<AddonSolutionItemData>("CCAddonSolutionItem"));
+            await DataLoaderFactory.Instance.GetLoader<ProfileData>().Load(true);
+            await DataLoaderFactory.Instance.GetLoader<AddonData>().Load(true);
+            return script;
+        }
+
+        private static DesignModel Design()
+        {
+            var model = new DesignModel();
+            var canvas = new ClickCanvas(model);
+            canvas.CommandSelectDrawTool(Frame.ObjectType);
+            canvas.Click(0, 0);
+            canvas.Click(1500, 1200);
+            canvas.CommandSelectDrawTool(Mullion.ObjectType);
+            canvas.Click(700, 500);
+            canvas.CommandSelectDrawTool(Sash.ObjectType);
+            canvas.Click(1100, 500);
+            canvas.CommandEscape();
+            var frame = model.WindowFrames.Single();
+            frame.ScriptId = 8;
+            var profiles = ProfileDataHelper.ProfileDatas;
+            frame.Bars.ForEach(b => b.ProfileData = profiles[0]);
+            frame.Mullions.ForEach(b => b.ProfileData = profiles[1]);
+            frame.SashList.SelectMany(s => s.LeafWindows).SelectMany(l => l.Bars).ToList().ForEach(b => b.ProfileData = profiles[2]);
+            frame.GlassList.Single().GlassData = Seed()["CCGlass"][0].ToObject<GlassData>();
+            return model;
+        }
+
+        // The bill, with the messages the calculator showed on the way (each closed as it opens).
+        private static async Task<Tuple<OrderOutitemMapper, List<string>>> Bom(DesignModel model, ScriptInfoData script)
+        {
+            var messages = new List<string>();
+            var closeMessages = new Timer { Interval = 200 };
+            closeMessages.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    messages.Add((box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(box) as string) ?? box.Text);
+                    box.Close();
+                }
+            };
+            closeMessages.Start();
+            var order = new OrderInfoControlData { color = "白", innerColor = "白", outterColor = "白" };
+            var bom = await new FrameBomCalculator(order, new CustomerData(), 1, "", script, 0, new List<OrderAttrData>(), model).FillOutItemMapper();
+            closeMessages.Stop();
+            return Tuple.Create(bom, messages);
+        }
+
+        [Fact]
+        public async Task TheBillHasTheProfilesGlassAndAddonsTheFormulasSay()
+        {
+            var script = await Load();
+
+            var result = await Bom(Design(), script);
+            var bom = result.Item1;
+
+            Assert.Empty(result.Item2);
+            // The frame's bars, the mullion (1200 less the two frame bars of 60) and the sash's two leaves as drawn;
+            // each frame bar's bead is its length less the script's 压线扣减 (20), and only the top bar has a
+            // top track ([定位]=='上').
+            var rows = bom.OutitemBomList.Select(b => b.name + " " + b.length).OrderBy(r => r).ToList();
+            Assert.Equal(new[] { "50扇 1080", "50扇 1080", "50扇 1080", "50扇 1080", "50扇 375", "50扇 375", "50扇 375", "50扇 375",
+                "60框 1200", "60框 1200", "60框 1500", "60框 1500", "80中梃 1080", "上滑轨 1500",
+                "压线 1180", "压线 1180", "压线 1480", "压线 1480", "玻璃胶条 3360" }, rows);
+            // The glass fills the left cell (600 x 1080, 100 a m²); its gasket is ([玻璃宽]+[玻璃高])*2; two corner
+            // pieces a frame bar.
+            var glass = bom.OutitemGlassList.Single();
+            Assert.Equal(new[] { 600.0, 1080, 64.8 }, new[] { glass.width, glass.height, glass.price.Value });
+            Assert.Equal(8, bom.OutitemAddonList.Where(a => a.name == "角码").Sum(a => a.quantity));
+        }
+
+        [Fact]
+        public async Task AGlassBelowItsMinimumAreaIsWeighedAndPricedAtTheMinimum()
+        {
+            var script = await Load();
+            var model = Design();
+            model.WindowFrames.Single().GlassList.Single().GlassData.louvre_min_area = 1;
+
+            var glass = (await Bom(model, script)).Item1.OutitemGlassList.Single();
+
+            // 0.648 m² is raised to 1 m²: 10 kg, at 100 a m².
+            Assert.Equal(new double?[] { 10, 100 }, new[] { glass.weight, glass.price });
+        }
+    }
+}
