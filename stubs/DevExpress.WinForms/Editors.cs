@@ -21,7 +21,7 @@ namespace DevExpress.XtraEditors
         public Appearance.FormAppearance Appearance { get; } = new Appearance.FormAppearance();
     }
 
-    public static class XtraMessageBox
+    public static partial class XtraMessageBox
     {
         public static bool AllowHtmlText { get; set; }
         public static DialogResult Show(string text) => MessageBox.Show(text);

@@ -119,7 +119,7 @@ namespace Canvas.Tests
         [Fact]
         public async Task AMoneyLineNamingAMissingVariableIsReportedAndTheOthersStillCome()
         {
-            LoadScript(s => s.ScriptMonies.Add(new ScriptMoneyData { id = 6, name = "运费", price = "[运费单价]", quantity = "1",
+            LoadScript(s => s.Moneys.Add(new ScriptMoneyData { id = 6, name = "运费", price = "[运费单价]", quantity = "1",
                 calc_method = ScriptMoneyData.ScriptMoneyDataCalcMethod.Frame, priority = 2 }));
             string message = null;
             var closeMessages = new Timer { Interval = 200 };

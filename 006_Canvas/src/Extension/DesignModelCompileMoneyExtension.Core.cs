@@ -33,12 +33,12 @@ namespace Canvas.Extension
                 foreach (var cf in frames ?? designModel.WindowFrames)
                 {
                     var scriptInfoData = await ScriptInfoDataHelper.GetScriptInfoById(cf.ScriptId ?? (int)scriptId, false);
-                    if (scriptInfoData == null || scriptInfoData.ScriptMonies == null)
+                    if (scriptInfoData == null || scriptInfoData.Moneys == null)
                         continue;
                     var compiler = new Compiler();
                     compiler.InitCustomerData(customerInfo);
                     PrepareVarData(designModel, scriptInfoData, compiler, cf.OrderAttrs.Count > 0 ? cf.OrderAttrs : orderAttrs, cf);
-                    var moneys = scriptInfoData.ScriptMonies.Where(m => m.calc_method != ScriptMoneyData.ScriptMoneyDataCalcMethod.Default)
+                    var moneys = scriptInfoData.Moneys.Where(m => m.calc_method != ScriptMoneyData.ScriptMoneyDataCalcMethod.Default)
                         .OrderBy(m => m.priority).ToList();
                     for (var i = 0; i < moneys.Count; i++)
                     {
@@ -78,12 +78,12 @@ namespace Canvas.Extension
                     }
                 }
                 var orderScript = await ScriptInfoDataHelper.GetScriptInfoById((int)scriptId, false);
-                if (orderScript != null && orderScript.ScriptMonies != null)
+                if (orderScript != null && orderScript.Moneys != null)
                 {
                     var compiler = new Compiler();
                     compiler.InitCustomerData(customerInfo);
                     PrepareVarData(designModel, orderScript, compiler, orderAttrs, null, outitemBomDatas, outitemGlassDatas, outitemAddonDatas);
-                    var moneys = orderScript.ScriptMonies.Where(m => m.calc_method == ScriptMoneyData.ScriptMoneyDataCalcMethod.Default)
+                    var moneys = orderScript.Moneys.Where(m => m.calc_method == ScriptMoneyData.ScriptMoneyDataCalcMethod.Default)
                         .OrderBy(m => m.priority).ToList();
                     for (var i = 0; i < moneys.Count; i++)
                     {
@@ -193,6 +193,7 @@ namespace Canvas.Extension
             var quantity = Convert.ToDouble(compiler.ParseValue(mon.quantity)) * count;
             var item = isEndUser ? new OutitemMoneyEndUserData() : new OutitemMoneyData();
             item.id = -1;
+            item.sequence_number = index;
             item.script_money_id = mon.id;
             item.name = compiler.ParseName(mon.name);
             item.price = price;
@@ -216,6 +217,37 @@ namespace Canvas.Extension
         {
             WindowCompilerHelper.ProduceLeafVar(compiler, opening);
             return CompileAndOutputMoneyData(compiler, mon, customerInfo, count, 0, frame.Guid, isEndUser);
+        }
+
+        /// <summary>
+        /// 报价【最终客户】：各框按框脚本、整单按订单脚本的最终客户价格算出的报价行；isAgent 时用代理商自己的价格。
+        /// </summary>
+        public static Task<List<OutitemMoneyEndUserData>> CompileMoneyEndUser(this DesignModel designModel, CustomerData customerInfo, int scriptId,
+            List<OrderAttrData> orderAttrs, int count, bool isAgent, List<OutitemBomData> outitemBomDatas = null,
+            List<OutitemGlassData> outitemGlassDatas = null, List<OutitemAddonData> outitemAddonDatas = null)
+        {
+            return designModel.DesignCompileMoneyForCustomerAsync(count, customerInfo, isAgent, scriptId, orderAttrs, outitemBomDatas,
+                outitemGlassDatas, outitemAddonDatas);
+        }
+
+        /// <summary>
+        /// 按扇计的报价行：扇面积(平方米)放进编译器后按公式算出。
+        /// </summary>
+        private static OutitemMoneyData CompileAshMoney(Frame frame, Compiler compiler, ScriptMoneyData mon, double ash, int count,
+            CustomerData customerInfo)
+        {
+            compiler.Produce("扇面积", MyMath.CalcuArea(ash));
+            return CompileAndOutputMoneyData(compiler, mon, customerInfo, count, 0, frame.Guid, true);
+        }
+
+        /// <summary>
+        /// 一个连接件按连接件公式的报价行(连接件类型、长度、单价等放进一个新的编译器)。
+        /// </summary>
+        private static OutitemMoneyData AddCoupleMoney(ICoupleObject couple, Frame frame, ScriptMoneyData mon, CustomerData customerInfo, int count)
+        {
+            var compiler = new Compiler();
+            compiler.InitCustomerData(customerInfo);
+            return CompilerCoupleMoney(frame, compiler, mon, new[] { couple }, count, customerInfo, true);
         }
     }
 }

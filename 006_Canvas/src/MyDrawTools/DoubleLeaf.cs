@@ -59,7 +59,7 @@ namespace Canvas.MyDrawTools
     /// 对开纱扇：一个框格里左右两扇纱扇
     /// </summary>
     [ProtoContract]
-    public class DoubleScreenLeaf : LeafGroup, IHasScreenLeafs, IOpening
+    public partial class DoubleScreenLeaf : LeafGroup, IHasScreenLeafs, IOpening
     {
         public static string ObjectType
         {

@@ -91,6 +91,22 @@ namespace Canvas.MyDrawTools
         /// <summary>
         /// The joining pieces this frame owns: those whose first frame it is, so a piece between two frames counts once.
         /// </summary>
+        /// <summary>
+        /// The openings of the frame: every leaf that opens.
+        /// </summary>
+        public List<Leaf> OpeningList
+        {
+            get { return OpenLeafs; }
+        }
+
+        /// <summary>
+        /// The square tubes among the frame's bars.
+        /// </summary>
+        public List<Bar> SquareBars
+        {
+            get { return GetBarsInFrame2().Where(b => b.BarType == BarType.Square || b.BarType == BarType.SquareBar || b.BarType == BarType.SQUARE).ToList(); }
+        }
+
         public List<ICoupleObject> CoupleObjects
         {
             get { return JoinCoupleObjects.Where(c => c.Frames.FirstOrDefault() == this).ToList(); }

@@ -17,6 +17,14 @@ namespace Canvas.MyDrawTools
         public List<Leaf> MatchedLeaves { get; } = new List<Leaf>();
 
         /// <summary>
+        /// The leaf's area in m², which a price line charged a leaf (ASH) reads.
+        /// </summary>
+        public double Ash
+        {
+            get { return System.Math.Abs(ActualWidth * ActualHeight) * 0.000001; }
+        }
+
+        /// <summary>
         /// The handle variables of the leaf's bar at pos (its position's name): how many shown handles the leaf has
         /// and whether one is on that bar.
         /// </summary>
@@ -54,5 +62,15 @@ namespace Canvas.MyDrawTools
     public partial class DoubleLeaf
     {
         public List<Leaf> MatchedLeaves { get; } = new List<Leaf>();
+
+        /// <summary>
+        /// The locks chosen for the pair of leaves.
+        /// </summary>
+        public List<AddonData> Locks { get; } = new List<AddonData>();
+    }
+
+    public partial class DoubleScreenLeaf
+    {
+        public List<AddonData> Locks { get; } = new List<AddonData>();
     }
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using CydeTo.DataTools.Addon;
 
 namespace Canvas.MyDrawTools
 {

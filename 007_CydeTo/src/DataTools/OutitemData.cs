@@ -163,7 +163,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// One priced line of an order: a script money item and what it came to.
     /// </summary>
-    public class OutitemMoneyData
+    public partial class OutitemMoneyData
     {
         public int id { get; set; }
         public int order_id { get; set; }
@@ -221,7 +221,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// One priced line of an order at the end user's prices.
     /// </summary>
-    public class OutitemMoneyEndUserData : OutitemMoneyData
+    public partial class OutitemMoneyEndUserData : OutitemMoneyData
     {
     }
 

@@ -37,7 +37,7 @@ namespace CydeTo.DataTools
         public List<ScriptVarData> Variables { get; set; }
         public List<ScriptTagData> Tags { get; set; }
         public List<ScriptValidationData> Validations { get; set; }
-        public List<ScriptMoneyData> ScriptMonies { get; set; }
+        public List<ScriptMoneyData> Moneys { get; set; }
         public List<ScriptCostData> Costs { get; set; }
         public List<OrderFormatData> OrderFormats { get; set; }
         public List<ScriptMinAreaData> MinAreas { get; set; }
@@ -56,7 +56,7 @@ namespace CydeTo.DataTools
     {
         public int id { get; set; }
         public string name { get; set; }
-        public int? tb_type { get; set; }
+        public byte? tb_type { get; set; }
         public int priority { get; set; }
         public List<ScriptTbVarItem> ScriptTbVarItems { get; set; }
     }

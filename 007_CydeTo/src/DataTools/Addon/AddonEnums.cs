@@ -13,10 +13,14 @@ namespace CydeTo.DataTools.Addon
         /// <summary>
         /// Collid means wall and sash placements both exist and clash.
         /// </summary>
-        Collid,//两者都存在，并且是冲突的,
+        Collid,//两者都存在，并且是冲突的
         CrashPosition,
         HookPosition,
         EdgePosition,
+        /// <summary>
+        /// On both sides of the leaf.
+        /// </summary>
+        Both,
     }
 
     /// <summary>

@@ -1,9 +1,19 @@
 using System.Collections.Generic;
-using CydeTo.DataTools;
-using CydeTo.DataTools.Addon;
 
-namespace Canvas.MyDrawTools
+namespace CydeTo.DataTools.Addon
 {
+    /// <summary>
+    /// A piece of hardware on a sash (a lock or a handle) that carries its addon: where it sits and on which side.
+    /// </summary>
+    public interface IHaveWhAddon
+    {
+        AddonData AddonData { get; }
+
+        LockAndHandlePosition Position { get; }
+
+        PositionSide Side { get; }
+    }
+
     /// <summary>
     /// The locks and handles of one leaf of a sliding sash.
     /// </summary>
@@ -11,7 +21,7 @@ namespace Canvas.MyDrawTools
     {
         public List<Lock> Locks { get; } = new List<Lock>();
 
-        public List<SashHandle> Handles { get; } = new List<SashHandle>();
+        public List<Handle> Handles { get; } = new List<Handle>();
     }
 
     /// <summary>
@@ -36,7 +46,7 @@ namespace Canvas.MyDrawTools
         public bool IsContainAuxLock { get; set; }
     }
 
-    public class SashHandle : WhAddon
+    public class Handle : WhAddon
     {
     }
 }
