@@ -139,5 +139,43 @@ namespace Canvas.Tests
             Assert.Contains("运费单价", message);
             Assert.Equal(new[] { "窗款", "推拉扇", "玻璃", "安装费" }, lines.Select(l => l.name));
         }
+
+        [Fact]
+        public async Task EndUserLinesGiveTheEndUsersPrices()
+        {
+            LoadScript(s => s.EndUserScriptMoneys.AddRange(new[]
+            {
+                new EndUserScriptMoneyData { id = 11, name = "窗款", price = "500", quantity = "[面积]", calc_method = ScriptMoneyData.ScriptMoneyDataCalcMethod.BATCH, priority = 1 },
+                new EndUserScriptMoneyData { id = 12, name = "安装费", price = "40", quantity = "1", priority = 2 }
+            }));
+            var model = Design();
+            model.WindowFrames.Single().ScriptId = 7;
+
+            var lines = await model.CompileMoneyEndUser(new CustomerData(), 7, new List<OrderAttrData>(), 1, false);
+
+            // 窗款 by the frame (1.8 m² at 500), 安装费 by the order.
+            Assert.Equal(new[] { "窗款", "安装费" }, lines.Select(l => l.name));
+            Assert.Equal(new double?[] { 900, 40 }, lines.Select(l => l.money));
+        }
+
+        [Fact]
+        public async Task AnOrderFailingAnErrorCheckOfItsScriptMayNotBeSaved()
+        {
+            LoadScript(s => s.Validations = new List<ScriptValidationData>
+            {
+                new ScriptValidationData { id = 1, condition = "[面积] > 1.5", prompt_msg = "面积超过1.5", is_error = true,
+                    calc_method = ScriptValidationData.ScriptValidationDataCalcMethod.EachFrame }
+            });
+            var model = Design();
+            model.WindowFrames.Single().ScriptId = 7;
+            var closeMessages = new Timer { Interval = 200 };
+            closeMessages.Tick += (s, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
+            closeMessages.Start();
+
+            var maySave = await model.CompileScriptValidate(new CustomerData(), new List<OrderAttrData>());
+            closeMessages.Stop();
+
+            Assert.False(maySave);
+        }
     }
 }

@@ -193,7 +193,7 @@ namespace Canvas.Extension
             var quantity = Convert.ToDouble(compiler.ParseValue(mon.quantity)) * count;
             var item = isEndUser ? new OutitemMoneyEndUserData() : new OutitemMoneyData();
             item.id = -1;
-            item.sequence_number = index;
+            item.sequence_number = mon.id;
             item.script_money_id = mon.id;
             item.name = compiler.ParseName(mon.name);
             item.price = price;

@@ -3,7 +3,7 @@ namespace CydeTo.DataTools
     public partial class OutitemMoneyData
     {
         /// <summary>
-        /// The line's place among the script's lines; two lines of one place are one charge.
+        /// The script line the money line comes from; two money lines of one script line are one charge.
         /// </summary>
         public int? sequence_number { get; set; }
 
