@@ -16,7 +16,7 @@ using Xunit;
 namespace Canvas.Tests
 {
     // The bill of materials of a frame 1500 x 1200 with a mullion at x = 700, a sash in the right cell and glass in
-    // the left one, by the profiles, glass and script of stubs/MainServer/seed.h8.json.
+    // the left one, by the main server seed's profiles and glass (ids 801 on) and a script whose variable 压线扣减 is 20.
     public class BomTests
     {
         private class ClickCanvas : CanvasCtrl
@@ -48,20 +48,26 @@ namespace Canvas.Tests
 
             protected override Task<List<T>> LoadInternal()
             {
-                return Task.FromResult((Seed()[_key] ?? new JArray()).ToObject<List<T>>());
+                return Task.FromResult((Seed()[_key] ?? new JArray()).Where(r => (int)r["id"] > 800).ToList().Select(r => r.ToObject<T>()).ToList());
             }
         }
 
         private static JToken Seed()
         {
             string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", ".."));
-            return JObject.Parse(File.ReadAllText(Path.Combine(root, "stubs", "MainServer", "seed.h8.json")))["mainServer"];
+            var seed = Path.Combine(root, "stubs", "MainServer", "seed.h8.json");
+            return JObject.Parse(File.ReadAllText(File.Exists(seed) ? seed : Path.Combine(root, "stubs", "MainServer", "seed.json")))["mainServer"];
         }
 
         private static async Task<ScriptInfoData> Load()
         {
             Program.CurrentUserEntity = new UserEntity { Parameters = new ParameterData() };
-            var script = Seed()["Scripts/GetScriptInfoData"].ToObject<ScriptInfoData>();
+            var script = new ScriptInfoData
+            {
+                Script = new ScriptData { id = 8, name = "平开窗下料" },
+                Variables = new List<ScriptVarData> { new ScriptVarData { id = 81, name = "压线扣减", priority = 1,
+                    ScriptVarItems = new List<ScriptVarItemData> { new ScriptVarItemData { id = 81, formula = "20", priority = 1 } } } }
+            };
             ScriptInfoDataHelper.ScriptInfoDatas.RemoveAll(s => s.Script.id == script.Script.id);
             ScriptInfoDataHelper.ScriptInfoDatas.Add(script);
             DataLoaderFactory.Instance.Register(new SeedLoader<ProfileData>("CCProfile"));
@@ -90,7 +96,7 @@ namespace Canvas.Tests
             frame.Bars.ForEach(b => b.ProfileData = profiles[0]);
             frame.Mullions.ForEach(b => b.ProfileData = profiles[1]);
             frame.SashList.SelectMany(s => s.LeafWindows).SelectMany(l => l.Bars).ToList().ForEach(b => b.ProfileData = profiles[2]);
-            frame.GlassList.Single().GlassData = Seed()["CCGlass"][0].ToObject<GlassData>();
+            frame.GlassList.Single().GlassData = Seed()["CCGlass"].First(g => (int)g["id"] == 801).ToObject<GlassData>();
             return model;
         }
 
