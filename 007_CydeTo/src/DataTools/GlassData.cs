@@ -42,7 +42,7 @@ namespace CydeTo.DataTools
         public string count { get; set; }
         public string calc_formula { get; set; }
         public bool optimizerable { get; set; }
-        public SurfaceColorType face_type { get; set; }
+        public FaceType face_type { get; set; }
     }
 
     /// <summary>
