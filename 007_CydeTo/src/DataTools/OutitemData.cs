@@ -221,7 +221,7 @@ namespace CydeTo.DataTools
     /// <summary>
     /// One priced line of an order at the end user's prices.
     /// </summary>
-    public class OutitemMoneyEndUserData : OutitemMoneyData
+    public partial class OutitemMoneyEndUserData : OutitemMoneyData
     {
     }
 
