@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using CydeTo.DataTools;
 
 namespace GridCanvas
@@ -7,11 +9,22 @@ namespace GridCanvas
     {
         /// <summary>
         /// The grille's bars as bill-of-materials rows of the usage and colour given, count sets each: one row a bar
-        /// of the grille. The grille's bars (its model) are not in the tree, so a grid frame has none yet.
+        /// of the grille, of its material's profile.
         /// </summary>
         public List<OutitemBomData> OutPutProfile(BomUsage usage, string color, int count)
         {
-            return new List<OutitemBomData>();
+            var profile = MaterialData;
+            return AllBars.Select(bar => new OutitemBomData
+            {
+                name = profile?.name,
+                code = profile?.code,
+                color = color,
+                length = Math.Round(bar.Length, 2),
+                count = count,
+                profile_id = profile == null || profile.id == 0 ? (int?)null : profile.id,
+                profile_type = profile?.profile_type ?? default(BarType),
+                bar_usage = usage,
+            }).ToList();
         }
     }
 }
