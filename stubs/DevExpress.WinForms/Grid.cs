@@ -1111,6 +1111,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             var mouse = new MouseEventArgs(e.Button, e.Clicks, location.X, location.Y, 0);
             RowClick?.Invoke(this, new RowClickEventArgs(mouse, e.RowIndex));
             RowCellClick?.Invoke(this, new RowCellClickEventArgs(mouse, e.RowIndex, column, GetRowCellValue(e.RowIndex, column)));
+            if (e.Button == MouseButtons.Left && column?.ColumnEdit is XtraEditors.Repository.RepositoryItemHyperLinkEdit link)
+                link.RaiseOpenLink(link, new XtraEditors.Controls.OpenLinkEventArgs(GetRowCellValue(e.RowIndex, column)));
             if (e.Button == MouseButtons.Right && PopupMenuShowing != null)
             {
                 var args = new PopupMenuShowingEventArgs(CalcHitInfo(location), location) { Menu = new Utils.Menu.DXPopupMenu() };

@@ -6,6 +6,8 @@ namespace CydeTo.DataTools
     public enum OrderTypeNote
     {
         Design = 0,
-        OrderFormExcel = 1
+        OrderFormExcel = 1,
+        /// <summary>The order list's name of an order entered from an order form.</summary>
+        订单详情页 = OrderFormExcel
     }
 }

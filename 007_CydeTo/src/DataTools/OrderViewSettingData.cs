@@ -4,7 +4,7 @@ namespace CydeTo.DataTools
     /// A column of an order list: a field of the rows (system_key), or the order attributes its
     /// field names join by format_string.
     /// </summary>
-    public class OrderViewSettingData
+    public partial class OrderViewSettingData
     {
         public int id { get; set; }
         public string control_name { get; set; }

@@ -8,6 +8,12 @@ using CydeTo;
 using CydeTo.DataTools;
 using CydeTo.Extensions;
 using DevExpress.XtraGrid.Columns;
+using DesignCenter.Design;
+using DesignCenter.OrderNavigator.Order;
+using DesignCenter.QuoteTools;
+using CydeTo.Localization;
+using CydeTo.MainFrame;
+using DevExpress.XtraEditors;
 
 namespace DesignCenter.OrderNavigator.CommonControl
 {
@@ -19,15 +25,18 @@ namespace DesignCenter.OrderNavigator.CommonControl
         private int PageRow;
         private GridColumn lastMouseColumn;
         private int lastMouseRowHandle = -1;
+        private UsingCase usecase = UsingCase.OrderGroup;
+        private readonly ContextMenuStrip orderMenu = new ContextMenuStrip();
 
         public OrderListControl()
         {
             InitializeComponent();
             Load += (s, e) => LoadOrder(true);
-            var menu = new ContextMenuStrip();
+            var menu = orderMenu;
             menu.Items.Add("刷新", null, (s, e) => bbiRefresh_ItemClick(s, null));
             menu.Items.Add("删除", null, (s, e) => bbiDelete_ItemClick(s, null));
             menu.Items.Add("业务审核", null, (s, e) => bbiConfirmOrderClick(s, null));
+            menu.Items.Add("优化", null, (s, e) => bbiBomOptimized_ItemClick(s, null));
             menu.Items.Add("打印", null, (s, e) => bbiPrinterOrder_ItemClick(s, null));
             menu.Items.Add("报表", null, (s, e) => bbiFineReport_ItemClick(s, null));
             menu.Items.Add("客服审核", null, menu_wlRepairCheck_Click);
@@ -42,7 +51,7 @@ namespace DesignCenter.OrderNavigator.CommonControl
             menu.Items.Add("订单日志", null, navBarItemOrderAllLogs_Click);
             menu.Items.Add("编辑订单", null, (s, e) => GotoFormalNewOrderEdit(gridView.GetFocusedRow() as OrderData));
             menu.Items.Add("导出CAD", null, async (s, e) => await ExportDxf());
-            gridControl.ContextMenuStrip = menu;
+            gcCost.Visible = Program.CurrentUserEntity?.PrivilegeActionList.Any(p => p.Name == "cc合同管理--->查看产品成本") == true;
         }
 
         public string TabTitle => CydeTo.Localization.CommonWords.Order;
@@ -95,6 +104,85 @@ namespace DesignCenter.OrderNavigator.CommonControl
             var orders = gridControl.DataSource as List<OrderData>;
             int index = orders?.FindIndex(o => o.id == order.id) ?? -1;
             if (index >= 0) orders[index] = order;
+            gridControl.RefreshDataSource();
+        }
+
+        /// <summary>
+        /// A right click on a row opens the order menu at the mouse; it acts on the selected orders.
+        /// </summary>
+        private void ProcessRightClickCell(OrderData order)
+        {
+            orderMenu.Show(Control.MousePosition);
+        }
+
+        /// <summary>
+        /// The orders of one customer, from the first page.
+        /// </summary>
+        private void LoadOrderByCustomer(int customerId)
+        {
+            pagingControl1.PageIndex = 0;
+            OnLoad("api/Orders/GetOrderList?customer_id=" + customerId);
+        }
+
+        /// <summary>
+        /// The order's design in the design editor, a tab of its own in the order's contract: the
+        /// design it has, or a new one where it has none. A saved order replaces its row.
+        /// </summary>
+        private void EditCCOrder(OrderData order)
+        {
+            order.cc_order_id = order.CCOrder?.id ?? order.cc_order_id;
+            var tag = new ModuleTagObject(string.Format("order_design-{0}", order.id), typeof(DesignEditorDlg));
+            Program.MainWindow.ModulesNavigator.OpenModule(tag, order.FinanceOrderGroup ?? new FinanceOrderGroup { id = order.finance_group_id ?? 0, customer_id = order.customer_id });
+            var dlg = tag.Module as DesignEditorDlg;
+            if (dlg == null) return;
+            // The editor raises OnShownCompleted again once the design stands on its canvas.
+            Action shown = null;
+            shown = async () =>
+            {
+                dlg.OnShownCompleted -= shown;
+                await dlg.ShowOrderInfo(order);
+            };
+            dlg.OnShownCompleted += shown;
+            dlg.OnSaveOrderCompleted += LoadOrderDataByEdit;
+        }
+
+        private void NewCCOrder(OrderData order) => EditCCOrder(order);
+
+        private void LoadOrderDataForDetail(OrderData order) => EditCCOrder(order);
+
+        private void MakeupEditorDlg_OnSaveOrderCompleted(OrderData order) => LoadOrderDataByEdit(order);
+
+        /// <summary>
+        /// The order's price list (prices, end-user prices and costs), read whole from the server;
+        /// the row shows the sum saved there.
+        /// </summary>
+        private async void ShowOutitemMoney(OrderData order)
+        {
+            OrderData full;
+            try
+            {
+                full = await MyHttpClient.GetAsyncData2<OrderData>(string.Format("api/Orders/GetOrderInfoByid/{0}", order.id));
+            }
+            catch (Exception)
+            {
+                XtraMessageBox.Show(string.Format(MessageInfo.LoadErrorMsg, CommonWords.OrderInfo), Program.Vendor);
+                return;
+            }
+            var mapper = new OrderMoneyMapper
+            {
+                Moneys = full.outitem_money ?? new List<OutitemMoneyData>(),
+                MoneysEndUser = full.outitem_money_enduser ?? new List<OutitemMoneyEndUserData>(),
+                Costs = full.outitem_cost ?? new List<OutitemCostData>(),
+                money_sum = full.money_sum,
+                Discount = full.discount,
+                discount_note = full.discount_note,
+                area = full.area
+            };
+            using (var dlg = new OutitemMoneyListDlg(full, mapper) { CostType = full.CCOrder?.cost_type ?? 0 })
+            {
+                if (dlg.ShowDialog() != DialogResult.OK) return;
+            }
+            order.money_sum = full.money_sum;
             gridControl.RefreshDataSource();
         }
 

@@ -19,6 +19,10 @@ using System.Collections.Concurrent;
 using XWidgets;
 using DevExpress.XtraGrid.Views.Grid;
 using CydeTo.MathUtil;
+using CydeTo.Localization;
+using CydeTo.MainFrame;
+using DesignCenter.Design;
+using DesignCenter.QuoteTools;
 
 namespace DesignCenter.OrderNavigator.CommonControl
 {
@@ -54,9 +58,8 @@ namespace DesignCenter.OrderNavigator.CommonControl
 
             if (e.Column.FieldName == "design_order")
             {
-                // Design needs both height and width; an empty string counts as missing just like
-                // null.
-                if (string.IsNullOrEmpty(order.height) || string.IsNullOrEmpty(order.width))//判断订单规格合法性
+                // Design needs both height and width.
+                if (!order.height.HasValue || !order.width.HasValue)//判断订单规格合法性
                 {
                     XtraMessageBox.Show("订单没有尺寸规格，无法设计", Program.Vendor);
                     return;
@@ -194,8 +197,8 @@ namespace DesignCenter.OrderNavigator.CommonControl
         }
 
         /// <summary>
-        /// Cost-detail rows open the cost editor modally. All other rows go to the design detail.
-        /// Assumes a focused OrderData row exists.
+        /// The order code's link: an order entered from an order form opens in the hand-entered
+        /// order editor, any other in its design. Assumes a focused OrderData row exists.
         /// </summary>
         private async void repositoryItemHypertextLabel1_OpenLink(object sender, DevExpress.XtraEditors.Controls.OpenLinkEventArgs e)
         {

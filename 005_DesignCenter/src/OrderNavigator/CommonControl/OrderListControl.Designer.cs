@@ -6,6 +6,8 @@ namespace DesignCenter.OrderNavigator.CommonControl
         private DevExpress.XtraGrid.GridControl gridControl;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView;
         private DevExpress.XtraGrid.Columns.GridColumn gColumnOrderCode;
+        private DevExpress.XtraGrid.Columns.GridColumn gcCost;
+        private DevExpress.XtraEditors.Repository.RepositoryItemHypertextLabel repositoryItemHypertextLabel1;
         private PagingControl pagingControl1;
         private DevExpress.XtraBars.BarStaticItem bsiOrderCount;
         private DevExpress.XtraBars.BarStaticItem bsiOrderArea;
@@ -29,6 +31,10 @@ namespace DesignCenter.OrderNavigator.CommonControl
             this.gridControl = new DevExpress.XtraGrid.GridControl();
             this.gridView = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gColumnOrderCode = Column("order_code", "订单号");
+            this.gcCost = Column("cost", "成本");
+            this.repositoryItemHypertextLabel1 = new DevExpress.XtraEditors.Repository.RepositoryItemHypertextLabel();
+            this.repositoryItemHypertextLabel1.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.repositoryItemHypertextLabel1_OpenLink);
+            this.gColumnOrderCode.ColumnEdit = this.repositoryItemHypertextLabel1;
             this.pagingControl1 = new PagingControl();
             this.bsiOrderCount = new DevExpress.XtraBars.BarStaticItem();
             this.bsiOrderArea = new DevExpress.XtraBars.BarStaticItem();
@@ -43,8 +49,10 @@ namespace DesignCenter.OrderNavigator.CommonControl
             this.gridView.OptionsBehavior.Editable = false;
             this.gridView.OptionsSelection.MultiSelect = true;
             this.gridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-            this.gColumnOrderCode, Column("name", "名称"), Column("cc_code", "窗号"), Column("count", "数量"), Column("area", "面积"),
-            Column("money", "金额"), Column("pay_percent", "付款比例"), Column("status_label", "状态"), Column("design_order", "设计") });
+            this.gColumnOrderCode, Column("customer", "客户"), Column("name", "名称"), Column("cc_code", "窗号"), Column("count", "数量"), Column("area", "面积"),
+            Column("money", "金额"), this.gcCost, Column("pay_percent", "付款比例"), Column("status_label", "状态"), Column("mark_name", "标记"), Column("design_order", "设计") });
+            this.gridControl.RepositoryItems.Add(this.repositoryItemHypertextLabel1);
+            this.gridView.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(this.gridView_RowCellClick);
             this.gridView.MouseMove += new System.Windows.Forms.MouseEventHandler(this.gridView_MouseMove);
             this.pagingControl1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pagingControl1.PageChanged += () => this.LoadOrder(false);
