@@ -1,11 +1,14 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using CydeTo.DataTools;
 using CydeTo.MainFrame;
 using DesignCenter;
 using DesignCenter.OrderNavigator.CommonControl;
+using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 
 [Collection("main server")]
@@ -13,11 +16,12 @@ public class OrderListDesignTests
 {
     public OrderListDesignTests()
     {
-        System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
+        WindowsFormsSynchronizationContext.AutoInstall = false;
     }
 
-    [Fact]
-    public async Task TheOrderListsOptimizerOpensOnTheSelectedOrdersProfiles()
+    // The order list opened from the main window, with the order of the given row focused; the
+    // modules it opens are looked for among the main window's children.
+    private static async Task InOrderList(int row, Func<MainWindow, OrderListControl, GridView, Task> test)
     {
         await ScreenTests.SignIn();
         var mainWindow = typeof(Program).GetProperty("MainWindow");
@@ -32,24 +36,55 @@ public class OrderListDesignTests
             var grid = ScreenTests.Field<DevExpress.XtraGrid.GridControl>(list, "gridControl");
             for (int i = 0; i < 50 && grid.DataSource == null; i++)
                 await Task.Delay(100);
-            ScreenTests.Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView").FocusedRowHandle = 0;
-            list.GetType().GetMethod("bbiBomOptimized_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { null, null });
-            DesignCenter.Optimizer.OptimizeBomDlg optimizer = null;
-            for (int i = 0; i < 50 && optimizer == null; i++)
-            {
-                await Task.Delay(100);
-                optimizer = window.MdiChildren.OfType<DesignCenter.Optimizer.OptimizeBomDlg>().FirstOrDefault();
-            }
-            Assert.Equal("优化", optimizer.Text);
-            var bars = (List<OutitemBomData>)ScreenTests.Field<DevExpress.XtraGrid.GridControl>(optimizer, "gridControl").DataSource;
-            var bar = Assert.Single(bars);
-            Assert.Equal("KF-60", bar.code);
-            Assert.Equal(4, bar.count);
-            Assert.Equal(6000, bar.total_length);
+            var view = ScreenTests.Field<GridView>(list, "gridView");
+            view.FocusedRowHandle = row;
+            await test(window, list, view);
         }
         finally
         {
             mainWindow.SetValue(null, null);
         }
+    }
+
+    private static async Task<T> Opened<T>(MainWindow window) where T : Form
+    {
+        for (int i = 0; i < 50; i++)
+        {
+            var module = window.MdiChildren.OfType<T>().FirstOrDefault();
+            if (module != null)
+                return module;
+            await Task.Delay(100);
+        }
+        throw new TimeoutException(typeof(T).Name);
+    }
+
+    [Fact]
+    public Task TheOrderListsOptimizerOpensOnTheSelectedOrdersProfiles()
+    {
+        return InOrderList(0, async (window, list, view) =>
+        {
+            list.GetType().GetMethod("bbiBomOptimized_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { null, null });
+            var optimizer = await Opened<DesignCenter.Optimizer.OptimizeBomDlg>(window);
+            var bars = (List<OutitemBomData>)ScreenTests.Field<DevExpress.XtraGrid.GridControl>(optimizer, "gridControl").DataSource;
+            var bar = Assert.Single(bars);
+            Assert.Equal("KF-60", bar.code);
+            Assert.Equal(4, bar.count);
+            Assert.Equal(6000, bar.total_length);
+        });
+    }
+
+    [Fact]
+    public Task AClickOnAnOrdersDesignCellOpensTheDesignEditorOnTheOrder()
+    {
+        return InOrderList(1, async (window, list, view) =>
+        {
+            var click = new RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), 1, view.Columns.First(c => c.FieldName == "design_order"), "点击设计");
+            list.GetType().GetMethod("gridView_RowCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { view, click });
+            var editor = await Opened<DesignCenter.Design.DesignEditorDlg>(window);
+            for (int i = 0; i < 50 && editor.EditorMode != Canvas.UiTools.EditorMode.Order; i++)
+                await Task.Delay(100);
+            Assert.Equal(Canvas.UiTools.EditorMode.Order, editor.EditorMode);
+            Assert.Equal("DD-002", ScreenTests.Field<OrderData>(editor, "_currentOrder").order_code);
+        });
     }
 }

@@ -128,22 +128,15 @@ namespace DesignCenter.OrderNavigator.CommonControl
         /// The order's design in the design editor, a tab of its own in the order's contract: the
         /// design it has, or a new one where it has none. A saved order replaces its row.
         /// </summary>
-        private void EditCCOrder(OrderData order)
+        private async void EditCCOrder(OrderData order)
         {
             order.cc_order_id = order.CCOrder?.id ?? order.cc_order_id;
             var tag = new ModuleTagObject(string.Format("order_design-{0}", order.id), typeof(DesignEditorDlg));
             Program.MainWindow.ModulesNavigator.OpenModule(tag, order.FinanceOrderGroup ?? new FinanceOrderGroup { id = order.finance_group_id ?? 0, customer_id = order.customer_id });
             var dlg = tag.Module as DesignEditorDlg;
             if (dlg == null) return;
-            // The editor raises OnShownCompleted again once the design stands on its canvas.
-            Action shown = null;
-            shown = async () =>
-            {
-                dlg.OnShownCompleted -= shown;
-                await dlg.ShowOrderInfo(order);
-            };
-            dlg.OnShownCompleted += shown;
             dlg.OnSaveOrderCompleted += LoadOrderDataByEdit;
+            await dlg.ShowOrderInfo(order);
         }
 
         private void NewCCOrder(OrderData order) => EditCCOrder(order);
