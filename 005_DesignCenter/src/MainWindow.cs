@@ -23,6 +23,15 @@ namespace DesignCenter
             Tuple.Create("Design templates", "design_template", typeof(Design.DesignEditorDlg)),
             Tuple.Create("New contract", "order_group", typeof(Order.OrderGroupDlg)),
             Tuple.Create("Pending-order project", "order_project", typeof(Order.CCOrderProjectMgmDlg)),
+            Tuple.Create("Sash open ways", "sash_lock_open_way", typeof(LockSolution.SashLockOpenWayPanel)),
+        };
+
+        /// <summary>
+        /// The dialogs whose lists are not in the program: each opens on a new record.
+        /// </summary>
+        private static readonly Tuple<string, Func<Form>>[] Dialogs =
+        {
+            Tuple.Create<string, Func<Form>>("New glass", () => new GlassTools.GlassEditorDlg(null)),
         };
 
         public MainWindow()
@@ -41,8 +50,19 @@ namespace DesignCenter
                 {
                     var tag = new ModuleTagObject(module.Item2, module.Item3);
                     ModulesNavigator.OpenModule(tag);
-                    // The discount panel's categories and customers are loaded by its host.
+                    // The discount panel's categories and customers, and the open-way panel's cards, are loaded by
+                    // their hosts.
                     (tag.Module as CydeTo.UiTools.CustomerMoneyDiscountPanel)?.LoadScriptMoneyType();
+                    (tag.Module as LockSolution.SashLockOpenWayPanel)?.Load();
+                });
+            }
+            foreach (var entry in Dialogs)
+            {
+                var dialog = entry;
+                modules.DropDownItems.Add(dialog.Item1, null, (s, e) =>
+                {
+                    using (var form = dialog.Item2())
+                        form.ShowDialog(this);
                 });
             }
             menu.Items.Add(modules);

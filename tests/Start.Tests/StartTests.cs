@@ -39,12 +39,23 @@ public class StartTests
             menu.Single(i => i.Text == "Customer discounts").PerformClick();
             var discounts = window.MdiChildren.SelectMany(f => f.Controls.OfType<CydeTo.UiTools.CustomerMoneyDiscountPanel>()).Single();
             var table = typeof(CydeTo.UiTools.CustomerMoneyDiscountPanel).GetField("dt", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            for (int i = 0; i < 400 && table.GetValue(discounts) == null; i++)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(25);
-            }
+            Pump(() => table.GetValue(discounts) != null);
             Assert.NotEmpty(((System.Data.DataTable)table.GetValue(discounts)).Rows);
+            // So does the open-way panel, with its cards.
+            menu.Single(i => i.Text == "Sash open ways").PerformClick();
+            var openWays = window.MdiChildren.SelectMany(f => f.Controls.OfType<DesignCenter.LockSolution.SashLockOpenWayPanel>()).Single();
+            var cards = typeof(DesignCenter.LockSolution.SashLockOpenWayPanel).GetField("gridControl2", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            Pump(() => ((DevExpress.XtraGrid.GridControl)cards.GetValue(openWays)).DataSource != null);
+            Assert.NotNull(((DevExpress.XtraGrid.GridControl)cards.GetValue(openWays)).DataSource);
+        }
+    }
+
+    private static void Pump(Func<bool> done)
+    {
+        for (int i = 0; i < 400 && !done(); i++)
+        {
+            Application.DoEvents();
+            System.Threading.Thread.Sleep(25);
         }
     }
 
