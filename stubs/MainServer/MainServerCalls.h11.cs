@@ -51,7 +51,7 @@ namespace MainServer
             }
             else
             {
-                ccOrder = Add(ccOrders, ccOrder);
+                ccOrder = Add(ccOrders, (JObject)ccOrder.DeepClone());
             }
             var order = Find(orders, (string)ccOrder["order_id"]);
             if (order == null)
@@ -61,12 +61,12 @@ namespace MainServer
             }
             order.Merge(new JObject
             {
-                ["cc_code"] = info["cc_code"],
-                ["count"] = info["count"],
-                ["money"] = info["money"],
-                ["finance_group_id"] = info["financeGroupId"],
-                ["script_id"] = info["scriptId"],
-                ["customer_id"] = info["customerId"],
+                ["cc_code"] = Field(info, "cc_code"),
+                ["count"] = Field(info, "count"),
+                ["money"] = mapper["OutitemMoneyList"] is JArray moneys ? moneys.Sum(m => m["money"] == null || m["money"].Type == JTokenType.Null ? 0 : (double)m["money"]) : 0,
+                ["finance_group_id"] = Field(info, "financeGroupId"),
+                ["script_id"] = Field(info, "scriptId"),
+                ["customer_id"] = Field(info, "customerId"),
                 ["cc_order_id"] = ccOrder["id"],
                 ["status"] = ccOrder["order_status"]
             });
@@ -84,6 +84,15 @@ namespace MainServer
             answer["CadOrder"] = ccOrder.DeepClone();
             answer["Order"]["CCOrder"] = ccOrder.DeepClone();
             return answer;
+        }
+
+        /// <summary>
+        /// A field of the order panel's data, which is posted by its fields (it is serializable):
+        /// the field of the property, or the property itself.
+        /// </summary>
+        private static JToken Field(JObject info, string name)
+        {
+            return info["<" + name + ">k__BackingField"] ?? info[name];
         }
 
         /// <summary>

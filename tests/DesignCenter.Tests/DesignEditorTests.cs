@@ -41,9 +41,12 @@ public class DesignEditorTests
         return owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(owner, args);
     }
 
-    // A frame 1500 × 1200 split by a mullion, a sliding sash in the right cell and glass in the left one.
-    private static DesignEditorDlg DrawWindow()
+    // A frame 1500 × 1200 split by a mullion, a sliding sash in the right cell and glass in the left one, with
+    // their profiles and glass.
+    private static async Task<DesignEditorDlg> DrawWindow()
     {
+        await new ProfileDataHelper().LoadData(true);
+        await new GlassDataHelper().LoadData(true);
         var dlg = new DesignEditorDlg();
         var canvas = new ClickCanvas(ScreenTests.Field<DesignModel>(dlg, "_modelData"));
         canvas.CommandSelectDrawTool(Frame.ObjectType);
@@ -54,6 +57,11 @@ public class DesignEditorTests
         canvas.CommandSelectDrawTool(Sash.ObjectType);
         canvas.Click(1100, 500);
         canvas.CommandEscape();
+        var frame = canvas.WindowFrames.Single();
+        frame.Bars.ForEach(b => b.ProfileData = ProfileDataHelper.ProfileDatas.Single(p => p.id == 101));
+        frame.Mullions.ForEach(b => b.ProfileData = ProfileDataHelper.ProfileDatas.Single(p => p.id == 102));
+        frame.SashList.SelectMany(s => s.LeafWindows).SelectMany(l => l.Bars).ToList().ForEach(b => b.ProfileData = ProfileDataHelper.ProfileDatas.Single(p => p.id == 103));
+        frame.GlassList.Single().GlassData = GlassDataHelper.GlassDatas.Single(g => g.id == 1);
         return dlg;
     }
 
@@ -62,7 +70,7 @@ public class DesignEditorTests
     {
         await ScreenTests.SignIn();
         DesignData saved = null;
-        using (var dlg = DrawWindow())
+        using (var dlg = await DrawWindow())
         {
             dlg.ShowModule(true, null);
             var done = new TaskCompletionSource<DesignData>();
@@ -87,5 +95,76 @@ public class DesignEditorTests
             Assert.Single(frame.SashList);
             Assert.Single(frame.GlassList);
         }
+    }
+
+    // Answers the editor's dialogs as soon as they show: the self-check passes, the "saved, go on?" question closes.
+    private static async Task AnswerDialogs(Task until)
+    {
+        while (!until.IsCompleted)
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (f is SelfCheckOnSavingOrderDlg)
+                    f.BeginInvoke(new Action(() => f.DialogResult = DialogResult.OK));
+                else if (f is DesignCenter.General.AlertDlg || f.GetType().Name == "MessageBoxForm")
+                    f.BeginInvoke(new Action(f.Close));
+            }
+            await Task.Delay(200);
+        }
+    }
+
+    // An editor opened by a contract for a new order, the window drawn, for customer 1 and product 7.
+    private static async Task<DesignEditorDlg> NewOrder(bool pending)
+    {
+        var dlg = await DrawWindow();
+        dlg.ShowModule(true, new FinanceOrderGroup { id = 1, CCOrders = new System.Collections.Generic.List<CCOrderData>(), Orders = new System.Collections.Generic.List<OrderData>() });
+        if (pending)
+            await dlg.ShowPendingOrderInfo((CCOrderData)null, false);
+        else
+            dlg.ShowAddOrderInfo(null);
+        var panel = ScreenTests.Field<Canvas.UiTools.OrderInfoControl>(dlg, "orderInfoControl1");
+        await panel.SetCustomer(1);
+        await panel.SetProduct(7);
+        return dlg;
+    }
+
+    [Fact]
+    public async Task AQuoteIsSavedAsAPendingOrderAndReadBack()
+    {
+        await ScreenTests.SignIn();
+        var done = new TaskCompletionSource<CCOrderData>();
+        using (var dlg = await NewOrder(true))
+        {
+            dlg.OnSavePendingCompleted += o => done.TrySetResult(o);
+            var watcher = Task.Run(() => AnswerDialogs(Task.WhenAny(done.Task, Task.Delay(30000))));
+            typeof(DesignEditorDlg).GetMethod("bbiSave_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { null, null });
+            await watcher;
+            Assert.True(done.Task.IsCompleted);
+        }
+        var stored = await MyHttpClient.GetAsyncData2<CCOrderData>("api/CCOrder/Getcc_order/" + done.Task.Result.id);
+        Assert.Equal(CCOrderStatus.QuotationHadCreated, stored.status);
+        Assert.False(string.IsNullOrEmpty(stored.content_data_url));
+        var lists = await MyHttpClient.GetAsyncData2<OrderOutitemMapper>("api/CCOutitem/GetOutitemMaterialByOrderId?order_id=" + stored.order_id);
+        Assert.Contains(lists.OutitemMoneyList, m => m.money > 0);
+    }
+
+    [Fact]
+    public async Task AProductionOrderIsSavedWithItsBillOfMaterialsAndPrice()
+    {
+        await ScreenTests.SignIn();
+        var done = new TaskCompletionSource<OrderData>();
+        using (var dlg = await NewOrder(false))
+        {
+            dlg.OnSaveOrderCompleted += o => done.TrySetResult(o);
+            var watcher = Task.Run(() => AnswerDialogs(Task.WhenAny(done.Task, Task.Delay(30000))));
+            typeof(DesignEditorDlg).GetMethod("bbiSaveOrder_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { null, null });
+            await watcher;
+            Assert.True(done.Task.IsCompleted);
+        }
+        var order = await MyHttpClient.GetAsyncData2<OrderData>("api/Order/Getorder/" + done.Task.Result.id);
+        Assert.True(order.money > 0);
+        var lists = await MyHttpClient.GetAsyncData2<OrderOutitemMapper>("api/CCOutitem/GetOutitemMaterialByOrderId?order_id=" + order.id);
+        Assert.NotEmpty(lists.OutitemBomList);
+        Assert.Contains(lists.OutitemMoneyList, m => m.money > 0);
     }
 }

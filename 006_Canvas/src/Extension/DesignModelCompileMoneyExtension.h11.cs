@@ -8,28 +8,28 @@ namespace Canvas.Extension
     public static partial class DesignModelCompileMoneyExtension
     {
         /// <summary>
-        /// The end user's price lines of the order: the order script's price formulas over the whole
-        /// drawing, evaluated as the end user's (报价【最终客户】). isAgent is kept for the callers.
+        /// The end user's price lines of the order: the order's price lines (CompileMoney) as the end
+        /// user's. isAgent is kept for the callers.
         /// </summary>
         public static async Task<List<OutitemMoneyEndUserData>> CompileMoneyEndUser(this DesignModel designModel, CustomerData customerInfo, long scriptId,
             List<OrderAttrData> orderAttrs, int count, bool isAgent, List<OutitemBomData> outitemBomDatas, List<OutitemGlassData> outitemGlassDatas,
             List<OutitemAddonData> outitemAddonDatas)
         {
-            var oitems = new List<OutitemMoneyEndUserData>();
-            var script = await ScriptInfoDataHelper.GetScriptInfoById((int)scriptId, false);
-            if (script == null || script.ScriptMonies == null)
-                return oitems;
-            var compiler = new Compiler();
-            compiler.InitCustomerData(customerInfo);
-            PrepareVarData(designModel, script, compiler, orderAttrs, null, outitemBomDatas, outitemGlassDatas, outitemAddonDatas);
-            var moneys = script.ScriptMonies.OrderBy(m => m.priority).ToList();
-            for (var i = 0; i < moneys.Count; i++)
+            var moneys = await designModel.CompileMoney(customerInfo, scriptId, orderAttrs, count, outitemBomDatas, outitemGlassDatas, outitemAddonDatas);
+            return moneys.Select(m => new OutitemMoneyEndUserData
             {
-                var item = CompileAndOutputMoneyData(compiler, moneys[i], customerInfo, count, i, "", true) as OutitemMoneyEndUserData;
-                if (item != null)
-                    oitems.Add(item);
-            }
-            return oitems;
+                id = m.id,
+                script_money_id = m.script_money_id,
+                name = m.name,
+                enable_condition = m.enable_condition,
+                price = m.price,
+                quantity = m.quantity,
+                discount = m.discount,
+                money = m.money,
+                count = m.count,
+                is_auto = m.is_auto,
+                product_id = m.product_id
+            }).ToList();
         }
     }
 }
