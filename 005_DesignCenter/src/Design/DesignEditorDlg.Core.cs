@@ -380,7 +380,7 @@ namespace DesignCenter.Design
         private void SetNullFrameScriptId()
         {
             int scriptId = orderInfoControl1.DataSource.scriptId;
-            m_canvas.WindowFrames.Where(f => f.ScriptId <= 0).ToList().ForEach(f => f.ScriptId = scriptId);
+            m_canvas.WindowFrames.Where(f => f.ScriptId == null || f.ScriptId <= 0).ToList().ForEach(f => f.ScriptId = scriptId);
         }
 
         #endregion
@@ -444,7 +444,6 @@ namespace DesignCenter.Design
             this.chTopLeft = new CheckEdit();
             this.chTopRight = new CheckEdit();
 
-            this.barManager1.Form = this;
             this.barManager1.Form = this;
             this.bbiSave.Caption = "保存";
             this.bbiSave.Name = "bbiSave";
