@@ -161,7 +161,7 @@ public class DesignEditorTests
             await watcher;
             Assert.True(done.Task.IsCompleted);
         }
-        var order = await MyHttpClient.GetAsyncData2<OrderData>("api/Order/Getorder/" + done.Task.Result.id);
+        var order = await MyHttpClient.GetAsyncData2<OrderData>("api/Orders/Getorders/" + done.Task.Result.id);
         Assert.True(order.money > 0);
         var lists = await MyHttpClient.GetAsyncData2<OrderOutitemMapper>("api/CCOutitem/GetOutitemMaterialByOrderId?order_id=" + order.id);
         Assert.NotEmpty(lists.OutitemBomList);

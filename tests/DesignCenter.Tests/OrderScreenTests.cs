@@ -6,6 +6,8 @@ using CydeTo;
 using CydeTo.DataTools;
 using DesignCenter.GlassTools;
 using DesignCenter.LockSolution;
+using DesignCenter.Order;
+using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using Xunit;
 
@@ -53,11 +55,51 @@ public class OrderScreenTests
         {
             panel.SystemMode = true;
             panel.SetProductSeries(series);
-            for (int i = 0; i < 100 && panel.DataSource.Count == 0; i++) await Task.Delay(100);
+            await Until(() => panel.DataSource.Count > 0);
             var checkedWays = panel.DataSource;
             Assert.Equal(new[] { "TwoLeaf_01_10", "TwoLeaf_10_20", "ThreeLeaf_00_11_22" }, checkedWays.Select(p => p.openway));
             Assert.Equal(new[] { true, false, false }, checkedWays.Select(p => p.is_default));
             Assert.All(checkedWays, p => Assert.Equal(2, p.category_id));
         }
+    }
+
+    private static async Task Until(System.Func<bool> done)
+    {
+        for (int i = 0; i < 100 && !done(); i++) await Task.Delay(100);
+        Assert.True(done());
+    }
+
+    [Fact]
+    public async Task OrderGroupDlgListsAContractsOrdersAndLocksOne()
+    {
+        await ScreenTests.SignIn();
+        using (var dlg = new OrderGroupDlg())
+        {
+            dlg.ShowModule(true, new FinanceOrderGroup { id = 1 });
+            var orders = ScreenTests.Field<GalleryControl>(dlg, "gallery_order").Gallery.Groups[0].Items;
+            await Until(() => orders.Count == 2);
+            Assert.Equal(new[] { "YX-006" }, ScreenTests.Field<GalleryControl>(dlg, "gallery_pending").Gallery.Groups[0].Items.Select(i => ((CCOrderData)i.Tag).order_code));
+            var order = (OrderData)orders[0].Tag;
+            orders[0].Checked = true;
+            dlg.GetType().GetMethod("lockOrder_itemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { null, new DevExpress.XtraBars.ItemClickEventArgs(new DevExpress.XtraBars.BarButtonItem(), null) });
+            await Until(() => order.lock_order == 1);
+            Assert.Equal(1, (await MyHttpClient.GetAsyncData2<OrderData>("api/Orders/GetOrderInfoByid/" + order.id)).lock_order);
+        }
+    }
+
+    [Fact]
+    public async Task CCOrderProjectMgmDlgListsAProjectAndSavesItsDealer()
+    {
+        await ScreenTests.SignIn();
+        using (var dlg = new CCOrderProjectMgmDlg())
+        {
+            dlg.ShowModule(true, new FinanceOrderGroup { id = 2 });
+            var pending = ScreenTests.Field<GalleryControl>(dlg, "gallery_pending").Gallery.Groups[0].Items;
+            await Until(() => pending.Count == 2);
+            Assert.Single(ScreenTests.Field<GalleryControl>(dlg, "galleryOriginalImage").Gallery.Groups[0].Items);
+            ScreenTests.Field<SearchLookUpEdit>(dlg, "slueCustomer").EditValue = 2;
+            Assert.True(await (Task<bool>)dlg.GetType().GetMethod("SaveFog", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, null));
+        }
+        Assert.Equal(2, (await MyHttpClient.GetAsyncData2<FinanceOrderGroup>("api/FinanceOrderGroup/Getfinance_order_group/2")).customer_id);
     }
 }

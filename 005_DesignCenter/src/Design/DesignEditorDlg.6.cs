@@ -250,7 +250,6 @@ namespace DesignCenter.Design
                 {
                     using (HttpClient client = CydeTo.MyHttpClient.GetHttpClient(""))
                     {
-                        // The request goes to UrlErpInterface, while the test above checks ErpUrl.
                         HttpResponseMessage response = await client.GetAsync(string.Format("{0}?r=wccApi/finCheck&oids={1}&link=order", vConfig.UrlErpInterface, oid));
                         // A non-success status raises an exception. That exception is rethrown
                         // inside an async void method, so no caller can catch it.

@@ -10,14 +10,9 @@ using CydeTo;
 using CydeTo.DataTools;
 using CydeTo.Report;
 using CydeTo.MainFrame;
-using CydeTo.CommonDlg;
 using CydeTo.Config;
 using CydeTo.Localization; 
-using CydeTo.Controls;
 using DesignCenter.Design;
-using DesignCenter.UC;
-using DesignCenter.UC.Orders;
-using DesignCenter.API;
 using DesignCenter.Helper;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -114,8 +109,7 @@ namespace DesignCenter.Order
                     //先按ERP ID 对接  如果ERP失败则 走老流程
                     try
                         {
-                        // The check tests ErpUrl but the request goes to UrlErpInterface, so both
-                        // settings matter; with ErpUrl empty the ERP step is skipped entirely.
+                        // With no ERP URL set the ERP step is skipped.
                         if (!string.IsNullOrEmpty(config.ErpUrl))
                             {
                             // Order ids are sent comma-joined in one query string, e.g. ids 12 and

@@ -13,6 +13,7 @@ using DevExpress.XtraEditors;
 using GridCanvas.MyDrawTools;
 using DevExpress.XtraPrinting.Native;
 using Newtonsoft.Json;
+using BarDirType = Canvas.MyDrawTools.BarDirType;
 
 #endregion
 

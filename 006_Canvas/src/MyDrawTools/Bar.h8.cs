@@ -14,12 +14,6 @@ namespace Canvas.MyDrawTools
         private BomUsage? m_barUsage;
         private string m_cutDesc;
 
-        public BarType BarType
-        {
-            get { return m_barType ?? (ProfileData == null ? BarType.Other : ProfileData.profile_type); }
-            set { m_barType = value; }
-        }
-
         /// <summary>
         /// What the bar belongs to: a screen leaf's, a leaf's or else the frame's.
         /// </summary>
@@ -38,17 +32,9 @@ namespace Canvas.MyDrawTools
             set { m_cutDesc = value; }
         }
 
-        public string Mark { get; set; }
-
         public bool IsArc { get; set; }
 
-        public bool IsVisibility { get; set; } = true;
-
         public string ProcessingCache { get; set; }
-
-        public string FormulaString { get; set; }
-
-        public string FormulaTooltip { get; set; }
 
         public bool FormulaValid { get; set; } = true;
 

@@ -6,8 +6,6 @@ namespace Canvas.MyDrawTools
     // A bead's bars and the size they enclose.
     public partial class Bead
     {
-        public List<Bar> Bars { get; } = new List<Bar>();
-
         public double ActualWidth
         {
             get { return Bars.Any() ? Bars.Max(b => b.Right) - Bars.Min(b => b.Left) : 0; }

@@ -20,7 +20,7 @@ namespace Canvas.MyDrawTools
     /// point, with couples between leaves on a side and fake mullions between the sides.
     /// </summary>
     [ProtoContract]
-    public class FoldLouverLeaf : ClosedObjectLite, IFrameDockable, IAuxBarCaculator, IOpening
+    public partial class FoldLouverLeaf : ClosedObjectLite, IFrameDockable, IAuxBarCaculator, IOpening
     {
         public static string MenuName = "FoldLouverLeaf";
 
@@ -1361,7 +1361,7 @@ namespace Canvas.MyDrawTools
             GrowToContainer();
         }
 
-        public List<BarUseType> GetBarUseTypes(HashSet<IGrowableDrawObject> Growables)
+        public List<BarUseType> GetBarUseTypes(IEnumerable<IGrowableDrawObject> Growables)
         {
             var barUseTypes = new List<BarUseType>();
             // No growables means no use types to check, so every profile passes.

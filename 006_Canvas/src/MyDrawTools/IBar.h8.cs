@@ -9,11 +9,8 @@ namespace Canvas.MyDrawTools
     {
         BomUsage BarUsage { get; }
         string CutDesc { get; }
-        bool IsVisibility { get; }
         string ProcessingCache { get; set; }
         List<IGrowableDrawObject> AllGrowables { get; }
-        List<Mullion> UpMullions { get; }
-        List<Mullion> DownMullions { get; }
         List<Mullion> LeftMullions { get; }
         List<Mullion> RightMullions { get; }
     }

@@ -7,14 +7,18 @@ namespace Canvas.MyDrawTools
     // A leaf's hardware as the bill of materials reads it: its handles and the addons set on it.
     public partial class Leaf
     {
-        public List<Handle> Handles { get; set; } = new List<Handle>();
-
-        public List<LeafAddon> Addons { get; set; } = new List<LeafAddon>();
-
         /// <summary>
         /// The leaves made one with this leaf (a glass leaf and a screen leaf in one).
         /// </summary>
         public List<Leaf> MatchedLeaves { get; } = new List<Leaf>();
+
+        /// <summary>
+        /// The leaf's area in m², which a price line charged a leaf (ASH) reads.
+        /// </summary>
+        public double Ash
+        {
+            get { return System.Math.Abs(ActualWidth * ActualHeight) * 0.000001; }
+        }
 
         /// <summary>
         /// The handle variables of the leaf's bar at pos (its position's name): how many shown handles the leaf has
@@ -31,15 +35,8 @@ namespace Canvas.MyDrawTools
     /// <summary>
     /// An addon set on a leaf (a rod lock, a hinge …).
     /// </summary>
-    public class LeafAddon
-    {
-        public AddonData Addon { get; set; }
-    }
-
     public partial class ScreenLeaf
     {
-        public List<FlyScreen> FlyScreens { get; } = new List<FlyScreen>();
-
         /// <summary>
         /// The glass leaf inside the screen leaf, if any.
         /// </summary>
@@ -54,5 +51,15 @@ namespace Canvas.MyDrawTools
     public partial class DoubleLeaf
     {
         public List<Leaf> MatchedLeaves { get; } = new List<Leaf>();
+
+        /// <summary>
+        /// The locks chosen for the pair of leaves.
+        /// </summary>
+        public List<AddonData> Locks { get; } = new List<AddonData>();
+    }
+
+    public partial class DoubleScreenLeaf
+    {
+        public List<AddonData> Locks { get; } = new List<AddonData>();
     }
 }

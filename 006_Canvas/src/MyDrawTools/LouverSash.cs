@@ -14,7 +14,7 @@ using ProtoBuf;
 namespace Canvas.MyDrawTools
 {
     [ProtoContract]
-    public class LouverSash : ClosedObjectLite, IFrameDockable, IAuxBarCaculator, IOpening, IGrowableDrawObject, IColorCaculator
+    public partial class LouverSash : ClosedObjectLite, IFrameDockable, IAuxBarCaculator, IOpening, IGrowableDrawObject, IColorCaculator
     {
         #region Field
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using CydeTo.DataTools.Addon;
 
 namespace Canvas.MyDrawTools
 {
@@ -46,7 +47,7 @@ namespace Canvas.MyDrawTools
         }
     }
 
-    public class SashLeafBar
+    public partial class SashLeafBar
     {
         public List<Bar> SideBars { get; } = new List<Bar>();
         public List<Bar> OverlapBars { get; } = new List<Bar>();

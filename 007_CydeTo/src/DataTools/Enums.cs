@@ -146,6 +146,7 @@ namespace CydeTo.DataTools
         [DescriptionAttribute("金钢网配件")] 金钢网配件,
         [DescriptionAttribute("壁板下封料")] 壁板下封料,
         [DescriptionAttribute("壁板边料")] 壁板边料,
+        [DescriptionAttribute("屏风")] 屏风,
     }
     /// <summary>
     /// 隔热条类型
@@ -294,8 +295,15 @@ namespace CydeTo.DataTools
         [DescriptionAttribute("未知")] Unknown = 0,
         [DescriptionAttribute("小面")] SmallFace = 1,
         [DescriptionAttribute("大面")] BigFace = 2,
+        // 型材面的内外：外面即小面，内面即大面
+        Out = SmallFace,
+        OUT = SmallFace,
+        FaceType_1 = SmallFace,
+        Inner = BigFace,
+        IN = BigFace,
+        FaceType_2 = BigFace,
         Small = SmallFace,
-        Big = BigFace,
+        Big = BigFace
     }
     /// <summary>
     /// 封边类型

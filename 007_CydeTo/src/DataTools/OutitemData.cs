@@ -111,7 +111,7 @@ namespace CydeTo.DataTools
         public double? quantity { get; set; }
         public int count { get; set; }
         public int seq { get; set; }
-        public int order { get; set; }
+        public OrderData order { get; set; }
         public bool is_fixed { get; set; }
         public bool is_steel { get; set; }
         public bool is_calc { get; set; }
@@ -154,7 +154,7 @@ namespace CydeTo.DataTools
         public double? width { get; set; }
         public double? height { get; set; }
         public int count { get; set; }
-        public int order { get; set; }
+        public OrderData order { get; set; }
         public bool is_factory_install { get; set; }
         public bool optimizerable { get; set; }
         public bool? disable { get; set; }
@@ -221,14 +221,14 @@ namespace CydeTo.DataTools
     /// <summary>
     /// One priced line of an order at the end user's prices.
     /// </summary>
-    public class OutitemMoneyEndUserData : OutitemMoneyData
+    public partial class OutitemMoneyEndUserData : OutitemMoneyData
     {
     }
 
     /// <summary>
     /// An order with all its output: the design order, the bill of materials, the prices and labels.
     /// </summary>
-    public class OrderOutitemMapper
+    public partial class OrderOutitemMapper
     {
         public int OrderId { get; set; }
         public OrderData Order { get; set; }

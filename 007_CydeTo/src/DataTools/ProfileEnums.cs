@@ -75,7 +75,8 @@ namespace CydeTo.DataTools
         left_right = 66,
         plateNoSlot = 67,
         top = 68,
-        铝材,
+        铝材 = 69,
+        辅助轨道 = 70
     }
 
     /// <summary>

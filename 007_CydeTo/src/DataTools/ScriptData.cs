@@ -37,7 +37,7 @@ namespace CydeTo.DataTools
         public List<ScriptVarData> Variables { get; set; }
         public List<ScriptTagData> Tags { get; set; }
         public List<ScriptValidationData> Validations { get; set; }
-        public List<ScriptMoneyData> ScriptMonies { get; set; }
+        public List<ScriptMoneyData> Moneys { get; set; }
         public List<ScriptCostData> Costs { get; set; }
         public List<OrderFormatData> OrderFormats { get; set; }
         public List<ScriptMinAreaData> MinAreas { get; set; }
