@@ -256,6 +256,11 @@ namespace DesignCenter.Design
             LoadRelationData();
             LoadProcessCostData();
             LoadColorMoneySolutionData();
+            // The profile panel lists the series with their solutions.
+            await new ProductSeriesHelper().LoadData();
+            await new ProfileSolutionHelper().LoadData();
+            await new AddonSolutionHelper().LoadData();
+            rightPanel.FillSeries();
             if (_financeOrderGroup == null)
             {
                 EditorMode = EditorMode.Design;
