@@ -37,29 +37,4 @@ namespace DesignCenter.Design
             }
         }
     }
-
-    /// <summary>
-    /// The attributes an order's drawing carries.
-    /// </summary>
-    public static class DrawingAttrExtension
-    {
-        /// <summary>
-        /// The drawing carries the window code it is saved under.
-        /// </summary>
-        public static System.Threading.Tasks.Task SetDrawingAttr(this CCOrderData order, string ccCode)
-        {
-            order.cc_code = ccCode;
-            return System.Threading.Tasks.Task.CompletedTask;
-        }
-    }
-
-    /// <summary>
-    /// What the editor posts to save an order: the order panel's data and the order's lists
-    /// (api/OrderGroup/PostFullOrder, PutFullOrder).
-    /// </summary>
-    public class OrderFullData
-    {
-        public Canvas.UiTools.OrderInfoControlData OrderInfo { get; set; }
-        public OrderOutitemMapper OrderMapper { get; set; }
-    }
 }
