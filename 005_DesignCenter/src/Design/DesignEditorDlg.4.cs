@@ -33,6 +33,119 @@ namespace DesignCenter.Design
 
     public partial class DesignEditorDlg : MdiBaseModule, ICanvasOwner
     {
+        private async Task ImportNewDesign(DesignData obj)
+        {           
+            // The import works on a shallow copy, so changing its id, names and URLs leaves the
+            // source entry unchanged.
+            DesignData newDesign = obj.ShallowCopyEntity();
+
+            // Without an open design the import becomes a new, unsaved entry: id -1 makes
+            // SaveDesign post it instead of putting it. When a design is open, its identity, names
+            // and URLs are kept, so saving overwrites that design with the imported content.
+            if(this._designData == null)
+            {
+                newDesign.id = -1;
+                newDesign.name = "";
+                newDesign.english = "";
+                newDesign.thumb_url = "";
+                newDesign.content_url = "";
+            }
+            else
+            {
+                
+                newDesign.id = _designData.id;              
+                newDesign.name = this._designData.name;
+                newDesign.english = this._designData.english;
+                newDesign.thumb_url = this._designData.thumb_url;
+                newDesign.content_url = this._designData.content_url;
+            }
+            
+
+            // The frames are imported before the frame count is checked below, so that check sees
+            // the imported frames.
+            m_canvas.ImportFrame(newDesign.content);
+            
+            bool changed = false; //导入后脚本没有变化     
+
+            // A scriptId of zero or below means no product is chosen yet, so the imported design's
+            // own script and solutions are applied. Otherwise the editor's current choices win.
+            if (this.orderInfoControl1.DataSource.scriptId <= 0)
+            {                
+                // With no frames on the canvas, the active layer's order attributes go along with
+                // the product. With frames present, null is passed instead.
+                if (m_canvas.GetDrawObjects<Frame>().Count == 0)
+                {                   
+                    await this.orderInfoControl1.SetProduct(newDesign.script_id, m_canvas.Model.ActiveLayer.OrderAttrs);             
+                }
+                else
+                {
+                    await this.orderInfoControl1.SetProduct(newDesign.script_id, null);            
+                }
+                // A design with no script id is recorded as -1.
+                SetScriptinfodate((int)(newDesign.script_id.HasValue ? newDesign.script_id.Value : -1));//导入后脚本改变 
+
+                this.SelectedProfileSolutionData = null;
+
+                if (newDesign.profile_solution_id.HasValue)
+                {
+                    ProfileSolutionHelper profileSolutionHelper = new ProfileSolutionHelper();
+                    profileSolutionHelper.OnLoadDataCompleted += () =>
+                    {
+                        var profileSolutionData = profileSolutionHelper.GetProfileSolutionById((int)newDesign.profile_solution_id);
+
+                    
+                    };
+
+                    // The lookup runs in OnLoadDataCompleted, so the handler is attached before
+                    // LoadData is awaited.
+                    await profileSolutionHelper.LoadData(false);
+                }
+
+                if (newDesign.addon_solution_id.HasValue)
+                {
+
+                    AddonSolutionHelper addonSolutionHelper = new AddonSolutionHelper();
+                    addonSolutionHelper.OnLoadDataCompleted += () =>
+                    {
+                        AddonSolutionData addonSolutionData = addonSolutionHelper.GetAddonSolutionById((int)newDesign.addon_solution_id);
+                                          
+                    };
+                    await addonSolutionHelper.LoadData(false);
+                }
+                
+                this._designData = newDesign;
+            }
+            else
+            {
+                // The flag is true when the imported design's script matches the script already
+                // chosen in the order panel, and it is passed to LoadDataSource as its third
+                // argument.
+                changed = newDesign.script_id == this.orderInfoControl1.DataSource.scriptId;
+
+                // A script is already chosen here, so the imported design takes the editor's
+                // current script and solutions instead of its own. A missing solution is stored as
+                // -1, not null.
+                newDesign.script_id = this.orderInfoControl1.DataSource.scriptId;
+                
+                newDesign.profile_solution_id = (this.SelectedProfileSolutionData == null) ? -1 : this.SelectedProfileSolutionData.id;
+                newDesign.addon_solution_id = (this.SelectedAddonSolutionData == null) ? -1 : this.SelectedAddonSolutionData.id;
+
+                this._designData = newDesign;
+            }
+            
+            // These refresh steps run after _designData is replaced on both paths, so they work on
+            // the imported design.
+            this.ResetProfileData();
+            
+            this.SetFrameSize();
+            
+            this.UpdateTopView();
+            
+            this.orderInfoControl1.LoadDataSource(m_canvas.SelectFrame, false, changed);
+            
+            this.m_canvas.DoInvalidate(true);
+            
+        }
           
         private async void AddToMyDesign(string name, int catelogId)
         {

@@ -145,12 +145,48 @@ namespace DesignCenter.Design
 
 
 
+        /// <summary>
+        /// The louver sash tool is chosen only when the LouverSash check returns Type 0. The fold
+        /// and screen tool methods below follow the same pattern with their own keys.
+        /// </summary>
+        private async void SelectLouverSashTool()
+        {
+            CheckFunctionOutput output = await CcCenterService.GetGetCheckFunctionOutput(CenterFunctionKey.LouverSash, false);
+            if (output.Type == 0)
+            {
+                this.m_canvas.CommandSelectDrawTool(LouverSash.MenuName);
+            }
+        }
+        private async void SelectFoldLouverLeafTool()
+        {
+            CheckFunctionOutput output = await CcCenterService.GetGetCheckFunctionOutput(CenterFunctionKey.FoldLouverLeaf, false);
+            if (output.Type == 0)
+            {
+                this.m_canvas.CommandSelectDrawTool(FoldLouverLeaf.MenuName);
+            }
+        }
         private async void SelectFoldLeafTool()
         {
             CheckFunctionOutput output = await CcCenterService.GetGetCheckFunctionOutput(CenterFunctionKey.FoldLeaf, false);
             if (output.Type == 0)
             {
                 this.m_canvas.CommandSelectDrawTool(FoldLeaf.MenuName);
+            }
+        }
+        private async void SelectFoldScreenLeafTool()
+        {
+            CheckFunctionOutput output = await CcCenterService.GetGetCheckFunctionOutput(CenterFunctionKey.FoldScreenLeaf, false);
+            if (output.Type == 0)
+            {
+                this.m_canvas.CommandSelectDrawTool(FoldScreenLeaf.MenuName);
+            }
+        }
+        private async void SelectVScreenSashTool()
+        {
+            CheckFunctionOutput output = await CcCenterService.GetGetCheckFunctionOutput(CenterFunctionKey.VScreenSash, false);
+            if (output.Type == 0)
+            {
+                this.m_canvas.CommandSelectDrawTool(VScreenSash.MenuName);
             }
         }
 

@@ -65,6 +65,19 @@ namespace DesignCenter.Design
         }
 
         /// <summary>
+        /// The order panel's width and height are the drawn frame's.
+        /// </summary>
+        private void SetFrameSize()
+        {
+            var frame = m_canvas.WindowFrame;
+            if (frame != null)
+            {
+                orderInfoControl1.DataSource.width = frame.FrameWidth;
+                orderInfoControl1.DataSource.height = frame.FrameHeight;
+            }
+        }
+
+        /// <summary>
         /// The quick frame tool: the next click on the canvas draws a frame.
         /// </summary>
         private void bbiFrame_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

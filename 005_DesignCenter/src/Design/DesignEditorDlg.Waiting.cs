@@ -12,129 +12,15 @@ using DevExpress.XtraEditors;
 namespace DesignCenter.Design
 {
     // Left out of the build: the editor's members that wait for models still out of it, moved here
-    // from their pieces as they stand (ImportNewDesign from .4: DesignCanvas.ImportFrame in
-    // DesignCanvas.Joins.cs; SetFrameSashSetting from .3: Sash.2.cs's hooks and open-way settings;
-    // the wall container and the louvre, folding-louvre, folding-screen and vertical-screen sash
-    // tools from .9: DesignCanvas.CreateWallContainer and those leaf kinds; from .7 the leaf lock
-    // update: Leaf.cs's SetLeafLockModels, and the light-frame tab with its area check: the light
-    // frames' FrameData list and the common-setting views; from .3 the glass solution's apply: the
-    // glass-pattern select panel, which exists nowhere; from .6 the money-and-cost compile that nothing
-    // calls: the canvas's end-user price rows, GetOutItemMoneyEndUserData, which exist nowhere).
+    // from their pieces as they stand (SetFrameSashSetting from .3: Sash.Hooks.cs's hooks and
+    // open-way settings; the wall container from .9: DesignCanvas.CreateWallContainer, which exists
+    // nowhere; from .7 the leaf lock update: a leaf's SetLeafLockModels by its open way alone, and
+    // the light-frame tab with its area check: the light frames' FrameData list and the
+    // common-setting views; from .3 the glass solution's apply: the glass-pattern select panel, which
+    // exists nowhere; from .6 the money-and-cost compile that nothing calls: the canvas's end-user
+    // price rows, GetOutItemMoneyEndUserData, which exist nowhere).
     public partial class DesignEditorDlg
     {
-        private async Task ImportNewDesign(DesignData obj)
-        {           
-            // The import works on a shallow copy, so changing its id, names and URLs leaves the
-            // source entry unchanged.
-            DesignData newDesign = obj.ShallowCopyEntity();
-
-            // Without an open design the import becomes a new, unsaved entry: id -1 makes
-            // SaveDesign post it instead of putting it. When a design is open, its identity, names
-            // and URLs are kept, so saving overwrites that design with the imported content.
-            if(this._designData == null)
-            {
-                newDesign.id = -1;
-                newDesign.name = "";
-                newDesign.english = "";
-                newDesign.thumb_url = "";
-                newDesign.content_url = "";
-            }
-            else
-            {
-                
-                newDesign.id = _designData.id;              
-                newDesign.name = this._designData.name;
-                newDesign.english = this._designData.english;
-                newDesign.thumb_url = this._designData.thumb_url;
-                newDesign.content_url = this._designData.content_url;
-            }
-            
-
-            // The frames are imported before the frame count is checked below, so that check sees
-            // the imported frames.
-            m_canvas.ImportFrame(newDesign.content);
-            
-            bool changed = false; //导入后脚本没有变化     
-
-            // A scriptId of zero or below means no product is chosen yet, so the imported design's
-            // own script and solutions are applied. Otherwise the editor's current choices win.
-            if (this.orderInfoControl1.DataSource.scriptId <= 0)
-            {                
-                // With no frames on the canvas, the active layer's order attributes go along with
-                // the product. With frames present, null is passed instead.
-                if (m_canvas.GetDrawObjects<Frame>().Count == 0)
-                {                   
-                    await this.orderInfoControl1.SetProduct(newDesign.script_id, m_canvas.Model.ActiveLayer.OrderAttrs);             
-                }
-                else
-                {
-                    await this.orderInfoControl1.SetProduct(newDesign.script_id, null);            
-                }
-                // A design with no script id is recorded as -1.
-                SetScriptinfodate((int)(newDesign.script_id.HasValue ? newDesign.script_id.Value : -1));//导入后脚本改变 
-
-                this.SelectedProfileSolutionData = null;
-
-                if (newDesign.profile_solution_id.HasValue)
-                {
-                    ProfileSolutionHelper profileSolutionHelper = new ProfileSolutionHelper();
-                    profileSolutionHelper.OnLoadDataCompleted += () =>
-                    {
-                        var profileSolutionData = profileSolutionHelper.GetProfileSolutionById((int)newDesign.profile_solution_id);
-
-                    
-                    };
-
-                    // The lookup runs in OnLoadDataCompleted, so the handler is attached before
-                    // LoadData is awaited.
-                    await profileSolutionHelper.LoadData(false);
-                }
-
-                if (newDesign.addon_solution_id.HasValue)
-                {
-
-                    AddonSolutionHelper addonSolutionHelper = new AddonSolutionHelper();
-                    addonSolutionHelper.OnLoadDataCompleted += () =>
-                    {
-                        AddonSolutionData addonSolutionData = addonSolutionHelper.GetAddonSolutionById((int)newDesign.addon_solution_id);
-                                          
-                    };
-                    await addonSolutionHelper.LoadData(false);
-                }
-                
-                this._designData = newDesign;
-            }
-            else
-            {
-                // The flag is true when the imported design's script matches the script already
-                // chosen in the order panel, and it is passed to LoadDataSource as its third
-                // argument.
-                changed = newDesign.script_id == this.orderInfoControl1.DataSource.scriptId;
-
-                // A script is already chosen here, so the imported design takes the editor's
-                // current script and solutions instead of its own. A missing solution is stored as
-                // -1, not null.
-                newDesign.script_id = this.orderInfoControl1.DataSource.scriptId;
-                
-                newDesign.profile_solution_id = (this.SelectedProfileSolutionData == null) ? -1 : this.SelectedProfileSolutionData.id;
-                newDesign.addon_solution_id = (this.SelectedAddonSolutionData == null) ? -1 : this.SelectedAddonSolutionData.id;
-
-                this._designData = newDesign;
-            }
-            
-            // These refresh steps run after _designData is replaced on both paths, so they work on
-            // the imported design.
-            this.ResetProfileData();
-            
-            this.SetFrameSize();
-            
-            this.UpdateTopView();
-            
-            this.orderInfoControl1.LoadDataSource(m_canvas.SelectFrame, false, changed);
-            
-            this.m_canvas.DoInvalidate(true);
-            
-        }
 
         public async void SetFrameSashSetting(Sash sash, int categoryId, List<ProfileData> profiles)
         {
@@ -327,46 +213,6 @@ namespace DesignCenter.Design
             ScriptInfoData scriptInfo = await ScriptInfoDataHelper.GetScriptInfoById(scriptId, false);
             // A missing script info becomes a null script here rather than aborting.
             this.m_canvas.CreateWallContainer((scriptInfo == null) ? null : scriptInfo.Script);
-        }
-
-        /// <summary>
-        /// The louver sash tool is chosen only when the LouverSash check returns Type 0. The fold
-        /// and screen tool methods below follow the same pattern with their own keys.
-        /// </summary>
-        private async void SelectLouverSashTool()
-        {
-            CheckFunctionOutput output = await CcCenterService.GetGetCheckFunctionOutput(CenterFunctionKey.LouverSash, false);
-            if (output.Type == 0)
-            {
-                this.m_canvas.CommandSelectDrawTool(LouverSash.MenuName);
-            }
-        }
-
-        private async void SelectFoldLouverLeafTool()
-        {
-            CheckFunctionOutput output = await CcCenterService.GetGetCheckFunctionOutput(CenterFunctionKey.FoldLouverLeaf, false);
-            if (output.Type == 0)
-            {
-                this.m_canvas.CommandSelectDrawTool(FoldLouverLeaf.MenuName);
-            }
-        }
-
-        private async void SelectFoldScreenLeafTool()
-        {
-            CheckFunctionOutput output = await CcCenterService.GetGetCheckFunctionOutput(CenterFunctionKey.FoldScreenLeaf, false);
-            if (output.Type == 0)
-            {
-                this.m_canvas.CommandSelectDrawTool(FoldScreenLeaf.MenuName);
-            }
-        }
-
-        private async void SelectVScreenSashTool()
-        {
-            CheckFunctionOutput output = await CcCenterService.GetGetCheckFunctionOutput(CenterFunctionKey.VScreenSash, false);
-            if (output.Type == 0)
-            {
-                this.m_canvas.CommandSelectDrawTool(VScreenSash.MenuName);
-            }
         }
 
         /// <summary>
