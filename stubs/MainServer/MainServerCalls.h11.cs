@@ -9,7 +9,13 @@ namespace MainServer
 {
     public partial class Program
     {
-        private static readonly string[] OrderLists = { "OutitemBomList", "OutitemGlassList", "OutitemAddonList", "OutitemMoneyList", "OutitemMoneyEndUserList", "OutitemCostList", "OutitemTagList", "ProcessStepPriceList", "OrderAttrs" };
+        // The lists of an order's mapper and the fields of the order that hold them.
+        private static readonly string[][] OrderLists =
+        {
+            new[] { "OutitemBomList", "cc_outitem_bom" }, new[] { "OutitemGlassList", "cc_outitem_glass" }, new[] { "OutitemAddonList", "cc_outitem_addon" },
+            new[] { "OutitemMoneyList", "outitem_money" }, new[] { "OutitemMoneyEndUserList", "outitem_money_enduser" }, new[] { "OutitemCostList", "outitem_cost" },
+            new[] { "OutitemTagList", "outitem_tag" }, new[] { "ProcessStepPriceList", "process_step_price" }, new[] { "OrderAttrs", "OrderAttrs" }
+        };
 
         // Runs after Calls is made: MainServerCalls.cs comes first among the files of the class.
         private static readonly bool OrderCallsAdded = AddOrderCalls();
@@ -33,15 +39,15 @@ namespace MainServer
         }
 
         /// <summary>
-        /// Keeps the design order (CCOrder) and its production order (Order), adding them when they
-        /// are new, and replaces the order's lists; answers both with the lists.
+        /// Keeps the design order (CCOrder) and its production order (Orders, with the order's lists),
+        /// adding them when they are new, in the contract of the order panel; answers both with the lists.
         /// </summary>
         private static JToken SaveFullOrder(JObject data, JObject full)
         {
             var info = (JObject)full["OrderInfo"] ?? new JObject();
             var mapper = (JObject)full["OrderMapper"];
             var ccOrders = Records(data, "CCOrder");
-            var orders = Records(data, "Order");
+            var orders = Records(data, "Orders");
             var ccOrder = (JObject)mapper["CadOrder"];
             var heldCc = ccOrder["id"] != null && ccOrder["id"].Type == JTokenType.Integer && (int)ccOrder["id"] > 0 ? Find(ccOrders, (string)ccOrder["id"]) : null;
             if (heldCc != null)
@@ -51,35 +57,28 @@ namespace MainServer
             }
             else
             {
-                ccOrder = Add(ccOrders, ccOrder);
+                ccOrder = Add(ccOrders, (JObject)ccOrder.DeepClone());
             }
-            var order = Find(orders, (string)ccOrder["order_id"]);
-            if (order == null)
-            {
-                order = Add(orders, new JObject { ["id"] = 0 });
-                ccOrder["order_id"] = order["id"];
-            }
+            var order = Find(orders, (string)ccOrder["order_id"]) ?? Add(orders, new JObject { ["id"] = 0 });
+            ccOrder["order_id"] = order["id"];
+            ccOrder["finance_group_id"] = Field(info, "financeGroupId");
             order.Merge(new JObject
             {
-                ["cc_code"] = info["cc_code"],
-                ["count"] = info["count"],
-                ["money"] = info["money"],
-                ["finance_group_id"] = info["financeGroupId"],
-                ["script_id"] = info["scriptId"],
-                ["customer_id"] = info["customerId"],
+                ["cc_code"] = Field(info, "cc_code"),
+                ["product_name"] = ccOrder["product_name"],
+                ["count"] = Field(info, "count"),
+                ["money"] = mapper["OutitemMoneyList"] is JArray moneys ? moneys.Sum(m => m["money"] == null || m["money"].Type == JTokenType.Null ? 0 : (double)m["money"]) : 0,
+                ["finance_group_id"] = Field(info, "financeGroupId"),
+                ["script_id"] = Field(info, "scriptId"),
+                ["customer_id"] = Field(info, "customerId"),
                 ["cc_order_id"] = ccOrder["id"],
                 ["status"] = ccOrder["order_status"]
             });
-            var materials = Records(data, "CCOutitem");
-            Find(materials, (string)order["id"])?.Remove();
-            var lists = new JObject { ["id"] = order["id"], ["OrderId"] = order["id"] };
-            foreach (var name in OrderLists)
+            foreach (var list in OrderLists)
             {
-                lists[name] = mapper[name] ?? new JArray();
+                order[list[1]] = mapper[list[0]] ?? new JArray();
             }
-            materials.Add(lists);
-            var answer = (JObject)lists.DeepClone();
-            answer.Remove("id");
+            var answer = OrderMaterials(data, (string)order["id"]);
             answer["Order"] = order.DeepClone();
             answer["CadOrder"] = ccOrder.DeepClone();
             answer["Order"]["CCOrder"] = ccOrder.DeepClone();
@@ -87,21 +86,28 @@ namespace MainServer
         }
 
         /// <summary>
+        /// A field of the order panel's data, which is posted by its fields (it is serializable):
+        /// the field of the property, or the property itself.
+        /// </summary>
+        private static JToken Field(JObject info, string name)
+        {
+            return info["<" + name + ">k__BackingField"] ?? info[name];
+        }
+
+        /// <summary>
         /// The lists of the order (a design order's own are asked for by its negated id).
         /// </summary>
-        private static JToken OrderMaterials(JObject data, string orderId)
+        private static JObject OrderMaterials(JObject data, string orderId)
         {
-            int id = int.Parse(orderId);
-            if (id < 0)
+            if (orderId.StartsWith("-"))
             {
-                var ccOrder = Find(Records(data, "CCOrder"), (-id).ToString());
-                id = ccOrder == null || ccOrder["order_id"] == null || ccOrder["order_id"].Type != JTokenType.Integer ? 0 : (int)ccOrder["order_id"];
+                orderId = (string)Find(Records(data, "CCOrder"), orderId.Substring(1))?["order_id"] ?? "0";
             }
-            var lists = Find(Records(data, "CCOutitem"), id.ToString());
-            var answer = new JObject { ["OrderId"] = id };
-            foreach (var name in OrderLists)
+            var order = Find(Records(data, "Orders"), orderId);
+            var answer = new JObject { ["OrderId"] = order?["id"] ?? 0 };
+            foreach (var list in OrderLists)
             {
-                answer[name] = lists == null ? new JArray() : lists[name].DeepClone();
+                answer[list[0]] = order?[list[1]]?.DeepClone() ?? new JArray();
             }
             return answer;
         }

@@ -256,6 +256,11 @@ namespace DesignCenter.Design
             LoadRelationData();
             LoadProcessCostData();
             LoadColorMoneySolutionData();
+            // The profile panel lists the series with their solutions.
+            await new ProductSeriesHelper().LoadData();
+            await new ProfileSolutionHelper().LoadData();
+            await new AddonSolutionHelper().LoadData();
+            rightPanel.FillSeries();
             if (_financeOrderGroup == null)
             {
                 EditorMode = EditorMode.Design;
@@ -380,7 +385,7 @@ namespace DesignCenter.Design
         private void SetNullFrameScriptId()
         {
             int scriptId = orderInfoControl1.DataSource.scriptId;
-            m_canvas.WindowFrames.Where(f => f.ScriptId <= 0).ToList().ForEach(f => f.ScriptId = scriptId);
+            m_canvas.WindowFrames.Where(f => f.ScriptId == null || f.ScriptId <= 0).ToList().ForEach(f => f.ScriptId = scriptId);
         }
 
         #endregion
@@ -444,7 +449,6 @@ namespace DesignCenter.Design
             this.chTopLeft = new CheckEdit();
             this.chTopRight = new CheckEdit();
 
-            this.barManager1.Form = this;
             this.barManager1.Form = this;
             this.bbiSave.Caption = "保存";
             this.bbiSave.Name = "bbiSave";
