@@ -14,6 +14,8 @@ namespace MainServer
     {
         static Program()
         {
+            AddCostCalls();
+            AddOrderCalls();
             Calls["GET CCGlass/GetValidations"] = (data, call, id) => new JArray(Records(data, "CCGlass").SelectMany(g => g["GlassValidations"] ?? new JArray()).Where(v => call.Query["glassid"] == null || Matches(v["cc_glass_id"], call.Query["glassid"])));
             Calls["PUT CCGlass/Putcc_glass"] = (data, call, id) => Change(Records(data, "CCGlass"), (JObject)call.Json, id);
             Calls["DELETE CCGlass/Deletecc_glass_items"] = (data, call, id) => RemoveHeld(Records(data, "CCGlass"), "cc_glass_items", call.Query["addonIds"]);

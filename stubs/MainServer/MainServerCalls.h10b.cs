@@ -6,10 +6,7 @@ namespace MainServer
 {
     public partial class Program
     {
-        // Runs after Calls is made: MainServerCalls.cs comes first among the files of the class.
-        private static readonly bool CostCallsAdded = AddCostCalls();
-
-        private static bool AddCostCalls()
+        private static void AddCostCalls()
         {
             Calls["PUT OutitemMoney/PutMoneyCost"] = (data, call, id) =>
             {
@@ -23,7 +20,6 @@ namespace MainServer
                 holder[orderId > 0 ? "outitem_cost" : "OutitemCosts"] = costs;
                 return costs;
             };
-            return true;
         }
     }
 }

@@ -17,14 +17,11 @@ namespace MainServer
             new[] { "OutitemTagList", "outitem_tag" }, new[] { "ProcessStepPriceList", "process_step_price" }, new[] { "OrderAttrs", "OrderAttrs" }
         };
 
-        // Runs after Calls is made: MainServerCalls.cs comes first among the files of the class.
-        private static readonly bool OrderCallsAdded = AddOrderCalls();
-
-        private static bool AddOrderCalls()
+        private static void AddOrderCalls()
         {
             Calls["POST OrderGroup/PostFullOrder"] = (data, call, id) => SaveFullOrder(data, (JObject)call.Json);
             Calls["PUT OrderGroup/PutFullOrder"] = (data, call, id) => SaveFullOrder(data, (JObject)call.Json);
-            Calls["POST OrderGroup/CheckCCCode"] = (data, call, id) => Records(data, "Order").OfType<JObject>().Any(o =>
+            Calls["POST OrderGroup/CheckCCCode"] = (data, call, id) => Records(data, "Orders").OfType<JObject>().Any(o =>
                 Matches(o["cc_code"], call.Query["ccCode"]) && Matches(o["finance_group_id"], call.Query["financeId"]) && !Matches(o["id"], call.Query["orderId"]));
             Calls["GET CCOutitem/GetOutitemMaterialByOrderId"] = (data, call, id) => OrderMaterials(data, call.Query["order_id"]);
             Calls["PUT CCDesign/PutDesignFrequency"] = (data, call, id) => CountDesignUse(data, id);
@@ -35,7 +32,6 @@ namespace MainServer
                 photo?.Remove();
                 return photo == null ? null : new JValue("ok");
             };
-            return true;
         }
 
         /// <summary>
