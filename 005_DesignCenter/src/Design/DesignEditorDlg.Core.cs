@@ -29,6 +29,7 @@ namespace DesignCenter.Design
         private BarManager barManager1;
         private BarButtonItem bbiSave;
         private BarButtonItem bbiSaveOrder;
+        private BarButtonItem bbiFrame;
         private XtraTabControl xtraTabControl1;
         private XtraTabPage page_order;
         private XtraTabPage page_property;
@@ -426,6 +427,7 @@ namespace DesignCenter.Design
             this.barManager1 = new BarManager();
             this.bbiSave = new BarButtonItem();
             this.bbiSaveOrder = new BarButtonItem();
+            this.bbiFrame = new BarButtonItem();
             this.xtraTabControl1 = new XtraTabControl();
             this.page_order = new XtraTabPage();
             this.page_property = new XtraTabPage();
@@ -456,7 +458,15 @@ namespace DesignCenter.Design
             this.bbiSaveOrder.Caption = "下单";
             this.bbiSaveOrder.Name = "bbiSaveOrder";
             this.bbiSaveOrder.ItemClick += new ItemClickEventHandler(this.bbiSaveOrder_ItemClick);
-            this.barManager1.Items.AddRange(new BarItem[] { this.bbiSave, this.bbiSaveOrder });
+            this.bbiFrame.Caption = "框";
+            this.bbiFrame.Name = "bbiFrame";
+            this.bbiFrame.ItemClick += new ItemClickEventHandler(this.bbiFrame_ItemClick);
+            // The canvas's other drawing tools: a mullion or a sash drawn into the cell clicked.
+            var bbiMullion = new BarButtonItem { Caption = "中梃", Name = "bbiMullion" };
+            bbiMullion.ItemClick += (s, e) => m_canvas.CommandSelectDrawTool(Canvas.MyDrawTools.Mullion.ObjectType);
+            var bbiSash = new BarButtonItem { Caption = "扇", Name = "bbiSash" };
+            bbiSash.ItemClick += (s, e) => m_canvas.CommandSelectDrawTool(Canvas.MyDrawTools.Sash.ObjectType);
+            this.barManager1.Items.AddRange(new BarItem[] { this.bbiSave, this.bbiSaveOrder, this.bbiFrame, bbiMullion, bbiSash });
 
             this.m_canvas.Dock = DockStyle.Fill;
             this.m_canvas.Name = "m_canvas";
@@ -502,6 +512,8 @@ namespace DesignCenter.Design
             this.Controls.Add(this.rightPanel);
             this.Name = "DesignEditorDlg";
             this.Text = CommonWords.Design;
+            // Docked before the others, across the top.
+            new DevExpress.XtraBars.Bar(this.barManager1, "tools").AddItems(new BarItem[] { this.bbiSave, this.bbiSaveOrder, this.bbiFrame, bbiMullion, bbiSash });
         }
     }
 }
