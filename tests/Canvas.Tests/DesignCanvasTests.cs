@@ -9,7 +9,7 @@ namespace Canvas.Tests
     public class DesignCanvasTests
     {
         // A canvas at one pixel per millimetre whose clicks go through the control's own mouse handling.
-        private class ClickCanvas : CanvasCtrl
+        internal class ClickCanvas : CanvasCtrl
         {
             public ClickCanvas(DesignModel model) : base(null, model)
             {
@@ -26,7 +26,7 @@ namespace Canvas.Tests
             }
         }
 
-        private static ClickCanvas DrawFrameWithMullion(DesignModel model)
+        internal static ClickCanvas DrawFrameWithMullion(DesignModel model)
         {
             var canvas = new ClickCanvas(model);
             canvas.CommandSelectDrawTool(Frame.ObjectType);

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows.Forms;
 using Canvas.MyDrawTools;
 using Canvas.UiTools;
 using CydeTo.DataTools;
@@ -11,36 +10,11 @@ namespace Canvas.Tests
     // A sliding sash (two leaves on tracks 1 and 0) in the right cell of a frame 1500 x 1200 split at x = 700.
     public class SashTests
     {
-        private class ClickCanvas : CanvasCtrl
-        {
-            public ClickCanvas(DesignModel model) : base(null, model)
-            {
-                Size = new System.Drawing.Size(1800, 1500);
-                m_screenResolution = 1;
-            }
-
-            public void Click(double x, double y)
-            {
-                var p = ToScreen(new UnitPoint(x, y));
-                var e = new MouseEventArgs(MouseButtons.Left, 1, (int)p.X, (int)p.Y, 0);
-                OnMouseDown(e);
-                OnMouseUp(e);
-            }
-        }
-
         [Fact]
         public void TheBillWorksOutEachLeafOfTheSashOnItsTrackInTheOrdersColour()
         {
             var model = new DesignModel();
-            var canvas = new ClickCanvas(model);
-            canvas.CommandSelectDrawTool(Frame.ObjectType);
-            canvas.Click(0, 0);
-            canvas.Click(1500, 1200);
-            canvas.CommandSelectDrawTool(Mullion.ObjectType);
-            canvas.Click(700, 500);
-            canvas.CommandSelectDrawTool(Sash.ObjectType);
-            canvas.Click(1100, 500);
-            canvas.CommandEscape();
+            DesignCanvasTests.DrawFrameWithMullion(model);
             var frame = model.WindowFrames.Single();
             var sash = frame.SashList.Single();
             sash.Leafs.SelectMany(l => l.Bars).ToList().ForEach(b => b.ProfileData = new ProfileData());
