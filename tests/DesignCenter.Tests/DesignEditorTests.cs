@@ -42,7 +42,7 @@ public class DesignEditorTests
     }
 
     // A frame 1500 × 1200 split by a mullion, a sliding sash in the right cell and glass in the left one, with
-    // their profiles and glass.
+    // their profiles and glass, and its top view under it.
     private static async Task<DesignEditorDlg> DrawWindow()
     {
         await new ProfileDataHelper().LoadData(true);
@@ -56,6 +56,8 @@ public class DesignEditorTests
         canvas.Click(700, 500);
         canvas.CommandSelectDrawTool(Sash.ObjectType);
         canvas.Click(1100, 500);
+        canvas.CommandSelectDrawTool(TopView.ObjectType);
+        canvas.Click(0, 1400);
         canvas.CommandEscape();
         var frame = canvas.WindowFrames.Single();
         frame.Bars.ForEach(b => b.ProfileData = ProfileDataHelper.ProfileDatas.Single(p => p.id == 101));
@@ -94,6 +96,8 @@ public class DesignEditorTests
             Assert.Single(frame.Mullions);
             Assert.Single(frame.SashList);
             Assert.Single(frame.GlassList);
+            // The drawing's top view is kept for a quote's top_view_data.
+            Assert.Equal(1500, ScreenTests.Field<DesignModel>(dlg, "_topView").ActiveLayer.Objects.OfType<TopView>().Single().Frame.FrameWidth);
         }
     }
 

@@ -88,8 +88,7 @@ namespace DesignCenter.Design
         private List<ImageModel> imageList = new List<ImageModel>();
         private GalleryItem rightClickGalleryItem;
 
-        // The drawing's top view: TopView is still out of the build, so there is none and an
-        // order's top_view_data stays empty.
+        // The drawing's top view (see UpdateTopView); null when the drawing holds none.
         private DesignModel _topView;
 
         #endregion

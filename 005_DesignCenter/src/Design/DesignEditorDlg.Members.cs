@@ -29,11 +29,19 @@ namespace DesignCenter.Design
         }
 
         /// <summary>
-        /// There is no top view while TopView is out of the build; see _topView.
+        /// The drawing's top view, when a top view is placed in it: a model of its own holding the
+        /// drawing's frames and that top view, so that it can be drawn again from its saved bytes.
         /// </summary>
         private void UpdateTopView()
         {
             _topView = null;
+            if (!_modelData.ActiveLayer.Objects.OfType<TopView>().Any())
+                return;
+            var topView = new DesignModel();
+            topView.DeserializeModel(_modelData.SerializeModel());
+            var layer = (DrawingLayer)topView.ActiveLayer;
+            layer.DeleteObjects(layer.Objects.Where(o => !(o is Frame) && !(o is TopView)));
+            _topView = topView;
         }
 
         /// <summary>
