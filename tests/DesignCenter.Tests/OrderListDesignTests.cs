@@ -19,9 +19,9 @@ public class OrderListDesignTests
         WindowsFormsSynchronizationContext.AutoInstall = false;
     }
 
-    // The order list opened from the main window, with the order of the given row focused; the
-    // modules it opens are looked for among the main window's children.
-    private static async Task InOrderList(int row, Func<MainWindow, OrderListControl, GridView, Task> test)
+    // The order list opened from the main window, with the order of the given code focused (other
+    // tests add orders); the modules it opens are looked for among the main window's children.
+    private static async Task InOrderList(string orderCode, Func<MainWindow, OrderListControl, GridView, Task> test)
     {
         await ScreenTests.SignIn();
         var mainWindow = typeof(Program).GetProperty("MainWindow");
@@ -37,7 +37,7 @@ public class OrderListDesignTests
             for (int i = 0; i < 50 && grid.DataSource == null; i++)
                 await Task.Delay(100);
             var view = ScreenTests.Field<GridView>(list, "gridView");
-            view.FocusedRowHandle = row;
+            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(h => ((OrderData)view.GetRow(h)).order_code == orderCode);
             await test(window, list, view);
         }
         finally
@@ -61,7 +61,7 @@ public class OrderListDesignTests
     [Fact]
     public Task TheOrderListsOptimizerOpensOnTheSelectedOrdersProfiles()
     {
-        return InOrderList(0, async (window, list, view) =>
+        return InOrderList("DD-001", async (window, list, view) =>
         {
             list.GetType().GetMethod("bbiBomOptimized_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { null, null });
             var optimizer = await Opened<DesignCenter.Optimizer.OptimizeBomDlg>(window);
@@ -76,9 +76,9 @@ public class OrderListDesignTests
     [Fact]
     public Task AClickOnAnOrdersDesignCellOpensTheDesignEditorOnTheOrder()
     {
-        return InOrderList(1, async (window, list, view) =>
+        return InOrderList("DD-002", async (window, list, view) =>
         {
-            var click = new RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), 1, view.Columns.First(c => c.FieldName == "design_order"), "点击设计");
+            var click = new RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), view.FocusedRowHandle, view.Columns.First(c => c.FieldName == "design_order"), "点击设计");
             list.GetType().GetMethod("gridView_RowCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { view, click });
             var editor = await Opened<DesignCenter.Design.DesignEditorDlg>(window);
             for (int i = 0; i < 50 && editor.EditorMode != Canvas.UiTools.EditorMode.Order; i++)
