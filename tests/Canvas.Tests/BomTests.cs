@@ -19,23 +19,6 @@ namespace Canvas.Tests
     // the left one, by the main server seed's profiles and glass (ids 801 on) and a script whose variable 压线扣减 is 20.
     public class BomTests
     {
-        private class ClickCanvas : CanvasCtrl
-        {
-            public ClickCanvas(DesignModel model) : base(null, model)
-            {
-                Size = new System.Drawing.Size(1800, 1500);
-                m_screenResolution = 1;
-            }
-
-            public void Click(double x, double y)
-            {
-                var p = ToScreen(new UnitPoint(x, y));
-                var e = new MouseEventArgs(MouseButtons.Left, 1, (int)p.X, (int)p.Y, 0);
-                OnMouseDown(e);
-                OnMouseUp(e);
-            }
-        }
-
         // The seed's records of a kind, as the main server hands them to the loaders.
         private class SeedLoader<T> : BaseDataLoader<T>
         {

@@ -8,24 +8,6 @@ namespace Canvas.Tests
 {
     public class DesignCanvasTests
     {
-        // A canvas at one pixel per millimetre whose clicks go through the control's own mouse handling.
-        internal class ClickCanvas : CanvasCtrl
-        {
-            public ClickCanvas(DesignModel model) : base(null, model)
-            {
-                Size = new System.Drawing.Size(1800, 1500);
-                m_screenResolution = 1;
-            }
-
-            public void Click(double x, double y)
-            {
-                var p = ToScreen(new UnitPoint(x, y));
-                var e = new MouseEventArgs(MouseButtons.Left, 1, (int)p.X, (int)p.Y, 0);
-                OnMouseDown(e);
-                OnMouseUp(e);
-            }
-        }
-
         internal static ClickCanvas DrawFrameWithMullion(DesignModel model)
         {
             var canvas = new ClickCanvas(model);

@@ -9,29 +9,6 @@ namespace Canvas.Tests
 {
     public class LeafKindsTests
     {
-        // A canvas at one pixel per millimetre whose clicks go through the control's own mouse handling.
-        private class ClickCanvas : CanvasCtrl
-        {
-            public ClickCanvas(DesignModel model) : base(null, model)
-            {
-                Size = new System.Drawing.Size(1800, 1500);
-                m_screenResolution = 1;
-            }
-
-            public void Draw(string tool, params double[] xy)
-            {
-                CommandSelectDrawTool(tool);
-                for (int i = 0; i < xy.Length; i += 2)
-                {
-                    var p = ToScreen(new UnitPoint(xy[i], xy[i + 1]));
-                    var e = new MouseEventArgs(MouseButtons.Left, 1, (int)p.X, (int)p.Y, 0);
-                    OnMouseDown(e);
-                    OnMouseUp(e);
-                }
-                CommandEscape();
-            }
-        }
-
         [Fact]
         public void FoldLouverLeafInAFrameDrawsAndLoadsAgain()
         {

@@ -18,23 +18,6 @@ namespace Canvas.Tests
     // glass in the left one, by the script of the main server's seed (stubs/MainServer/seed.json).
     public class PriceAndCostTests
     {
-        private class ClickCanvas : CanvasCtrl
-        {
-            public ClickCanvas(DesignModel model) : base(null, model)
-            {
-                Size = new System.Drawing.Size(1800, 1500);
-                m_screenResolution = 1;
-            }
-
-            public void Click(double x, double y)
-            {
-                var p = ToScreen(new UnitPoint(x, y));
-                var e = new MouseEventArgs(MouseButtons.Left, 1, (int)p.X, (int)p.Y, 0);
-                OnMouseDown(e);
-                OnMouseUp(e);
-            }
-        }
-
         private static JToken Seed()
         {
             string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", ".."));

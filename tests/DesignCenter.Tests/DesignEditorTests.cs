@@ -18,24 +18,6 @@ public class DesignEditorTests
         WindowsFormsSynchronizationContext.AutoInstall = false;
     }
 
-    // A canvas on the editor's model, at one pixel a millimetre, whose clicks go through the canvas's own mouse handling.
-    private class ClickCanvas : CanvasCtrl
-    {
-        public ClickCanvas(DesignModel model) : base(null, model)
-        {
-            Size = new System.Drawing.Size(1800, 1500);
-            m_screenResolution = 1;
-        }
-
-        public void Click(double x, double y)
-        {
-            var p = ToScreen(new UnitPoint(x, y));
-            var e = new MouseEventArgs(MouseButtons.Left, 1, (int)p.X, (int)p.Y, 0);
-            OnMouseDown(e);
-            OnMouseUp(e);
-        }
-    }
-
     private static object Invoke(object owner, string method, params object[] args)
     {
         return owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(owner, args);

@@ -33,10 +33,9 @@ public class OrderListDesignTests
             var tag = new ModuleTagObject("order_list", typeof(OrderListControl));
             window.ModulesNavigator.OpenModule(tag);
             var list = (OrderListControl)tag.Module;
-            var grid = ScreenTests.Field<DevExpress.XtraGrid.GridControl>(list, "gridControl");
-            for (int i = 0; i < 50 && grid.DataSource == null; i++)
-                await Task.Delay(100);
             var view = ScreenTests.Field<GridView>(list, "gridView");
+            for (int i = 0; i < 50 && view.RowCount == 0; i++)
+                await Task.Delay(100);
             view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(h => ((OrderData)view.GetRow(h)).order_code == orderCode);
             await test(window, list, view);
         }
