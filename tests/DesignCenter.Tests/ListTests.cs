@@ -36,7 +36,7 @@ public class ListTests
         {
             list.GetType().GetMethod("LoadOrder", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(list, new object[] { true });
             var grid = Field<DevExpress.XtraGrid.GridControl>(list, "gridControl");
-            for (int i = 0; i < 50 && grid.DataSource == null; i++)
+            for (int i = 0; i < 50 && !((grid.DataSource as List<OrderData>)?.Count > 0); i++)
                 await Task.Delay(100);
             var orders = (List<OrderData>)grid.DataSource;
             Assert.Equal(new[] { "DD-001", "DD-002" }, orders.Select(o => o.order_code));
