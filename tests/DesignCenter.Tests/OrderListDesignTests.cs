@@ -64,7 +64,10 @@ public class OrderListDesignTests
         {
             list.GetType().GetMethod("bbiBomOptimized_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { null, null });
             var optimizer = await Opened<DesignCenter.Optimizer.OptimizeBomDlg>(window);
-            var bars = (List<OutitemBomData>)ScreenTests.Field<DevExpress.XtraGrid.GridControl>(optimizer, "gridControl").DataSource;
+            var grid = ScreenTests.Field<DevExpress.XtraGrid.GridControl>(optimizer, "gridControl");
+            for (int i = 0; i < 50 && grid.DataSource == null; i++)
+                await Task.Delay(100);
+            var bars = (List<OutitemBomData>)grid.DataSource;
             var bar = Assert.Single(bars);
             Assert.Equal("KF-60", bar.code);
             Assert.Equal(4, bar.count);
