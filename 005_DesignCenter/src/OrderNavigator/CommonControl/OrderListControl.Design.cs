@@ -27,7 +27,7 @@ using DesignCenter.QuoteTools;
 namespace DesignCenter.OrderNavigator.CommonControl
 {
     /// <summary>
-    /// The order list's pieces that open the design editor and the cost editor; left out of the build until those are in.
+    /// The order list's pieces that open the design editor, the cost editor and the optimizer.
     /// </summary>
     public partial class OrderListControl
     {
