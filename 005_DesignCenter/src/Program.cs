@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
+using System.Linq;
 using System.Windows.Forms;
+using CydeTo.Config;
 
 namespace DesignCenter
 {
@@ -33,24 +36,65 @@ namespace DesignCenter
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(Start());
+            var window = Start();
+            if (window != null)
+                Application.Run(window);
         }
 
         /// <summary>
-        /// Loads the user that the settings name from the main server, and the company's features,
-        /// then creates the main window
-        /// and makes it the one every part opens its modules in.
+        /// Takes the company's registration, loads the user that the settings name from the main
+        /// server, and the company's features, then creates the main window and makes it the one
+        /// every part opens its modules in. Null when the registration is closed without one or the
+        /// user is unknown: the program ends.
         /// </summary>
         public static MainWindow Start()
         {
-            CydeTo.Program.CurrentUserEntity = CydeTo.UserEntity.Load(ConfigurationManager.AppSettings["user"]).Result;
-            // The company's features and its announcement, as they stand at sign-in.
-            CydeTo.Services.CcCenterService.CcCenterService.Init().Wait();
-            CydeTo.Services.CcCommonApiServices.AnnouncementService.Init().Wait();
+            if (!Register())
+                return null;
+            string userName = ConfigurationManager.AppSettings["user"];
+            try
+            {
+                // Off this thread, whose window messages the loading's answers would wait for.
+                System.Threading.Tasks.Task.Run(() => Load(userName)).Wait();
+            }
+            catch (AggregateException e) when (e.InnerException is KeyNotFoundException)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show("用户 " + userName + " " + CydeTo.Localization.MessageInfo.NotExist, Vendor);
+                return null;
+            }
             MainWindow = new MainWindow();
             CydeTo.Program.MainForm = MainWindow;
             CydeTo.Program.ModulesNavigator = MainWindow.ModulesNavigator;
             return MainWindow;
+        }
+
+        /// <summary>
+        /// The user with its parameters and rights, and the company's features and its announcement, as
+        /// they stand at sign-in.
+        /// </summary>
+        private static async System.Threading.Tasks.Task Load(string userName)
+        {
+            CydeTo.Program.CurrentUserEntity = await CydeTo.UserEntity.Load(userName);
+            await CydeTo.Services.CcCenterService.CcCenterService.Init();
+            await CydeTo.Services.CcCommonApiServices.AnnouncementService.Init();
+        }
+
+        /// <summary>
+        /// While the program has no registration, shows its first step (RegisterNewDlg) and waits
+        /// until one is taken or the registration's dialogs are all closed; true once registered.
+        /// </summary>
+        private static bool Register()
+        {
+            if (Config.Instance.registerId <= 0)
+            {
+                new RegisterNewDlg(RegisterNewDlg.RegisterType.Phone).Show();
+                while (Config.Instance.registerId <= 0 && Application.OpenForms.Cast<Form>().Any(f => f.Visible))
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
+            }
+            return Config.Instance.registerId > 0;
         }
     }
 }

@@ -82,6 +82,10 @@ namespace MainServer
                     }
                 }
             }
+            if (call.Status == 403)
+            {
+                Console.WriteLine("{0} refused {1} {2}", host, request.HttpMethod, request.Url.PathAndQuery);
+            }
             if (bytes == null && reply == null)
             {
                 call.Status = 404;

@@ -10,12 +10,22 @@ using Xunit;
 [Collection("main server")]
 public class StartTests
 {
-    [Fact]
-    public void StartLoadsTheUserFromTheMainServerAndCreatesTheMainWindow()
+    public StartTests()
     {
-        using (var window = Program.Start())
+        // The windows' awaits go on without a message loop here: under Mono the windows' context
+        // posts to the thread that made it first, which needn't be this test's.
+        WindowsFormsSynchronizationContext.AutoInstall = false;
+    }
+
+    [Fact]
+    public void StartTakesTheRegistrationLoadsTheUserFromTheMainServerAndCreatesTheMainWindow()
+    {
+        using (var window = StartAsAUser.Start())
         {
+            // The registration that the seed's phone finds is the program's, before the user loads.
+            Assert.Equal(1, CydeTo.Config.Config.Instance.registerId);
             var user = CydeTo.Program.CurrentUserEntity;
+            Assert.Equal("示例门窗", user.Company.name);
             Assert.Equal("admin", user.name);
             Assert.True(user.IsAdmin);
             Assert.False(user.IsAgent);
@@ -48,6 +58,23 @@ public class StartTests
             Pump(() => ((DevExpress.XtraGrid.GridControl)cards.GetValue(openWays)).DataSource != null);
             Assert.NotNull(((DevExpress.XtraGrid.GridControl)cards.GetValue(openWays)).DataSource);
         }
+    }
+
+    [Fact]
+    public void AUserTheMainServerDoesNotKnowIsNamedAndEndsTheStart()
+    {
+        // The settings' user, admin, taken off the main server for the while.
+        var admin = Task.Run(() => CydeTo.MyHttpClient.GetHttpClient().DeleteAsync("api/User/Deleteuser/1").Result.Content.ReadAsStringAsync()).Result;
+        var messages = new System.Collections.Generic.List<string>();
+        try
+        {
+            Assert.Null(StartAsAUser.Start(messages));
+        }
+        finally
+        {
+            Task.Run(() => CydeTo.MyHttpClient.GetHttpClient().PostAsync("api/User/Postuser", new System.Net.Http.StringContent(admin, System.Text.Encoding.UTF8, "application/json"))).Wait();
+        }
+        Assert.Equal("用户 admin 不存在", Assert.Single(messages));
     }
 
     private static void Pump(Func<bool> done)

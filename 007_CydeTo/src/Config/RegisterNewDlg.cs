@@ -65,6 +65,8 @@ namespace CydeTo.Config
             }
             var next = new RegisterCompany(registers, type);
             next.OnConfigCompleted += () => OnConfigCompleted?.Invoke();
+            // This step goes with the next one, however that closes (its own "上一步" opens a new first step).
+            next.FormClosed += (s, ev) => Close();
             Hide();
             next.Show(Owner);
         }

@@ -1,0 +1,86 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using CydeTo.Config;
+using DevExpress.XtraEditors;
+using DesignCenter;
+
+/// <summary>
+/// Starts the program as a user does: the registration's first step gets the seed's phone, its
+/// second step the first company that the phone leads to; a message box is read and closed.
+/// </summary>
+internal static class StartAsAUser
+{
+    public const string SeedPhone = "13800000009";
+
+    /// <summary>
+    /// The main window, or null when the start ends; the messages it shows go to messages.
+    /// </summary>
+    public static MainWindow Start(List<string> messages = null)
+    {
+        var answered = new HashSet<Form>();
+        using (var user = new System.Windows.Forms.Timer { Interval = 100 })
+        {
+            user.Tick += (s, e) =>
+            {
+                foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && answered.Add(f)).ToList())
+                {
+                    if (form is RegisterNewDlg)
+                    {
+                        form.Controls.OfType<TextEdit>().Single().Text = SeedPhone;
+                        form.Controls.OfType<SimpleButton>().Single().PerformClick();
+                    }
+                    else if (form is RegisterCompany)
+                    {
+                        Field<RadioGroup>(form, "rgCompany").EditValue = 1;
+                        Field<SimpleButton>(form, "sbOk").PerformClick();
+                    }
+                    else if (form.GetType().Name == "MessageBoxForm")
+                    {
+                        messages?.Add(Field<string>(form, "msgbox_text"));
+                        form.Close();
+                    }
+                }
+            };
+            // Under Mono a timer starts only on a thread that has its message queue.
+            Application.DoEvents();
+            user.Start();
+            var context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new ThisThread());
+            try
+            {
+                return Program.Start();
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
+            }
+        }
+    }
+
+    /// <summary>
+    /// As in the program, the registration's awaits come back to the thread of its windows, as its
+    /// messages are pumped (Mono's own context posts to the thread that made its first one).
+    /// </summary>
+    private class ThisThread : SynchronizationContext
+    {
+        private readonly Control control = new Control();
+
+        public ThisThread()
+        {
+            control.CreateControl();
+        }
+
+        public override void Post(SendOrPostCallback d, object state)
+        {
+            control.BeginInvoke(d, state);
+        }
+    }
+
+    private static T Field<T>(object owner, string name)
+    {
+        return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+    }
+}
