@@ -49,7 +49,8 @@ namespace DesignCenter
                 modules.DropDownItems.Add(module.Item1, null, (s, e) =>
                 {
                     var tag = new ModuleTagObject(module.Item2, module.Item3);
-                    ModulesNavigator.OpenModule(tag);
+                    // The pending-order project opens on the contract of the contract screen in front.
+                    ModulesNavigator.OpenModule(tag, module.Item3 == typeof(Order.CCOrderProjectMgmDlg) ? (ActiveMdiChild as Order.OrderGroupDlg)?.CurrentGroup : null);
                     // The discount panel's categories and customers, and the open-way panel's cards, are loaded by
                     // their hosts.
                     (tag.Module as CydeTo.UiTools.CustomerMoneyDiscountPanel)?.LoadScriptMoneyType();

@@ -176,6 +176,9 @@ namespace DevExpress.XtraEditors.Repository
             if (row is System.Data.DataRowView drv) return drv.Row.Table.Columns.Contains(member) ? drv[member] : null;
             if (row is System.Data.DataRow dr) return dr.Table.Columns.Contains(member) ? dr[member] : null;
             var p = TypeDescriptor.GetProperties(row).Find(member, true);
+            // A path such as "Customer.name" reads a member of a member.
+            int dot = member.IndexOf('.');
+            if (p == null && dot > 0) return GetValue(GetValue(row, member.Substring(0, dot)), member.Substring(dot + 1));
             return p?.GetValue(row);
         }
         public object GetKeyValue(object row) => GetValue(row, valueMember);

@@ -822,7 +822,7 @@ namespace DevExpress.XtraGrid.Views.Base
             var column = grid.Columns[e.ColumnIndex].Tag as GridColumn;
             if (column == null) return;
             var row = GetRow(e.RowIndex);
-            object value = column.IsUnbound ? CellValue(e.RowIndex, row, column) : e.Value;
+            object value = column.IsUnbound || column.FieldName.Contains(".") ? CellValue(e.RowIndex, row, column) : e.Value;
             if (!(grid.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn))
             {
                 if (column.IsUnbound) { e.Value = value; e.FormattingApplied = true; }

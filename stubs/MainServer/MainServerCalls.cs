@@ -44,6 +44,65 @@ namespace MainServer
         }
 
         /// <summary>
+        /// The contract list's calls: the contracts a page at a time, their print history, their marks
+        /// and their return to the dealer; a new contract numbered; an order's log.
+        /// </summary>
+        private static void AddContractCalls()
+        {
+            Calls["POST Orders/GetFOGWithCustomer"] = (data, call, id) => ContractPage(data, call);
+            Calls["PUT Orders/PutAllPrintLogItem"] = (data, call, id) => new JArray(call.Json.Select(g => new JObject { ["id"] = g["id"], ["printLog"] = PrintLogs(data, (string)g["id"]) }));
+            Calls["PUT FinanceOrderGroup/SetMarkByIds"] = (data, call, id) => SetEach(Records(data, "FinanceOrderGroup"), call.Query["ids"], "is_marked", call.Json);
+            Calls["POST FinanceOrderGroup/PostFinanceBackStatus"] = (data, call, id) => SetEach(Records(data, "FinanceOrderGroup"), call.Query["Financeids"], "order_status", "not_send");
+            Calls["POST FinanceOrderGroup/Postfinance_order_group"] = (data, call, id) =>
+            {
+                var group = Add(Records(data, "FinanceOrderGroup"), (JObject)call.Json);
+                group["group_code"] = string.Format("HT-{0:000}", (int)group["id"]);
+                group["create_time"] = DateTime.Now;
+                return group;
+            };
+            Calls["GET Orders/GetOrderLogsByid"] = (data, call, id) => new JArray(Records(data, "CCOrderLog").Where(l => Matches(l["order_id"], id)));
+        }
+
+        /// <summary>
+        /// The page of the request's PageSize and PageIndex headers of the contracts, newest first,
+        /// each with its customer and orders; a dealer's own contracts, or those sent to the factory.
+        /// The TotalCount header answers how many there are.
+        /// </summary>
+        private static JToken ContractPage(JObject data, Call call)
+        {
+            string agency = (string)call.Json["agency"];
+            var groups = Records(data, "FinanceOrderGroup").Where(g => agency != "-1" ? Matches(g["customer_id"], agency) : !Matches(g["order_status"], "not_send"))
+                .OrderByDescending(g => (DateTime?)g["create_time"]).ToList();
+            int size = int.Parse(call.Headers["PageSize"] ?? "50"), index = int.Parse(call.Headers["PageIndex"] ?? "0");
+            call.ReplyHeaders["TotalCount"] = groups.Count.ToString();
+            return new JArray(groups.Skip(size * index).Take(size).Select(g =>
+            {
+                var group = (JObject)g.DeepClone();
+                group["Customer"] = Find(Records(data, "Customer"), (string)g["customer_id"]);
+                group["Orders"] = new JArray(Records(data, "Orders").Where(o => Matches(o["finance_group_id"], (string)g["id"])));
+                return group;
+            }));
+        }
+
+        /// <summary>
+        /// The print history of a contract: what was printed of its orders and design orders.
+        /// </summary>
+        private static JArray PrintLogs(JObject data, string groupId)
+        {
+            var printed = new HashSet<string>(Records(data, "Orders").Where(o => Matches(o["finance_group_id"], groupId)).Select(o => (string)o["id"])
+                .Concat(Records(data, "CCOrder").Where(o => Matches(o["finance_group_id"], groupId)).Select(o => "-" + (string)o["id"])));
+            return new JArray(Records(data, "PrintLog").Where(l => printed.Contains((string)l["order_id"])).Select(l => new JObject { ["id"] = l["id"], ["report"] = l["report_name"], ["print_time"] = l["print_time"] }));
+        }
+
+        /// <summary>
+        /// Sets the field of each record of the comma list of ids; the records.
+        /// </summary>
+        private static JToken SetEach(JArray records, string ids, string field, JToken value)
+        {
+            return new JArray(Ids(ids).Select(i => Set(Find(records, i), field, value.DeepClone())).Where(r => r != null));
+        }
+
+        /// <summary>
         /// Merges the changes into the record of their id (or the given one), arrays replaced; null
         /// when no such record is held.
         /// </summary>

@@ -2,10 +2,13 @@
 // of Program.Rest doesn't do, each on the stored records: a glass's rules, items and add-ons are held
 // in its record and deleted from it by comma lists of ids; a contract is read with its orders, pending
 // orders and original images; orders are moved to a review status (logged), locked, made from pending
-// orders (in their contract or a new one) and read with their material lists.
+// orders (in their contract or a new one) and read with their material lists; a moved order's
+// status label is its status's description.
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
+using System.Reflection;
 using Newtonsoft.Json.Linq;
 
 namespace MainServer
@@ -16,6 +19,7 @@ namespace MainServer
         {
             AddCostCalls();
             AddOrderCalls();
+            AddContractCalls();
             Calls["GET CCGlass/GetValidations"] = (data, call, id) => new JArray(Records(data, "CCGlass").SelectMany(g => g["GlassValidations"] ?? new JArray()).Where(v => call.Query["glassid"] == null || Matches(v["cc_glass_id"], call.Query["glassid"])));
             Calls["PUT CCGlass/Putcc_glass"] = (data, call, id) => Change(Records(data, "CCGlass"), (JObject)call.Json, id);
             Calls["DELETE CCGlass/Deletecc_glass_items"] = (data, call, id) => RemoveHeld(Records(data, "CCGlass"), "cc_glass_items", call.Query["addonIds"]);
@@ -74,6 +78,8 @@ namespace MainServer
             {
                 Add(Records(data, "StatusLog"), new JObject { ["order_id"] = order["id"], ["old_status"] = order["status"], ["status"] = call.Query["orderStatus"], ["UserName"] = Find(Records(data, "User"), call.Query["userId"])?["username"], ["create_time"] = DateTime.Now });
                 order["status"] = call.Query["orderStatus"];
+                order["status_label"] = Enum.TryParse(call.Query["orderStatus"], out CydeTo.DataTools.OrderStatus status)
+                    ? typeof(CydeTo.DataTools.OrderStatus).GetField(status.ToString()).GetCustomAttribute<DescriptionAttribute>()?.Description ?? status.ToString() : call.Query["orderStatus"];
             }
             return new JArray(orders);
         }

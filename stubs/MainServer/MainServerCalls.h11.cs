@@ -1,5 +1,5 @@
 // The main server's calls of the design editor whose meaning isn't the generic REST one: an order
-// saved whole (its design order, production order and lists) and read back by order, a window code
+// saved whole (its design order, production order and lists, the contract's money their total) and read back by order, a window code
 // checked for uniqueness in its contract, a template's use counted, and an order's annex photos.
 using System;
 using System.Linq;
@@ -58,12 +58,14 @@ namespace MainServer
             var order = Find(orders, (string)ccOrder["order_id"]) ?? Add(orders, new JObject { ["id"] = 0 });
             ccOrder["order_id"] = order["id"];
             ccOrder["finance_group_id"] = Field(info, "financeGroupId");
+            double money = mapper["OutitemMoneyList"] is JArray moneys ? moneys.Sum(m => m["money"] == null || m["money"].Type == JTokenType.Null ? 0 : (double)m["money"]) : 0;
             order.Merge(new JObject
             {
                 ["cc_code"] = Field(info, "cc_code"),
                 ["product_name"] = ccOrder["product_name"],
                 ["count"] = Field(info, "count"),
-                ["money"] = mapper["OutitemMoneyList"] is JArray moneys ? moneys.Sum(m => m["money"] == null || m["money"].Type == JTokenType.Null ? 0 : (double)m["money"]) : 0,
+                ["money"] = money,
+                ["money_sum"] = money,
                 ["finance_group_id"] = Field(info, "financeGroupId"),
                 ["script_id"] = Field(info, "scriptId"),
                 ["customer_id"] = Field(info, "customerId"),
@@ -72,8 +74,15 @@ namespace MainServer
             });
             foreach (var list in OrderLists)
             {
-                order[list[1]] = mapper[list[0]] ?? new JArray();
+                order[list[1]] = mapper[list[0]] as JArray ?? new JArray();
+                foreach (var row in order[list[1]].OfType<JObject>())
+                {
+                    row["order_id"] = order["id"];
+                }
             }
+            // The contract's money is its orders'.
+            Set(Find(Records(data, "FinanceOrderGroup"), (string)order["finance_group_id"]), "money_sum",
+                orders.Where(o => Matches(o["finance_group_id"], (string)order["finance_group_id"])).Sum(o => (double?)o["money"] ?? 0));
             var answer = OrderMaterials(data, (string)order["id"]);
             answer["Order"] = order.DeepClone();
             answer["CadOrder"] = ccOrder.DeepClone();

@@ -15,16 +15,19 @@ using Newtonsoft.Json.Linq;
 namespace MainServer
 {
     /// <summary>
-    /// One request: its verb, its path's parts, query, body and bearer token; Status is the answer's.
+    /// One request: its verb, its path's parts, query, body, headers and bearer token; Status and
+    /// ReplyHeaders are the answer's.
     /// </summary>
     public class Call
     {
-        public Call(string method, string path, NameValueCollection query, string body, string authorization)
+        public Call(string method, string path, NameValueCollection query, string body, NameValueCollection headers)
         {
             Method = method;
             Parts = path.Trim('/').Split('/').Select(Uri.UnescapeDataString).ToArray();
             Query = query;
             Body = body;
+            Headers = headers;
+            string authorization = headers["Authorization"];
             Token = authorization != null && authorization.StartsWith("Bearer ") ? authorization.Substring(7) : null;
         }
 
@@ -33,7 +36,9 @@ namespace MainServer
         public NameValueCollection Query { get; }
         public string Body { get; }
         public string Token { get; }
+        public NameValueCollection Headers { get; }
         public int Status { get; set; } = 200;
+        public NameValueCollection ReplyHeaders { get; } = new NameValueCollection();
 
         public NameValueCollection Form => HttpUtility.ParseQueryString(Body);
 

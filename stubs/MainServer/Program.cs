@@ -60,7 +60,7 @@ namespace MainServer
             request.InputStream.CopyTo(input);
             string host = Hosts[request.Url.Port - port];
             string path = request.Url.AbsolutePath;
-            var call = new Call(request.HttpMethod, path, request.QueryString, Encoding.UTF8.GetString(input.ToArray()), request.Headers["Authorization"]);
+            var call = new Call(request.HttpMethod, path, request.QueryString, Encoding.UTF8.GetString(input.ToArray()), request.Headers);
             byte[] bytes = null;
             JToken reply = null;
             lock (store)
@@ -93,6 +93,7 @@ namespace MainServer
                 context.Response.ContentType = "application/json; charset=utf-8";
             }
             context.Response.StatusCode = call.Status;
+            context.Response.Headers.Add(call.ReplyHeaders);
             context.Response.OutputStream.Write(bytes, 0, bytes.Length);
             context.Response.Close();
         }

@@ -172,10 +172,16 @@ namespace Canvas.MyDrawTools
             return eDrawObjectMouseDown.Done;
         }
 
+        /// <summary>
+        /// 装上一块玻璃；框里的玻璃按从左到右、从下到上编号 FF1、FF2 …，材料单的玻璃行以此为位置
+        /// </summary>
         private void AddGlass(Glass glass)
         {
             GlassList.Add(glass);
             Layer?.AddObject(glass);
+            var number = 1;
+            foreach (var g in GlassList.OrderBy(g => g.P1.X).ThenBy(g => g.P1.Y))
+                g.Mark = "FF" + number++;
         }
 
         /// <summary>

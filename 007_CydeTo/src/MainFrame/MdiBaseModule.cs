@@ -4,7 +4,7 @@ namespace CydeTo.MainFrame
 {
     /// <summary>
     /// A module of the main window: a form that the navigator opens as an MDI child, and shows
-    /// again with new data each time it is opened.
+    /// again with new data each time it is opened with some.
     /// </summary>
     public class MdiBaseModule : Form
     {

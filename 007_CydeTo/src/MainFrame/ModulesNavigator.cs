@@ -39,7 +39,9 @@ namespace CydeTo.MainFrame
             tag.Module = window.Tag is Control ? window.Tag : window;
             window.Show();
             window.Activate();
-            (tag.Module as MdiBaseModule)?.ShowModule(firstShow, data);
+            // Opened again with nothing to hand on, a module is only brought back, as it stands.
+            if (firstShow || data != null)
+                (tag.Module as MdiBaseModule)?.ShowModule(firstShow, data);
         }
     }
 }

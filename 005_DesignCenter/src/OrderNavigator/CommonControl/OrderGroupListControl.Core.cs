@@ -95,6 +95,15 @@ namespace DesignCenter.OrderNavigator.CommonControl
                 detail[field] = typeof(OrderData).GetProperty(field)?.GetValue(modified);
         }
 
+        /// <summary>
+        /// Opens the focused contract in its contract screen, with its orders.
+        /// </summary>
+        private void OpenOrderGroup()
+        {
+            if (CurrentOrderGroup != null)
+                Program.MainWindow.ModulesNavigator.OpenModule(new CydeTo.MainFrame.ModuleTagObject(string.Format("order_group-{0}", CurrentOrderGroup.id), typeof(DesignCenter.Order.OrderGroupDlg)), CurrentOrderGroup);
+        }
+
         private void _LoadOrderGroup(string url, FOGConditionModel searchModel)
         {
             LoadData(url, searchModel);

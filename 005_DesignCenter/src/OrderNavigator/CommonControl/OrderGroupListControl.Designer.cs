@@ -36,14 +36,16 @@ namespace DesignCenter.OrderNavigator.CommonControl
             this.gvMain.OptionsBehavior.Editable = false;
             this.gvMain.OptionsSelection.MultiSelect = true;
             this.gvMain.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-            Column("code", "合同号"), Column("customer_name", "客户"), Column("buyer_name", "终端客户"), Column("area", "面积"),
-            Column("money", "金额"), Column("order_status", "状态"), Column("create_time", "创建时间") });
+            Column("GroupCode", "合同号"), Column("Customer.name", "客户"), Column("buyer", "终端客户"), Column("area", "面积"),
+            Column("money_sum", "金额"), Column("order_status", "状态"), Column("create_time", "创建时间") });
             this.gvMain.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(this.gv_Main_RowCellClick);
+            this.gvMain.DoubleClick += (s, e) => this.OpenOrderGroup();
             this.gvMain.CustomUnboundColumnData += new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler(this.gv_Main_CustomColumnDisplayText);
             this.gvOrder.GridControl = this.gc_Main;
             this.gvOrder.OptionsBehavior.Editable = false;
             this.gvOrder.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-            Column("code", "订单号"), Column("cc_code", "窗号"), Column("area", "面积"), Column("money", "金额"), Column("order_status", "状态") });
+            Column("order_code", "订单号"), Column("cc_code", "窗号"), Column("area", "面积"), Column("money", "金额"), Column("status_label", "状态") });
+            this.gvOrder.DoubleClick += (s, e) => this.LoadOrderDataByEdit(this.gvOrder.GetFocusedRow() as CydeTo.DataTools.OrderData);
             this.pagingControl1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pagingControl1.PageChanged += () => this.LoadOrderGroupWithCustomer(false);
             this.Controls.Add(this.gc_Main);
