@@ -152,5 +152,8 @@ public class DesignEditorTests
         var lists = await MyHttpClient.GetAsyncData2<OrderOutitemMapper>("api/CCOutitem/GetOutitemMaterialByOrderId?order_id=" + order.id);
         Assert.NotEmpty(lists.OutitemBomList);
         Assert.Contains(lists.OutitemMoneyList, m => m.money > 0);
+        // Its glass, as the order list exports it: the frame's glass in its place, of the order.
+        var glass = (await MyHttpClient.GetAsyncData2<System.Collections.Generic.List<OrderOutitemMapper>>("api/Export/GetOutitemGlassList?ids=" + order.id)).Single().OutitemGlassList;
+        Assert.Equal("FF1", Assert.Single(glass, g => g.order_id == order.id).location);
     }
 }

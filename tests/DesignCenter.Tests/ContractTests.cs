@@ -1,0 +1,201 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using CydeTo;
+using CydeTo.DataTools;
+using DesignCenter;
+using DesignCenter.Order;
+using DesignCenter.OrderNavigator.CommonControl;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+using static ScreenTests;
+
+// The contract and order lists as a user reaches them: from the main window's Modules menu.
+[Collection("main server")]
+public class ContractTests
+{
+    public ContractTests()
+    {
+        WindowsFormsSynchronizationContext.AutoInstall = false;
+    }
+
+    private static async Task InMainWindow(Func<MainWindow, Task> test)
+    {
+        await SignIn();
+        var mainWindow = typeof(DesignCenter.Program).GetProperty("MainWindow");
+        using (var window = new MainWindow())
+        try
+        {
+            mainWindow.SetValue(null, window);
+            window.Show();
+            await test(window);
+        }
+        finally
+        {
+            mainWindow.SetValue(null, null);
+        }
+    }
+
+    private static void Choose(MainWindow window, string entry)
+    {
+        window.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(m => m.Text == "Modules").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == entry).PerformClick();
+    }
+
+    private static async Task<T> Until<T>(Func<T> found) where T : class
+    {
+        for (int i = 0; i < 100 && found() == null; i++)
+            await Task.Delay(100);
+        return found() ?? throw new TimeoutException(typeof(T).Name);
+    }
+
+    // The list's grid with its rows loaded, the row of this code focused and, nothing else being
+    // selected, the one the list's commands act on.
+    private static async Task<GridView> Rows(Control list, string view, string field, string code)
+    {
+        var grid = Field<GridView>(list, view);
+        await Until(() => grid.RowCount > 0 ? grid : null);
+        grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).First(h => (string)grid.GetRowCellValue(h, field) == code);
+        return grid;
+    }
+
+    // Answers the message boxes that come up with OK until the task is done.
+    private static async Task AnswerOK(Task until)
+    {
+        while (!until.IsCompleted)
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                f.BeginInvoke(new Action(() => f.DialogResult = DialogResult.OK));
+            await Task.Delay(200);
+        }
+    }
+
+    [Fact]
+    public Task TheContractListShowsEachContractsCustomerAndMoneyAndChangesNoOrder()
+    {
+        return InMainWindow(async window =>
+        {
+            Choose(window, "Contracts");
+            var list = window.MdiChildren.SelectMany(f => f.Controls.OfType<OrderGroupListControl>()).Single();
+            var rows = await Rows(list, "gvMain", "GroupCode", "HT-001");
+            Assert.Equal("Dealer One", rows.GetRowCellDisplayText(rows.FocusedRowHandle, "Customer.name"));
+            Assert.Equal("Zhang", rows.GetRowCellDisplayText(rows.FocusedRowHandle, "buyer"));
+            Assert.Equal("3600", rows.GetRowCellDisplayText(rows.FocusedRowHandle, "money_sum"));
+            Assert.Equal(string.Format("1 / 1 ({0})", rows.RowCount), Field<Label>(Field<PagingControl>(list, "pagingControl1"), "lblPage").Text);
+            // The print history came back, and no order took a contract's fields.
+            await Until(() => ((FinanceOrderGroup)rows.GetFocusedRow()).foGroup);
+            Assert.Equal("订单确认单", ((FinanceOrderGroup)rows.GetFocusedRow()).foGroup.Single().printLog.Single().report);
+            Assert.Equal(2.7, (await MyHttpClient.GetAsyncData2<OrderData>("api/Orders/Getorders/1")).area);
+        });
+    }
+
+    [Fact]
+    public Task AContractOpensOnDoubleClickWithItsOrdersAndItsPendingOrderProject()
+    {
+        return InMainWindow(async window =>
+        {
+            Choose(window, "Contracts");
+            var list = window.MdiChildren.SelectMany(f => f.Controls.OfType<OrderGroupListControl>()).Single();
+            await Rows(list, "gvMain", "GroupCode", "HT-001");
+            var grid = Field<DevExpress.XtraGrid.GridControl>(list, "gc_Main").Controls.OfType<DataGridView>().Single();
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { EventArgs.Empty });
+            var contract = window.MdiChildren.OfType<OrderGroupDlg>().Single();
+            var orders = Field<GalleryControl>(contract, "gallery_order").Gallery.Groups[0].Items;
+            await Until(() => orders.Count == 2 ? orders : null);
+            Assert.Equal(new[] { "DD-001", "DD-002" }, orders.Select(i => ((OrderData)i.Tag).order_code).OrderBy(c => c));
+            Choose(window, "Pending-order project");
+            var project = window.MdiChildren.OfType<CCOrderProjectMgmDlg>().Single();
+            var pending = Field<GalleryControl>(project, "gallery_pending").Gallery.Groups[0].Items;
+            await Until(() => pending.Count > 0 ? pending : null);
+            Assert.Equal(1, project.CurrentGroup.id);
+            Assert.Equal("YX-006", ((CCOrderData)pending.Single().Tag).order_code);
+        });
+    }
+
+    [Fact]
+    public Task AContractIsMarkedAndItsOrderLogShown()
+    {
+        return InMainWindow(async window =>
+        {
+            Choose(window, "Contracts");
+            var list = window.MdiChildren.SelectMany(f => f.Controls.OfType<OrderGroupListControl>()).Single();
+            var rows = await Rows(list, "gvMain", "GroupCode", "HT-002");
+            rows.ClearSelection();
+            list.GetType().GetMethod("SetAllMark", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { true });
+            await Until(async () => (await MyHttpClient.GetAsyncData2<FinanceOrderGroup>("api/FinanceOrderGroup/Getfinance_order_group/2")).is_marked);
+            rows.FocusedRowHandle = Enumerable.Range(0, rows.RowCount).First(h => (string)rows.GetRowCellValue(h, "GroupCode") == "HT-001");
+            list.GetType().GetMethod("ShowOrderLogs", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, null);
+            var log = await Until(() => Application.OpenForms.OfType<Canvas.UiTools.ShowOrderLogDlg>().FirstOrDefault());
+            using (log)
+                Assert.Equal(new[] { "新建订单", "数量 1 改为 2" }, log.OrderLogList.Select(l => l.comment));
+        });
+    }
+
+    private static async Task Until(Func<Task<bool>> done)
+    {
+        for (int i = 0; i < 100 && !await done(); i++)
+            await Task.Delay(100);
+        Assert.True(await done());
+    }
+
+    [Fact]
+    public Task ANewContractOpenedAgainIsSavedOnceListedAndReturnedToItsDealer()
+    {
+        return InMainWindow(async window =>
+        {
+            Choose(window, "New contract");
+            var contract = window.MdiChildren.OfType<OrderGroupDlg>().Single();
+            await Until(() => Field<DevExpress.XtraEditors.SearchLookUpEdit>(contract, "slueCustomer").Properties.DataSource);
+            Field<DevExpress.XtraEditors.SearchLookUpEdit>(contract, "slueCustomer").EditValue = 2;
+            Field<DevExpress.XtraEditors.TextEdit>(contract, "teBuyer").Text = "Zhao";
+            var save = contract.GetType().GetMethod("SaveFog", BindingFlags.Instance | BindingFlags.NonPublic);
+            Assert.True(await (Task<bool>)save.Invoke(contract, new object[] { false }));
+            Choose(window, "New contract");
+            Assert.True(await (Task<bool>)save.Invoke(contract, new object[] { false }));
+            var saved = (await MyHttpClient.GetAsyncData2<List<FinanceOrderGroup>>("api/FinanceOrderGroup/Getfinance_order_group?buyer=Zhao")).Single();
+
+            Choose(window, "Contracts");
+            var list = window.MdiChildren.SelectMany(f => f.Controls.OfType<OrderGroupListControl>()).Single();
+            var rows = await Rows(list, "gvMain", "GroupCode", saved.group_code);
+            rows.ClearSelection();
+            var returned = new TaskCompletionSource<bool>();
+            var answers = Task.Run(() => AnswerOK(returned.Task));
+            await (Task)list.GetType().GetMethod("RefuseOrderGroup", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, null);
+            returned.SetResult(true);
+            await answers;
+            Assert.Equal("not_send", (await MyHttpClient.GetAsyncData2<FinanceOrderGroup>("api/FinanceOrderGroup/Getfinance_order_group/" + saved.id)).order_status);
+            Assert.DoesNotContain((List<FinanceOrderGroup>)Field<DevExpress.XtraGrid.GridControl>(list, "gc_Main").DataSource, g => g.id == saved.id);
+        });
+    }
+
+    [Fact]
+    public Task TheOrderListShowsMoneyAndTheStatusAMoveLeavesAndOpensThePriceList()
+    {
+        return InMainWindow(async window =>
+        {
+            Choose(window, "Orders");
+            var list = window.MdiChildren.SelectMany(f => f.Controls.OfType<OrderListControl>()).Single();
+            var rows = await Rows(list, "gridView", "order_code", "DD-002");
+            Assert.Equal("1200", rows.GetRowCellDisplayText(rows.FocusedRowHandle, "money"));
+            rows.ClearSelection();
+            var move = Task.Run(() => AnswerOK(Until(async () => (await MyHttpClient.GetAsyncData2<OrderData>("api/Orders/Getorders/2")).status == "审核业务")));
+            list.GetType().GetMethod("bbiConfirmOrderClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { null, null });
+            await move;
+            list.GetType().GetMethod("bbiRefresh_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { null, null });
+            await Until(() => Enumerable.Range(0, rows.RowCount).Any(h => (string)rows.GetRowCellValue(h, "order_code") == "DD-002" && (string)rows.GetRowCellValue(h, "status_label") == "审核业务") ? rows : null);
+
+            // The money cell opens the order's price list; the cost column shows for the admin's role.
+            Assert.True(Field<DevExpress.XtraGrid.Columns.GridColumn>(list, "gcCost").Visible);
+            rows.FocusedRowHandle = Enumerable.Range(0, rows.RowCount).First(h => (string)rows.GetRowCellValue(h, "order_code") == "DD-001");
+            var click = new RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), rows.FocusedRowHandle, rows.Columns.First(c => c.FieldName == "money"), 2400.0);
+            list.GetType().GetMethod("gridView_RowCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { rows, click });
+            var prices = await Until(() => Application.OpenForms.OfType<DesignCenter.QuoteTools.OutitemMoneyListDlg>().FirstOrDefault());
+            var lines = await Until(() => Field<DevExpress.XtraGrid.GridControl>(prices, "gcMoney").DataSource as List<OutitemMoneyData>);
+            prices.BeginInvoke(new Action(prices.Close));
+            Assert.Equal(2400, lines.Sum(l => l.money));
+        });
+    }
+}
