@@ -18,20 +18,25 @@ namespace DesignCenter
             Tuple.Create("Contracts", "order_group_list", typeof(OrderNavigator.CommonControl.OrderGroupListControl)),
             Tuple.Create("Orders", "order_list", typeof(OrderNavigator.CommonControl.OrderListControl)),
             Tuple.Create("Privileges", "privilege_action_set", typeof(SystemConfiguration.PrivilegeActionSetDlg)),
-            Tuple.Create("Brands for burden", "brand_for_burden", typeof(CydeTo.UiTools.BrandForBurdenDlg)),
             Tuple.Create("Customer discounts", "customer_money_discount", typeof(CydeTo.UiTools.CustomerMoneyDiscountPanel)),
             Tuple.Create("Design templates", "design_template", typeof(Design.DesignEditorDlg)),
             Tuple.Create("New contract", "order_group", typeof(Order.OrderGroupDlg)),
             Tuple.Create("Pending-order project", "order_project", typeof(Order.CCOrderProjectMgmDlg)),
             Tuple.Create("Sash open ways", "sash_lock_open_way", typeof(LockSolution.SashLockOpenWayPanel)),
+            Tuple.Create("Product series", "product_series", typeof(CydeTo.ProductSeriesTreeView)),
         };
 
         /// <summary>
-        /// The dialogs whose lists are not in the program: each opens on a new record.
+        /// The dialogs whose lists are not in the program: each opens on a new record, or on the records
+        /// it loads itself.
         /// </summary>
         private static readonly Tuple<string, Func<Form>>[] Dialogs =
         {
             Tuple.Create<string, Func<Form>>("New glass", () => new GlassTools.GlassEditorDlg(null)),
+            Tuple.Create<string, Func<Form>>("New profile", NewProfile),
+            Tuple.Create<string, Func<Form>>("New order format", () => new ProductManagement.AddFogOrderFormatDlg()),
+            Tuple.Create<string, Func<Form>>("Design library", () => new Order.DesignLibraryDlg { EditMode = true }),
+            Tuple.Create<string, Func<Form>>("Brands for burden", () => new CydeTo.UiTools.BrandForBurdenDlg()),
         };
 
         public MainWindow()
@@ -50,10 +55,11 @@ namespace DesignCenter
                 {
                     var tag = new ModuleTagObject(module.Item2, module.Item3);
                     ModulesNavigator.OpenModule(tag);
-                    // The discount panel's categories and customers, and the open-way panel's cards, are loaded by
-                    // their hosts.
+                    // The discount panel's categories and customers, the open-way panel's cards and the
+                    // series tree are loaded by their hosts.
                     (tag.Module as CydeTo.UiTools.CustomerMoneyDiscountPanel)?.LoadScriptMoneyType();
                     (tag.Module as LockSolution.SashLockOpenWayPanel)?.Load();
+                    (tag.Module as CydeTo.ProductSeriesTreeView)?.LoadTreeList();
                 });
             }
             foreach (var entry in Dialogs)
@@ -62,7 +68,7 @@ namespace DesignCenter
                 modules.DropDownItems.Add(dialog.Item1, null, (s, e) =>
                 {
                     using (var form = dialog.Item2())
-                        form.ShowDialog(this);
+                        form?.ShowDialog(this);
                 });
             }
             menu.Items.Add(modules);
@@ -71,5 +77,22 @@ namespace DesignCenter
         }
 
         public ModulesNavigator ModulesNavigator { get; private set; }
+
+        /// <summary>
+        /// The profile editor on a new profile of the series the user chooses; null when none is chosen.
+        /// </summary>
+        private static Form NewProfile()
+        {
+            using (var list = new Finance.GridDlg("系列", false, "name:名称"))
+            {
+                list.Load += async (s, e) =>
+                {
+                    await new CydeTo.DataTools.ProductSeriesHelper().LoadData();
+                    list.DataSource = CydeTo.DataTools.ProductSeriesHelper.ProductSeries;
+                };
+                var series = list.ShowDialog() == DialogResult.OK ? list.FocusedRow as CydeTo.DataTools.ProductSeriesData : null;
+                return series == null ? null : new ProfileTools.ProfileImageEditorDlg(null, series.id);
+            }
+        }
     }
 }

@@ -816,6 +816,8 @@ namespace DevExpress.XtraGrid.Views.Base
             return text;
         }
 
+        static readonly Image NoPicture = new Bitmap(1, 1);
+
         void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
@@ -826,6 +828,8 @@ namespace DevExpress.XtraGrid.Views.Base
             if (!(grid.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn))
             {
                 if (column.IsUnbound) { e.Value = value; e.FormattingApplied = true; }
+                // A picture column shows a value that is no picture (an empty cell, no bytes) as an empty cell.
+                if (grid.Columns[e.ColumnIndex] is DataGridViewImageColumn && !(e.Value is Image) && !(e.Value is byte[] bytes && bytes.Length > 0)) { e.Value = NoPicture; e.FormattingApplied = true; }
             }
             else
             {

@@ -34,6 +34,20 @@ namespace DesignCenter.Finance
             Controls.Add(sbOK);
         }
 
+        /// <summary>
+        /// The rows listed.
+        /// </summary>
+        public object DataSource
+        {
+            get { return gridControl.DataSource; }
+            set { gridControl.DataSource = value; }
+        }
+
+        /// <summary>
+        /// The row chosen.
+        /// </summary>
+        public object FocusedRow => gridView.GetFocusedRow();
+
         protected virtual void OnOK()
         {
             DialogResult = DialogResult.OK;

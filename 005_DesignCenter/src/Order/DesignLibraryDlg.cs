@@ -4,7 +4,8 @@ using CydeTo.DataTools;
 namespace DesignCenter.Order
 {
     /// <summary>
-    /// The design templates; a double-click or OK imports the one chosen.
+    /// The design templates; a double-click or OK imports the one chosen, or in the editing mode
+    /// opens its price lines.
     /// </summary>
     public class DesignLibraryDlg : Finance.GridDlg
     {
@@ -28,8 +29,15 @@ namespace DesignCenter.Order
 
         protected override void OnOK()
         {
-            if (gridView.GetFocusedRow() is DesignData design)
+            if (!(gridView.GetFocusedRow() is DesignData design))
+                return;
+            if (!EditMode)
+            {
                 OnDesignImported?.Invoke(design);
+                return;
+            }
+            using (var dlg = new Money.OutitemMoneyDlg(design))
+                dlg.ShowDialog(this);
         }
     }
 }
