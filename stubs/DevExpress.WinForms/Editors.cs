@@ -713,7 +713,9 @@ namespace DevExpress.XtraEditors
     {
         public SimpleButton()
         {
-            Inner = new Button { UseVisualStyleBackColor = true };
+            // Laid out as under an image, Mono's button keeps a caption that is taller than its text area
+            // (Chinese in a 22-pixel button), which it drops when the text stands alone.
+            Inner = new Button { UseVisualStyleBackColor = true, TextImageRelation = TextImageRelation.ImageAboveText };
             Size = new Size(75, 23);
         }
         Button Button => (Button)Inner;

@@ -431,7 +431,7 @@ namespace DevExpress.XtraGrid.Views.Base
     public class ColumnView : BaseView
     {
         public const int InvalidRowHandle = -2147483648;
-        int prevFocused = InvalidRowHandle; GridColumn prevColumn; bool binding; DataGridView grid;
+        int prevFocused = InvalidRowHandle; GridColumn prevColumn; bool binding, changing; DataGridView grid;
         IList rows = new object[0];
 
         public ColumnView() { Columns = new GridColumnCollection(this); SortInfo.View = this; }
@@ -526,8 +526,11 @@ namespace DevExpress.XtraGrid.Views.Base
         internal override void Bind()
         {
             if (grid == null) return;
+            // Bound again while it hands on a changed cell, the grid would lose the cell it is ending: it binds after.
+            if (changing && grid.IsHandleCreated) { grid.BeginInvoke((Action)Bind); return; }
             binding = true;
             int focused = FocusedRowHandle;
+            var focusedColumn = FocusedColumn;
             try
             {
                 var source = GridControl.DataSource;
@@ -540,7 +543,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 ApplyOptions();
             }
             finally { binding = false; }
-            if (focused >= 0 && focused < RowCount) FocusedRowHandle = focused;
+            if (focused >= 0 && focused < RowCount) { FocusedRowHandle = focused; FocusedColumn = focusedColumn; }
             RaiseDataSourceChanged();
             RowCountChanged?.Invoke(this, EventArgs.Empty);
             FireFocusedRowChanged();
@@ -799,7 +802,9 @@ namespace DevExpress.XtraGrid.Views.Base
             var column = grid.Columns[e.ColumnIndex].Tag as GridColumn;
             var value = grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
             if (column != null && column.IsUnbound) CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(column, GetDataSourceRowIndex(e.RowIndex), GetRow(e.RowIndex), value, false));
-            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, column, value));
+            changing = true;
+            try { CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, column, value)); }
+            finally { changing = false; }
         }
 
         // ---- display
