@@ -243,15 +243,17 @@ namespace CydeTo
         }
 
         /// <summary>
-        /// The local file of a report template: reports/ and the file name of its url.
+        /// The local file of a report template: under reports/, in the folder its url names it in,
+        /// with its file name.
         /// </summary>
         public static string GetReportLocalPath(string fileUrl)
         {
             var path = fileUrl ?? string.Empty;
             Uri uri;
             if (Uri.TryCreate(path, UriKind.Absolute, out uri))
-                path = uri.AbsolutePath;
-            return Path.Combine("reports", Path.GetFileName(path));
+                path = Uri.UnescapeDataString(uri.AbsolutePath);
+            var parts = path.Split('/');
+            return Path.Combine("reports", parts.Length > 1 ? parts[parts.Length - 2] : "", parts[parts.Length - 1]);
         }
 
         /// <summary>

@@ -217,7 +217,7 @@ namespace DevExpress.XtraNavBar
                 if (link.Item is NavBarSeparatorItem) c = new Label { Height = 6, Text = "" };
                 else
                 {
-                    var ll = new LinkLabel { AutoSize = false, Height = LinkHeight, TextAlign = ContentAlignment.MiddleLeft, Padding = new System.Windows.Forms.Padding(12, 0, 0, 0) };
+                    var ll = new LinkLabel { AutoSize = false, Height = LinkHeight, TextAlign = ContentAlignment.MiddleLeft };
                     ll.LinkClicked += (s, e) => { if (link.Item.Enabled) link.Item.RaiseClicked(link); };
                     c = ll;
                 }
@@ -258,7 +258,8 @@ namespace DevExpress.XtraNavBar
                         var c = Link(link);
                         live.Add(c);
                         c.Visible = g.Expanded && link.Item.Visible;
-                        if (c.Visible) { c.SetBounds(0, y, w, c.Height); y += c.Height; }
+                        // Links stand indented by their bounds: Mono's LinkLabel drops the first character of a padded text.
+                        if (c.Visible) { c.SetBounds(12, y, w - 12, c.Height); y += c.Height; }
                     }
                 }
             }

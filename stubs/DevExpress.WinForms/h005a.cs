@@ -1,5 +1,6 @@
 // Stands in for DevExpress (DevExpress.XtraBars): a tool bar of a bar manager, shown as a ToolStrip
-// on the top of the manager's form; clicking an item raises its ItemClick.
+// on the top of the manager's form, its items wrapping onto more rows where they don't fit; clicking
+// an item raises its ItemClick.
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -7,7 +8,7 @@ namespace DevExpress.XtraBars
 {
     public class Bar : Component
     {
-        readonly ToolStrip strip = new ToolStrip { Dock = DockStyle.Top };
+        readonly ToolStrip strip = new ToolStrip { Dock = DockStyle.Top, LayoutStyle = ToolStripLayoutStyle.Flow };
 
         public Bar(BarManager manager, string barName)
         {

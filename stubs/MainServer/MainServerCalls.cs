@@ -1,7 +1,7 @@
 // The main server's calls whose meaning isn't the generic REST one of Program.Rest, each doing its
 // work on the stored records: the product-series tree's default, sort, copy and paste calls, the
-// report centre's group name and order status (with its log), the registration lookup, and the
-// profile editor's item delete, save and add on the canvas.
+// report centre's group name and order status (with its log), the registration lookup, the
+// profile editor's item delete, save and add on the canvas, and an order read with its contract.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -36,6 +36,7 @@ namespace MainServer
             ["DELETE CCProfileItem/Deletecc_profile_items"] = (data, call, id) => DeleteProfileItems(data, call.Query["profileItemIds"]),
             ["PUT CCProfile/Putcc_profile"] = (data, call, id) => Change(Records(data, "CCProfile"), NumberParts(Records(data, "CCProfile"), (JObject)call.Json), id),
             ["POST CCProfile/Postcc_profile"] = (data, call, id) => PostProfile(data, call),
+            ["GET Orders/GetOrderInfoByid"] = (data, call, id) => OrderWithContract(data, Find(Records(data, "Orders"), id)),
         };
 
         private static IEnumerable<JObject> Filter(JArray records, Call call)
@@ -290,6 +291,22 @@ namespace MainServer
                 });
             }
             return new JArray(orders);
+        }
+
+        /// <summary>
+        /// The order with its design order (the last one made for it) and its contract, the contract
+        /// with its design orders.
+        /// </summary>
+        private static JToken OrderWithContract(JObject data, JObject order)
+        {
+            if (order == null)
+            {
+                return null;
+            }
+            var result = (JObject)order.DeepClone();
+            result["CCOrder"] = Records(data, "CCOrder").LastOrDefault(c => Matches(c["order_id"], (string)order["id"]))?.DeepClone() ?? result["CCOrder"];
+            result["FinanceOrderGroup"] = GroupWithOrders(data, Find(Records(data, "FinanceOrderGroup"), (string)order["finance_group_id"]));
+            return result;
         }
 
         /// <summary>

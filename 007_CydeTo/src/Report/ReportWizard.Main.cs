@@ -59,10 +59,14 @@ namespace CydeTo.Report
             LoadReports(forceLoad);
         }
 
-        private void LoadData(bool forceLoad)
+        /// <summary>
+        /// The list's reports, and the workflow steps that an order confirmation moves its orders by.
+        /// </summary>
+        private async void LoadData(bool forceLoad)
         {
             if (reportTag != null)
                 LoadReports(forceLoad);
+            await new PendingOrderProcessHelper().LoadData(forceLoad);
         }
 
         private Task LoadPinPais(bool forceLoad)
@@ -95,8 +99,14 @@ namespace CydeTo.Report
                 ReportNavItem_LinkClicked(navBarControl1, new NavBarLinkEventArgs(nbgReports.ItemLinks[0]));
         }
 
+        /// <summary>
+        /// A link of the report; the report joins the list's own reports, so that the list, built
+        /// again, keeps it.
+        /// </summary>
         private NavBarItem AddNavBarItem(NavBarGroup group, Image image, ReportData report)
         {
+            if (_currentReportSource != null && !_currentReportSource.Contains(report))
+                _currentReportSource.Add(report);
             var item = new NavBarItem(report.name) { Tag = report, SmallImage = image };
             navBarControl1.Items.Add(item);
             group.ItemLinks.Add(item);

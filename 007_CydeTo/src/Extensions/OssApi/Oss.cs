@@ -37,15 +37,15 @@ namespace CydeTo.Extensions.OssApi
         }
 
         /// <summary>
-        /// Puts the stream under folder/name and answers its url.
+        /// Puts the stream under folder/name (in its subfolder, given one) and answers its url.
         /// With overwrite false an existing name gets a fresh one.
         /// </summary>
-        public static string UploadFile(string name, Stream content, OssDirection direction, bool overwrite)
+        public static string UploadFile(string name, Stream content, OssDirection direction, bool overwrite, string subfolder = null)
         {
             name = Path.GetFileName(Uri.UnescapeDataString(new Uri(new Uri(BaseUrl), name).AbsolutePath));
             if (!overwrite)
                 name = Path.GetFileNameWithoutExtension(name) + "_" + Guid.NewGuid().ToString("N") + Path.GetExtension(name);
-            var url = BaseUrl + direction.GetDescription() + "/" + Uri.EscapeDataString(name);
+            var url = BaseUrl + direction.GetDescription() + "/" + (string.IsNullOrEmpty(subfolder) ? "" : Uri.EscapeDataString(subfolder) + "/") + Uri.EscapeDataString(name);
             using (var client = new HttpClient())
             {
                 var response = client.PutAsync(url, new StreamContent(content)).Result;
@@ -65,13 +65,14 @@ namespace CydeTo.Extensions.OssApi
         }
 
         /// <summary>
-        /// Uploads the report template directory/fileName of the local reports folder (or of the
-        /// rooted directory given).
+        /// Uploads the report template directory/fileName of the local reports folder, in the
+        /// template's folder there (or the file of the rooted directory given).
         /// </summary>
         public static string UploadReport(string fileName, string directory, bool overwrite)
         {
-            using (var stream = File.OpenRead(Path.Combine("reports", directory ?? string.Empty, fileName)))
-                return UploadFile(fileName, stream, OssDirection.report, overwrite);
+            directory = directory ?? string.Empty;
+            using (var stream = File.OpenRead(Path.Combine("reports", directory, fileName)))
+                return UploadFile(fileName, stream, OssDirection.report, overwrite, Path.IsPathRooted(directory) ? null : directory);
         }
     }
 }
