@@ -23,7 +23,7 @@ namespace DesignCenter
             Tuple.Create("Design templates", "design_template", typeof(Design.DesignEditorDlg)),
             Tuple.Create("New contract", "order_group", typeof(Order.OrderGroupDlg)),
             Tuple.Create("Pending-order project", "order_project", typeof(Order.CCOrderProjectMgmDlg)),
-            Tuple.Create("Sash open ways", "sash_lock_open_way", typeof(LockSolution.SashLockOpenWayPanel)),
+            Tuple.Create("Sash open ways", "sash_lock_open_way", typeof(LockSolution.SashLockOpenWayModule)),
         };
 
         /// <summary>
@@ -50,10 +50,8 @@ namespace DesignCenter
                 {
                     var tag = new ModuleTagObject(module.Item2, module.Item3);
                     ModulesNavigator.OpenModule(tag);
-                    // The discount panel's categories and customers, and the open-way panel's cards, are loaded by
-                    // their hosts.
+                    // The discount panel's categories and customers are loaded by its host.
                     (tag.Module as CydeTo.UiTools.CustomerMoneyDiscountPanel)?.LoadScriptMoneyType();
-                    (tag.Module as LockSolution.SashLockOpenWayPanel)?.Load();
                 });
             }
             foreach (var entry in Dialogs)

@@ -192,7 +192,7 @@ namespace DevExpress.XtraGrid.Columns
         public int GroupIndex { get; set; } = -1;
         public DevExpress.XtraGrid.Columns.FixedStyle Fixed { get; set; }
         public ColumnView ColumnView => View;
-        public bool IsUnbound => UnboundType != UnboundColumnType.Bound;
+        public bool IsUnbound => UnboundType != UnboundColumnType.Bound && View?.HasField(fieldName) != true;
         public string GetCaption() => string.IsNullOrEmpty(caption) ? fieldName : caption;
         public void BestFit() => View?.BestFitColumns();
         void Changed() => View?.ColumnsChanged();
@@ -568,20 +568,25 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>Makes a column for each public member of the rows.</summary>
         public void PopulateColumns()
         {
-            PropertyDescriptorCollection props = null;
-            if (rows is ITypedList tl) props = tl.GetItemProperties(null);
-            else if (rows.Count > 0 && rows[0] != null) props = TypeDescriptor.GetProperties(rows[0]);
-            else
-            {
-                var itemType = rows.GetType().IsGenericType ? rows.GetType().GetGenericArguments()[0] : rows.GetType().GetElementType();
-                if (itemType != null) props = TypeDescriptor.GetProperties(itemType);
-            }
+            var props = RowProperties();
             if (props == null) return;
             binding = true;
             try { foreach (PropertyDescriptor p in props) if (p.IsBrowsable) Columns.AddVisible(p.Name); }
             finally { binding = false; }
         }
         public void PopulateColumns(object dataSource) { rows = ListOf(dataSource, null); PopulateColumns(); }
+
+        /// <summary>The members of the rows; null when they can't be known.</summary>
+        PropertyDescriptorCollection RowProperties()
+        {
+            if (rows is ITypedList tl) return tl.GetItemProperties(null);
+            if (rows.Count > 0 && rows[0] != null) return TypeDescriptor.GetProperties(rows[0]);
+            var itemType = rows.GetType().IsGenericType ? rows.GetType().GetGenericArguments()[0] : rows.GetType().GetElementType();
+            return itemType == null ? null : TypeDescriptor.GetProperties(itemType);
+        }
+
+        /// <summary>Whether the rows have a member of this name: a column named after one is bound to it, unbound type or not.</summary>
+        internal bool HasField(string name) => RowProperties()?.Find(name, false) != null;
 
         void BuildColumns()
         {
@@ -593,7 +598,7 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 DataGridViewColumn dc;
                 if (c.ColumnEdit is RepositoryItemCheckEdit) dc = new DataGridViewCheckBoxColumn();
-                else if (c.ColumnEdit is RepositoryItemPictureEdit) dc = new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom };
+                else if (c.ColumnEdit is RepositoryItemPictureEdit) dc = new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom, DefaultCellStyle = { NullValue = null } };
                 else dc = new DataGridViewTextBoxColumn();
                 dc.Name = c.Name ?? c.FieldName;
                 dc.HeaderText = c.GetCaption();
@@ -816,6 +821,8 @@ namespace DevExpress.XtraGrid.Views.Base
             return text;
         }
 
+        static readonly Image NoPicture = new Bitmap(1, 1);
+
         void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
@@ -826,6 +833,8 @@ namespace DevExpress.XtraGrid.Views.Base
             if (!(grid.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn))
             {
                 if (column.IsUnbound) { e.Value = value; e.FormattingApplied = true; }
+                // A picture editor shows nothing for no picture.
+                if (e.Value == null && grid.Columns[e.ColumnIndex] is DataGridViewImageColumn) { e.Value = NoPicture; e.FormattingApplied = true; }
             }
             else
             {

@@ -1,7 +1,8 @@
 // The main server's calls whose meaning isn't the generic REST one of Program.Rest, each doing its
 // work on the stored records: the product-series tree's default, sort, copy and paste calls, the
 // report centre's group name and order status (with its log), the registration lookup, and the
-// profile editor's item delete, save and add on the canvas.
+// profile editor's item delete, save and add on the canvas, a series' open ways saved, and the lock settings
+// of an open way saved and cloned to other series.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -36,6 +37,9 @@ namespace MainServer
             ["DELETE CCProfileItem/Deletecc_profile_items"] = (data, call, id) => DeleteProfileItems(data, call.Query["profileItemIds"]),
             ["PUT CCProfile/Putcc_profile"] = (data, call, id) => Change(Records(data, "CCProfile"), NumberParts(Records(data, "CCProfile"), (JObject)call.Json), id),
             ["POST CCProfile/Postcc_profile"] = (data, call, id) => PostProfile(data, call),
+            ["POST CCSashSetting/PostSashSetting"] = (data, call, id) => Replace(Records(data, "CCSashSetting"), r => Matches(r["category_id"], call.Query["seriesId"]), call.Json, c => c["category_id"] = int.Parse(call.Query["seriesId"])),
+            ["POST CCLockSolutionSetting/PostLockSolutionSetting"] = (data, call, id) => ReplaceLockSettings(data, call.Query["seriesId"], call.Query["openWay"], call.Json),
+            ["POST CCLockSolutionItem/CloneLockSolutionSettingItem"] = (data, call, id) => CloneLockSettings(data, call.Query["ids"], call.Query["openWay"], call.Json),
         };
 
         private static IEnumerable<JObject> Filter(JArray records, Call call)
@@ -347,6 +351,57 @@ namespace MainServer
             var answer = (JObject)item.DeepClone();
             answer["cc_profile"] = profile;
             return answer;
+        }
+
+        /// <summary>
+        /// The records that held picks out become copies of the given ones, each changed by change; the
+        /// answer is what is kept.
+        /// </summary>
+        private static JToken Replace(JArray records, Func<JToken, bool> held, JToken items, Action<JObject> change)
+        {
+            foreach (var record in records.Where(held).ToList())
+            {
+                record.Remove();
+            }
+            return new JArray(items.Select(item => AddCopy(records, item, change)));
+        }
+
+        /// <summary>
+        /// The lock settings of a series' open way become the given ones.
+        /// </summary>
+        private static JToken ReplaceLockSettings(JObject data, string seriesId, string openWay, JToken settings)
+        {
+            return Replace(Records(data, "CCLockSolutionSetting"), r => Matches(r["series_id"], seriesId) && Matches(r["openway"], openWay), settings, c =>
+            {
+                c["series_id"] = int.Parse(seriesId);
+                c["openway"] = openWay;
+            });
+        }
+
+        /// <summary>
+        /// The lock settings become those of the open way in each series of the comma list, and each
+        /// series gets the lock items of the parts they use that it lacks, copied from the settings'
+        /// series; the answer is the lock items added.
+        /// </summary>
+        private static JToken CloneLockSettings(JObject data, string seriesIds, string openWay, JToken settings)
+        {
+            var items = Records(data, "CCLockSolutionItem");
+            var added = new JArray();
+            foreach (var seriesId in seriesIds.Split(','))
+            {
+                ReplaceLockSettings(data, seriesId, openWay, settings);
+                var addons = settings.SelectMany(s => new[] { (string)s["default_addon_id"] }.Concat(((string)s["optional_addon_ids"] ?? "").Split(',')))
+                    .Where(a => a != "" && !items.Any(i => Matches(i["series_id"], seriesId) && Matches(i["addon_id"], a))).Distinct();
+                foreach (var addon in addons)
+                {
+                    var source = items.FirstOrDefault(i => settings.Any(s => Matches(i["series_id"], (string)s["series_id"])) && Matches(i["addon_id"], addon));
+                    if (source != null)
+                    {
+                        added.Add(AddCopy(items, source, c => c["series_id"] = int.Parse(seriesId)));
+                    }
+                }
+            }
+            return added;
         }
     }
 }

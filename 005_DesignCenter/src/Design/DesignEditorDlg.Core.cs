@@ -469,6 +469,13 @@ namespace DesignCenter.Design
 
             this.m_canvas.Dock = DockStyle.Fill;
             this.m_canvas.Name = "m_canvas";
+            // The sash menu's lock and handle setting: the lock points of the sash's open way in the series chosen.
+            this.m_canvas.bsu = sash =>
+            {
+                if (SelectedSeriesData == null) return;
+                using (var dlg = new Canvas.LockSettingTool.SashLockSettingDlg(SelectedSeriesData.id, sash.SashOpenWay))
+                    dlg.ShowDialog(this);
+            };
             this.tpCanvas.Name = "tpCanvas";
             this.tpCanvas.Controls.Add(this.m_canvas);
             this.tpLClient.Name = "tpLClient";

@@ -152,11 +152,12 @@ namespace Canvas
         }
 
         /// <summary>
-        /// 缩放并平移，使全部图元显示在画布中
+        /// 缩放并平移，使全部的框(窗框、格条外框)显示在画布中
         /// </summary>
         public void ZoomToFit()
         {
-            var rects = m_model.ActiveLayer.Objects.OfType<Frame>().Select(f => f.GetUnitRect()).ToList();
+            var rects = m_model.ActiveLayer.Objects.OfType<Frame>().Select(f => f.GetUnitRect())
+                .Concat(m_model.ActiveLayer.Objects.OfType<GridCanvas.GridFrame>().Select(f => new RectangleF((float)f.P1.X, (float)f.P2.Y, (float)(f.P2.X - f.P1.X), (float)(f.P2.Y - f.P1.Y)))).ToList();
             if (rects.Count == 0 || ClientRectangle.Width < 40 || ClientRectangle.Height < 40) return;
             float left = rects.Min(r => r.Left), right = rects.Max(r => r.Right);
             float bottom = rects.Min(r => r.Top - r.Height), top = rects.Max(r => r.Top);
@@ -358,6 +359,9 @@ namespace Canvas
             if (m_commandType == eCommandType.draw)
             {
                 HandleMouseDownWhenDrawing(m_snappoint != null ? m_snappoint.SnapPoint : mousepoint, m_snappoint);
+                // A dialog opened on the press took its release: the release is handled here.
+                if ((Control.MouseButtons & MouseButtons.Left) == 0)
+                    OnMouseUp(e);
                 return;
             }
             if (m_commandType == eCommandType.select)

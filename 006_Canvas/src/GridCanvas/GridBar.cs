@@ -162,6 +162,15 @@ namespace GridCanvas
         }
 
         /// <summary>
+        /// 点一下画一根格条：它一直是新画的，直到格条设计画布在松开鼠标时把它两头伸到外框
+        /// </summary>
+        public override eDrawObjectMouseDown OnMouseDown(ICanvas canvas, UnitPoint point, ISnapPoint snappoint)
+        {
+            base.OnMouseDown(canvas, point, snappoint);
+            return eDrawObjectMouseDown.Continue;
+        }
+
+        /// <summary>
         /// 画出的格条沿自身方向(任意方向的格条按 NormalBarAngle，画成一点的按 DirType)两头伸到外框为止；
         /// 不穿过外框时不要
         /// </summary>

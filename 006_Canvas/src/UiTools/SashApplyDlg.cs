@@ -8,6 +8,7 @@ namespace Canvas.UiTools
     using DevExpress.XtraLayout;
     using DevExpress.XtraLayout.Utils;
     using GridCanvas;
+    using GridCanvas.MyDrawTools;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -20,6 +21,7 @@ namespace Canvas.UiTools
         private List<LeafWindow> currentLeafWindows;
         private CanvasDesign m_canvas;
         private CanvasCtrl canvasctrl;
+        private Frame sashFrame;
         private ModelDesign m_modelData;
         private int _width;
         private System.ComponentModel.IContainer components;
@@ -39,6 +41,7 @@ namespace Canvas.UiTools
         private EmptySpaceItem emptySpaceItem3;
         private SimpleButton sb_clear;
         private LayoutControlItem layoutControlItem6;
+        private LayoutControlItem layoutControlItem5;
 
         public event Action<List<LeafWindow>> OnSashApplyCompleted;
 
@@ -61,6 +64,21 @@ namespace Canvas.UiTools
                 canvasctrl.DoInvalidate(true);
                 this.pe_windowimage.Image = canvasctrl.ExportWindowImageWithNotTopView(false);
             }
+            // The grille designer: a copy of the grille of the sash's frame (or a new one over its
+            // leaves) as its frame, where a click draws a bar across it.
+            this.m_modelData = new ModelDesign();
+            this.m_canvas = new CanvasDesign(this, this.m_modelData) { Name = "m_canvas" };
+            this.sashFrame = canvas?.GetDrawObjects<Sash>().Where(sh => leafs.Any(sh.LeafWindows.Contains)).Select(sh => sh.DockingFrame).FirstOrDefault();
+            GridFrame held = this.sashFrame?.GridFrame;
+            GridFrame grille = new GridFrame(held?.P1 ?? new UnitPoint(leafs.Min(lf => Math.Min(lf.P1.X, lf.P2.X)), leafs.Min(lf => Math.Min(lf.P1.Y, lf.P2.Y))),
+                held?.P2 ?? new UnitPoint(leafs.Max(lf => Math.Max(lf.P1.X, lf.P2.X)), leafs.Max(lf => Math.Max(lf.P1.Y, lf.P2.Y))), 0, Color.White, FrameShapeType.StraightH);
+            grille.AllBars.AddRange(held?.AllBars.Select(b => (GridBar)b.Clone()) ?? new GridBar[0]);
+            new IDrawObject[] { grille }.Concat(grille.AllBars).ToList().ForEach(o => this.m_modelData.AddObject(this.m_modelData.ActiveLayer, o));
+            this.layoutControl1.Controls.Add(this.m_canvas);
+            this.layoutControlItem5 = new LayoutControlItem { Control = this.m_canvas, Location = new Point(222, 0), Size = new Size(221, 266), TextVisible = false };
+            this.layoutControlGroup1.AddItem(this.layoutControlItem5);
+            this.m_canvas.SizeChanged += (s, e) => this.m_canvas.ZoomToFit();
+            this.m_canvas.CommandSelectDrawTool(GridBar.ObjectType);
             // Any designer content in the sash group is removed before the per-sash groups are
             // added.
             this.layoutControlGroup2.Clear();
@@ -84,6 +102,12 @@ namespace Canvas.UiTools
 
         private async void sbOK_Click(object sender, EventArgs e)
         {
+            // The grille drawn is the sash's, kept on its frame.
+            GridFrame grille = this.m_canvas.MainGridFrame;
+            if (this.sashFrame != null)
+            {
+                this.sashFrame.GridFrame = grille.AllBars.Count > 0 ? grille : null;
+            }
             if (this.OnSashApplyCompleted != null)
             {
                 // The cloned, edited list is passed to subscribers before the form closes.
@@ -474,7 +498,7 @@ namespace Canvas.UiTools
             this.layoutControlItem2.Control = this.pe_windowimage;
             this.layoutControlItem2.Location = new Point(0, 0);
             this.layoutControlItem2.Name = "layoutControlItem2";
-            this.layoutControlItem2.Size = new Size(443, 266);
+            this.layoutControlItem2.Size = new Size(222, 266);
             this.layoutControlItem2.TextSize = new Size(0, 0);
             this.layoutControlItem2.TextVisible = false;
             // emptySpaceItem3
