@@ -37,6 +37,9 @@ namespace Canvas.Design
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
+            // A click on a folding screen's leaf width edits it.
+            if (e.Button == MouseButtons.Left && m_commandType == eCommandType.select)
+                GetDrawObjects<FoldScreenLeaf>().ForEach(f => f.EditDim(m_canvaswrapper, ToUnit(e.Location)));
             if (e.Button != MouseButtons.Right || m_commandType != eCommandType.select) return;
             var hit = m_model.GetHitObjects(m_canvaswrapper, ToUnit(e.Location)).LastOrDefault();
             if (hit == null) return;
@@ -44,6 +47,16 @@ namespace Canvas.Design
             var menu = ContextMenuOf(hit);
             bbi_SashLockHandleSetting.Visibility = _lockHandleSettingFunctionKey ? BarItemVisibility.Always : BarItemVisibility.Never;
             menu?.ShowPopup(barManager1, PointToScreen(e.Location));
+        }
+
+        /// <summary>
+        /// 折叠纱扇的扇宽标注画在图元之上
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            using (var font = new Font(FontFamily.GenericSansSerif, 9))
+                GetDrawObjects<FoldScreenLeaf>().ForEach(f => f.DrawDim(m_canvaswrapper, font));
         }
 
         private PopupMenu ContextMenuOf(IDrawObject obj)

@@ -52,6 +52,8 @@ namespace Canvas.LockSettingTool
 
         private async void LoadSettings()
         {
+            // 各系列的锁具：复制到别的系列时加上它缺的
+            await DataLoaderFactory.Instance.GetLoader<CCLockSolutionItem>().Load();
             var settings = await MyHttpClient.GetAsyncData2<List<CCLockSolutionSettingData>>(string.Format("api/CCLockSolutionSetting/Getcc_lock_solution_setting?series_id={0}&openway={1}", _seriesId, _openWay));
             _setting.SashLockModels.SetLockSolutionModule(settings ?? new List<CCLockSolutionSettingData>());
             canvas.DoInvalidate(true);
