@@ -269,13 +269,12 @@ namespace DesignCenter.Design
             }
         }
 
+        // Shown comes from the message loop, after the opener has attached its handlers: Mono
+        // raises it inside Show(), so the editor posts it on.
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);
-            if (eev != null)
-            {
-                eev();
-            }
+            BeginInvoke(new Action(() => eev?.Invoke()));
         }
 
         /// <summary>A new production order, drawn from a template when one is given.</summary>
@@ -288,6 +287,9 @@ namespace DesignCenter.Design
                 orderInfoControl1.LoadDataSource(m_canvas.SelectFrame, true);
                 return;
             }
+            // The drawing loaded tells the opener again (OnShownCompleted), which hands the same template.
+            if (_designData == design)
+                return;
             _designData = design;
             await LoadDesignData();
         }

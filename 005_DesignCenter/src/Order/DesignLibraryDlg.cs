@@ -16,7 +16,7 @@ namespace DesignCenter.Order
             gridView.DoubleClick += (s, e) => OnOK();
             Load += async (s, e) =>
             {
-                await new DesignDataHelper().LoadData();
+                await new DesignDataHelper().LoadData(true);
                 gridControl.DataSource = DesignDataHelper.Designs;
             };
         }
@@ -29,7 +29,10 @@ namespace DesignCenter.Order
         protected override void OnOK()
         {
             if (gridView.GetFocusedRow() is DesignData design)
+            {
                 OnDesignImported?.Invoke(design);
+                base.OnOK();
+            }
         }
     }
 }
