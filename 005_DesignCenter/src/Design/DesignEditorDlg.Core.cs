@@ -467,7 +467,22 @@ namespace DesignCenter.Design
             bbiMullion.ItemClick += (s, e) => m_canvas.CommandSelectDrawTool(Canvas.MyDrawTools.Mullion.ObjectType);
             var bbiSash = new BarButtonItem { Caption = "扇", Name = "bbiSash" };
             bbiSash.ItemClick += (s, e) => m_canvas.CommandSelectDrawTool(Canvas.MyDrawTools.Sash.ObjectType);
-            this.barManager1.Items.AddRange(new BarItem[] { this.bbiSave, this.bbiSaveOrder, this.bbiFrame, bbiMullion, bbiSash });
+            // The louvre, folding and screen sashes each behind their feature check; the top view
+            // is placed where clicked.
+            var bbiLouverSash = new BarButtonItem { Caption = "百叶窗", Name = "bbiLouverSash" };
+            bbiLouverSash.ItemClick += (s, e) => SelectLouverSashTool();
+            var bbiFoldLouverLeaf = new BarButtonItem { Caption = "折叠百叶扇", Name = "bbiFoldLouverLeaf" };
+            bbiFoldLouverLeaf.ItemClick += (s, e) => SelectFoldLouverLeafTool();
+            var bbiFoldLeaf = new BarButtonItem { Caption = "折叠玻扇", Name = "bbiFoldLeaf" };
+            bbiFoldLeaf.ItemClick += (s, e) => SelectFoldLeafTool();
+            var bbiFoldScreenLeaf = new BarButtonItem { Caption = "折叠纱扇", Name = "bbiFoldScreenLeaf" };
+            bbiFoldScreenLeaf.ItemClick += (s, e) => SelectFoldScreenLeafTool();
+            var bbiVScreenSash = new BarButtonItem { Caption = "提拉纱扇", Name = "bbiVScreenSash" };
+            bbiVScreenSash.ItemClick += (s, e) => SelectVScreenSashTool();
+            var bbiTopView = new BarButtonItem { Caption = "俯视图", Name = "bbiTopView" };
+            bbiTopView.ItemClick += (s, e) => m_canvas.CommandSelectDrawTool(Canvas.MyDrawTools.TopView.ObjectType);
+            var tools = new BarItem[] { this.bbiSave, this.bbiSaveOrder, this.bbiFrame, bbiMullion, bbiSash, bbiLouverSash, bbiFoldLouverLeaf, bbiFoldLeaf, bbiFoldScreenLeaf, bbiVScreenSash, bbiTopView };
+            this.barManager1.Items.AddRange(tools);
 
             this.m_canvas.Dock = DockStyle.Fill;
             this.m_canvas.Name = "m_canvas";
@@ -514,7 +529,7 @@ namespace DesignCenter.Design
             this.Name = "DesignEditorDlg";
             this.Text = CommonWords.Design;
             // Docked before the others, across the top.
-            new DevExpress.XtraBars.Bar(this.barManager1, "tools").AddItems(new BarItem[] { this.bbiSave, this.bbiSaveOrder, this.bbiFrame, bbiMullion, bbiSash });
+            new DevExpress.XtraBars.Bar(this.barManager1, "tools").AddItems(tools);
         }
     }
 }
