@@ -65,5 +65,28 @@ namespace Canvas.Tests
             Assert.Equal(3, canvas.GetDrawObjects<Glass>().Count());
             canvas.Dispose();
         }
+
+        [Fact]
+        public void ASashsOpenWayIsSetFromItsRightClickMenu()
+        {
+            var canvas = new ClickDesignCanvas();
+            canvas.CommandSelectDrawTool(Frame.ObjectType);
+            canvas.Click(0, 0);
+            canvas.Click(1500, 1200);
+            canvas.CommandSelectDrawTool(Sash.ObjectType);
+            canvas.Click(700, 500);
+            canvas.CommandEscape();
+            var sash = canvas.WindowFrames.Single().SashList.Single();
+            Assert.Equal(2, sash.LeafWindows.Count);
+
+            // The sash's menu shows its open ways by caption; the three-leaf one on two tracks rebuilds the sash.
+            canvas.Click(700, 500, MouseButtons.Right);
+            var strip = (ContextMenuStrip)typeof(PopupMenuBase).GetField("shown", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(canvas.Field<PopupMenu>("pmSashMenu"));
+            Items(strip.Items).Single(i => i.Text == "三扇 00_11_20").PerformClick();
+
+            Assert.Equal("ThreeLeaf_00_11_20", sash.SashOpenWay);
+            Assert.Equal(new[] { 0, 1, 0 }, sash.LeafWindows.Select(l => l.TrackNo));
+            canvas.Dispose();
+        }
     }
 }

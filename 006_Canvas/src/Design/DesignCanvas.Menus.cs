@@ -22,6 +22,7 @@ namespace Canvas.Design
         {
             components = new System.ComponentModel.Container();
             InitializeComponent();
+            CaptionOpenWayItems();
         }
 
         protected override void Dispose(bool disposing)
@@ -49,6 +50,10 @@ namespace Canvas.Design
         private PopupMenu ContextMenuOf(IDrawObject obj)
         {
             if (obj is Glass) return pmGlassMenu;
+            if (obj is LouverSash) return pmLouverSashMenu;
+            if (obj is FoldLouverLeaf) return pmFoldLouverMenu;
+            if (obj is FoldScreenLeaf) return pmFoldScreenLeafMenu;
+            if (obj is VScreenSash) return pmVScreenSashMenu;
             if (obj is Mullion) return pmMullionMenu;
             if (obj is Sash) return ((Sash)obj).LeafWindows.Count == 0 ? pmScreenSashMenu : pmSashMenu;
             if (obj is DoubleLeaf) return pmDoubleLeafMenu;
@@ -94,11 +99,37 @@ namespace Canvas.Design
 
         #region 扇
         /// <summary>
-        /// 开启方式：菜单项的 Tag 是开启方式串(如 TwoLeaf_01_10)，扇按它重建
+        /// 开启方式项代表的开启方式串(如 TwoLeaf_01_10)：它的 Tag，没有 Tag 时是项目名去掉 "bbi_"(开启方式面板按 "bbi_" + 开启方式串找它的图)
+        /// </summary>
+        private static string OpenWayOf(BarItem item)
+        {
+            return item.Tag as string ?? (item.Name != null && item.Name.StartsWith("bbi_") ? item.Name.Substring(4) : null);
+        }
+
+        private static readonly string[] CountWords = { "一", "两", "三", "四", "五", "六", "七", "八" };
+
+        /// <summary>
+        /// 开启方式项只有图，图没有随程序发布：标题是扇数和各扇的位置号、轨道号(如 两扇 01_10)；只有图的子菜单用它第一项的标题
+        /// </summary>
+        private void CaptionOpenWayItems()
+        {
+            foreach (var item in barManager1.Items.Cast<BarItem>().Where(i => string.IsNullOrEmpty(i.Caption)))
+            {
+                var parts = (OpenWayOf(item) ?? "").Split('_');
+                var count = Array.FindIndex(CountNames, c => parts[0].StartsWith(c));
+                if (parts.Length > 1 && count >= 0)
+                    item.Caption = CountWords[count] + "扇 " + string.Join("_", parts.Skip(1));
+            }
+            foreach (var sub in barManager1.Items.OfType<BarSubItem>().Where(i => string.IsNullOrEmpty(i.Caption) && i.LinksPersistInfo.Count > 0))
+                sub.Caption = sub.LinksPersistInfo[0].Item.Caption + " …";
+        }
+
+        /// <summary>
+        /// 开启方式：扇按菜单项代表的开启方式串重建
         /// </summary>
         private void SashOpenWay_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var openWay = e.Item.Tag as string;
+            var openWay = OpenWayOf(e.Item);
             if (string.IsNullOrEmpty(openWay)) return;
             foreach (var sash in Selected<Sash>())
             {
@@ -116,7 +147,8 @@ namespace Canvas.Design
 
         private void LouverSashOpenWay_ItemClick(object sender, ItemClickEventArgs e)
         {
-            SashOpenWay_ItemClick(sender, e);
+            Selected<LouverSash>().ForEach(s => s.SetSashOpenWay(OpenWayOf(e.Item)));
+            DoInvalidate(true);
         }
 
         /// <summary>
@@ -134,12 +166,14 @@ namespace Canvas.Design
 
         private void LouverSashLeafCount_ItemClick(object sender, ItemClickEventArgs e)
         {
-            SetLeafCount(TagNumber(e), "Leaf");
+            Selected<LouverSash>().ForEach(s => s.SetLeafCount(TagNumber(e)));
+            DoInvalidate(true);
         }
 
         private void VScreenSashLeafCount_ItemClick(object sender, ItemClickEventArgs e)
         {
-            SetLeafCount(TagNumber(e), "ScreenLeaf");
+            Selected<VScreenSash>().ForEach(s => s.SetLeafCount(TagNumber(e)));
+            DoInvalidate(true);
         }
 
         private static readonly string[] CountNames = { "One", "Two", "Three", "Four", "Five", "Six", "Seven", "Eight" };
@@ -181,7 +215,7 @@ namespace Canvas.Design
 
         #region 开扇
         /// <summary>
-        /// 开扇的开启方向：ImageIndex 是开启方式图片的序号(oropen、olopen、iropen …)
+        /// 开扇的开启方向：ImageIndex 是开启方式图片的序号(oropen、olopen、iropen …)；“固定”项没有图
         /// </summary>
         private static readonly LeafOpenWay[] OpenWayByImage =
         {
@@ -194,8 +228,8 @@ namespace Canvas.Design
         private void OpenWayItem_ItemClick(object sender, ItemClickEventArgs e)
         {
             var index = e.Item.ImageIndex;
-            if (index < 0 || index >= OpenWayByImage.Length) return;
-            var openWay = OpenWayByImage[index];
+            if (e.Item != bsiFixLeaf && (index < 0 || index >= OpenWayByImage.Length)) return;
+            var openWay = e.Item == bsiFixLeaf ? LeafOpenWay.Fixed : OpenWayByImage[index];
             foreach (var leaf in Selected<Leaf>())
             {
                 leaf.LeafOpenWay = openWay;
