@@ -17,7 +17,7 @@ namespace DesignCenter.Order
             gridView.DoubleClick += (s, e) => OnOK();
             Load += async (s, e) =>
             {
-                await new DesignDataHelper().LoadData();
+                await new DesignDataHelper().LoadData(true);
                 gridControl.DataSource = DesignDataHelper.Designs;
             };
         }
@@ -34,6 +34,7 @@ namespace DesignCenter.Order
             if (!EditMode)
             {
                 OnDesignImported?.Invoke(design);
+                base.OnOK();
                 return;
             }
             using (var dlg = new Money.OutitemMoneyDlg(design))
