@@ -22,7 +22,7 @@ namespace DesignCenter
             Tuple.Create("Design templates", "design_template", typeof(Design.DesignEditorDlg)),
             Tuple.Create("New contract", "order_group", typeof(Order.OrderGroupDlg)),
             Tuple.Create("Pending-order project", "order_project", typeof(Order.CCOrderProjectMgmDlg)),
-            Tuple.Create("Sash open ways", "sash_lock_open_way", typeof(LockSolution.SashLockOpenWayPanel)),
+            Tuple.Create("Sash open ways", "sash_lock_open_way", typeof(LockSolution.SashLockOpenWayModule)),
             Tuple.Create("Product series", "product_series", typeof(CydeTo.ProductSeriesTreeView)),
         };
 
@@ -54,11 +54,10 @@ namespace DesignCenter
                 modules.DropDownItems.Add(module.Item1, null, (s, e) =>
                 {
                     var tag = new ModuleTagObject(module.Item2, module.Item3);
-                    ModulesNavigator.OpenModule(tag);
-                    // The discount panel's categories and customers, the open-way panel's cards and the
-                    // series tree are loaded by their hosts.
+                    // The pending-order project opens on the contract of the contract screen in front.
+                    ModulesNavigator.OpenModule(tag, module.Item3 == typeof(Order.CCOrderProjectMgmDlg) ? (ActiveMdiChild as Order.OrderGroupDlg)?.CurrentGroup : null);
+                    // The discount panel's categories and customers and the series tree are loaded by their hosts.
                     (tag.Module as CydeTo.UiTools.CustomerMoneyDiscountPanel)?.LoadScriptMoneyType();
-                    (tag.Module as LockSolution.SashLockOpenWayPanel)?.Load();
                     (tag.Module as CydeTo.ProductSeriesTreeView)?.LoadTreeList();
                 });
             }

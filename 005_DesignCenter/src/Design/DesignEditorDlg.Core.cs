@@ -269,13 +269,12 @@ namespace DesignCenter.Design
             }
         }
 
+        // Shown comes from the message loop, after the opener has attached its handlers: Mono
+        // raises it inside Show(), so the editor posts it on.
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);
-            if (eev != null)
-            {
-                eev();
-            }
+            BeginInvoke(new Action(() => eev?.Invoke()));
         }
 
         /// <summary>A new production order, drawn from a template when one is given.</summary>
@@ -288,6 +287,9 @@ namespace DesignCenter.Design
                 orderInfoControl1.LoadDataSource(m_canvas.SelectFrame, true);
                 return;
             }
+            // The drawing loaded tells the opener again (OnShownCompleted), which hands the same template.
+            if (_designData == design)
+                return;
             _designData = design;
             await LoadDesignData();
         }
@@ -465,10 +467,32 @@ namespace DesignCenter.Design
             bbiMullion.ItemClick += (s, e) => m_canvas.CommandSelectDrawTool(Canvas.MyDrawTools.Mullion.ObjectType);
             var bbiSash = new BarButtonItem { Caption = "扇", Name = "bbiSash" };
             bbiSash.ItemClick += (s, e) => m_canvas.CommandSelectDrawTool(Canvas.MyDrawTools.Sash.ObjectType);
-            this.barManager1.Items.AddRange(new BarItem[] { this.bbiSave, this.bbiSaveOrder, this.bbiFrame, bbiMullion, bbiSash });
+            // The louvre, folding and screen sashes each behind their feature check; the top view
+            // is placed where clicked.
+            var bbiLouverSash = new BarButtonItem { Caption = "百叶窗", Name = "bbiLouverSash" };
+            bbiLouverSash.ItemClick += (s, e) => SelectLouverSashTool();
+            var bbiFoldLouverLeaf = new BarButtonItem { Caption = "折叠百叶扇", Name = "bbiFoldLouverLeaf" };
+            bbiFoldLouverLeaf.ItemClick += (s, e) => SelectFoldLouverLeafTool();
+            var bbiFoldLeaf = new BarButtonItem { Caption = "折叠玻扇", Name = "bbiFoldLeaf" };
+            bbiFoldLeaf.ItemClick += (s, e) => SelectFoldLeafTool();
+            var bbiFoldScreenLeaf = new BarButtonItem { Caption = "折叠纱扇", Name = "bbiFoldScreenLeaf" };
+            bbiFoldScreenLeaf.ItemClick += (s, e) => SelectFoldScreenLeafTool();
+            var bbiVScreenSash = new BarButtonItem { Caption = "提拉纱扇", Name = "bbiVScreenSash" };
+            bbiVScreenSash.ItemClick += (s, e) => SelectVScreenSashTool();
+            var bbiTopView = new BarButtonItem { Caption = "俯视图", Name = "bbiTopView" };
+            bbiTopView.ItemClick += (s, e) => m_canvas.CommandSelectDrawTool(Canvas.MyDrawTools.TopView.ObjectType);
+            var tools = new BarItem[] { this.bbiSave, this.bbiSaveOrder, this.bbiFrame, bbiMullion, bbiSash, bbiLouverSash, bbiFoldLouverLeaf, bbiFoldLeaf, bbiFoldScreenLeaf, bbiVScreenSash, bbiTopView };
+            this.barManager1.Items.AddRange(tools);
 
             this.m_canvas.Dock = DockStyle.Fill;
             this.m_canvas.Name = "m_canvas";
+            // The sash menu's lock and handle setting: the lock points of the sash's open way in the series chosen.
+            this.m_canvas.bsu = sash =>
+            {
+                if (SelectedSeriesData == null) return;
+                using (var dlg = new Canvas.LockSettingTool.SashLockSettingDlg(SelectedSeriesData.id, sash.SashOpenWay))
+                    dlg.ShowDialog(this);
+            };
             this.tpCanvas.Name = "tpCanvas";
             this.tpCanvas.Controls.Add(this.m_canvas);
             this.tpLClient.Name = "tpLClient";
@@ -512,7 +536,7 @@ namespace DesignCenter.Design
             this.Name = "DesignEditorDlg";
             this.Text = CommonWords.Design;
             // Docked before the others, across the top.
-            new DevExpress.XtraBars.Bar(this.barManager1, "tools").AddItems(new BarItem[] { this.bbiSave, this.bbiSaveOrder, this.bbiFrame, bbiMullion, bbiSash });
+            new DevExpress.XtraBars.Bar(this.barManager1, "tools").AddItems(tools);
         }
     }
 }
