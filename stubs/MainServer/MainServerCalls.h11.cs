@@ -54,15 +54,26 @@ namespace MainServer
             else
             {
                 ccOrder = Add(ccOrders, (JObject)ccOrder.DeepClone());
+                // A new design order is quoted by the system until a price list is entered by hand.
+                if (ccOrder["quote_type"] == null || ccOrder["quote_type"].Type == JTokenType.Null)
+                {
+                    ccOrder["quote_type"] = 0;
+                }
             }
             var order = Find(orders, (string)ccOrder["order_id"]) ?? Add(orders, new JObject { ["id"] = 0 });
             ccOrder["order_id"] = order["id"];
             ccOrder["finance_group_id"] = Field(info, "financeGroupId");
+            // The design order is the order panel's product at its size.
+            ccOrder["script_id"] = Field(info, "scriptId");
+            ccOrder["width"] = Field(info, "width");
+            ccOrder["height"] = Field(info, "height");
             order.Merge(new JObject
             {
                 ["cc_code"] = Field(info, "cc_code"),
                 ["product_name"] = ccOrder["product_name"],
                 ["count"] = Field(info, "count"),
+                ["width"] = Field(info, "width"),
+                ["height"] = Field(info, "height"),
                 ["money"] = mapper["OutitemMoneyList"] is JArray moneys ? moneys.Sum(m => m["money"] == null || m["money"].Type == JTokenType.Null ? 0 : (double)m["money"]) : 0,
                 ["finance_group_id"] = Field(info, "financeGroupId"),
                 ["script_id"] = Field(info, "scriptId"),

@@ -260,6 +260,10 @@ namespace DesignCenter.Design
             await new ProductSeriesHelper().LoadData();
             await new ProfileSolutionHelper().LoadData();
             await new AddonSolutionHelper().LoadData();
+            // The profiles and glass a chosen series gives the frames.
+            await new ProfileDataHelper().LoadData();
+            await new GlassDataHelper().LoadData();
+            await new CCGlassSolutionItemHelper().LoadData();
             rightPanel.FillSeries();
             if (_financeOrderGroup == null)
             {
@@ -421,6 +425,58 @@ namespace DesignCenter.Design
 
         #endregion
 
+        #region the drawing and its property menus
+
+        // The property menu of each kind of object, made when an object of that kind is first selected.
+        private readonly Dictionary<Type, Control> _propertyMenus = new Dictionary<Type, Control>();
+
+        /// <summary>
+        /// The property menu whose RelatedObject is the selected object's kind (or the nearest kind it
+        /// derives from) is set on the object and shown on the property page.
+        /// </summary>
+        private void ShowPropertyMenu(List<IDrawObject> selected)
+        {
+            foreach (var shown in _propertyMenus.Values)
+                shown.Visible = false;
+            var obj = selected.FirstOrDefault();
+            for (var kind = obj == null ? null : obj.GetType(); kind != null; kind = kind.BaseType)
+            {
+                var menuType = typeof(IPropertyMenu).Assembly.GetTypes().FirstOrDefault(t => typeof(IPropertyMenu).IsAssignableFrom(t)
+                    && t.GetCustomAttributes(typeof(PropertyMenuAttribute), false).Cast<PropertyMenuAttribute>().Any(a => a.RelatedObject == kind));
+                if (menuType == null)
+                    continue;
+                Control menu;
+                if (!_propertyMenus.TryGetValue(menuType, out menu))
+                {
+                    menu = (Control)Activator.CreateInstance(menuType);
+                    menu.Dock = DockStyle.Fill;
+                    // A change made in the menu changes the drawing.
+                    ((IPropertyMenu)menu).PropertyChanged += () => ((DrawingLayer)_modelData.ActiveLayer).TriggerContentChanged();
+                    page_property.Controls.Add(menu);
+                    _propertyMenus[menuType] = menu;
+                }
+                ((IPropertyMenu)menu).SetMenu(obj, m_canvas);
+                menu.Visible = true;
+                menu.BringToFront();
+                return;
+            }
+        }
+
+        /// <summary>
+        /// The drawing changed: its frames take the chosen series' profiles again, the canvas is drawn
+        /// again and the order panel follows it.
+        /// </summary>
+        private void OnDrawingChanged(DrawingLayer layer)
+        {
+            if (_isLoadingData)
+                return;
+            SetFrameProfiles();
+            m_canvas.DoInvalidate(true);
+            RefreshDesignInfo();
+        }
+
+        #endregion
+
         private void InitializeComponent()
         {
             this.barManager1 = new BarManager();
@@ -469,6 +525,8 @@ namespace DesignCenter.Design
 
             this.m_canvas.Dock = DockStyle.Fill;
             this.m_canvas.Name = "m_canvas";
+            this.m_canvas.SelectionChanged += this.ShowPropertyMenu;
+            ((DrawingLayer)this._modelData.ActiveLayer).ContentChanged += this.OnDrawingChanged;
             this.tpCanvas.Name = "tpCanvas";
             this.tpCanvas.Controls.Add(this.m_canvas);
             this.tpLClient.Name = "tpLClient";
@@ -488,6 +546,8 @@ namespace DesignCenter.Design
 
             this.orderInfoControl1.Dock = DockStyle.Fill;
             this.page_order.Name = "page_order";
+            this.page_order.Text = CommonWords.OrderInfo;
+            this.page_property.Text = "属性";
             this.page_order.Controls.Add(this.orderInfoControl1);
             this.pgProperty.Dock = DockStyle.Fill;
             this.page_property.Name = "page_property";

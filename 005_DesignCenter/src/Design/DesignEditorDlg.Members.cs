@@ -54,6 +54,7 @@ namespace DesignCenter.Design
             {
                 orderInfoControl1.SetFrame(frame);
             }
+            SetFrameSize();
         }
 
         /// <summary>
@@ -73,15 +74,16 @@ namespace DesignCenter.Design
         }
 
         /// <summary>
-        /// The order panel's width and height are the drawn frame's.
+        /// The order panel's width and height are the drawn frame's, to a tenth of a millimetre as its
+        /// dimensions show.
         /// </summary>
         private void SetFrameSize()
         {
             var frame = m_canvas.WindowFrame;
             if (frame != null)
             {
-                orderInfoControl1.DataSource.width = frame.FrameWidth;
-                orderInfoControl1.DataSource.height = frame.FrameHeight;
+                orderInfoControl1.TotalWidth = Math.Round(frame.FrameWidth, 1);
+                orderInfoControl1.TotalHeight = Math.Round(frame.FrameHeight, 1);
             }
         }
 
@@ -152,8 +154,8 @@ namespace DesignCenter.Design
         }
 
         /// <summary>
-        /// With auto-match on, a series chosen in the profile panel brings its default profile
-        /// solution.
+        /// A series chosen in the profile panel (or matched again before an order is saved) brings its
+        /// default profile solution, whose profiles the frames take.
         /// </summary>
         private void rightPanel_OnProductSeriesSelected(ProductSeriesData series, bool userSelected)
         {
@@ -164,6 +166,24 @@ namespace DesignCenter.Design
             SelectedProfileSolutionData = solutions.FirstOrDefault(p => p.series_id == series.id && p.is_default)
                 ?? solutions.FirstOrDefault(p => p.series_id == series.id)
                 ?? SelectedProfileSolutionData;
+            SetFrameProfiles();
+            m_canvas.DoInvalidate(true);
+        }
+
+        /// <summary>
+        /// The frames take the chosen series and the profiles of the chosen profile solution.
+        /// </summary>
+        private void SetFrameProfiles()
+        {
+            if (SelectedSeriesData == null || SelectedProfileSolutionData == null)
+                return;
+            var ids = (SelectedProfileSolutionData.cc_profile_solution_item ?? new List<ProfileSolutionItemData>()).Select(i => i.profile_id).ToList();
+            var profiles = (ProfileDataHelper.ProfileDatas ?? new List<ProfileData>()).Where(p => ids.Contains(p.id)).ToList();
+            foreach (var frame in m_canvas.WindowFrames)
+            {
+                frame.ProfileSolutionId = SelectedProfileSolutionData.id;
+                frame.SetProfiles(profiles, SelectedSeriesData);
+            }
         }
 
         private int GetDefaultAddonSolutionId()

@@ -333,6 +333,11 @@ namespace Canvas
             DoInvalidate(true);
         }
 
+        /// <summary>
+        /// 选择变了：给出选中的图元
+        /// </summary>
+        public event Action<List<IDrawObject>> SelectionChanged;
+
         protected virtual void HandleSelection(List<IDrawObject> selected)
         {
             bool add = (Control.ModifierKeys & Keys.Control) == Keys.Control;
@@ -340,6 +345,7 @@ namespace Canvas
             foreach (var obj in selected)
                 m_model.AddSelectedObject(obj);
             DoInvalidate(true);
+            SelectionChanged?.Invoke(m_model.SelectedObjects.ToList());
         }
 
         protected override void OnMouseDown(MouseEventArgs e)
@@ -427,6 +433,9 @@ namespace Canvas
                 m_editNode = null;
                 DoInvalidate(true);
             }
+            // A node dragged or objects moved change the drawing as much as an object drawn does.
+            if (m_commandType == eCommandType.move || m_commandType == eCommandType.editNode)
+                (m_model.ActiveLayer as DrawingLayer)?.TriggerContentChanged();
             if (m_commandType == eCommandType.pan || m_commandType == eCommandType.move || m_commandType == eCommandType.editNode)
                 m_commandType = eCommandType.select;
             if (m_dragging && !m_selectionRect.IsEmpty)

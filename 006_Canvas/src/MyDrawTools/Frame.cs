@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using Canvas.DrawTools;
+using CydeTo.DataTools;
 using ProtoBuf;
 
 namespace Canvas.MyDrawTools
@@ -456,6 +457,28 @@ namespace Canvas.MyDrawTools
         public static Frame FindFrame(ICanvas canvas, DrawingLayer layer, UnitPoint point)
         {
             return layer.Objects.OfType<Frame>().LastOrDefault(f => f.HitTest(canvas, point));
+        }
+
+        /// <summary>
+        /// 框用系列的型材：上框、下框、边框按型材类型取，中梃取中梃料，扇由它们自己的型材设置取；
+        /// 这个系列的玻璃成为框可选的玻璃
+        /// </summary>
+        public void SetProfiles(List<ProfileData> profiles, ProductSeriesData seriesData)
+        {
+            Series = seriesData;
+            ValidGlassItem = (CCGlassSolutionItemHelper.CCGlassSolutionItems ?? new List<CCGlassSolutionItem>()).Where(i => i.series_id == seriesData.id).ToList();
+            var byType = profiles.ToLookup(p => p.profile_type);
+            Func<BarType, Bar, ProfileData> profileOf = (type, bar) => byType[type].FirstOrDefault() ?? bar.ProfileData;
+            TopBar.ProfileData = profileOf(BarType.top, TopBar);
+            BottomBar.ProfileData = profileOf(BarType.bottom, BottomBar);
+            LeftBar.ProfileData = profileOf(BarType.left_right, LeftBar);
+            RightBar.ProfileData = profileOf(BarType.left_right, RightBar);
+            Mullions.ForEach(m => m.ProfileData = profileOf(BarType.Mullion, m));
+            foreach (var opening in m_openings)
+            {
+                var leafs = opening is Leaf ? new List<Leaf> { (Leaf)opening } : (opening as IHasLeafs)?.Leafs ?? new List<Leaf>();
+                leafs.ForEach(l => l.SetProfiles(profiles, seriesData));
+            }
         }
 
         /// <summary>

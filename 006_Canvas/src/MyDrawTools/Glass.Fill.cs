@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using CydeTo.DataTools;
 using GridCanvas;
 using ProtoBuf;
@@ -20,6 +21,16 @@ namespace Canvas.MyDrawTools
         }
 
         public GlassData GlassData { get; set; }
+
+        /// <summary>
+        /// 玻璃资料随图保存它的 id，图读回时取回玻璃资料里的这一种
+        /// </summary>
+        [ProtoMember(16)]
+        private int? GlassDataId
+        {
+            get { return GlassData == null ? (int?)null : GlassData.id; }
+            set { GlassData = (GlassDataHelper.GlassDatas ?? new List<GlassData>()).FirstOrDefault(g => g.id == value); }
+        }
 
         [ProtoMember(3)]
         public SteelType SteelType { get; set; }

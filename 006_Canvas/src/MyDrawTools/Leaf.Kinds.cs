@@ -379,7 +379,7 @@ namespace Canvas.MyDrawTools
         private void SetContainerProfile(IBar bar, List<ProfileData> profiles, BarType type)
         {
             var profile = FirstUsable(profiles.Where(p => p.profile_type == type));
-            if (bar != null && profile != null)
+            if (bar != null && !(bar is Mullion) && profile != null)
                 bar.ProfileData = profile;
         }
     }

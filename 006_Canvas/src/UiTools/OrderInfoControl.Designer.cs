@@ -65,6 +65,10 @@ namespace Canvas.UiTools
             // 
             this.layoutControl2.Name = "layoutControl2";
             this.layoutControl2.Size = new System.Drawing.Size(300, 300);
+            this.slueCustomers.Properties.DisplayMember = "name";
+            this.slueCustomers.Properties.ValueMember = "id";
+            // The product tree's one column, whose field the panel sets by the display language.
+            this.tlleProduct.Properties.TreeList.Columns.AddVisible("Name");
             this.slueCustomers.EditValueChanged += new System.EventHandler(this.slueCustomers_EditValueChanged);
             this.tlleProduct.EditValueChanged += new System.EventHandler(this.tlleProduct_EditValueChanged);
             this.deHandleTime.EditValueChanged += new System.EventHandler(this.deHandleTime_EditValueChanged);
