@@ -153,4 +153,20 @@ public class DesignEditorTests
         Assert.NotEmpty(lists.OutitemBomList);
         Assert.Contains(lists.OutitemMoneyList, m => m.money > 0);
     }
+
+    [Fact]
+    public void TheToolBarsOtherSashButtonsSelectTheirDrawTools()
+    {
+        using (var dlg = new DesignEditorDlg())
+        {
+            var items = ScreenTests.Field<DevExpress.XtraBars.BarManager>(dlg, "barManager1").Items;
+            var canvas = ScreenTests.Field<Canvas.Design.DesignCanvas>(dlg, "m_canvas");
+            var tools = new[] { "百叶窗", LouverSash.MenuName, "折叠百叶扇", FoldLouverLeaf.MenuName, "折叠玻扇", FoldLeaf.MenuName, "折叠纱扇", FoldScreenLeaf.MenuName, "提拉纱扇", VScreenSash.MenuName, "俯视图", TopView.ObjectType };
+            for (int i = 0; i < tools.Length; i += 2)
+            {
+                typeof(DevExpress.XtraBars.BarItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(items.Cast<DevExpress.XtraBars.BarItem>().Single(b => b.Caption == tools[i]), new object[] { null });
+                Assert.Equal(tools[i + 1], typeof(CanvasCtrl).GetField("m_drawObjectId", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(canvas));
+            }
+        }
+    }
 }
