@@ -463,11 +463,13 @@ namespace Canvas.MyDrawTools
         /// </summary>
         public static void InitFrames(CanvasCtrl canvas, DrawingLayer layer)
         {
+            // Colours are not saved: each object takes its layer's, as when it was drawn.
+            foreach (var obj in layer.Objects.OfType<DrawObjectBase>())
+                obj.Color = layer.Color;
             var frames = layer.Objects.OfType<Frame>().ToList();
             foreach (var frame in frames)
             {
                 frame.Layer = layer;
-                frame.Color = layer.Color;
                 frame.CalcBars(frame.FrameBarWidth);
                 frame.Mullions.Clear();
                 frame.GlassList.Clear();
