@@ -152,11 +152,12 @@ namespace Canvas
         }
 
         /// <summary>
-        /// 缩放并平移，使全部图元显示在画布中
+        /// 缩放并平移，使全部的框(窗框、格条外框)显示在画布中
         /// </summary>
         public void ZoomToFit()
         {
-            var rects = m_model.ActiveLayer.Objects.OfType<Frame>().Select(f => f.GetUnitRect()).ToList();
+            var rects = m_model.ActiveLayer.Objects.OfType<Frame>().Select(f => f.GetUnitRect())
+                .Concat(m_model.ActiveLayer.Objects.OfType<GridCanvas.GridFrame>().Select(f => new RectangleF((float)f.P1.X, (float)f.P2.Y, (float)(f.P2.X - f.P1.X), (float)(f.P2.Y - f.P1.Y)))).ToList();
             if (rects.Count == 0 || ClientRectangle.Width < 40 || ClientRectangle.Height < 40) return;
             float left = rects.Min(r => r.Left), right = rects.Max(r => r.Right);
             float bottom = rects.Min(r => r.Top - r.Height), top = rects.Max(r => r.Top);
@@ -333,6 +334,11 @@ namespace Canvas
             DoInvalidate(true);
         }
 
+        /// <summary>
+        /// 选择变了：给出选中的图元
+        /// </summary>
+        public event Action<List<IDrawObject>> SelectionChanged;
+
         protected virtual void HandleSelection(List<IDrawObject> selected)
         {
             bool add = (Control.ModifierKeys & Keys.Control) == Keys.Control;
@@ -340,6 +346,7 @@ namespace Canvas
             foreach (var obj in selected)
                 m_model.AddSelectedObject(obj);
             DoInvalidate(true);
+            SelectionChanged?.Invoke(m_model.SelectedObjects.ToList());
         }
 
         protected override void OnMouseDown(MouseEventArgs e)
@@ -358,6 +365,9 @@ namespace Canvas
             if (m_commandType == eCommandType.draw)
             {
                 HandleMouseDownWhenDrawing(m_snappoint != null ? m_snappoint.SnapPoint : mousepoint, m_snappoint);
+                // A dialog opened on the press took its release: the release is handled here.
+                if ((Control.MouseButtons & MouseButtons.Left) == 0)
+                    OnMouseUp(e);
                 return;
             }
             if (m_commandType == eCommandType.select)
@@ -427,6 +437,9 @@ namespace Canvas
                 m_editNode = null;
                 DoInvalidate(true);
             }
+            // A node dragged or objects moved change the drawing as much as an object drawn does.
+            if (m_commandType == eCommandType.move || m_commandType == eCommandType.editNode)
+                (m_model.ActiveLayer as DrawingLayer)?.TriggerContentChanged();
             if (m_commandType == eCommandType.pan || m_commandType == eCommandType.move || m_commandType == eCommandType.editNode)
                 m_commandType = eCommandType.select;
             if (m_dragging && !m_selectionRect.IsEmpty)

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using Canvas.DrawTools;
+using CydeTo.DataTools;
 using ProtoBuf;
 
 namespace Canvas.MyDrawTools
@@ -465,15 +466,39 @@ namespace Canvas.MyDrawTools
         }
 
         /// <summary>
+        /// 框用系列的型材：上框、下框、边框按型材类型取，中梃取中梃料，扇由它们自己的型材设置取；
+        /// 这个系列的玻璃成为框可选的玻璃
+        /// </summary>
+        public void SetProfiles(List<ProfileData> profiles, ProductSeriesData seriesData)
+        {
+            Series = seriesData;
+            ValidGlassItem = (CCGlassSolutionItemHelper.CCGlassSolutionItems ?? new List<CCGlassSolutionItem>()).Where(i => i.series_id == seriesData.id).ToList();
+            var byType = profiles.ToLookup(p => p.profile_type);
+            Func<BarType, Bar, ProfileData> profileOf = (type, bar) => byType[type].FirstOrDefault() ?? bar.ProfileData;
+            TopBar.ProfileData = profileOf(BarType.top, TopBar);
+            BottomBar.ProfileData = profileOf(BarType.bottom, BottomBar);
+            LeftBar.ProfileData = profileOf(BarType.left_right, LeftBar);
+            RightBar.ProfileData = profileOf(BarType.left_right, RightBar);
+            Mullions.ForEach(m => m.ProfileData = profileOf(BarType.Mullion, m));
+            foreach (var opening in m_openings)
+            {
+                var leafs = opening is Leaf ? new List<Leaf> { (Leaf)opening } : (opening as IHasLeafs)?.Leafs ?? new List<Leaf>();
+                leafs.ForEach(l => l.SetProfiles(profiles, seriesData));
+            }
+        }
+
+        /// <summary>
         /// 读入或导入之后，按停靠的框的 Guid 把中梃和玻璃重新挂回框上
         /// </summary>
         public static void InitFrames(CanvasCtrl canvas, DrawingLayer layer)
         {
+            // Colours are not saved: each object takes its layer's, as when it was drawn.
+            foreach (var obj in layer.Objects.OfType<DrawObjectBase>())
+                obj.Color = layer.Color;
             var frames = layer.Objects.OfType<Frame>().ToList();
             foreach (var frame in frames)
             {
                 frame.Layer = layer;
-                frame.Color = layer.Color;
                 frame.CalcBars(frame.FrameBarWidth);
                 frame.Mullions.Clear();
                 frame.GlassList.Clear();
