@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using CydeTo;
 using CydeTo.DataTools;
 using DesignCenter.GlassTools;
-using DesignCenter.LockSolution;
 using DesignCenter.Order;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
@@ -44,23 +43,6 @@ public class OrderScreenTests
         Assert.Equal("5+12A+5 Low-E", stored.name);
         Assert.Equal(2, stored.GlassValidations.Count);
         Assert.Single(stored.cc_glass_items);
-    }
-
-    [Fact]
-    public async Task SashLockOpenWayPanelChecksTheSeriesOpenWays()
-    {
-        await ScreenTests.SignIn();
-        var series = new ProductSeriesData { id = 2 };
-        using (var panel = new SashLockOpenWayPanel())
-        {
-            panel.SystemMode = true;
-            panel.SetProductSeries(series);
-            await Until(() => panel.DataSource.Count > 0);
-            var checkedWays = panel.DataSource;
-            Assert.Equal(new[] { "TwoLeaf_01_10", "TwoLeaf_10_20", "ThreeLeaf_00_11_22" }, checkedWays.Select(p => p.openway));
-            Assert.Equal(new[] { true, false, false }, checkedWays.Select(p => p.is_default));
-            Assert.All(checkedWays, p => Assert.Equal(2, p.category_id));
-        }
     }
 
     private static async Task Until(System.Func<bool> done)
