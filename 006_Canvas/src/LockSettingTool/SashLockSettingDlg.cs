@@ -24,6 +24,7 @@ namespace Canvas.LockSettingTool
         private ComboBoxEdit cbCloneOpenWay;
         private SimpleButton sbSave;
         private SimpleButton sbClone;
+        private SimpleButton sbClose;
 
         public SashLockSettingDlg(int seriesId, string openWay)
         {
@@ -93,14 +94,16 @@ namespace Canvas.LockSettingTool
             this.cbCloneOpenWay = new ComboBoxEdit { Name = "cbCloneOpenWay", Dock = DockStyle.Right, Width = 260 };
             this.sbSave = new SimpleButton { Name = "sbSave", Text = "保存", Dock = DockStyle.Left };
             this.sbClone = new SimpleButton { Name = "sbClone", Text = "复制到", Dock = DockStyle.Right };
+            this.sbClose = new SimpleButton { Name = "sbClose", Text = "关闭", Dock = DockStyle.Left, DialogResult = DialogResult.Cancel };
             this.sbSave.Click += new EventHandler(this.sbSave_Click);
             this.sbClone.Click += new EventHandler(this.sbClone_Click);
             // 锁点图画在原点四周
             this.Shown += (s, e) => this.canvas.SetCenter(new UnitPoint(0, 0));
             var bottom = new Panel { Dock = DockStyle.Bottom, Height = 28 };
-            bottom.Controls.AddRange(new Control[] { this.sbSave, this.sbClone, this.cbCloneOpenWay });
+            bottom.Controls.AddRange(new Control[] { this.sbClose, this.sbSave, this.sbClone, this.cbCloneOpenWay });
             this.Controls.Add(this.canvas);
             this.Controls.Add(bottom);
+            this.CancelButton = this.sbClose;
             this.ClientSize = new System.Drawing.Size(900, 420);
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "锁点设置 " + _openWay;
