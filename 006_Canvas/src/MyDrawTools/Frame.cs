@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using Canvas.DrawTools;
+using CydeTo.DataTools;
 using ProtoBuf;
 
 namespace Canvas.MyDrawTools
@@ -172,10 +173,16 @@ namespace Canvas.MyDrawTools
             return eDrawObjectMouseDown.Done;
         }
 
+        /// <summary>
+        /// 装上一块玻璃；框里的玻璃按从左到右、从下到上编号 FF1、FF2 …，材料单的玻璃行以此为位置
+        /// </summary>
         private void AddGlass(Glass glass)
         {
             GlassList.Add(glass);
             Layer?.AddObject(glass);
+            var number = 1;
+            foreach (var g in GlassList.OrderBy(g => g.P1.X).ThenBy(g => g.P1.Y))
+                g.Mark = "FF" + number++;
         }
 
         /// <summary>
@@ -459,15 +466,39 @@ namespace Canvas.MyDrawTools
         }
 
         /// <summary>
+        /// 框用系列的型材：上框、下框、边框按型材类型取，中梃取中梃料，扇由它们自己的型材设置取；
+        /// 这个系列的玻璃成为框可选的玻璃
+        /// </summary>
+        public void SetProfiles(List<ProfileData> profiles, ProductSeriesData seriesData)
+        {
+            Series = seriesData;
+            ValidGlassItem = (CCGlassSolutionItemHelper.CCGlassSolutionItems ?? new List<CCGlassSolutionItem>()).Where(i => i.series_id == seriesData.id).ToList();
+            var byType = profiles.ToLookup(p => p.profile_type);
+            Func<BarType, Bar, ProfileData> profileOf = (type, bar) => byType[type].FirstOrDefault() ?? bar.ProfileData;
+            TopBar.ProfileData = profileOf(BarType.top, TopBar);
+            BottomBar.ProfileData = profileOf(BarType.bottom, BottomBar);
+            LeftBar.ProfileData = profileOf(BarType.left_right, LeftBar);
+            RightBar.ProfileData = profileOf(BarType.left_right, RightBar);
+            Mullions.ForEach(m => m.ProfileData = profileOf(BarType.Mullion, m));
+            foreach (var opening in m_openings)
+            {
+                var leafs = opening is Leaf ? new List<Leaf> { (Leaf)opening } : (opening as IHasLeafs)?.Leafs ?? new List<Leaf>();
+                leafs.ForEach(l => l.SetProfiles(profiles, seriesData));
+            }
+        }
+
+        /// <summary>
         /// 读入或导入之后，按停靠的框的 Guid 把中梃和玻璃重新挂回框上
         /// </summary>
         public static void InitFrames(CanvasCtrl canvas, DrawingLayer layer)
         {
+            // Colours are not saved: each object takes its layer's, as when it was drawn.
+            foreach (var obj in layer.Objects.OfType<DrawObjectBase>())
+                obj.Color = layer.Color;
             var frames = layer.Objects.OfType<Frame>().ToList();
             foreach (var frame in frames)
             {
                 frame.Layer = layer;
-                frame.Color = layer.Color;
                 frame.CalcBars(frame.FrameBarWidth);
                 frame.Mullions.Clear();
                 frame.GlassList.Clear();
