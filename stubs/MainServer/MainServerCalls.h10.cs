@@ -78,10 +78,18 @@ namespace MainServer
             {
                 Add(Records(data, "StatusLog"), new JObject { ["order_id"] = order["id"], ["old_status"] = order["status"], ["status"] = call.Query["orderStatus"], ["UserName"] = Find(Records(data, "User"), call.Query["userId"])?["username"], ["create_time"] = DateTime.Now });
                 order["status"] = call.Query["orderStatus"];
-                order["status_label"] = Enum.TryParse(call.Query["orderStatus"], out CydeTo.DataTools.OrderStatus status)
-                    ? typeof(CydeTo.DataTools.OrderStatus).GetField(status.ToString()).GetCustomAttribute<DescriptionAttribute>()?.Description ?? status.ToString() : call.Query["orderStatus"];
+                order["status_label"] = StatusLabel(call.Query["orderStatus"]);
             }
             return new JArray(orders);
+        }
+
+        /// <summary>
+        /// The label of an order's status: the description the program gives it.
+        /// </summary>
+        private static string StatusLabel(string status)
+        {
+            return Enum.TryParse(status, out CydeTo.DataTools.OrderStatus known)
+                ? typeof(CydeTo.DataTools.OrderStatus).GetField(known.ToString()).GetCustomAttribute<DescriptionAttribute>()?.Description ?? known.ToString() : status;
         }
 
         /// <summary>

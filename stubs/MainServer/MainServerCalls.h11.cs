@@ -1,6 +1,7 @@
 // The main server's calls of the design editor whose meaning isn't the generic REST one: an order
-// saved whole (its design order, production order and lists, the contract's money their total) and read back by order, a window code
-// checked for uniqueness in its contract, a template's use counted, and an order's annex photos.
+// saved whole (its design order, its production order numbered and its status labelled, its lists;
+// the contract's money its orders') and read back by order, a window code checked for uniqueness in
+// its contract, a template's use counted, and an order's annex photos.
 using System;
 using System.Linq;
 using Newtonsoft.Json.Linq;
@@ -81,7 +82,9 @@ namespace MainServer
                 ["script_id"] = Field(info, "scriptId"),
                 ["customer_id"] = Field(info, "customerId"),
                 ["cc_order_id"] = ccOrder["id"],
-                ["status"] = ccOrder["order_status"]
+                ["status"] = ccOrder["order_status"],
+                ["status_label"] = StatusLabel((string)ccOrder["order_status"]),
+                ["order_code"] = order["order_code"] ?? string.Format("DD-{0:000}", (int)order["id"])
             });
             foreach (var list in OrderLists)
             {

@@ -116,6 +116,26 @@ public class ContractTests
     }
 
     [Fact]
+    public Task AContractsOrderOpensInItsOrderForm()
+    {
+        return InMainWindow(async window =>
+        {
+            Choose(window, "Contracts");
+            var list = window.MdiChildren.SelectMany(f => f.Controls.OfType<OrderGroupListControl>()).Single();
+            var rows = await Rows(list, "gvMain", "GroupCode", "HT-001");
+            var order = ((FinanceOrderGroup)rows.GetFocusedRow()).Orders.Single(o => o.order_code == "DD-001");
+            list.GetType().GetMethod("LoadOrderDataByEdit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { order });
+            var form = await Until(() => window.MdiChildren.OfType<DesignCenter.OrderNavigator.Order.OrderForm>().FirstOrDefault());
+            for (int i = 0; i < 100 && Field<DevExpress.XtraEditors.TextEdit>(form, "teName").Text != "W1"; i++)
+            {
+                Application.DoEvents();
+                await Task.Delay(50);
+            }
+            Assert.Equal("C1", Field<DevExpress.XtraEditors.TextEdit>(form, "teCCCode").Text);
+        });
+    }
+
+    [Fact]
     public Task AContractIsMarkedAndItsOrderLogShown()
     {
         return InMainWindow(async window =>

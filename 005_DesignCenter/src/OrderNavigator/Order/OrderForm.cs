@@ -40,6 +40,13 @@ namespace DesignCenter.OrderNavigator.Order
             Controls.Add(sbSave);
         }
 
+        // Shown comes from the message loop, after the opener has attached its handlers: Mono raises
+        // it inside Show().
+        protected override void OnShown(EventArgs e)
+        {
+            BeginInvoke(new Action(() => base.OnShown(e)));
+        }
+
         private static void AddRow(TableLayoutPanel table, string caption, Control editor)
         {
             editor.Dock = DockStyle.Fill;
