@@ -24,7 +24,7 @@ public class ListTests
             for (int i = 0; i < 50 && grid.DataSource == null; i++)
                 await Task.Delay(100);
             var groups = (List<FinanceOrderGroup>)grid.DataSource;
-            Assert.Equal(new[] { "HT-002", "HT-001" }, groups.Select(g => g.group_code));
+            Assert.Equal(new[] { "HT-003", "HT-002", "HT-001" }, groups.Select(g => g.group_code));
         }
     }
 
