@@ -22,7 +22,7 @@ using System.Windows.Forms;
 
 namespace DesignCenter.LockSolution
 {
-	public class SashLockOpenWayPanel : UserControl
+	public partial class SashLockOpenWayPanel : UserControl
 	{
 		public SashLockOpenWayPanel()
 		{
@@ -207,12 +207,11 @@ namespace DesignCenter.LockSolution
 		private void cardView1_CustomUnboundColumnData(object sender, CustomColumnDataEventArgs e)
 		{
 			// Photo is an unbound column. Its image is looked up by the GroupItem's Image key in
-			// DesignCanvas resources. A key with no resource yields null, and the card shows no
-			// picture.
+			// DesignCanvas resources; a key with no resource shows the open way's name instead.
 			if (e.Column.FieldName == "Photo" && e.IsGetData)
 			{
 				SashLockOpenWayPanel.GroupItem groupItem = (SashLockOpenWayPanel.GroupItem)e.Row;
-				e.Value = (Image)this.resources.GetObject(groupItem.Image);
+				e.Value = (Image)this.resources.GetObject(groupItem.Image) ?? OpenWayPicture(groupItem);
 			}
 		}
 
