@@ -260,6 +260,10 @@ namespace DesignCenter.Design
             await new ProductSeriesHelper().LoadData();
             await new ProfileSolutionHelper().LoadData();
             await new AddonSolutionHelper().LoadData();
+            // The profiles and glass a chosen series gives the frames.
+            await new ProfileDataHelper().LoadData();
+            await new GlassDataHelper().LoadData();
+            await new CCGlassSolutionItemHelper().LoadData();
             rightPanel.FillSeries();
             if (_financeOrderGroup == null)
             {
@@ -269,13 +273,12 @@ namespace DesignCenter.Design
             }
         }
 
+        // Shown comes from the message loop, after the opener has attached its handlers: Mono
+        // raises it inside Show(), so the editor posts it on.
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);
-            if (eev != null)
-            {
-                eev();
-            }
+            BeginInvoke(new Action(() => eev?.Invoke()));
         }
 
         /// <summary>A new production order, drawn from a template when one is given.</summary>
@@ -288,6 +291,9 @@ namespace DesignCenter.Design
                 orderInfoControl1.LoadDataSource(m_canvas.SelectFrame, true);
                 return;
             }
+            // The drawing loaded tells the opener again (OnShownCompleted), which hands the same template.
+            if (_designData == design)
+                return;
             _designData = design;
             await LoadDesignData();
         }
@@ -421,6 +427,58 @@ namespace DesignCenter.Design
 
         #endregion
 
+        #region the drawing and its property menus
+
+        // The property menu of each kind of object, made when an object of that kind is first selected.
+        private readonly Dictionary<Type, Control> _propertyMenus = new Dictionary<Type, Control>();
+
+        /// <summary>
+        /// The property menu whose RelatedObject is the selected object's kind (or the nearest kind it
+        /// derives from) is set on the object and shown on the property page.
+        /// </summary>
+        private void ShowPropertyMenu(List<IDrawObject> selected)
+        {
+            foreach (var shown in _propertyMenus.Values)
+                shown.Visible = false;
+            var obj = selected.FirstOrDefault();
+            for (var kind = obj == null ? null : obj.GetType(); kind != null; kind = kind.BaseType)
+            {
+                var menuType = typeof(IPropertyMenu).Assembly.GetTypes().FirstOrDefault(t => typeof(IPropertyMenu).IsAssignableFrom(t)
+                    && t.GetCustomAttributes(typeof(PropertyMenuAttribute), false).Cast<PropertyMenuAttribute>().Any(a => a.RelatedObject == kind));
+                if (menuType == null)
+                    continue;
+                Control menu;
+                if (!_propertyMenus.TryGetValue(menuType, out menu))
+                {
+                    menu = (Control)Activator.CreateInstance(menuType);
+                    menu.Dock = DockStyle.Fill;
+                    // A change made in the menu changes the drawing.
+                    ((IPropertyMenu)menu).PropertyChanged += () => ((DrawingLayer)_modelData.ActiveLayer).TriggerContentChanged();
+                    page_property.Controls.Add(menu);
+                    _propertyMenus[menuType] = menu;
+                }
+                ((IPropertyMenu)menu).SetMenu(obj, m_canvas);
+                menu.Visible = true;
+                menu.BringToFront();
+                return;
+            }
+        }
+
+        /// <summary>
+        /// The drawing changed: its frames take the chosen series' profiles again, the canvas is drawn
+        /// again and the order panel follows it.
+        /// </summary>
+        private void OnDrawingChanged(DrawingLayer layer)
+        {
+            if (_isLoadingData)
+                return;
+            SetFrameProfiles();
+            m_canvas.DoInvalidate(true);
+            RefreshDesignInfo();
+        }
+
+        #endregion
+
         private void InitializeComponent()
         {
             this.barManager1 = new BarManager();
@@ -465,10 +523,34 @@ namespace DesignCenter.Design
             bbiMullion.ItemClick += (s, e) => m_canvas.CommandSelectDrawTool(Canvas.MyDrawTools.Mullion.ObjectType);
             var bbiSash = new BarButtonItem { Caption = "扇", Name = "bbiSash" };
             bbiSash.ItemClick += (s, e) => m_canvas.CommandSelectDrawTool(Canvas.MyDrawTools.Sash.ObjectType);
-            this.barManager1.Items.AddRange(new BarItem[] { this.bbiSave, this.bbiSaveOrder, this.bbiFrame, bbiMullion, bbiSash });
+            // The louvre, folding and screen sashes each behind their feature check; the top view
+            // is placed where clicked.
+            var bbiLouverSash = new BarButtonItem { Caption = "百叶窗", Name = "bbiLouverSash" };
+            bbiLouverSash.ItemClick += (s, e) => SelectLouverSashTool();
+            var bbiFoldLouverLeaf = new BarButtonItem { Caption = "折叠百叶扇", Name = "bbiFoldLouverLeaf" };
+            bbiFoldLouverLeaf.ItemClick += (s, e) => SelectFoldLouverLeafTool();
+            var bbiFoldLeaf = new BarButtonItem { Caption = "折叠玻扇", Name = "bbiFoldLeaf" };
+            bbiFoldLeaf.ItemClick += (s, e) => SelectFoldLeafTool();
+            var bbiFoldScreenLeaf = new BarButtonItem { Caption = "折叠纱扇", Name = "bbiFoldScreenLeaf" };
+            bbiFoldScreenLeaf.ItemClick += (s, e) => SelectFoldScreenLeafTool();
+            var bbiVScreenSash = new BarButtonItem { Caption = "提拉纱扇", Name = "bbiVScreenSash" };
+            bbiVScreenSash.ItemClick += (s, e) => SelectVScreenSashTool();
+            var bbiTopView = new BarButtonItem { Caption = "俯视图", Name = "bbiTopView" };
+            bbiTopView.ItemClick += (s, e) => m_canvas.CommandSelectDrawTool(Canvas.MyDrawTools.TopView.ObjectType);
+            var tools = new BarItem[] { this.bbiSave, this.bbiSaveOrder, this.bbiFrame, bbiMullion, bbiSash, bbiLouverSash, bbiFoldLouverLeaf, bbiFoldLeaf, bbiFoldScreenLeaf, bbiVScreenSash, bbiTopView };
+            this.barManager1.Items.AddRange(tools);
 
             this.m_canvas.Dock = DockStyle.Fill;
             this.m_canvas.Name = "m_canvas";
+            this.m_canvas.SelectionChanged += this.ShowPropertyMenu;
+            ((DrawingLayer)this._modelData.ActiveLayer).ContentChanged += this.OnDrawingChanged;
+            // The sash menu's lock and handle setting: the lock points of the sash's open way in the series chosen.
+            this.m_canvas.bsu = sash =>
+            {
+                if (SelectedSeriesData == null) return;
+                using (var dlg = new Canvas.LockSettingTool.SashLockSettingDlg(SelectedSeriesData.id, sash.SashOpenWay))
+                    dlg.ShowDialog(this);
+            };
             this.tpCanvas.Name = "tpCanvas";
             this.tpCanvas.Controls.Add(this.m_canvas);
             this.tpLClient.Name = "tpLClient";
@@ -488,6 +570,8 @@ namespace DesignCenter.Design
 
             this.orderInfoControl1.Dock = DockStyle.Fill;
             this.page_order.Name = "page_order";
+            this.page_order.Text = CommonWords.OrderInfo;
+            this.page_property.Text = "属性";
             this.page_order.Controls.Add(this.orderInfoControl1);
             this.pgProperty.Dock = DockStyle.Fill;
             this.page_property.Name = "page_property";
@@ -512,7 +596,7 @@ namespace DesignCenter.Design
             this.Name = "DesignEditorDlg";
             this.Text = CommonWords.Design;
             // Docked before the others, across the top.
-            new DevExpress.XtraBars.Bar(this.barManager1, "tools").AddItems(new BarItem[] { this.bbiSave, this.bbiSaveOrder, this.bbiFrame, bbiMullion, bbiSash });
+            new DevExpress.XtraBars.Bar(this.barManager1, "tools").AddItems(tools);
         }
     }
 }
