@@ -49,7 +49,7 @@ public class ScreenTests
         }
         var rights = await MyHttpClient.GetAsyncData2<List<Privilege_ActionData>>("api/Role/GetPrivilegeActionByRole?rolename=经销商");
         Assert.Contains(rights, p => p.Name == "cc订单列表--->添加订单");
-        Assert.Contains(rights, p => p.Name == "报表设计");
+        Assert.Contains(rights, p => p.Name == "cc报表--->报表设计");
     }
 
     [Fact]
