@@ -1,9 +1,11 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using CydeTo.Caching;
 using CydeTo.DataTools;
 using CydeTo.Extensions;
-using CydeTo.Localization;
 using CydeTo.Services.CcCenterService;
 using CydeTo.Services.CcCenterService.DTO;
 using CydeTo.Utils;
@@ -53,10 +55,22 @@ public class CacheAndEnumTests
     }
 
     [Fact]
-    public void LocalizedTextsComeFromTheTables()
+    public void TheSeriesTreeSaysInTheTablesWordsThatNothingWasCopied()
     {
-        Assert.False(string.IsNullOrEmpty(MessageInfo.ConfirmCover));
-        Assert.False(string.IsNullOrEmpty(DrawWords.Glass));
-        Assert.False(string.IsNullOrEmpty(OpenWayWords.FixedPanel));
+        string shown = null;
+        var answer = new Timer { Interval = 100 };
+        answer.Tick += (s, e) =>
+        {
+            foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+            {
+                shown = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+                box.Close();
+            }
+        };
+        answer.Start();
+        using (var view = new CydeTo.ProductSeriesTreeView())
+            view.PasteSolution(null);
+        answer.Stop();
+        Assert.Equal("没有可复制项目", shown);
     }
 }

@@ -18,8 +18,11 @@ using Xunit;
 [Collection("screens")]
 public class ScreenTests
 {
-    public ScreenTests()
+    private readonly StandInServerFixture standIns;
+
+    public ScreenTests(StandInServerFixture standIns)
     {
+        this.standIns = standIns;
         Program.CurrentUserEntity = new UserEntity
         {
             User = new UserData { id = 1, username = "admin", role = "管理员" },
@@ -84,7 +87,7 @@ public class ScreenTests
     }
 
     [Fact]
-    public void ProductSeriesTreePastesCopiedItemsIntoAnotherSeriesWithTheirProfilesAndRelations()
+    public void ProductSeriesTreeSendsTheCopiedItemsToAnotherSeriesAndKeepsWhatTheServerMadeOfThem()
     {
         System.Threading.Tasks.Task.Run(async () =>
         {
@@ -109,12 +112,20 @@ public class ScreenTests
             view.PasteSolution(null);
             StandInServerFixture.WaitFor(() => RelationManager.ProfileRelations.Count > relations);
 
-            // The profiles come into the other series as copies, and the items and relation use them.
-            var copies = Get<List<ProfileData>>("api/CCProfile/Getcc_profile?series_id=2");
-            Assert.Equal(new[] { "P60K", "P60S" }, copies.Select(p => p.code));
-            var relation = RelationManager.ProfileRelations.Last();
-            Assert.Equal(new int?[] { copies[0].id, copies[1].id }, new[] { relation.profile_id, relation.link_profile_id });
-            Assert.Equal(copies.Select(p => (int?)p.id), Get<List<ProfileSolutionItemData>>("api/CCProfileSolutionItem/Getcc_profile_solution_item?profile_solution_id=2").Select(i => i.profile_id));
+            // Solution 1's items with their profiles went as new items of solution 2, into series 2.
+            var sent = standIns.Received("mainServer").Last(r => r.Path.StartsWith("/api/CCProfileSolutionItem/PostCopyItemList"));
+            Assert.Equal("POST /api/CCProfileSolutionItem/PostCopyItemList?isSameSeries=False", sent.ToString());
+            var copy = Newtonsoft.Json.JsonConvert.DeserializeObject<CopySolutionClass>(sent.Body);
+            Assert.Equal(2, copy.CopyToSeriesId);
+            Assert.Equal(new[] { "P60K", "P60S" }, copy.ProfileSolutionItems.Select(i => i.cc_profile.code));
+            Assert.All(copy.ProfileSolutionItems, i => Assert.Equal(new int?[] { -1, 2 }, new int?[] { i.id, i.profile_solution_id }));
+
+            // The items and relations the server made of them are the program's own now.
+            var made = Newtonsoft.Json.JsonConvert.DeserializeObject<CopySolutionClass>(sent.Answer);
+            Assert.Equal(made.ProfileRelations.Select(r => r.id), RelationManager.ProfileRelations.Skip(relations).Select(r => r.id));
+            var items = ProfileSolutionItemHelper.ProfileSolutionItemDatas.Where(i => made.ProfileSolutionItems.Any(m => m.id == i.id)).ToList();
+            Assert.Equal(made.ProfileSolutionItems.Select(i => i.profile_id), items.Select(i => i.profile_id));
+            Assert.All(items, i => Assert.Equal(2, i.profile_solution_id));
         }
     }
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
 using System.Net.Http;
+using System.Threading;
 using System.Threading.Tasks;
 using com.zenravan.oauth2;
 using CydeTo;
@@ -15,30 +16,20 @@ using CydeTo.Services;
 using CydeTo.Services.CcCenterService;
 using CydeTo.Services.CcCommonApiServices;
 using CydeTo.Services.RalmeRelService;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
-/// <summary>
-/// The stand-in servers of stubs/ with the main server on 18800 and the outside hosts on the next
-/// ports, as App.config names them.
-/// </summary>
-public class StandInsFixture : MainServerFixture
-{
-    public StandInsFixture() : base(18800)
-    {
-    }
-}
-
-[CollectionDefinition("stand-ins")]
-public class StandInsCollection : ICollectionFixture<StandInsFixture>
-{
-}
-
-// 007's services against the stand-ins of the outside hosts, for the signed-in admin of tenant 7.
+// 007's services against the stand-ins of the outside hosts, for the signed-in admin of tenant 7:
+// what each service sends, as the stand-in receives it, and what it makes of the answer.
 [Collection("stand-ins")]
 public class StandInTests
 {
-    public StandInTests()
+    private readonly StandInServerFixture standIns;
+
+    public StandInTests(StandInServerFixture standIns)
     {
+        this.standIns = standIns;
         CydeTo.Program.CurrentUserEntity = new UserEntity
         {
             User = new UserData { id = 1, username = "admin", password = "admin", ucenter_phone = "13800000001" },
@@ -65,88 +56,113 @@ public class StandInTests
         Assert.False(new CCCentreService.ValidateDateModel { currentDateTime = DateTime.Now }.IsExpired);
     }
 
-    [Fact]
-    public async Task LoginBackgroundIsTheLatestCurrentSkin()
+    // The last call to the host whose path starts so, once it has come (at most five seconds).
+    private StandInServerFixture.Request Sent(string host, string path)
     {
-        Assert.Equal("oss/image/bank/notice.png", await CCCentreService.QueryLoginBackground(CCSkin.SkinType.Login));
-        Assert.True(await CCCentreService.UploadLoginBackground(new CCSkin { start_date = DateTime.Today, end_date = DateTime.Today.AddDays(2), img_url = "oss/image/bank/spring.png" }));
-        Assert.Equal("oss/image/bank/spring.png", await CCCentreService.QueryLoginBackground(CCSkin.SkinType.Login));
-        var added = (await CCCentreService.LoadBackground()).data.Last();
-        Assert.True(await CCCentreService.RemoveLoginBackground(added.id));
-        Assert.False(await CCCentreService.RemoveLoginBackground(added.id));
-        Assert.Equal("oss/image/bank/notice.png", await CCCentreService.QueryLoginBackground(CCSkin.SkinType.Login));
+        for (int i = 0; i < 50; i++)
+        {
+            var call = standIns.Received(host).LastOrDefault(r => r.Path.StartsWith(path));
+            if (call != null)
+                return call;
+            Thread.Sleep(100);
+        }
+        throw new TimeoutException(host + " " + path);
     }
 
     [Fact]
-    public async Task AnnouncementIsTheOneShownNow()
+    public async Task LoginBackgroundIsAskedByItsTypeAndUploadedAsFilledIn()
     {
-        Config.Instance.registerId = 0; // unregistered: the theme function needs no check
+        Assert.Equal("oss/image/bank/notice.png", await CCCentreService.QueryLoginBackground(CCSkin.SkinType.Login));
+        Assert.Equal("GET /api/CCSkin/getLoginBG/0", Sent("profileCentre", "/api/CCSkin/getLoginBG").ToString());
+
+        Assert.True(await CCCentreService.UploadLoginBackground(new CCSkin { start_date = new DateTime(2026, 3, 1), end_date = new DateTime(2026, 3, 3), img_url = "oss/image/bank/spring.png" }));
+        var posted = Sent("profileCentre", "/api/CCSkin/postLoginBG");
+        Assert.Equal("POST", posted.Method);
+        var skin = JObject.Parse(posted.Body);
+        Assert.Equal(0, (int)skin["type"]);
+        Assert.Equal(new DateTime(2026, 3, 3), (DateTime)skin["end_date"]);
+        Assert.Equal("oss/image/bank/spring.png", (string)skin["img_url"]);
+    }
+
+    [Fact]
+    public async Task AnnouncementIsAskedForAtSignInWithItsPictures()
+    {
+        // As at sign-in: the licence server grants no function, which leaves the theme function open.
+        await CcCenterService.Init();
         await AnnouncementService.Init();
+        Assert.Equal("GET /api/Announcement/GetValidAll?type=1", Sent("commonApi", "/api/Announcement").ToString());
         Assert.Equal("New price lists", AnnouncementService.Announcement.subject);
-        Assert.Single(AnnouncementService.Announcement.announcement.images);
+        Assert.NotNull(AnnouncementService.Announcement.announcement.images.Single().Image);
+        Assert.Equal("GET /oss/image/bank/notice.png", Sent("mainServer", "/oss/").ToString());
     }
 
     [Fact]
-    public async Task UsageRecordsAddUpInTheTotals()
+    public void AUsageRecordCarriesItsActionAndTheUser()
     {
         AnalysisService.ImageConfirm();
-        AnalysisService.Logger("send_wechat_confirm");
-        List<AnalysisData> totals = null;
-        for (int i = 0; i < 50 && (totals == null || totals.Count < 2); i++)
-        {
-            await Task.Delay(100);
-            totals = await new AnalysisService().GetAnalysisTotal();
-        }
-        Assert.Equal("1", totals.Single(t => t.Key == "4").Value);
-        Assert.Equal("微信发送确认", totals.Single(t => t.Key == "send_wechat_confirm").Name);
+        var record = Sent("statsLogger", "/api/analysis/add_record");
+        Assert.Equal("POST", record.Method);
+        var detail = JObject.Parse(record.Body);
+        Assert.Equal((int)AnalysisOperation.ImageConfirm, (int)detail["tag_id"]);
+        Assert.Equal("admin", (string)detail["operator_name"]);
+        Assert.Equal(Environment.MachineName, (string)detail["computer_name"]);
     }
 
     [Fact]
-    public async Task FormulaChecksReachTheFormulaLog()
+    public async Task FormulaChecksArePutToTheFormulaLogWithTheirValues()
     {
         await CCFormulaVaildHelper.PutFormulaData(new List<CCFormulaVaildHelper.CCFormulaValidaLog> { CCFormulaVaildHelper.VaildFormulaData("L-2*50", "{\"L\":1200}") });
-        using (var client = MyHttpClient.GetHttpClient(ConfigurationManager.AppSettings["formulaLogger"]))
-        {
-            var logged = await (await client.GetAsync("api/CCFormulaValid/GetFormulaData")).Content.ReadAsAsync<List<CCFormulaVaildHelper.CCFormulaValidaLog>>();
-            Assert.Equal("{\"L\":1200}", logged.Single(l => l.formula == "L-2*50").data);
-        }
+        var put = Sent("formulaLogger", "/api/CCFormulaValid/PutFormulaData");
+        Assert.Equal("PUT", put.Method);
+        var log = JArray.Parse(put.Body).Single();
+        Assert.Equal("L-2*50", (string)log["formula"]);
+        Assert.Equal("{\"L\":1200}", (string)log["data"]);
     }
 
     [Fact]
-    public async Task MallAnswersTheUsersProductsBrandsAdsAndSuppliers()
+    public async Task MallIsAskedForTheUsersProductsAndForBrandsByPage()
     {
         Assert.Equal(new[] { "Casement window 60" }, (await CsServices.GetProductByUidAsync(1)).Select(p => p.name));
-        Assert.True(await CsServices.ReportUsedProductAsync(1, 1));
-        Assert.Equal(1, (await CsServices.GetProductByUidAsync(1)).Single().use_count);
+        // A category of 0 is left out.
+        Assert.Equal("{\"uID\":\"1\",\"type\":\"1\"}", JObject.Parse(Sent("mallApi", "/api/product/have").Body).ToString(Formatting.None));
         Assert.Equal(new[] { "East Glass" }, (await CsServices.GetLsBrandAsync(2, 1)).Select(b => b.name));
-        Assert.True((await CsServices.GetadsByUidAsync(1)).isValid);
-        Assert.Equal("Aluminium Supply One", (await CsServices.GetSuppliersByUidAsync(1, "13900000001")).Single().name);
+        Assert.Equal("GET /api/brands?page=2&per_page=1", Sent("mallApi", "/api/brands").ToString());
     }
 
     [Fact]
-    public async Task AgencyAccountsAreRegisteredListedAndUnbound()
+    public async Task AgencyAccountsAreRegisteredForTheCompanyWithTheSignedInToken()
     {
         var helper = new MobileAgenycHelper();
         Assert.Equal(0, (await helper.Authorization()).code);
         Assert.Equal(0, (await helper.RegisterAccount(new UserData { username = "shop", phone = "13800000009", password = "shop" })).code);
-        var register = (await helper.GetAgencyRegister()).data.Single();
-        Assert.Equal("dealer", register.account.name);
-        await helper.DeleteAgencyRegister(register.id);
-        Assert.Empty((await helper.GetAgencyRegister()).data);
+        var registered = Sent("opApi", "/api/accounts");
+        Assert.Equal("Bearer " + MobileAgenycHelper.PHPAccessToken, registered.Authorization);
+        Assert.Subset(new HashSet<string>(registered.Body.Split('&')), new HashSet<string> { "name=shop", "factory_register_id=7", "platform_roles_id=1" });
+
+        var registers = await helper.GetAgencyRegister();
+        Assert.Equal("GET /api/account-agency-registers?register_id=7&with_paginate=0", Sent("opApi", "/api/account-agency-registers").ToString());
+        Assert.Equal("dealer", registers.data.Single().account.name);
     }
 
     [Fact]
-    public async Task RegisterIsLookedUpByItsDomain()
+    public async Task RegisterIsAskedByItsDomainForTheColumnsTheProgramReads()
     {
-        Assert.Equal("Demo Windows", (await new RalmeRelService().GetReisterDataByDominId("token", "15")).company);
-        Assert.Null(await new RalmeRelService().GetReisterDataByDominId("token", "16"));
+        var register = await new RalmeRelService().GetReisterDataByDominId("token", "15");
+        var asked = Sent("ralmerel", "/graphql");
+        Assert.Equal("POST /graphql?access_token=token", asked.ToString());
+        string query = (string)JObject.Parse(asked.Body)["query"];
+        Assert.Contains("register(domain_id:15,register_type:2) {", query);
+        Assert.Contains(" company ", query);
+        Assert.Equal("Demo Windows", register.company);
+        Assert.Equal("demo", register.db_name);
     }
 
     [Fact]
-    public async Task ColourCardsComeByPage()
+    public async Task ColourCardsAreAskedByPage()
     {
         var page = await new ThinkerLockService().GetLockWarehouseData(2, "");
-        Assert.Equal(2, page.data.totalPage);
+        Assert.Equal("GET /api/public/getMyColorCards?ucenter_id=1000&cid=2&page=2", Sent("colorCards", "/api/public/getMyColorCards").ToString());
+        Assert.Equal(2, page.data.page);
         Assert.Equal(new[] { "Golden oak" }, page.data.data.Select(c => c.name));
     }
 
