@@ -1,112 +1,17 @@
 using System;
-using System.Collections.Generic;
-using System.Configuration;
-using System.IO;
-using System.Linq;
-using System.Net;
-using System.Net.Http;
-using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
 /// <summary>
-/// Runs the stand-in servers of stubs/ with their seed data behind a recorder: the program's settings
-/// (App.config) name the ports of the main server and of each outside host; each call made there is
-/// kept as the stand-in receives it (Received) and handed on to the stand-in, which answers on the
-/// ports from 18900 on, one a host. The collections "screens" and "stand-ins" run on it one after the
-/// other, as the other tests answer on these ports themselves.
+/// The stand-in servers behind their recorder (MainServerFixture) on the ports of this project's
+/// settings, the stand-in itself from 18900 on: the collections "screens" and "stand-ins" run on it
+/// one after the other, as the other tests answer on these ports themselves.
 /// </summary>
-public class StandInServerFixture : MainServerFixture, IDisposable
+public class StandInServerFixture : MainServerFixture
 {
-    private const int StandIn = 18900;
-
-    // The hosts in the order the stand-in serves them from its first port.
-    private static readonly string[] Hosts = { "mainServer", "ucenter", "ccCenter", "profileCentre", "payGateway", "commonApi", "statsLogger", "formulaLogger", "mallApi", "opApi", "ralmerel", "colorCards" };
-
-    private static readonly string[] NotPassedOn = { "Host", "Connection", "Content-Length", "Expect", "Keep-Alive" };
-
-    private readonly int[] ports = Hosts.Select(h => new Uri(ConfigurationManager.AppSettings[h]).Port).ToArray();
-    private readonly HttpListener listener = new HttpListener();
-    private readonly HttpClient standIn = new HttpClient();
-    private readonly List<Request> received = new List<Request>();
-
-    public StandInServerFixture() : base(StandIn)
+    public StandInServerFixture() : base(18900)
     {
-        foreach (int port in ports)
-            listener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", port));
-        listener.Start();
-        new Thread(() =>
-        {
-            while (listener.IsListening)
-            {
-                HttpListenerContext context;
-                try { context = listener.GetContext(); } catch (Exception) { return; }
-                ThreadPool.QueueUserWorkItem(_ => PassOn(context));
-            }
-        }) { IsBackground = true }.Start();
-    }
-
-    /// <summary>
-    /// One call as the program made it: the host its setting names, the verb, path and query, the body
-    /// and the Authorization header; and the stand-in's answer to it.
-    /// </summary>
-    public class Request
-    {
-        public string Host, Method, Path, Body, Authorization, Answer;
-
-        public override string ToString() => Method + " " + Path;
-    }
-
-    /// <summary>
-    /// The calls made to the host so far, in their order.
-    /// </summary>
-    public List<Request> Received(string host)
-    {
-        lock (received)
-            return received.Where(r => r.Host == host).ToList();
-    }
-
-    private void PassOn(HttpListenerContext context)
-    {
-        var request = context.Request;
-        var body = new MemoryStream();
-        request.InputStream.CopyTo(body);
-        int host = Array.IndexOf(ports, request.Url.Port);
-        var kept = new Request { Host = Hosts[host], Method = request.HttpMethod, Path = request.Url.PathAndQuery, Body = Encoding.UTF8.GetString(body.ToArray()), Authorization = request.Headers["Authorization"] };
-
-        var call = new HttpRequestMessage(new HttpMethod(request.HttpMethod), string.Format("http://127.0.0.1:{0}{1}", StandIn + host, request.Url.PathAndQuery));
-        if (request.HasEntityBody)
-            call.Content = new ByteArrayContent(body.ToArray());
-        foreach (string name in request.Headers.AllKeys.Except(NotPassedOn, StringComparer.OrdinalIgnoreCase))
-        {
-            if (!call.Headers.TryAddWithoutValidation(name, request.Headers[name]))
-                call.Content?.Headers.TryAddWithoutValidation(name, request.Headers[name]);
-        }
-        try
-        {
-            var answer = standIn.SendAsync(call).Result;
-            var bytes = answer.Content.ReadAsByteArrayAsync().Result;
-            kept.Answer = Encoding.UTF8.GetString(bytes);
-            context.Response.StatusCode = (int)answer.StatusCode;
-            context.Response.ContentType = answer.Content.Headers.ContentType?.ToString();
-            foreach (var header in answer.Headers.Where(h => h.Key != "Transfer-Encoding" && h.Key != "Connection" && h.Key != "Date" && h.Key != "Server"))
-                context.Response.Headers.Add(header.Key, string.Join(",", header.Value));
-            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-        }
-        catch (Exception)
-        {
-            context.Response.StatusCode = 502;
-        }
-        lock (received)
-            received.Add(kept);
-        context.Response.Close();
-    }
-
-    public new void Dispose()
-    {
-        listener.Close();
-        base.Dispose();
     }
 
     /// <summary>

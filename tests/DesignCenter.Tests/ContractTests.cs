@@ -18,8 +18,11 @@ using static ScreenTests;
 [Collection("main server")]
 public class ContractTests
 {
-    public ContractTests()
+    private readonly MainServerFixture server;
+
+    public ContractTests(MainServerFixture server)
     {
+        this.server = server;
         WindowsFormsSynchronizationContext.AutoInstall = false;
     }
 
@@ -186,7 +189,7 @@ public class ContractTests
             await (Task)list.GetType().GetMethod("RefuseOrderGroup", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, null);
             returned.SetResult(true);
             await answers;
-            Assert.Equal("not_send", (await MyHttpClient.GetAsyncData2<FinanceOrderGroup>("api/FinanceOrderGroup/Getfinance_order_group/" + saved.id)).order_status);
+            Assert.Equal("POST /api/FinanceOrderGroup/PostFinanceBackStatus?Financeids=" + saved.id, server.Received("mainServer").Last(r => r.Path.Contains("PostFinanceBackStatus")).ToString());
             Assert.DoesNotContain((List<FinanceOrderGroup>)Field<DevExpress.XtraGrid.GridControl>(list, "gc_Main").DataSource, g => g.id == saved.id);
         });
     }

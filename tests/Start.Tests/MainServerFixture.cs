@@ -1,44 +1,137 @@
 using System;
+using System.Collections.Generic;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using Xunit;
 
 /// <summary>
-/// Runs the stand-in servers of stubs/ with their seed data, the main server on 127.0.0.1:18781
-/// (or the port given) and the outside hosts on the next ports, for the tests of the collection
+/// Runs the stand-in servers of stubs/ with their seed data behind a recorder: the tests' settings
+/// (App.config) name the ports of the main server and of the outside hosts they call; each call made
+/// there is kept as the stand-in receives it (Received) and handed on to the stand-in, which answers
+/// from 127.0.0.1:18881 (or the port given) on, one port a host. For the tests of the collection
 /// "main server".
 /// </summary>
 public class MainServerFixture : IDisposable
 {
-    private readonly Process server;
+    // The hosts in the order the stand-in serves them from its first port.
+    private static readonly string[] Hosts = { "mainServer", "ucenter", "ccCenter", "profileCentre", "payGateway", "commonApi", "statsLogger", "formulaLogger", "mallApi", "opApi", "ralmerel", "colorCards" };
 
-    public MainServerFixture() : this(18781)
+    private static readonly string[] NotPassedOn = { "Host", "Connection", "Content-Length", "Expect", "Keep-Alive" };
+
+    // The port each host's setting names (0 where the tests set none).
+    private readonly int[] ports = Hosts.Select(h => ConfigurationManager.AppSettings[h] == null ? 0 : new Uri(ConfigurationManager.AppSettings[h]).Port).ToArray();
+    private readonly HttpListener listener = new HttpListener();
+    private readonly HttpClient passOn = new HttpClient();
+    private readonly List<Request> received = new List<Request>();
+
+    private readonly Process server;
+    private readonly int standIn;
+
+    public MainServerFixture() : this(18881)
     {
     }
 
-    protected MainServerFixture(int port)
+    /// <summary>
+    /// The stand-in answers from the port standIn on, one port a host in the order of Hosts.
+    /// </summary>
+    protected MainServerFixture(int standIn)
     {
+        this.standIn = standIn;
         string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", ".."));
         string stub = Path.Combine(root, "stubs", "MainServer");
-        server = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {2} \"{1}\"", Path.Combine(stub, "bin", "Debug", "net48", "MainServer.exe"), Path.Combine(stub, "seed.json"), port)) { UseShellExecute = false });
+        server = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {2} \"{1}\"", Path.Combine(stub, "bin", "Debug", "net48", "MainServer.exe"), Path.Combine(stub, "seed.json"), standIn)) { UseShellExecute = false });
         for (int i = 0; i < 100; i++)
         {
             try
             {
-                new TcpClient("127.0.0.1", port).Close();
-                return;
+                new TcpClient("127.0.0.1", standIn).Close();
+                break;
             }
             catch (SocketException)
             {
                 Thread.Sleep(100);
             }
         }
+        foreach (int port in ports.Where(p => p > 0))
+            listener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", port));
+        listener.Start();
+        new Thread(() =>
+        {
+            while (listener.IsListening)
+            {
+                HttpListenerContext context;
+                try { context = listener.GetContext(); } catch (Exception) { return; }
+                ThreadPool.QueueUserWorkItem(_ => PassOn(context));
+            }
+        }) { IsBackground = true }.Start();
+    }
+
+    /// <summary>
+    /// One call as the program made it: the host its setting names, the verb, path and query, the body
+    /// and the Authorization header; and the stand-in's answer to it.
+    /// </summary>
+    public class Request
+    {
+        public string Host, Method, Path, Body, Authorization, Answer;
+
+        public override string ToString() => Method + " " + Path;
+    }
+
+    /// <summary>
+    /// The calls made to the host so far, in their order.
+    /// </summary>
+    public List<Request> Received(string host)
+    {
+        lock (received)
+            return received.Where(r => r.Host == host).ToList();
+    }
+
+    private void PassOn(HttpListenerContext context)
+    {
+        var request = context.Request;
+        var body = new MemoryStream();
+        request.InputStream.CopyTo(body);
+        int host = Array.IndexOf(ports, request.Url.Port);
+        var kept = new Request { Host = Hosts[host], Method = request.HttpMethod, Path = request.Url.PathAndQuery, Body = Encoding.UTF8.GetString(body.ToArray()), Authorization = request.Headers["Authorization"] };
+
+        var call = new HttpRequestMessage(new HttpMethod(request.HttpMethod), string.Format("http://127.0.0.1:{0}{1}", standIn + host, request.Url.PathAndQuery));
+        if (request.HasEntityBody)
+            call.Content = new ByteArrayContent(body.ToArray());
+        foreach (string name in request.Headers.AllKeys.Except(NotPassedOn, StringComparer.OrdinalIgnoreCase))
+        {
+            if (!call.Headers.TryAddWithoutValidation(name, request.Headers[name]))
+                call.Content?.Headers.TryAddWithoutValidation(name, request.Headers[name]);
+        }
+        try
+        {
+            var answer = passOn.SendAsync(call).Result;
+            var bytes = answer.Content.ReadAsByteArrayAsync().Result;
+            kept.Answer = Encoding.UTF8.GetString(bytes);
+            context.Response.StatusCode = (int)answer.StatusCode;
+            context.Response.ContentType = answer.Content.Headers.ContentType?.ToString();
+            foreach (var header in answer.Headers.Where(h => h.Key != "Transfer-Encoding" && h.Key != "Connection" && h.Key != "Date" && h.Key != "Server"))
+                context.Response.Headers.Add(header.Key, string.Join(",", header.Value));
+            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+        }
+        catch (Exception)
+        {
+            context.Response.StatusCode = 502;
+        }
+        lock (received)
+            received.Add(kept);
+        context.Response.Close();
     }
 
     public void Dispose()
     {
+        listener.Close();
         server.Kill();
         server.WaitForExit();
     }

@@ -19,6 +19,13 @@ using Xunit;
 [Collection("main server")]
 public class SashOpenWayTests
 {
+    private readonly MainServerFixture server;
+
+    public SashOpenWayTests(MainServerFixture server)
+    {
+        this.server = server;
+    }
+
     private static T Field<T>(object owner, string name)
     {
         return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
@@ -135,9 +142,10 @@ public class SashOpenWayTests
             var grid = cards.GridControl.Controls.OfType<DataGridView>().Single();
             typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { EventArgs.Empty });
             steps.Stop();
-            var copied = Stored<CCLockSolutionSettingData>("api/CCLockSolutionSetting/Getcc_lock_solution_setting?series_id=2&openway=TwoLeaf_10_20").Single();
-            Assert.Equal(11, copied.default_addon_id);
-            Assert.Equal(0, copied.leaf_index);
+            // The saved lock point went to be copied to TwoLeaf_10_20 of the series ticked.
+            var clone = server.Received("mainServer").Last(r => r.Path.StartsWith("/api/CCLockSolutionItem/CloneLockSolutionSettingItem"));
+            Assert.StartsWith("POST /api/CCLockSolutionItem/CloneLockSolutionSettingItem?ids=2&openWay=TwoLeaf_10_20&", clone.ToString());
+            Assert.Contains(Newtonsoft.Json.JsonConvert.DeserializeObject<List<CCLockSolutionSettingData>>(clone.Body), s => s.default_addon_id == 11 && s.leaf_index == 0);
         }
     }
 }
