@@ -158,6 +158,10 @@ namespace Canvas.Extension
 
             _outItemBomList.ForEach(ApplyColorToBom);
             _outItemAddonList.ForEach(SetAddonFrameIndex);
+            // The rows worked out from the drawing are the system's own; rows added by hand are not.
+            _outItemBomList.ForEach(b => b.IsSystem = true);
+            _outItemGlassList.ForEach(g => g.IsSystem = true);
+            _outItemAddonList.ForEach(a => a.IsSystem = true);
             LogWriter.LogWrite("FillOutItemMapper end");
 
             OrderOutitemMapper vo = new OrderOutitemMapper

@@ -467,7 +467,7 @@ namespace Canvas.MyDrawTools
 
         /// <summary>
         /// 框用系列的型材：上框、下框、边框按型材类型取，中梃取中梃料，扇由它们自己的型材设置取；
-        /// 这个系列的玻璃成为框可选的玻璃
+        /// 这个系列的玻璃成为框可选的玻璃，还没有玻璃的格子先装上其中的第一种
         /// </summary>
         public void SetProfiles(List<ProfileData> profiles, ProductSeriesData seriesData)
         {
@@ -480,6 +480,8 @@ namespace Canvas.MyDrawTools
             LeftBar.ProfileData = profileOf(BarType.left_right, LeftBar);
             RightBar.ProfileData = profileOf(BarType.left_right, RightBar);
             Mullions.ForEach(m => m.ProfileData = profileOf(BarType.Mullion, m));
+            // A pane with no glass yet takes the series' first.
+            GlassList.Where(g => g.GlassData == null).ToList().ForEach(g => g.GlassData = ValidGlassItem.Select(i => i.cc_glass).FirstOrDefault(c => c != null));
             foreach (var opening in m_openings)
             {
                 var leafs = opening is Leaf ? new List<Leaf> { (Leaf)opening } : (opening as IHasLeafs)?.Leafs ?? new List<Leaf>();
@@ -493,10 +495,12 @@ namespace Canvas.MyDrawTools
         public static void InitFrames(CanvasCtrl canvas, DrawingLayer layer)
         {
             var frames = layer.Objects.OfType<Frame>().ToList();
+            // Colours are not saved: each object takes its layer's, as one drawn there does.
+            foreach (var obj in layer.Objects.OfType<DrawObjectBase>())
+                obj.Color = layer.Color;
             foreach (var frame in frames)
             {
                 frame.Layer = layer;
-                frame.Color = layer.Color;
                 frame.CalcBars(frame.FrameBarWidth);
                 frame.Mullions.Clear();
                 frame.GlassList.Clear();
