@@ -39,7 +39,7 @@ public class ListTests
             for (int i = 0; i < 50 && !((grid.DataSource as List<OrderData>)?.Count > 0); i++)
                 await Task.Delay(100);
             var orders = (List<OrderData>)grid.DataSource;
-            Assert.Equal(new[] { "DD-001", "DD-002" }, orders.Select(o => o.order_code));
+            Assert.Equal(new[] { "DD-001", "DD-002", "DD-003" }, orders.Select(o => o.order_code));
             Assert.Equal("点击设计", orders[0].design_order);
         }
     }

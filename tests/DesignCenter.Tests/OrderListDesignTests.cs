@@ -21,7 +21,7 @@ public class OrderListDesignTests
 
     // The order list opened from the main window, with the order of the given code focused (other
     // tests add orders); the modules it opens are looked for among the main window's children.
-    private static async Task InOrderList(string orderCode, Func<MainWindow, OrderListControl, GridView, Task> test)
+    internal static async Task InOrderList(string orderCode, Func<MainWindow, OrderListControl, GridView, Task> test)
     {
         await ScreenTests.SignIn();
         var mainWindow = typeof(Program).GetProperty("MainWindow");
@@ -45,7 +45,7 @@ public class OrderListDesignTests
         }
     }
 
-    private static async Task<T> Opened<T>(MainWindow window) where T : Form
+    internal static async Task<T> Opened<T>(MainWindow window) where T : Form
     {
         for (int i = 0; i < 50; i++)
         {

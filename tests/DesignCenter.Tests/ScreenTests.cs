@@ -37,19 +37,35 @@ public class ScreenTests
     }
 
     [Fact]
-    public async Task PrivilegeActionSetDlgSavesARolesRights()
+    public async Task PrivilegesOpenedFromTheMainWindowChangeASeededRolesRights()
     {
         await SignIn();
-        using (var dlg = new PrivilegeActionSetDlg())
+        using (var window = new DesignCenter.MainWindow())
         {
-            Field<ComboBoxEdit>(dlg, "rg_role").Text = "经销商";
-            await dlg.SetData(await MyHttpClient.GetAsyncData2<List<Privilege_ActionData>>("api/Role/GetPrivilegeActionByRole?rolename=经销商"));
+            window.Show();
+            var tag = new CydeTo.MainFrame.ModuleTagObject("privilege_action_set", typeof(PrivilegeActionSetDlg));
+            window.ModulesNavigator.OpenModule(tag);
+            var dlg = (PrivilegeActionSetDlg)tag.Module;
+            Func<string, System.Windows.Forms.ToolStripItem> button = text => dlg.Controls.OfType<System.Windows.Forms.ToolStrip>().SelectMany(t => t.Items.Cast<System.Windows.Forms.ToolStripItem>()).Single(i => i.Text == text);
+            var role = Field<ComboBoxEdit>(dlg, "rg_role");
+            var report = Field<System.Windows.Forms.CheckedListBox>(dlg, "clbc_report");
+            for (int i = 0; i < 100 && !role.Properties.Items.Contains("经销商"); i++)
+                await Task.Delay(100);
+            role.Text = "经销商";
+            button("查询").PerformClick();
+            for (int i = 0; i < 100 && !report.GetItemChecked(0); i++)
+                await Task.Delay(100);
+            report.SetItemChecked(0, false);
             Field<System.Windows.Forms.CheckedListBox>(dlg, "clbc_order").SetItemChecked(0, true);
-            await dlg.SaveRolePrivilege();
+            button("保存").PerformClick();
+            // The save tells it is done in a message box.
+            for (int i = 0; i < 100 && !System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Any(f => f.GetType().Name == "MessageBoxForm"); i++)
+                await Task.Delay(100);
+            System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.BeginInvoke(new Action(f.Close)));
         }
         var rights = await MyHttpClient.GetAsyncData2<List<Privilege_ActionData>>("api/Role/GetPrivilegeActionByRole?rolename=经销商");
-        Assert.Contains(rights, p => p.Name == "cc订单列表--->添加订单");
-        Assert.Contains(rights, p => p.Name == "报表设计");
+        Assert.Equal(new[] { "cc订单列表--->添加订单" }, rights.Select(p => p.Name));
+        Assert.Contains(await MyHttpClient.GetAsyncData2<List<Privilege_ActionData>>("api/Role/GetPrivilegeActionByRole?rolename=管理员"), p => p.Name == "cc报表--->报表设计");
     }
 
     [Fact]

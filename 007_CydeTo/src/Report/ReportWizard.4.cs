@@ -95,6 +95,7 @@ namespace CydeTo.Report
                         }
                     }
                     ReportDataHelper.Reports.Remove(report);
+                    _currentReportSource?.Remove(report);
                     nbgReports.ItemLinks.Remove(MouseClickItem);
                 }
                 WaitHelper.StopWaiting();
