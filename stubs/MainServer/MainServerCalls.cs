@@ -1,7 +1,8 @@
 // The main server's calls whose meaning isn't the generic REST one of Program.Rest, each doing its
 // work on the stored records: the product-series tree's default, sort, copy and paste calls, the
 // report centre's group name and order status (with its log), the registration lookup, the
-// profile editor's item delete, save and add on the canvas, and an order read with its contract.
+// profile editor's item delete, save and add on the canvas, an order read with its contract, a series'
+// open ways saved, and the lock settings of an open way saved and cloned to other series.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -37,11 +38,73 @@ namespace MainServer
             ["PUT CCProfile/Putcc_profile"] = (data, call, id) => Change(Records(data, "CCProfile"), NumberParts(Records(data, "CCProfile"), (JObject)call.Json), id),
             ["POST CCProfile/Postcc_profile"] = (data, call, id) => PostProfile(data, call),
             ["GET Orders/GetOrderInfoByid"] = (data, call, id) => OrderWithContract(data, Find(Records(data, "Orders"), id)),
+            ["POST CCSashSetting/PostSashSetting"] = (data, call, id) => Replace(Records(data, "CCSashSetting"), r => Matches(r["category_id"], call.Query["seriesId"]), call.Json, c => c["category_id"] = int.Parse(call.Query["seriesId"])),
+            ["POST CCLockSolutionSetting/PostLockSolutionSetting"] = (data, call, id) => ReplaceLockSettings(data, call.Query["seriesId"], call.Query["openWay"], call.Json),
+            ["POST CCLockSolutionItem/CloneLockSolutionSettingItem"] = (data, call, id) => CloneLockSettings(data, call.Query["ids"], call.Query["openWay"], call.Json),
         };
 
         private static IEnumerable<JObject> Filter(JArray records, Call call)
         {
             return records.OfType<JObject>().Where(r => call.Query.AllKeys.Where(k => k != null).All(k => Matches(r[k], call.Query[k])));
+        }
+
+        /// <summary>
+        /// The contract list's calls: the contracts a page at a time, their print history, their marks
+        /// and their return to the dealer; a new contract numbered; an order's log.
+        /// </summary>
+        private static void AddContractCalls()
+        {
+            Calls["POST Orders/GetFOGWithCustomer"] = (data, call, id) => ContractPage(data, call);
+            Calls["PUT Orders/PutAllPrintLogItem"] = (data, call, id) => new JArray(call.Json.Select(g => new JObject { ["id"] = g["id"], ["printLog"] = PrintLogs(data, (string)g["id"]) }));
+            Calls["PUT FinanceOrderGroup/SetMarkByIds"] = (data, call, id) => SetEach(Records(data, "FinanceOrderGroup"), call.Query["ids"], "is_marked", call.Json);
+            Calls["POST FinanceOrderGroup/PostFinanceBackStatus"] = (data, call, id) => SetEach(Records(data, "FinanceOrderGroup"), call.Query["Financeids"], "order_status", "not_send");
+            Calls["POST FinanceOrderGroup/Postfinance_order_group"] = (data, call, id) =>
+            {
+                var group = Add(Records(data, "FinanceOrderGroup"), (JObject)call.Json);
+                group["group_code"] = string.Format("HT-{0:000}", (int)group["id"]);
+                group["create_time"] = DateTime.Now;
+                return group;
+            };
+            Calls["GET Orders/GetOrderLogsByid"] = (data, call, id) => new JArray(Records(data, "CCOrderLog").Where(l => Matches(l["order_id"], id)));
+        }
+
+        /// <summary>
+        /// The page of the request's PageSize and PageIndex headers of the contracts, newest first,
+        /// each with its customer and orders; a dealer's own contracts, or those sent to the factory.
+        /// The TotalCount header answers how many there are.
+        /// </summary>
+        private static JToken ContractPage(JObject data, Call call)
+        {
+            string agency = (string)call.Json["agency"];
+            var groups = Records(data, "FinanceOrderGroup").Where(g => agency != "-1" ? Matches(g["customer_id"], agency) : !Matches(g["order_status"], "not_send"))
+                .OrderByDescending(g => (DateTime?)g["create_time"]).ToList();
+            int size = int.Parse(call.Headers["PageSize"] ?? "50"), index = int.Parse(call.Headers["PageIndex"] ?? "0");
+            call.ReplyHeaders["TotalCount"] = groups.Count.ToString();
+            return new JArray(groups.Skip(size * index).Take(size).Select(g =>
+            {
+                var group = (JObject)g.DeepClone();
+                group["Customer"] = Find(Records(data, "Customer"), (string)g["customer_id"]);
+                group["Orders"] = new JArray(Records(data, "Orders").Where(o => Matches(o["finance_group_id"], (string)g["id"])));
+                return group;
+            }));
+        }
+
+        /// <summary>
+        /// The print history of a contract: what was printed of its orders and design orders.
+        /// </summary>
+        private static JArray PrintLogs(JObject data, string groupId)
+        {
+            var printed = new HashSet<string>(Records(data, "Orders").Where(o => Matches(o["finance_group_id"], groupId)).Select(o => (string)o["id"])
+                .Concat(Records(data, "CCOrder").Where(o => Matches(o["finance_group_id"], groupId)).Select(o => "-" + (string)o["id"])));
+            return new JArray(Records(data, "PrintLog").Where(l => printed.Contains((string)l["order_id"])).Select(l => new JObject { ["id"] = l["id"], ["report"] = l["report_name"], ["print_time"] = l["print_time"] }));
+        }
+
+        /// <summary>
+        /// Sets the field of each record of the comma list of ids; the records.
+        /// </summary>
+        private static JToken SetEach(JArray records, string ids, string field, JToken value)
+        {
+            return new JArray(Ids(ids).Select(i => Set(Find(records, i), field, value.DeepClone())).Where(r => r != null));
         }
 
         /// <summary>
@@ -364,6 +427,57 @@ namespace MainServer
             var answer = (JObject)item.DeepClone();
             answer["cc_profile"] = profile;
             return answer;
+        }
+
+        /// <summary>
+        /// The records that held picks out become copies of the given ones, each changed by change; the
+        /// answer is what is kept.
+        /// </summary>
+        private static JToken Replace(JArray records, Func<JToken, bool> held, JToken items, Action<JObject> change)
+        {
+            foreach (var record in records.Where(held).ToList())
+            {
+                record.Remove();
+            }
+            return new JArray(items.Select(item => AddCopy(records, item, change)));
+        }
+
+        /// <summary>
+        /// The lock settings of a series' open way become the given ones.
+        /// </summary>
+        private static JToken ReplaceLockSettings(JObject data, string seriesId, string openWay, JToken settings)
+        {
+            return Replace(Records(data, "CCLockSolutionSetting"), r => Matches(r["series_id"], seriesId) && Matches(r["openway"], openWay), settings, c =>
+            {
+                c["series_id"] = int.Parse(seriesId);
+                c["openway"] = openWay;
+            });
+        }
+
+        /// <summary>
+        /// The lock settings become those of the open way in each series of the comma list, and each
+        /// series gets the lock items of the parts they use that it lacks, copied from the settings'
+        /// series; the answer is the lock items added.
+        /// </summary>
+        private static JToken CloneLockSettings(JObject data, string seriesIds, string openWay, JToken settings)
+        {
+            var items = Records(data, "CCLockSolutionItem");
+            var added = new JArray();
+            foreach (var seriesId in seriesIds.Split(','))
+            {
+                ReplaceLockSettings(data, seriesId, openWay, settings);
+                var addons = settings.SelectMany(s => new[] { (string)s["default_addon_id"] }.Concat(((string)s["optional_addon_ids"] ?? "").Split(',')))
+                    .Where(a => a != "" && !items.Any(i => Matches(i["series_id"], seriesId) && Matches(i["addon_id"], a))).Distinct();
+                foreach (var addon in addons)
+                {
+                    var source = items.FirstOrDefault(i => settings.Any(s => Matches(i["series_id"], (string)s["series_id"])) && Matches(i["addon_id"], addon));
+                    if (source != null)
+                    {
+                        added.Add(AddCopy(items, source, c => c["series_id"] = int.Parse(seriesId)));
+                    }
+                }
+            }
+            return added;
         }
     }
 }
