@@ -494,6 +494,9 @@ namespace Canvas.MyDrawTools
         /// </summary>
         public static void InitFrames(CanvasCtrl canvas, DrawingLayer layer)
         {
+            // Colours are not saved: each object takes its layer's, as when it was drawn.
+            foreach (var obj in layer.Objects.OfType<DrawObjectBase>())
+                obj.Color = layer.Color;
             var frames = layer.Objects.OfType<Frame>().ToList();
             // Colours are not saved: each object takes its layer's, as one drawn there does.
             foreach (var obj in layer.Objects.OfType<DrawObjectBase>())
