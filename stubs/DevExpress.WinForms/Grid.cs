@@ -538,12 +538,17 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns) PopulateColumns();
                 grid.DataSource = null;
                 BuildColumns();
-                grid.DataSource = source is IList || source is IListSource ? source : rows;
+                var bound = source is IList || source is IListSource ? source : rows;
+                // The list's shared position starts again at its first row (the focused row is set again below): the
+                // control would move to the old one before its rows are there.
+                if (bound != null && grid.BindingContext?[bound] is CurrencyManager position && position.Count > 0) position.Position = 0;
+                grid.DataSource = bound;
                 if (!string.IsNullOrEmpty(GridControl.DataMember) && source is DataSet) grid.DataMember = GridControl.DataMember;
                 ApplyOptions();
             }
             finally { binding = false; }
-            if (focused >= 0 && focused < RowCount) { FocusedRowHandle = focused; FocusedColumn = focusedColumn; }
+            // A grid that shows no rows (its module hidden) can't scroll to one: it keeps the first.
+            if (focused >= 0 && focused < RowCount && grid.DisplayedRowCount(false) > 0) { FocusedRowHandle = focused; FocusedColumn = focusedColumn; }
             RaiseDataSourceChanged();
             RowCountChanged?.Invoke(this, EventArgs.Empty);
             FireFocusedRowChanged();

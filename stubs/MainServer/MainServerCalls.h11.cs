@@ -64,7 +64,8 @@ namespace MainServer
             var order = Find(orders, (string)ccOrder["order_id"]) ?? Add(orders, new JObject { ["id"] = 0 });
             ccOrder["order_id"] = order["id"];
             ccOrder["finance_group_id"] = Field(info, "financeGroupId");
-            // The design order is the order panel's product at its size.
+            // The design order is the order panel's product at its size, under its window code.
+            ccOrder["cc_code"] = Field(info, "cc_code");
             ccOrder["script_id"] = Field(info, "scriptId");
             ccOrder["width"] = Field(info, "width");
             ccOrder["height"] = Field(info, "height");

@@ -165,6 +165,7 @@ namespace Canvas.UiTools
             }
             _dataSource.ccorderId = order.id;
             _dataSource.orderId = order.order_id ?? 0;
+            _dataSource.cc_code = order.cc_code;
             SetCCOrder(order, frame);
         }
 
