@@ -16,22 +16,25 @@ using Xunit;
 namespace Canvas.Tests
 {
     // The bill of materials of a frame 1500 x 1200 with a mullion at x = 700, a sash in the right cell and glass in
-    // the left one, by the main server seed's profiles and glass (ids 801 on) and a script whose variable 压线扣减 is 20.
+    // the left one, by the profiles and glass of the main server seed's series 801 (ids 801 on) and a script whose
+    // variable 压线扣减 is 20.
     public class BomTests
     {
-        // The seed's records of a kind, as the main server hands them to the loaders.
-        private class SeedLoader<T> : BaseDataLoader<T>
+        // The seed's records of a kind (those numbered from 801, or those given), as the main server hands them to the loaders.
+        internal class SeedLoader<T> : BaseDataLoader<T>
         {
             private readonly string _key;
+            private readonly Func<JToken, bool> _which;
 
-            public SeedLoader(string key)
+            public SeedLoader(string key, Func<JToken, bool> which = null)
             {
                 _key = key;
+                _which = which ?? (r => (int)r["id"] > 800);
             }
 
             protected override Task<List<T>> LoadInternal()
             {
-                return Task.FromResult((Seed()[_key] ?? new JArray()).Where(r => (int)r["id"] > 800).ToList().Select(r => r.ToObject<T>()).ToList());
+                return Task.FromResult((Seed()[_key] ?? new JArray()).Where(_which).ToList().Select(r => r.ToObject<T>()).ToList());
             }
         }
 
@@ -56,8 +59,10 @@ namespace Canvas.Tests
             DataLoaderFactory.Instance.Register(new SeedLoader<ProfileData>("CCProfile"));
             DataLoaderFactory.Instance.Register(new SeedLoader<AddonData>("CCAddon"));
             DataLoaderFactory.Instance.Register(new SeedLoader<AddonSolutionItemData>("CCAddonSolutionItem"));
+            DataLoaderFactory.Instance.Register(new SeedLoader<CCGlassSolutionItem>("CCGlassSolutionItem"));
             await DataLoaderFactory.Instance.GetLoader<ProfileData>().Load(true);
             await DataLoaderFactory.Instance.GetLoader<AddonData>().Load(true);
+            await DataLoaderFactory.Instance.GetLoader<CCGlassSolutionItem>().Load(true);
             return script;
         }
 
@@ -75,11 +80,8 @@ namespace Canvas.Tests
             canvas.CommandEscape();
             var frame = model.WindowFrames.Single();
             frame.ScriptId = 8;
-            var profiles = ProfileDataHelper.ProfileDatas;
-            frame.Bars.ForEach(b => b.ProfileData = profiles[0]);
-            frame.Mullions.ForEach(b => b.ProfileData = profiles[1]);
-            frame.SashList.SelectMany(s => s.LeafWindows).SelectMany(l => l.Bars).ToList().ForEach(b => b.ProfileData = profiles[2]);
-            frame.GlassList.Single().GlassData = Seed()["CCGlass"].First(g => (int)g["id"] == 801).ToObject<GlassData>();
+            // The series' profiles and glass, as the editor gives them to a frame.
+            frame.SetProfiles(ProfileDataHelper.ProfileDatas, new ProductSeriesData { id = 801 });
             return model;
         }
 

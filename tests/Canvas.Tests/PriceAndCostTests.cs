@@ -46,13 +46,11 @@ namespace Canvas.Tests
             canvas.CommandSelectDrawTool(Sash.ObjectType);
             canvas.Click(1100, 500);
             canvas.CommandEscape();
-            // Each bar takes its profile from the seed: the frame's, the mullion's and the leaves'.
-            var frame = model.WindowFrames.Single();
-            var profiles = Seed()["CCProfile"].ToObject<List<ProfileData>>();
-            frame.Bars.ForEach(b => b.ProfileData = profiles[0]);
-            frame.Mullions.ForEach(b => b.ProfileData = profiles[1]);
-            frame.SashList.SelectMany(s => s.LeafWindows).SelectMany(l => l.Bars).ToList().ForEach(b => b.ProfileData = profiles[2]);
-            frame.GlassList.Single().GlassData = Seed()["CCGlass"][0].ToObject<GlassData>();
+            // The frame takes the profiles and glass of the seed's series 2, as the editor gives them.
+            DataLoaderFactory.Instance.Register(new BomTests.SeedLoader<CCGlassSolutionItem>("CCGlassSolutionItem", r => (int)r["series_id"] == 2));
+            DataLoaderFactory.Instance.GetLoader<CCGlassSolutionItem>().Load(true).Wait();
+            var profiles = Seed()["CCProfile"].Where(p => (int?)p["series_id"] == 2).Select(p => p.ToObject<ProfileData>()).ToList();
+            model.WindowFrames.Single().SetProfiles(profiles, Seed()["CCProductSeries"].First(p => (int)p["id"] == 2).ToObject<ProductSeriesData>());
             return model;
         }
 

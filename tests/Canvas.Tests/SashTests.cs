@@ -17,7 +17,6 @@ namespace Canvas.Tests
             DesignCanvasTests.DrawFrameWithMullion(model);
             var frame = model.WindowFrames.Single();
             var sash = frame.SashList.Single();
-            sash.Leafs.SelectMany(l => l.Bars).ToList().ForEach(b => b.ProfileData = new ProfileData());
 
             frame.CalcColor(new OrderInfoControlData { color = "白", innerColor = "灰", outterColor = "黑" });
             Assert.All(sash.Leafs.SelectMany(l => l.Bars), b => Assert.Equal("灰", b.ProfileData.color));

@@ -23,30 +23,38 @@ public class DesignEditorTests
         return owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(owner, args);
     }
 
-    // A frame 1500 × 1200 split by a mullion, a sliding sash in the right cell and glass in the left one, with
-    // their profiles and glass, and its top view under it.
-    private static async Task<DesignEditorDlg> DrawWindow()
+    // A frame 1500 × 1200 split by a mullion, a sliding sash in the right cell and glass in the left one, and its top
+    // view under it.
+    private static DesignEditorDlg DrawWindow()
     {
-        await new ProfileDataHelper().LoadData(true);
-        await new GlassDataHelper().LoadData(true);
         var dlg = new DesignEditorDlg();
         var canvas = new ClickCanvas(ScreenTests.Field<DesignModel>(dlg, "_modelData"));
-        canvas.CommandSelectDrawTool(Frame.ObjectType);
-        canvas.Click(0, 0);
-        canvas.Click(1500, 1200);
-        canvas.CommandSelectDrawTool(Mullion.ObjectType);
-        canvas.Click(700, 500);
-        canvas.CommandSelectDrawTool(Sash.ObjectType);
-        canvas.Click(1100, 500);
-        canvas.CommandSelectDrawTool(TopView.ObjectType);
-        canvas.Click(0, 1400);
-        canvas.CommandEscape();
-        var frame = canvas.WindowFrames.Single();
-        frame.Bars.ForEach(b => b.ProfileData = ProfileDataHelper.ProfileDatas.Single(p => p.id == 101));
-        frame.Mullions.ForEach(b => b.ProfileData = ProfileDataHelper.ProfileDatas.Single(p => p.id == 102));
-        frame.SashList.SelectMany(s => s.LeafWindows).SelectMany(l => l.Bars).ToList().ForEach(b => b.ProfileData = ProfileDataHelper.ProfileDatas.Single(p => p.id == 103));
-        frame.GlassList.Single().GlassData = GlassDataHelper.GlassDatas.Single(g => g.id == 1);
+        canvas.Draw(Frame.ObjectType, 0, 0, 1500, 1200);
+        canvas.Draw(Mullion.ObjectType, 700, 500);
+        canvas.Draw(Sash.ObjectType, 1100, 500);
+        canvas.Draw(TopView.ObjectType, 0, 1400);
         return dlg;
+    }
+
+    // A click of the editor's own canvas at a point of the drawing.
+    private static void ClickEditor(DesignEditorDlg dlg, double x, double y)
+    {
+        var canvas = ScreenTests.Field<Canvas.Design.DesignCanvas>(dlg, "m_canvas");
+        var p = canvas.ToScreen(new UnitPoint(x, y));
+        var e = new MouseEventArgs(MouseButtons.Left, 1, (int)p.X, (int)p.Y, 0);
+        Invoke(canvas, "OnMouseDown", e);
+        Invoke(canvas, "OnMouseUp", e);
+    }
+
+    // The series of the profile panel chosen once the editor lists them.
+    private static async Task ChooseSeries(DesignEditorDlg dlg, string name)
+    {
+        var tree = ScreenTests.Field<ProfilePanel>(dlg, "rightPanel").ProfileTreeView;
+        for (int i = 0; i < 100 && tree.Nodes.Count == 0; i++)
+            await Task.Delay(100);
+        // A tree reports a selection once it has its window.
+        _ = tree.Handle;
+        tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == name);
     }
 
     [Fact]
@@ -54,7 +62,7 @@ public class DesignEditorTests
     {
         await ScreenTests.SignIn();
         DesignData saved = null;
-        using (var dlg = await DrawWindow())
+        using (var dlg = DrawWindow())
         {
             dlg.ShowModule(true, null);
             var done = new TaskCompletionSource<DesignData>();
@@ -83,8 +91,9 @@ public class DesignEditorTests
         }
     }
 
-    // Answers the editor's dialogs as soon as they show: the self-check passes, the "saved, go on?" question closes.
-    private static async Task AnswerDialogs(Task until)
+    // Answers the editor's dialogs as soon as they show: the self-check passes, a change is logged, the "saved, go on?"
+    // question closes.
+    internal static async Task AnswerDialogs(Task until)
     {
         while (!until.IsCompleted)
         {
@@ -92,6 +101,8 @@ public class DesignEditorTests
             {
                 if (f is SelfCheckOnSavingOrderDlg)
                     f.BeginInvoke(new Action(() => f.DialogResult = DialogResult.OK));
+                else if (f is OrderLogDlg)
+                    f.BeginInvoke(new Action(() => f.Controls.OfType<Button>().Single(b => b.Text == "确定").PerformClick()));
                 else if (f is DesignCenter.General.AlertDlg || f.GetType().Name == "MessageBoxForm")
                     f.BeginInvoke(new Action(f.Close));
             }
@@ -99,18 +110,20 @@ public class DesignEditorTests
         }
     }
 
-    // An editor opened by a contract for a new order, the window drawn, for customer 1 and product 7.
+    // An editor opened by a contract of Dealer Two for a new order (a contract the seed doesn't hold, so that its contracts
+    // keep their orders), the window drawn in the series 70系列, the dealer and the product 平开推拉窗 chosen.
     private static async Task<DesignEditorDlg> NewOrder(bool pending)
     {
-        var dlg = await DrawWindow();
-        dlg.ShowModule(true, new FinanceOrderGroup { id = 1, CCOrders = new System.Collections.Generic.List<CCOrderData>(), Orders = new System.Collections.Generic.List<OrderData>() });
+        var dlg = DrawWindow();
+        dlg.ShowModule(true, new FinanceOrderGroup { id = 4, customer_id = 2, CCOrders = new System.Collections.Generic.List<CCOrderData>(), Orders = new System.Collections.Generic.List<OrderData>() });
         if (pending)
             await dlg.ShowPendingOrderInfo((CCOrderData)null, false);
         else
             dlg.ShowAddOrderInfo(null);
+        await ChooseSeries(dlg, "70系列");
         var panel = ScreenTests.Field<Canvas.UiTools.OrderInfoControl>(dlg, "orderInfoControl1");
-        await panel.SetCustomer(1);
-        await panel.SetProduct(7);
+        ScreenTests.Field<DevExpress.XtraEditors.SearchLookUpEdit>(panel, "slueCustomers").EditValue = 2;
+        ScreenTests.Field<DevExpress.XtraEditors.TreeListLookUpEdit>(panel, "tlleProduct").EditValue = 7;
         return dlg;
     }
 
@@ -134,8 +147,8 @@ public class DesignEditorTests
         Assert.Contains(lists.OutitemMoneyList, m => m.money > 0);
     }
 
-    [Fact]
-    public async Task AProductionOrderIsSavedWithItsBillOfMaterialsAndPrice()
+    // A new production order drawn, chosen and saved with 下单, as the stand-in keeps it.
+    internal static async Task<OrderData> SaveNewOrder()
     {
         await ScreenTests.SignIn();
         var done = new TaskCompletionSource<OrderData>();
@@ -147,10 +160,18 @@ public class DesignEditorTests
             await watcher;
             Assert.True(done.Task.IsCompleted);
         }
-        var order = await MyHttpClient.GetAsyncData2<OrderData>("api/Orders/Getorders/" + done.Task.Result.id);
+        return await MyHttpClient.GetAsyncData2<OrderData>("api/Orders/Getorders/" + done.Task.Result.id);
+    }
+
+    [Fact]
+    public async Task AProductionOrderIsSavedWithItsBillOfMaterialsAndPrice()
+    {
+        var order = await SaveNewOrder();
         Assert.True(order.money > 0);
+        // The drawing's size, and the series' frame, mullion and sash profiles.
+        Assert.Equal(new double?[] { 1500, 1200 }, new[] { order.width, order.height });
         var lists = await MyHttpClient.GetAsyncData2<OrderOutitemMapper>("api/CCOutitem/GetOutitemMaterialByOrderId?order_id=" + order.id);
-        Assert.NotEmpty(lists.OutitemBomList);
+        Assert.Equal(new[] { "70上框", "70下框", "70中梃", "70推拉扇", "70边框" }, lists.OutitemBomList.Select(b => b.name).Distinct().OrderBy(n => n));
         Assert.Contains(lists.OutitemMoneyList, m => m.money > 0);
         // Its glass, as the order list exports it: the frame's glass in its place, of the order.
         var glass = (await MyHttpClient.GetAsyncData2<System.Collections.Generic.List<OrderOutitemMapper>>("api/Export/GetOutitemGlassList?ids=" + order.id)).Single().OutitemGlassList;
@@ -170,6 +191,27 @@ public class DesignEditorTests
                 typeof(DevExpress.XtraBars.BarItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(items.Cast<DevExpress.XtraBars.BarItem>().Single(b => b.Caption == tools[i]), new object[] { null });
                 Assert.Equal(tools[i + 1], typeof(CanvasCtrl).GetField("m_drawObjectId", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(canvas));
             }
+        }
+    }
+
+    [Fact]
+    public async Task TheSelectedObjectsPropertyMenuShowsAndItsChangeRedrawsTheWindow()
+    {
+        await ScreenTests.SignIn();
+        using (var dlg = DrawWindow())
+        {
+            var page = ScreenTests.Field<DevExpress.XtraTab.XtraTabPage>(dlg, "page_property");
+            var mullion = ScreenTests.Field<DesignModel>(dlg, "_modelData").WindowFrames.Single().Mullions.Single();
+            var drawn = 0;
+            ((DrawingLayer)ScreenTests.Field<DesignModel>(dlg, "_modelData").ActiveLayer).ContentChanged += l => drawn++;
+            ClickEditor(dlg, 750, 1170);
+            Assert.IsType<Canvas.DrawToolMenu.FrameMenu>(page.Controls[0]);
+            ClickEditor(dlg, 700, 300);
+            var menu = Assert.IsType<Canvas.DrawToolMenu.MullionMenu>(page.Controls[0]);
+            menu.Controls.Find("ceBilateralSeal", true).OfType<DevExpress.XtraEditors.CheckEdit>().Single().Checked = true;
+            // The mullion runs through the frame bars, and the drawing changed.
+            Assert.Equal(0, mullion.P1.Y);
+            Assert.True(drawn > 0);
         }
     }
 }

@@ -21,7 +21,12 @@ public class OrderListDesignTests
 
     // The order list opened from the main window, with the order of the given code focused (other
     // tests add orders); the modules it opens are looked for among the main window's children.
-    internal static async Task InOrderList(string orderCode, Func<MainWindow, OrderListControl, GridView, Task> test)
+    internal static Task InOrderList(string orderCode, Func<MainWindow, OrderListControl, GridView, Task> test)
+    {
+        return InOrderList(o => o.order_code == orderCode, test);
+    }
+
+    internal static async Task InOrderList(Func<OrderData, bool> which, Func<MainWindow, OrderListControl, GridView, Task> test)
     {
         await ScreenTests.SignIn();
         var mainWindow = typeof(Program).GetProperty("MainWindow");
@@ -36,7 +41,7 @@ public class OrderListDesignTests
             var view = ScreenTests.Field<GridView>(list, "gridView");
             for (int i = 0; i < 50 && view.RowCount == 0; i++)
                 await Task.Delay(100);
-            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(h => ((OrderData)view.GetRow(h)).order_code == orderCode);
+            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(h => which((OrderData)view.GetRow(h)));
             await test(window, list, view);
         }
         finally
@@ -87,6 +92,50 @@ public class OrderListDesignTests
                 await Task.Delay(100);
             Assert.Equal(Canvas.UiTools.EditorMode.Order, editor.EditorMode);
             Assert.Equal("DD-002", ScreenTests.Field<OrderData>(editor, "_currentOrder").order_code);
+        });
+    }
+
+    // The editor's canvas under the mouse at a point of the drawing.
+    private static void Mouse(Canvas.Design.DesignCanvas canvas, string handler, double x, double y)
+    {
+        var p = canvas.ToScreen(new Canvas.UnitPoint(x, y));
+        typeof(Control).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(canvas, new object[] { new MouseEventArgs(MouseButtons.Left, 1, (int)p.X, (int)p.Y, 0) });
+    }
+
+    [Fact]
+    public async Task AnOrderSavedFromTheEditorReopensFromTheListAndIsSavedAgainLarger()
+    {
+        var saved = await DesignEditorTests.SaveNewOrder();
+        await InOrderList(o => o.id == saved.id, async (window, list, view) =>
+        {
+            var click = new RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), view.FocusedRowHandle, view.Columns.First(c => c.FieldName == "design_order"), "点击设计");
+            list.GetType().GetMethod("gridView_RowCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { view, click });
+            var editor = await Opened<DesignCenter.Design.DesignEditorDlg>(window);
+            var model = ScreenTests.Field<Canvas.DesignModel>(editor, "_modelData");
+            for (int i = 0; i < 100 && (editor.EditorMode != Canvas.UiTools.EditorMode.Order || model.WindowFrames.Count == 0); i++)
+                await Task.Delay(100);
+            // The frame picked on its top bar, and its top right corner dragged out by 200 each way.
+            var canvas = ScreenTests.Field<Canvas.Design.DesignCanvas>(editor, "m_canvas");
+            var corner = model.WindowFrames.Single().P2;
+            Mouse(canvas, "OnMouseDown", corner.X - 700, corner.Y - 30);
+            Mouse(canvas, "OnMouseUp", corner.X - 700, corner.Y - 30);
+            Mouse(canvas, "OnMouseDown", corner.X, corner.Y);
+            Mouse(canvas, "OnMouseMove", corner.X + 200, corner.Y + 200);
+            Mouse(canvas, "OnMouseUp", corner.X + 200, corner.Y + 200);
+            var done = new TaskCompletionSource<OrderData>();
+            editor.OnSaveOrderCompleted += o => done.TrySetResult(o);
+            var watcher = Task.Run(() => DesignEditorTests.AnswerDialogs(Task.WhenAny(done.Task, Task.Delay(30000))));
+            editor.GetType().GetMethod("bbiSaveOrder_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { null, null });
+            await watcher;
+            Assert.True(done.Task.IsCompleted);
+            var order = await CydeTo.MyHttpClient.GetAsyncData2<OrderData>("api/Orders/Getorders/" + saved.id);
+            Assert.Equal(saved.cc_code, order.cc_code);
+            Assert.InRange(order.width.Value, 1690, 1710);
+            Assert.InRange(order.height.Value, 1390, 1410);
+            // Priced again at its new size, its rows those of the drawing alone: one mullion, as before.
+            Assert.True(order.money > saved.money);
+            var lists = await CydeTo.MyHttpClient.GetAsyncData2<OrderOutitemMapper>("api/CCOutitem/GetOutitemMaterialByOrderId?order_id=" + saved.id);
+            Assert.Single(lists.OutitemBomList, b => b.name == "70中梃");
         });
     }
 }

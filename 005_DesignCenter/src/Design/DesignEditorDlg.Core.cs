@@ -252,6 +252,9 @@ namespace DesignCenter.Design
             if (!firstShow)
                 return;
             _financeOrderGroup = data as FinanceOrderGroup;
+            // An order of a contract is filed, and its window code checked, in that contract.
+            if (_financeOrderGroup != null)
+                orderInfoControl1.DataSource.financeGroupId = _financeOrderGroup.id;
             LoadSashOpenWayData();
             LoadRelationData();
             LoadProcessCostData();
