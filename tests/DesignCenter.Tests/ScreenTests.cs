@@ -77,30 +77,4 @@ public class ScreenTests
         Assert.Equal("Clear;Tinted", stored.combox_list);
         Assert.Equal("10;20", stored.price_list);
     }
-
-    [Fact]
-    public async Task OutitemMoneyDlgSavesATemplatesCosts()
-    {
-        await SignIn();
-        var design = await MyHttpClient.PostAsJsonAsync<DesignData>("api/CCDesign/Postcc_design", new DesignData { name = "W1" }, true);
-        using (var dlg = new DesignCenter.Money.OutitemMoneyDlg(design))
-        {
-            Click(dlg, "OutitemMoneyDlg_Shown");
-            Click(dlg, "sbAdd_Click");
-            var line = Field<List<DesignMoneyData>>(dlg, "_allMoneys")[0];
-            line.price = 20;
-            line.quantity = 3;
-            line.discount = 8;
-            Click(dlg, "sbOK_Click");
-        }
-        DesignData stored = null;
-        for (int i = 0; i < 50 && (stored == null || stored.money == null); i++)
-        {
-            await Task.Delay(200);
-            stored = await MyHttpClient.GetAsyncData2<DesignData>("api/CCDesign/Getcc_design/" + design.id);
-        }
-        Assert.Equal(48, stored.money_sum.Value, 3);
-        Assert.Equal(48, stored.money.Value, 3);
-        Assert.True(stored.DesignMoneyList.Single().id > 0);
-    }
 }

@@ -1,0 +1,172 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using System.Reflection;
+using System.Windows.Forms;
+using CydeTo.DataTools;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DesignCenter;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+/// <summary>
+/// The screens that the main window's Modules menu opens, each tried as a user does from the start.
+/// </summary>
+[Collection("main server")]
+public class ModulesMenuTests
+{
+    private static readonly HttpClient Server = new HttpClient { BaseAddress = new Uri("http://127.0.0.1:18781/") };
+
+    [Fact]
+    public void ANewProfileOfTheChosenSeriesIsImportedFromADxfAndSavedWithItsName()
+    {
+        string file = Path.Combine(Path.GetTempPath(), "profile-menu.dxf");
+        var drawing = new netDxf.DxfDocument();
+        drawing.AddEntity(new netDxf.Entities.Line(new netDxf.Vector3(0, 0, 0), new netDxf.Vector3(60, 0, 0)));
+        drawing.AddEntity(new netDxf.Entities.Line(new netDxf.Vector3(60, 0, 0), new netDxf.Vector3(60, 40, 0)));
+        drawing.AddEntity(new netDxf.Entities.Line(new netDxf.Vector3(60, 40, 0), new netDxf.Vector3(0, 0, 0)));
+        drawing.Save(file);
+
+        InMenu("New profile",
+            Step<DesignCenter.Finance.GridDlg>(f => Rows(f) > 0, f =>
+            {
+                var series = Grid(f);
+                series.FocusedRowHandle = Enumerable.Range(0, series.RowCount).Single(h => ((ProductSeriesData)series.GetRow(h)).id == 2);
+                f.Controls.OfType<SimpleButton>().Single().PerformClick();
+            }),
+            Step<DesignCenter.ProfileTools.ProfileImageEditorDlg>(d => Field<TreeListLookUpEdit>(d, "tlleBartype").Properties.DataSource != null, d =>
+            {
+                Field<SearchLookUpEdit>(d, "lueName").EditValue = 1;
+                Field<TextEdit>(d, "teBigFace").Text = "60";
+                Field<ToolStripButton>(d, "tsbCad").PerformClick();
+            }),
+            ChooseFile(file),
+            Step<DesignCenter.ProfileTools.ProfileImageEditorDlg>(d => true, d =>
+            {
+                Field<ToolStripButton>(d, "toolStripButton2").PerformClick();
+                var canvas = Field<Canvas.CanvasCtrl>(d, "m_canvas");
+                var center = canvas.ToScreen(new Canvas.UnitPoint(30, 0));
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(canvas, new object[] { new MouseEventArgs(MouseButtons.Left, 1, (int)Math.Round(center.X), (int)Math.Round(center.Y), 0) });
+                Field<SimpleButton>(d, "sbOK").PerformClick();
+            }));
+
+        var saved = (JObject)JArray.Parse(Server.GetStringAsync("api/CCProfile/Getcc_profile?code=B60").Result).Single();
+        Assert.Equal("60 frame bar", (string)saved["name"]);
+        Assert.Equal(2, (int)saved["series_id"]);
+        var stored = netDxf.DxfDocument.Load(new MemoryStream(Server.GetByteArrayAsync((string)saved["content"]).Result));
+        Assert.Contains(stored.Lines, l => Math.Abs(l.StartPoint.X + 30) < 1 && Math.Abs(l.StartPoint.Y) < 1);
+    }
+
+    [Fact]
+    public void ATemplatesPriceLinesAreSavedFromTheDesignLibrary()
+    {
+        var template = JObject.Parse(Server.PostAsync("api/CCDesign/Postcc_design", new StringContent("{\"name\":\"Library W\"}", System.Text.Encoding.UTF8, "application/json")).Result.Content.ReadAsStringAsync().Result);
+
+        InMenu("Design library",
+            Step<DesignCenter.Order.DesignLibraryDlg>(d => Rows(d) > 0, d =>
+            {
+                var designs = Grid(d);
+                designs.FocusedRowHandle = Enumerable.Range(0, designs.RowCount).Single(h => ((DesignData)designs.GetRow(h)).id == (int)template["id"]);
+                d.Controls.OfType<SimpleButton>().Single().PerformClick();
+            }),
+            Step<DesignCenter.Money.OutitemMoneyDlg>(d => true, d =>
+            {
+                Field<SimpleButton>(d, "sbAdd").PerformClick();
+                var lines = Field<GridView>(d, "gridView");
+                lines.FocusedRowHandle = 0;
+                lines.SetRowCellValue(0, lines.Columns.ColumnByFieldName("name"), "Handle");
+                lines.SetRowCellValue(0, lines.Columns.ColumnByFieldName("price"), 20);
+                lines.SetRowCellValue(0, lines.Columns.ColumnByFieldName("quantity"), 3);
+                lines.SetRowCellValue(0, lines.Columns.ColumnByFieldName("discount"), 8);
+                Field<SimpleButton>(d, "sbOK").PerformClick();
+            }),
+            Step<DesignCenter.Order.DesignLibraryDlg>(d => Application.OpenForms.OfType<DesignCenter.Money.OutitemMoneyDlg>().Count() == 0, d => d.Close()));
+
+        var saved = JObject.Parse(Server.GetStringAsync("api/CCDesign/Getcc_design/" + template["id"]).Result);
+        Assert.Equal(48, (double)saved["money_sum"], 3);
+        Assert.Equal("Handle", (string)saved["DesignMoneyList"].Single()["name"]);
+    }
+
+    // A step of a dialog that the menu opens: once the dialog is open and ready, what the user does on it.
+    private static Func<Action> Step<T>(Func<T, bool> ready, Action<T> act) where T : Form
+    {
+        return () =>
+        {
+            var dialog = Application.OpenForms.OfType<T>().LastOrDefault();
+            return dialog == null || !dialog.Visible || !ready(dialog) ? null : (Action)(() => act(dialog));
+        };
+    }
+
+    // The file dialog takes the file's path as typed, and opens it.
+    private static Func<Action> ChooseFile(string path)
+    {
+        return Step<Form>(f => f.Controls.OfType<Button>().Any(b => b.Text == "Open"), dialog =>
+        {
+            dialog.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            dialog.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+        });
+    }
+
+    // From the start, the menu entry is clicked and its steps are taken in turn while its dialogs or its module
+    // are open; they must all be taken, with no dialog left open, within a minute.
+    private static void InMenu(string entry, params Func<Action>[] steps)
+    {
+        using (var window = Program.Start())
+        {
+            window.Show();
+            int next = 0;
+            var left = new List<string>();
+            var watch = Stopwatch.StartNew();
+            Func<IEnumerable<Form>> dialogs = () => Application.OpenForms.Cast<Form>().Where(f => f != window && !f.IsMdiChild).ToList();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                // A step's dialogs open within it and the next steps are taken there, as the timer goes on
+                // once the step is handed to the window.
+                var act = next < steps.Length ? steps[next]() : null;
+                if (act != null)
+                {
+                    next++;
+                    window.BeginInvoke(act);
+                }
+                if (watch.Elapsed > TimeSpan.FromMinutes(1))
+                    foreach (var form in dialogs())
+                    {
+                        left.Add(form.Text);
+                        form.Close();
+                    }
+            };
+            timer.Start();
+            ((ToolStripMenuItem)window.MainMenuStrip.Items[0]).DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == entry).PerformClick();
+            Pump(() => next == steps.Length && !dialogs().Any() || watch.Elapsed > TimeSpan.FromSeconds(70));
+            timer.Stop();
+            Assert.Equal(steps.Length, next);
+            Assert.Empty(left);
+        }
+    }
+
+    private static void Pump(Func<bool> done)
+    {
+        while (!done())
+        {
+            Application.DoEvents();
+            System.Threading.Thread.Sleep(10);
+        }
+    }
+
+    private static GridView Grid(Form dialog) => (GridView)dialog.Controls.OfType<GridControl>().Single().MainView;
+
+    private static int Rows(Form dialog) => Grid(dialog).RowCount;
+
+    private static T Field<T>(object owner, string name)
+    {
+        return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+    }
+}
