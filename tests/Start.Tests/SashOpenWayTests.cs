@@ -76,7 +76,7 @@ public class SashOpenWayTests
     [Fact]
     public void AnOpenWayTickedInTheModuleIsSavedForTheSeries()
     {
-        using (var window = DesignCenter.Program.Start())
+        using (var window = StartAsAUser.Start())
         using (AnswerMessages())
         {
             CardView cards;
@@ -93,7 +93,7 @@ public class SashOpenWayTests
     [Fact]
     public void AnOpenWaysLockPointIsSavedAndCopiedToAnotherOpenWay()
     {
-        using (var window = DesignCenter.Program.Start())
+        using (var window = StartAsAUser.Start())
         using (AnswerMessages())
         {
             CardView cards;

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -48,21 +49,21 @@ internal static class StartAsAUser
             Application.DoEvents();
             user.Start();
             var context = SynchronizationContext.Current;
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             SynchronizationContext.SetSynchronizationContext(new ThisThread());
-            try
-            {
-                return Program.Start();
-            }
-            finally
-            {
+            var window = Program.Start();
+            if (window == null)
                 SynchronizationContext.SetSynchronizationContext(context);
-            }
+            else
+                window.Disposed += (s, e) => SynchronizationContext.SetSynchronizationContext(context);
+            return window;
         }
     }
 
     /// <summary>
-    /// As in the program, the registration's awaits come back to the thread of its windows, as its
-    /// messages are pumped (Mono's own context posts to the thread that made its first one).
+    /// As in the program, the awaits of its windows come back to their thread as its messages are
+    /// pumped, until the main window goes. (Mono's own context, which its windows would put in place,
+    /// posts to the thread that made its first one, which needn't be this test's.)
     /// </summary>
     private class ThisThread : SynchronizationContext
     {
@@ -70,7 +71,8 @@ internal static class StartAsAUser
 
         public ThisThread()
         {
-            control.CreateControl();
+            // Its window, made now on this thread: the thread that gets what is posted.
+            GC.KeepAlive(control.Handle);
         }
 
         public override void Post(SendOrPostCallback d, object state)

@@ -10,13 +10,6 @@ using Xunit;
 [Collection("main server")]
 public class StartTests
 {
-    public StartTests()
-    {
-        // The windows' awaits go on without a message loop here: under Mono the windows' context
-        // posts to the thread that made it first, which needn't be this test's.
-        WindowsFormsSynchronizationContext.AutoInstall = false;
-    }
-
     [Fact]
     public void StartTakesTheRegistrationLoadsTheUserFromTheMainServerAndCreatesTheMainWindow()
     {
