@@ -1,6 +1,7 @@
 // The main server's calls of the design editor whose meaning isn't the generic REST one: an order
-// saved whole (its design order, production order and lists, the contract's money their total) and read back by order, a window code
-// checked for uniqueness in its contract, a template's use counted, and an order's annex photos.
+// saved whole (its design order, its production order numbered and its status labelled, its lists;
+// the contract's money its orders') and read back by order, a window code checked for uniqueness in
+// its contract, a template's use counted, and an order's annex photos.
 using System;
 using System.Linq;
 using Newtonsoft.Json.Linq;
@@ -54,23 +55,36 @@ namespace MainServer
             else
             {
                 ccOrder = Add(ccOrders, (JObject)ccOrder.DeepClone());
+                // A new design order is quoted by the system until a price list is entered by hand.
+                if (ccOrder["quote_type"] == null || ccOrder["quote_type"].Type == JTokenType.Null)
+                {
+                    ccOrder["quote_type"] = 0;
+                }
             }
             var order = Find(orders, (string)ccOrder["order_id"]) ?? Add(orders, new JObject { ["id"] = 0 });
             ccOrder["order_id"] = order["id"];
             ccOrder["finance_group_id"] = Field(info, "financeGroupId");
+            // The design order is the order panel's product at its size.
+            ccOrder["script_id"] = Field(info, "scriptId");
+            ccOrder["width"] = Field(info, "width");
+            ccOrder["height"] = Field(info, "height");
             double money = mapper["OutitemMoneyList"] is JArray moneys ? moneys.Sum(m => m["money"] == null || m["money"].Type == JTokenType.Null ? 0 : (double)m["money"]) : 0;
             order.Merge(new JObject
             {
                 ["cc_code"] = Field(info, "cc_code"),
                 ["product_name"] = ccOrder["product_name"],
                 ["count"] = Field(info, "count"),
+                ["width"] = Field(info, "width"),
+                ["height"] = Field(info, "height"),
                 ["money"] = money,
                 ["money_sum"] = money,
                 ["finance_group_id"] = Field(info, "financeGroupId"),
                 ["script_id"] = Field(info, "scriptId"),
                 ["customer_id"] = Field(info, "customerId"),
                 ["cc_order_id"] = ccOrder["id"],
-                ["status"] = ccOrder["order_status"]
+                ["status"] = ccOrder["order_status"],
+                ["status_label"] = StatusLabel((string)ccOrder["order_status"]),
+                ["order_code"] = order["order_code"] ?? string.Format("DD-{0:000}", (int)order["id"])
             });
             foreach (var list in OrderLists)
             {

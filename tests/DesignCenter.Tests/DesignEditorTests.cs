@@ -152,5 +152,24 @@ public class DesignEditorTests
         var lists = await MyHttpClient.GetAsyncData2<OrderOutitemMapper>("api/CCOutitem/GetOutitemMaterialByOrderId?order_id=" + order.id);
         Assert.NotEmpty(lists.OutitemBomList);
         Assert.Contains(lists.OutitemMoneyList, m => m.money > 0);
+        // Its glass, as the order list exports it: the frame's glass in its place, of the order.
+        var glass = (await MyHttpClient.GetAsyncData2<System.Collections.Generic.List<OrderOutitemMapper>>("api/Export/GetOutitemGlassList?ids=" + order.id)).Single().OutitemGlassList;
+        Assert.Equal("FF1", Assert.Single(glass, g => g.order_id == order.id).location);
+    }
+
+    [Fact]
+    public void TheToolBarsOtherSashButtonsSelectTheirDrawTools()
+    {
+        using (var dlg = new DesignEditorDlg())
+        {
+            var items = ScreenTests.Field<DevExpress.XtraBars.BarManager>(dlg, "barManager1").Items;
+            var canvas = ScreenTests.Field<Canvas.Design.DesignCanvas>(dlg, "m_canvas");
+            var tools = new[] { "百叶窗", LouverSash.MenuName, "折叠百叶扇", FoldLouverLeaf.MenuName, "折叠玻扇", FoldLeaf.MenuName, "折叠纱扇", FoldScreenLeaf.MenuName, "提拉纱扇", VScreenSash.MenuName, "俯视图", TopView.ObjectType };
+            for (int i = 0; i < tools.Length; i += 2)
+            {
+                typeof(DevExpress.XtraBars.BarItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(items.Cast<DevExpress.XtraBars.BarItem>().Single(b => b.Caption == tools[i]), new object[] { null });
+                Assert.Equal(tools[i + 1], typeof(CanvasCtrl).GetField("m_drawObjectId", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(canvas));
+            }
+        }
     }
 }

@@ -11,11 +11,14 @@ using Xunit;
 public class StartTests
 {
     [Fact]
-    public void StartLoadsTheUserFromTheMainServerAndCreatesTheMainWindow()
+    public void StartTakesTheRegistrationLoadsTheUserFromTheMainServerAndCreatesTheMainWindow()
     {
-        using (var window = Program.Start())
+        using (var window = StartAsAUser.Start())
         {
+            // The registration that the seed's phone finds is the program's, before the user loads.
+            Assert.Equal(1, CydeTo.Config.Config.Instance.registerId);
             var user = CydeTo.Program.CurrentUserEntity;
+            Assert.Equal("示例门窗", user.Company.name);
             Assert.Equal("admin", user.name);
             Assert.True(user.IsAdmin);
             Assert.False(user.IsAgent);
@@ -48,6 +51,23 @@ public class StartTests
             Pump(() => ((DevExpress.XtraGrid.GridControl)cards.GetValue(openWays)).DataSource != null);
             Assert.NotNull(((DevExpress.XtraGrid.GridControl)cards.GetValue(openWays)).DataSource);
         }
+    }
+
+    [Fact]
+    public void AUserTheMainServerDoesNotKnowIsNamedAndEndsTheStart()
+    {
+        // The settings' user, admin, taken off the main server for the while.
+        var admin = Task.Run(() => CydeTo.MyHttpClient.GetHttpClient().DeleteAsync("api/User/Deleteuser/1").Result.Content.ReadAsStringAsync()).Result;
+        var messages = new System.Collections.Generic.List<string>();
+        try
+        {
+            Assert.Null(StartAsAUser.Start(messages));
+        }
+        finally
+        {
+            Task.Run(() => CydeTo.MyHttpClient.GetHttpClient().PostAsync("api/User/Postuser", new System.Net.Http.StringContent(admin, System.Text.Encoding.UTF8, "application/json"))).Wait();
+        }
+        Assert.Equal("用户 admin 不存在", Assert.Single(messages));
     }
 
     private static void Pump(Func<bool> done)
