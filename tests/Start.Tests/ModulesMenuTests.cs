@@ -118,7 +118,7 @@ public class ModulesMenuTests
     // are open; they must all be taken, with no dialog left open, within a minute.
     private static void InMenu(string entry, params Func<Action>[] steps)
     {
-        using (var window = Program.Start())
+        using (var window = StartAsAUser.Start())
         {
             window.Show();
             int next = 0;
