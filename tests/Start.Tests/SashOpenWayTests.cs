@@ -83,7 +83,7 @@ public class SashOpenWayTests
     [Fact]
     public void AnOpenWayTickedInTheModuleIsSavedForTheSeries()
     {
-        using (var window = DesignCenter.Program.Start())
+        using (var window = StartAsAUser.Start())
         using (AnswerMessages())
         {
             CardView cards;
@@ -100,7 +100,7 @@ public class SashOpenWayTests
     [Fact]
     public void AnOpenWaysLockPointIsSavedAndCopiedToAnotherOpenWay()
     {
-        using (var window = DesignCenter.Program.Start())
+        using (var window = StartAsAUser.Start())
         using (AnswerMessages())
         {
             CardView cards;
