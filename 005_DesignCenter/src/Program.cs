@@ -4,6 +4,7 @@ using System.Configuration;
 using System.Linq;
 using System.Windows.Forms;
 using CydeTo.Config;
+using CydeTo.DataTools;
 
 namespace DesignCenter
 {
@@ -70,13 +71,20 @@ namespace DesignCenter
 
         /// <summary>
         /// The user with its parameters and rights, and the company's features and its announcement, as
-        /// they stand at sign-in.
+        /// they stand at sign-in; then the master data that the screens read without loading it.
         /// </summary>
         private static async System.Threading.Tasks.Task Load(string userName)
         {
             CydeTo.Program.CurrentUserEntity = await CydeTo.UserEntity.Load(userName);
             await CydeTo.Services.CcCenterService.CcCenterService.Init();
             await CydeTo.Services.CcCommonApiServices.AnnouncementService.Init();
+            var loaders = DataLoaderFactory.Instance;
+            foreach (var loader in new IDataLoader[] { loaders.ProductType, loaders.Profile, loaders.GetLoader<ProfileSolutionItemData>(), loaders.GetLoader<AddonData>(),
+                loaders.GetLoader<GlassData>(), loaders.GetLoader<GlassValidation>(), loaders.GetLoader<CCGlassSolutionItem>(), loaders.GetLoader<OrderFormatData>(), loaders.GetLoader<PendingOrderProcess>() })
+            {
+                await loader.Load(true);
+            }
+            await new RelationManager().LoadData(true);
         }
 
         /// <summary>

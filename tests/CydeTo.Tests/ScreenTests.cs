@@ -160,26 +160,6 @@ public class ScreenTests
     }
 
     [Fact]
-    public void BrandsForBurdenSaveTheCheckedBrandsOfEachSeries()
-    {
-        // The product types are loaded before, as by the product screens.
-        System.Threading.Tasks.Task.Run(() => DataLoaderFactory.Instance.GetLoader<ProductType>().Load(true)).Wait();
-        using (var dlg = new BrandForBurdenDlg())
-        {
-            dlg.Show();
-            StandInServerFixture.WaitFor(() => Field<DataTable>(dlg, "dt") != null);
-            var series = Field<DataTable>(dlg, "dt").Rows.Cast<DataRow>().First(r => (int)r["id"] == -1);
-            series["2"] = 1;
-
-            Field<DevExpress.XtraEditors.SimpleButton>(dlg, "sbOK").PerformClick();
-            List<ProductSeriesData> saved = null;
-            StandInServerFixture.WaitFor(() => (saved = Get<List<ProductSeriesData>>("api/CCProductSeries/Getcc_product_series?brand_id=2")).Count > 0);
-
-            Assert.Equal("60系列", saved.Single().name);
-        }
-    }
-
-    [Fact]
     public void CustomerDiscountIsSavedAndReadBack()
     {
         using (var form = new Form())

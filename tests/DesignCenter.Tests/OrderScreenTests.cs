@@ -26,9 +26,8 @@ public class OrderScreenTests
     [Fact]
     public async Task GlassEditorDlgListsTheRulesAndSavesTheGlass()
     {
-        await ScreenTests.SignIn();
-        await new GlassDataHelper().LoadData();
-        await DataLoaderFactory.Instance.GetLoader<GlassValidation>().Load();
+        // The glasses and their rules, as the program's start loads them.
+        StartAsAUser.Start().Dispose();
         var saved = new TaskCompletionSource<bool>();
         using (var dlg = new GlassEditorDlg(GlassDataHelper.GlassDatas.First(g => g.id == 2)))
         {

@@ -71,8 +71,8 @@ public class ScreenTests
     [Fact]
     public async Task AddFogOrderFormatDlgBuildsAFormat()
     {
-        await SignIn();
-        await new OrderFormatDataHelper().LoadData();
+        // The formats, as the program's start loads them.
+        StartAsAUser.Start().Dispose();
         var created = new TaskCompletionSource<OrderFormatData>();
         using (var dlg = new AddFogOrderFormatDlg())
         {

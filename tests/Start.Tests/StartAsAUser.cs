@@ -45,12 +45,11 @@ internal static class StartAsAUser
                     }
                 }
             };
-            // Under Mono a timer starts only on a thread that has its message queue.
-            Application.DoEvents();
-            user.Start();
             var context = SynchronizationContext.Current;
             WindowsFormsSynchronizationContext.AutoInstall = false;
+            // Its window gives this thread its message queue, without which a timer doesn't start under Mono.
             SynchronizationContext.SetSynchronizationContext(new ThisThread());
+            user.Start();
             var window = Program.Start();
             if (window == null)
                 SynchronizationContext.SetSynchronizationContext(context);
