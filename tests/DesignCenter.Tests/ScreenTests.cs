@@ -6,7 +6,6 @@ using System.Reflection;
 using System.Threading.Tasks;
 using CydeTo;
 using CydeTo.DataTools;
-using DesignCenter.ProductManagement;
 using DesignCenter.SystemConfiguration;
 using DevExpress.XtraEditors;
 using Xunit;
@@ -66,31 +65,5 @@ public class ScreenTests
         var rights = await MyHttpClient.GetAsyncData2<List<Privilege_ActionData>>("api/Role/GetPrivilegeActionByRole?rolename=经销商");
         Assert.Equal(new[] { "cc订单列表--->添加订单" }, rights.Select(p => p.Name));
         Assert.Contains(await MyHttpClient.GetAsyncData2<List<Privilege_ActionData>>("api/Role/GetPrivilegeActionByRole?rolename=管理员"), p => p.Name == "cc报表--->报表设计");
-    }
-
-    [Fact]
-    public async Task AddFogOrderFormatDlgBuildsAFormat()
-    {
-        // The formats, as the program's start loads them.
-        StartAsAUser.Start().Dispose();
-        var created = new TaskCompletionSource<OrderFormatData>();
-        using (var dlg = new AddFogOrderFormatDlg())
-        {
-            dlg.OnCreateFormatCompleted += (format, table) => created.SetResult(format);
-            Field<TextEdit>(dlg, "textEditName").Text = "Glass";
-            Click(dlg, "sbAdd_Click");
-            Click(dlg, "sbAdd_Click");
-            var rows = (DataTable)Field<DevExpress.XtraGrid.GridControl>(dlg, "gridControl1").DataSource;
-            rows.Rows[0]["Value"] = "Clear";
-            rows.Rows[0]["Price"] = "10";
-            rows.Rows[1]["Value"] = "Tinted";
-            rows.Rows[1]["Price"] = "20";
-            Click(dlg, "sbSave_Click");
-            Assert.Same(created.Task, await Task.WhenAny(created.Task, Task.Delay(10000)));
-        }
-        var stored = (await MyHttpClient.GetAsyncData2<List<OrderFormatData>>("api/OrderForm/Getorder_format")).Last();
-        Assert.Equal("Glass", stored.name);
-        Assert.Equal("Clear;Tinted", stored.combox_list);
-        Assert.Equal("10;20", stored.price_list);
     }
 }

@@ -65,6 +65,41 @@ public class ModulesMenuTests
     }
 
     [Fact]
+    public void ANewOrderFormatIsSavedWithTwoValuesOneWithAPicture()
+    {
+        string picture = Path.Combine(Path.GetTempPath(), "format-value.png");
+        using (var image = new System.Drawing.Bitmap(8, 6))
+            image.Save(picture, System.Drawing.Imaging.ImageFormat.Png);
+
+        InMenu("New order format",
+            Step<DesignCenter.ProductManagement.AddFogOrderFormatDlg>(d => true, d =>
+            {
+                Field<TextEdit>(d, "textEditName").Text = "Frame colour";
+                Field<SimpleButton>(d, "sbAdd").PerformClick();
+                Field<SimpleButton>(d, "sbAdd").PerformClick();
+                var values = Field<GridView>(d, "gridView1");
+                values.SetRowCellValue(0, values.Columns.ColumnByFieldName("Value"), "White");
+                values.SetRowCellValue(1, values.Columns.ColumnByFieldName("Value"), "Oak");
+                values.SetRowCellValue(1, values.Columns.ColumnByFieldName("Price"), "30");
+                var grid = Field<GridControl>(d, "gridControl1").Controls.OfType<DataGridView>().Single();
+                var column = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "image").Index;
+                grid.CurrentCell = grid.Rows[1].Cells[column];
+                typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(column, 1, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)) });
+            }),
+            ChooseFile(picture),
+            Step<DesignCenter.ProductManagement.AddFogOrderFormatDlg>(d => !string.IsNullOrEmpty(Field<GridView>(d, "gridView1").GetDataRow(1)["thumb_url"] as string), d =>
+                Field<SimpleButton>(d, "sbSave").PerformClick()));
+
+        var format = JArray.Parse(Server.GetStringAsync("api/OrderForm/Getorder_format?label=Frame colour").Result).Single();
+        Assert.Equal("White;Oak", (string)format["combox_list"]);
+        Assert.Equal(";30", (string)format["price_list"]);
+        var pictures = ((string)format["thumb_url"]).Split('|');
+        Assert.Equal("", pictures[0]);
+        Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' }, Server.GetByteArrayAsync(pictures[1]).Result.Take(4));
+    }
+
+    [Fact]
     public void ATemplatesPriceLinesAreSavedFromTheDesignLibrary()
     {
         var template = JObject.Parse(Server.PostAsync("api/CCDesign/Postcc_design", new StringContent("{\"name\":\"Library W\"}", System.Text.Encoding.UTF8, "application/json")).Result.Content.ReadAsStringAsync().Result);
@@ -92,6 +127,13 @@ public class ModulesMenuTests
         var saved = JObject.Parse(Server.GetStringAsync("api/CCDesign/Getcc_design/" + template["id"]).Result);
         Assert.Equal(48, (double)saved["money_sum"], 3);
         Assert.Equal("Handle", (string)saved["DesignMoneyList"].Single()["name"]);
+    }
+
+    [Fact]
+    public void BrandsForBurdenOpenAsADialogThatCancelCloses()
+    {
+        InMenu("Brands for burden",
+            Step<CydeTo.UiTools.BrandForBurdenDlg>(d => true, d => Field<SimpleButton>(d, "sbCancel").PerformClick()));
     }
 
     // A step of a dialog that the menu opens: once the dialog is open and ready, what the user does on it.
@@ -124,7 +166,9 @@ public class ModulesMenuTests
             int next = 0;
             var left = new List<string>();
             var watch = Stopwatch.StartNew();
-            Func<IEnumerable<Form>> dialogs = () => Application.OpenForms.Cast<Form>().Where(f => f != window && !f.IsMdiChild).ToList();
+            // The dialogs opened from here on (a notice of an earlier try may still stand).
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            Func<IEnumerable<Form>> dialogs = () => Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f) && !f.IsMdiChild).ToList();
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
@@ -139,7 +183,7 @@ public class ModulesMenuTests
                 if (watch.Elapsed > TimeSpan.FromMinutes(1))
                     foreach (var form in dialogs())
                     {
-                        left.Add(form.Text);
+                        left.Add(form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form) as string ?? form.Text);
                         form.Close();
                     }
             };

@@ -64,6 +64,9 @@ public class SashOpenWayTests
         return module;
     }
 
+    // The message boxes answered so far.
+    private static int answered;
+
     // Answers the message boxes as they show: OK where there is one.
     private static Timer AnswerMessages()
     {
@@ -74,6 +77,7 @@ public class SashOpenWayTests
             {
                 var ok = box.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.OK || b.Text.Replace("&", "") == "OK");
                 if (ok != null) ok.PerformClick(); else box.Close();
+                answered++;
             }
         };
         timer.Start();
@@ -91,8 +95,11 @@ public class SashOpenWayTests
             var module = OpenWays(window, out cards, out ticked);
             // The series' stored TwoLeaf_01_10 shows ticked; the first card ticked too is saved with it.
             cards.SetRowCellValue(0, ticked, true);
+            int notices = answered;
             Field<SimpleButton>(module, "sbSave").PerformClick();
             Pump(() => Stored<CCSashSettingData>("api/CCSashSetting/Getcc_sash_setting?category_id=2").Any(s => s.openway == SashOpenWayHelper.TwoLeaf[0]));
+            // The save's notice is answered before the window goes.
+            Pump(() => answered > notices);
             Assert.Contains(Stored<CCSashSettingData>("api/CCSashSetting/Getcc_sash_setting?category_id=2"), s => s.openway == "TwoLeaf_01_10" && s.is_default);
         }
     }
