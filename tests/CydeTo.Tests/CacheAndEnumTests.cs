@@ -1,8 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
-using System.Reflection;
-using System.Windows.Forms;
 using CydeTo.Caching;
 using CydeTo.DataTools;
 using CydeTo.Extensions;
@@ -52,25 +49,5 @@ public class CacheAndEnumTests
     {
         var data = CryptorEngine.Encrypt("{\"功能\":1}", "key", true);
         Assert.Equal("{\"功能\":1}", CryptorEngine.Decrypt(data, "key", true));
-    }
-
-    [Fact]
-    public void TheSeriesTreeSaysInTheTablesWordsThatNothingWasCopied()
-    {
-        string shown = null;
-        var answer = new Timer { Interval = 100 };
-        answer.Tick += (s, e) =>
-        {
-            foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-            {
-                shown = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
-                box.Close();
-            }
-        };
-        answer.Start();
-        using (var view = new CydeTo.ProductSeriesTreeView())
-            view.PasteSolution(null);
-        answer.Stop();
-        Assert.Equal("没有可复制项目", shown);
     }
 }

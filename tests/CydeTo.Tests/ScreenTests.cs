@@ -130,6 +130,26 @@ public class ScreenTests
     }
 
     [Fact]
+    public void TheSeriesTreeSaysInTheTablesWordsThatNothingWasCopied()
+    {
+        string shown = null;
+        var answer = new Timer { Interval = 100 };
+        answer.Tick += (s, e) =>
+        {
+            foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+            {
+                shown = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+                box.Close();
+            }
+        };
+        answer.Start();
+        using (var view = new ProductSeriesTreeView())
+            view.PasteSolution(null);
+        answer.Stop();
+        Assert.Equal("没有可复制项目", shown);
+    }
+
+    [Fact]
     public void ReportCentreSavesTheClickedTemplatesGroupName()
     {
         using (var wizard = new ReportWizard())

@@ -68,7 +68,7 @@ public class MainServerFixture : IDisposable
             {
                 HttpListenerContext context;
                 try { context = listener.GetContext(); } catch (Exception) { return; }
-                ThreadPool.QueueUserWorkItem(_ => PassOn(context));
+                PassOn(context);
             }
         }) { IsBackground = true }.Start();
     }
@@ -93,40 +93,49 @@ public class MainServerFixture : IDisposable
             return received.Where(r => r.Host == host).ToList();
     }
 
-    private void PassOn(HttpListenerContext context)
+    // Awaits each step, so that no thread waits for the stand-in while the program's own calls need one.
+    private async void PassOn(HttpListenerContext context)
     {
         var request = context.Request;
         var body = new MemoryStream();
-        request.InputStream.CopyTo(body);
         int host = Array.IndexOf(ports, request.Url.Port);
-        var kept = new Request { Host = Hosts[host], Method = request.HttpMethod, Path = request.Url.PathAndQuery, Body = Encoding.UTF8.GetString(body.ToArray()), Authorization = request.Headers["Authorization"] };
-
-        var call = new HttpRequestMessage(new HttpMethod(request.HttpMethod), string.Format("http://127.0.0.1:{0}{1}", standIn + host, request.Url.PathAndQuery));
-        if (request.HasEntityBody)
-            call.Content = new ByteArrayContent(body.ToArray());
-        foreach (string name in request.Headers.AllKeys.Except(NotPassedOn, StringComparer.OrdinalIgnoreCase))
-        {
-            if (!call.Headers.TryAddWithoutValidation(name, request.Headers[name]))
-                call.Content?.Headers.TryAddWithoutValidation(name, request.Headers[name]);
-        }
+        var kept = new Request { Host = Hosts[host], Method = request.HttpMethod, Path = request.Url.PathAndQuery, Authorization = request.Headers["Authorization"] };
         try
         {
-            var answer = passOn.SendAsync(call).Result;
-            var bytes = answer.Content.ReadAsByteArrayAsync().Result;
+            await request.InputStream.CopyToAsync(body);
+            kept.Body = Encoding.UTF8.GetString(body.ToArray());
+            var call = new HttpRequestMessage(new HttpMethod(request.HttpMethod), string.Format("http://127.0.0.1:{0}{1}", standIn + host, request.Url.PathAndQuery));
+            if (request.HasEntityBody)
+                call.Content = new ByteArrayContent(body.ToArray());
+            foreach (string name in request.Headers.AllKeys.Except(NotPassedOn, StringComparer.OrdinalIgnoreCase))
+            {
+                if (!call.Headers.TryAddWithoutValidation(name, request.Headers[name]))
+                    call.Content?.Headers.TryAddWithoutValidation(name, request.Headers[name]);
+            }
+            var answer = await passOn.SendAsync(call);
+            var bytes = await answer.Content.ReadAsByteArrayAsync();
             kept.Answer = Encoding.UTF8.GetString(bytes);
             context.Response.StatusCode = (int)answer.StatusCode;
             context.Response.ContentType = answer.Content.Headers.ContentType?.ToString();
             foreach (var header in answer.Headers.Where(h => h.Key != "Transfer-Encoding" && h.Key != "Connection" && h.Key != "Date" && h.Key != "Server"))
                 context.Response.Headers.Add(header.Key, string.Join(",", header.Value));
-            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+            await context.Response.OutputStream.WriteAsync(bytes, 0, bytes.Length);
         }
         catch (Exception)
         {
-            context.Response.StatusCode = 502;
+            kept.Answer = null;
         }
         lock (received)
             received.Add(kept);
-        context.Response.Close();
+        try
+        {
+            if (kept.Answer == null)
+                context.Response.StatusCode = 502;
+            context.Response.Close();
+        }
+        catch (Exception)
+        {
+        }
     }
 
     public void Dispose()
