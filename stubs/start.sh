@@ -28,6 +28,7 @@ cat > "$out/settings.local.config" <<CONFIG
   <add key="opApiTest" value="$(at 9)" />
   <add key="ralmerel" value="$(at 10 /)" />
   <add key="colorCards" value="$(at 11 /)" />
+  <add key="wechat" value="$(at 12 /api/)" />
   <add key="user" value="${USER_NAME:-admin}" />
 </appSettings>
 CONFIG

@@ -2,7 +2,8 @@
 // work on the stored records: the product-series tree's default, sort, copy and paste calls, the
 // report centre's group name and order status (with its log), the registration lookup, the
 // profile editor's item delete, save and add on the canvas, an order read with its contract, a series'
-// open ways saved, and the lock settings of an open way saved and cloned to other series.
+// open ways saved, and the lock settings of an open way saved and cloned to other series; and the
+// WeChat service's order confirmation.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -478,6 +479,38 @@ namespace MainServer
                 }
             }
             return added;
+        }
+
+        /// <summary>
+        /// The WeChat service's order confirmation: a contract's request (its fields signed with the
+        /// MD5 of them sorted, as "key=value" joined by "&") is kept as the confirmation message sent
+        /// for it and answered with it; a wrong signature is refused. GET lists the messages kept,
+        /// filtered by the query's fields.
+        /// </summary>
+        private static JToken WeChat(JObject data, Call call)
+        {
+            var messages = Records(data, "confirm-order");
+            if (call.Is("GET", "cc/template-message-confirm-order"))
+            {
+                return new JArray(Filter(messages, call));
+            }
+            if (!call.Is("POST", "cc/template-message-confirm-order"))
+            {
+                return null;
+            }
+            var form = call.Form;
+            var fields = form.AllKeys.Where(k => k != "sign").OrderBy(k => k, StringComparer.Ordinal).Select(k => k + "=" + form[k]);
+            using (var md5 = System.Security.Cryptography.MD5.Create())
+            {
+                var sign = string.Concat(md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(string.Join("&", fields))).Select(b => b.ToString("x2")));
+                if (sign != form["sign"])
+                {
+                    call.Status = 400;
+                    return new JObject { ["code"] = 40003, ["message"] = "wrong sign" };
+                }
+            }
+            var message = Add(messages, new JObject { ["fog_id"] = int.Parse(form["fog_id"]), ["timestamp"] = form["timestamp"], ["sign"] = form["sign"] });
+            return new JObject { ["code"] = 0, ["message"] = "", ["data"] = message };
         }
     }
 }

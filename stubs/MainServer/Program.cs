@@ -19,7 +19,7 @@ namespace MainServer
         /// <summary>
         /// The hosts served, by port: the first on the given port, each next one on the next port.
         /// </summary>
-        public static readonly string[] Hosts = { "mainServer", "ucenter", "ccCenter", "profileCentre", "payGateway", "commonApi", "statsLogger", "formulaLogger", "mallApi", "opApi", "ralmerel", "colorCards" };
+        public static readonly string[] Hosts = { "mainServer", "ucenter", "ccCenter", "profileCentre", "payGateway", "commonApi", "statsLogger", "formulaLogger", "mallApi", "opApi", "ralmerel", "colorCards", "wechat" };
 
         private readonly JObject store;
 
@@ -145,6 +145,8 @@ namespace MainServer
                     return Ralmerel(data, call);
                 case "colorCards":
                     return ColorCards(data, call);
+                case "wechat":
+                    return WeChat(data, call);
             }
             return Refuse(call);
         }

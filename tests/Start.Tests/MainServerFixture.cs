@@ -21,7 +21,7 @@ using Xunit;
 public class MainServerFixture : IDisposable
 {
     // The hosts in the order the stand-in serves them from its first port.
-    private static readonly string[] Hosts = { "mainServer", "ucenter", "ccCenter", "profileCentre", "payGateway", "commonApi", "statsLogger", "formulaLogger", "mallApi", "opApi", "ralmerel", "colorCards" };
+    private static readonly string[] Hosts = { "mainServer", "ucenter", "ccCenter", "profileCentre", "payGateway", "commonApi", "statsLogger", "formulaLogger", "mallApi", "opApi", "ralmerel", "colorCards", "wechat" };
 
     private static readonly string[] NotPassedOn = { "Host", "Connection", "Content-Length", "Expect", "Keep-Alive" };
 

@@ -135,7 +135,7 @@ namespace DesignCenter.Order {
             bbiwechatConfirm.Enabled = false;
 
             try {
-                using (var httpClient = MyHttpClient.GetHttpClient("http://wechat.example/api/")) {
+                using (var httpClient = MyHttpClient.GetHttpClient(CydeTo.Config.Config.Setting("wechat", "http://wechat.example/api/"))) {
 
                     // Must run before the post, because the form body is built from _parameters.
                     ComputeSignature();

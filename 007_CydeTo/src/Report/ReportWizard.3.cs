@@ -77,7 +77,7 @@ namespace CydeTo.Report
 			bool flag = await OAuthServiceFactory.User.Authorization(Program.CurrentUserEntity.User.ucenter_phone, Program.CurrentUserEntity.User.password);
 			if (flag)
 				token = OAuthServiceFactory.User.AccessToken;
-			string url = string.Format("http://ucenter.example/api/sso/redirect?access_token={0}&app_id=YOUR_APP_ID&module=workorder", token);
+			string url = string.Format("{0}/api/sso/redirect?access_token={1}&app_id=YOUR_APP_ID&module=workorder", Config.Config.Setting("ucenter", "http://ucenter.example"), token);
 			System.Diagnostics.Process.Start(url);
 		}
 

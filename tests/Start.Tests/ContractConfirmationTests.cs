@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DesignCenter.Order;
+using DesignCenter.OrderNavigator.CommonControl;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+// A contract's confirmation by WeChat, from the contract that the start's Modules menu lists.
+[Collection("main server")]
+public class ContractConfirmationTests
+{
+    private readonly MainServerFixture server;
+
+    public ContractConfirmationTests(MainServerFixture server)
+    {
+        this.server = server;
+    }
+
+    private static T Field<T>(object owner, string name)
+    {
+        return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+    }
+
+    private static void Pump(Func<bool> done)
+    {
+        for (int i = 0; i < 400 && !done(); i++)
+        {
+            Application.DoEvents();
+            System.Threading.Thread.Sleep(25);
+        }
+        Assert.True(done());
+    }
+
+    [Fact]
+    public void AContractIsSentToWeChatSignedAndTheSendIsLogged()
+    {
+        using (var window = StartAsAUser.Start())
+        {
+            window.Show();
+            ((ToolStripMenuItem)window.MainMenuStrip.Items[0]).DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Contracts").PerformClick();
+            var list = window.MdiChildren.SelectMany(f => f.Controls.OfType<OrderGroupListControl>()).Single();
+            var rows = Field<GridView>(list, "gvMain");
+            Pump(() => rows.RowCount > 0);
+            rows.FocusedRowHandle = Enumerable.Range(0, rows.RowCount).First(h => (string)rows.GetRowCellValue(h, "GroupCode") == "HT-001");
+            var grid = Field<GridControl>(list, "gc_Main").Controls.OfType<DataGridView>().Single();
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { EventArgs.Empty });
+            var contract = window.MdiChildren.OfType<OrderGroupDlg>().Single();
+            Pump(() => contract.CurrentGroup?.Orders?.Count > 0);
+
+            // The button as the contract's tool bars show it.
+            Func<Control, IEnumerable<Control>> within = null;
+            within = c => c.Controls.Cast<Control>().SelectMany(inner => new[] { inner }.Concat(within(inner)));
+            within(contract).OfType<ToolStrip>().SelectMany(b => b.Items.Cast<ToolStripItem>()).Single(i => i.Text == "微信确认").PerformClick();
+            Pump(() => server.Received("statsLogger").Any(r => r.Body.Contains("\"send_wechat_confirm\"")));
+
+            // The log follows the WeChat service's answer to the contract's signed request.
+            var sent = server.Received("wechat").Single();
+            Assert.Equal("POST /api/cc/template-message-confirm-order", sent.ToString());
+            Assert.StartsWith("fog_id=" + contract.CurrentGroup.id + "&timestamp=", sent.Body);
+            Assert.Contains("&sign=", sent.Body);
+        }
+    }
+}
