@@ -49,8 +49,6 @@ namespace CydeTo
             {
                 isSameSeries = true;
             }
-            // This rewrites the shared copy list in place: every item loses its id and points at
-            // the target solution, so pasting the same list again posts the rewritten items.
             CopyItemDatas.ForEach(item =>
             {
                 item.id = -1;
@@ -74,6 +72,7 @@ namespace CydeTo
                     response.EnsureSuccessStatusCode();
 
                     var r = await response.Content.ReadAsAsync<CopySolutionClass>();
+                    var datas = r.ProfileSolutionItems.ConvertAll(o => o.cc_profile);
                     // Navigation properties are cleared before the items go into the shared item
                     // cache, so that cache holds flat records.
                     r.ProfileSolutionItems.ForEach(o =>
@@ -93,12 +92,8 @@ namespace CydeTo
                     // The relation cache is cleared after the relation list grows so that later
                     // lookups include the pasted relations.
                     RelationManager.ClearRelationCache();
-                    // The profile list is collected from r.ProfileSolutionItems after their
-                    // cc_profile was set to null above, so the added entries come from that
-                    // cleared property.
                     if (!isSameSeries && ProfileDataHelper.ProfileDatas != null)
                     {
-                        var datas = r.ProfileSolutionItems.ConvertAll(o => o.cc_profile);
                         ProfileDataHelper.ProfileDatas.AddRange(datas);
                     }
                     

@@ -121,7 +121,7 @@ namespace CydeTo
             if (data == null || data.ProfileSolution == null)
                 return;
             var items = ProfileSolutionItemHelper.ProfileSolutionItemDatas ?? new List<ProfileSolutionItemData>();
-            CopyItemDatas = items.Where(i => i.profile_solution_id == data.ProfileSolution.id).ToList();
+            CopyItemDatas = items.Where(i => i.profile_solution_id == data.ProfileSolution.id).ShallowCopyEntityList();
             CopyItemDatas.ForEach(i => i.cc_profile = i.cc_profile ?? ProfileDataHelper.ProfileDatas?.FirstOrDefault(p => p.id == i.profile_id));
         }
 

@@ -107,7 +107,8 @@ public class ScreenTests
             tree.FocusedNode = solution(1);
             Call(view, "CopySolutionItems");
             tree.FocusedNode = solution(2);
-            int relations = RelationManager.ProfileRelations.Count;
+            int relations = RelationManager.ProfileRelations.Count, profiles = ProfileDataHelper.ProfileDatas.Count;
+            var copied = ProfileSolutionItemHelper.ProfileSolutionItemDatas.Where(i => i.profile_solution_id == 1).Select(i => i.id).ToList();
 
             view.PasteSolution(null);
             StandInServerFixture.WaitFor(() => RelationManager.ProfileRelations.Count > relations);
@@ -126,6 +127,9 @@ public class ScreenTests
             var items = ProfileSolutionItemHelper.ProfileSolutionItemDatas.Where(i => made.ProfileSolutionItems.Any(m => m.id == i.id)).ToList();
             Assert.Equal(made.ProfileSolutionItems.Select(i => i.profile_id), items.Select(i => i.profile_id));
             Assert.All(items, i => Assert.Equal(2, i.profile_solution_id));
+            // The copied solution keeps its items; the new series' profiles join the profile list.
+            Assert.Equal(copied, ProfileSolutionItemHelper.ProfileSolutionItemDatas.Where(i => i.profile_solution_id == 1).Select(i => i.id));
+            Assert.Equal(made.ProfileSolutionItems.Select(i => (int?)i.cc_profile.id), ProfileDataHelper.ProfileDatas.Skip(profiles).Select(p => (int?)p?.id));
         }
     }
 
