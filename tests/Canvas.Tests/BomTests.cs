@@ -41,8 +41,7 @@ namespace Canvas.Tests
         private static JToken Seed()
         {
             string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", ".."));
-            var seed = Path.Combine(root, "stubs", "MainServer", "seed.h8.json");
-            return JObject.Parse(File.ReadAllText(File.Exists(seed) ? seed : Path.Combine(root, "stubs", "MainServer", "seed.json")))["mainServer"];
+            return JObject.Parse(File.ReadAllText(Path.Combine(root, "stubs", "MainServer", "seed.json")))["mainServer"];
         }
 
         private static async Task<ScriptInfoData> Load()
