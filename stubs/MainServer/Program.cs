@@ -3,7 +3,7 @@
 // port, and each outside host of Hosts on the next ports (see OutsideHosts.cs). It keeps, in memory,
 // the JSON records seeded from seed.json, one object a host: each controller of the main server's
 // "api/{Controller}/{Action}[/{id}]" is a collection, and the action's verb says what happens to it.
-// Usage: MainServer [port] [seed file]
+// Usage: MainServer [port] [seed file] [id of a process to end with]
 using System;
 using System.IO;
 using System.Linq;
@@ -46,11 +46,38 @@ namespace MainServer
                 listener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", port + i));
             }
             listener.Start();
+            if (args.Length > 2)
+            {
+                EndWith(int.Parse(args[2]));
+            }
             Console.WriteLine("stand-in servers on 127.0.0.1:{0}-{1}", port, port + Hosts.Length - 1);
             while (true)
             {
                 server.Serve(listener.GetContext(), port);
             }
+        }
+
+        /// <summary>
+        /// Ends the server once the process of that id has ended (a test host that crashed, say), so
+        /// that none is left holding the ports.
+        /// </summary>
+        private static void EndWith(int processId)
+        {
+            new System.Threading.Thread(() =>
+            {
+                while (true)
+                {
+                    System.Threading.Thread.Sleep(500);
+                    try
+                    {
+                        System.Diagnostics.Process.GetProcessById(processId).Dispose();
+                    }
+                    catch (ArgumentException)
+                    {
+                        System.Diagnostics.Process.GetCurrentProcess().Kill();
+                    }
+                }
+            }) { IsBackground = true }.Start();
         }
 
         private void Serve(HttpListenerContext context, int port)

@@ -16,7 +16,7 @@ using Xunit;
 /// (App.config) name the ports of the main server and of the outside hosts they call; each call made
 /// there is kept as the stand-in receives it (Received) and handed on to the stand-in, which answers
 /// from 127.0.0.1:18881 (or the port given) on, one port a host. For the tests of the collection
-/// "main server".
+/// "main server". The stand-in ends with the test host, were it to crash.
 /// </summary>
 public class MainServerFixture : IDisposable
 {
@@ -46,7 +46,7 @@ public class MainServerFixture : IDisposable
         this.standIn = standIn;
         string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", ".."));
         string stub = Path.Combine(root, "stubs", "MainServer");
-        server = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {2} \"{1}\"", Path.Combine(stub, "bin", "Debug", "net48", "MainServer.exe"), Path.Combine(stub, "seed.json"), standIn)) { UseShellExecute = false });
+        server = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {2} \"{1}\" {3}", Path.Combine(stub, "bin", "Debug", "net48", "MainServer.exe"), Path.Combine(stub, "seed.json"), standIn, Process.GetCurrentProcess().Id)) { UseShellExecute = false });
         for (int i = 0; i < 100; i++)
         {
             try
