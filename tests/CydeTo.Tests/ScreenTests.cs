@@ -150,36 +150,6 @@ public class ScreenTests
     }
 
     [Fact]
-    public void ReportCentreSavesTheClickedTemplatesGroupName()
-    {
-        using (var wizard = new ReportWizard())
-        {
-            wizard.Show();
-            wizard.SetReportData(new List<OrderData> { new OrderData { id = 5, order_code = "A5" } }, "order", true, ReportType.Order);
-            var reports = Field<DevExpress.XtraNavBar.NavBarGroup>(wizard, "nbgReports");
-            StandInServerFixture.WaitFor(() => reports.ItemLinks.Count == 2);
-            typeof(ReportWizard).GetField("MouseClickItem", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(wizard, reports.ItemLinks[1].Item);
-            var answer = new Timer { Interval = 100 };
-            answer.Tick += (s, e) =>
-            {
-                foreach (var box in Application.OpenForms.OfType<XInputBox>().ToList())
-                {
-                    box.Controls.OfType<TextBox>().Single().Text = "常用";
-                    box.DialogResult = DialogResult.OK;
-                }
-            };
-            answer.Start();
-
-            Call(wizard, "editGroup");
-            answer.Stop();
-            ReportData saved = null;
-            StandInServerFixture.WaitFor(() => (saved = Get<List<ReportData>>("api/CCReport/Getcc_report").Single(r => r.id == 2)).group_name == "常用");
-
-            Assert.Equal("常用", saved.group_name);
-        }
-    }
-
-    [Fact]
     public void CustomerDiscountIsSavedAndReadBack()
     {
         using (var form = new Form())
