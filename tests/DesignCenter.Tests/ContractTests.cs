@@ -26,21 +26,25 @@ public class ContractTests
         WindowsFormsSynchronizationContext.AutoInstall = false;
     }
 
-    private static async Task InMainWindow(Func<MainWindow, Task> test)
+    // The main window, on a thread of its own with its message loop as the program runs.
+    private static void InMainWindow(Func<MainWindow, Task> test)
     {
-        await SignIn();
-        var mainWindow = typeof(DesignCenter.Program).GetProperty("MainWindow");
-        using (var window = new MainWindow())
-        try
+        OnMessageLoop(async () =>
         {
-            mainWindow.SetValue(null, window);
-            window.Show();
-            await test(window);
-        }
-        finally
-        {
-            mainWindow.SetValue(null, null);
-        }
+            await SignIn();
+            var mainWindow = typeof(DesignCenter.Program).GetProperty("MainWindow");
+            using (var window = new MainWindow())
+            try
+            {
+                mainWindow.SetValue(null, window);
+                window.Show();
+                await test(window);
+            }
+            finally
+            {
+                mainWindow.SetValue(null, null);
+            }
+        });
     }
 
     private static void Choose(MainWindow window, string entry)
@@ -77,9 +81,9 @@ public class ContractTests
     }
 
     [Fact]
-    public Task TheContractListShowsEachContractsCustomerAndMoneyAndChangesNoOrder()
+    public void TheContractListShowsEachContractsCustomerAndMoneyAndChangesNoOrder()
     {
-        return InMainWindow(async window =>
+        InMainWindow(async window =>
         {
             Choose(window, "Contracts");
             var list = window.MdiChildren.SelectMany(f => f.Controls.OfType<OrderGroupListControl>()).Single();
@@ -96,9 +100,9 @@ public class ContractTests
     }
 
     [Fact]
-    public Task AContractOpensOnDoubleClickWithItsOrdersAndItsPendingOrderProject()
+    public void AContractOpensOnDoubleClickWithItsOrdersAndItsPendingOrderProject()
     {
-        return InMainWindow(async window =>
+        InMainWindow(async window =>
         {
             Choose(window, "Contracts");
             var list = window.MdiChildren.SelectMany(f => f.Controls.OfType<OrderGroupListControl>()).Single();
@@ -119,9 +123,9 @@ public class ContractTests
     }
 
     [Fact]
-    public Task AContractsOrderOpensInItsOrderForm()
+    public void AContractsOrderOpensInItsOrderForm()
     {
-        return InMainWindow(async window =>
+        InMainWindow(async window =>
         {
             Choose(window, "Contracts");
             var list = window.MdiChildren.SelectMany(f => f.Controls.OfType<OrderGroupListControl>()).Single();
@@ -139,9 +143,9 @@ public class ContractTests
     }
 
     [Fact]
-    public Task AContractIsMarkedAndItsOrderLogShown()
+    public void AContractIsMarkedAndItsOrderLogShown()
     {
-        return InMainWindow(async window =>
+        InMainWindow(async window =>
         {
             Choose(window, "Contracts");
             var list = window.MdiChildren.SelectMany(f => f.Controls.OfType<OrderGroupListControl>()).Single();
@@ -165,9 +169,9 @@ public class ContractTests
     }
 
     [Fact]
-    public Task ANewContractOpenedAgainIsSavedOnceListedAndReturnedToItsDealer()
+    public void ANewContractOpenedAgainIsSavedOnceListedAndReturnedToItsDealer()
     {
-        return InMainWindow(async window =>
+        InMainWindow(async window =>
         {
             Choose(window, "New contract");
             var contract = window.MdiChildren.OfType<OrderGroupDlg>().Single();
@@ -185,7 +189,7 @@ public class ContractTests
             var rows = await Rows(list, "gvMain", "GroupCode", saved.group_code);
             rows.ClearSelection();
             var returned = new TaskCompletionSource<bool>();
-            var answers = Task.Run(() => AnswerOK(returned.Task));
+            var answers = AnswerOK(returned.Task);
             await (Task)list.GetType().GetMethod("RefuseOrderGroup", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, null);
             returned.SetResult(true);
             await answers;
@@ -195,20 +199,24 @@ public class ContractTests
     }
 
     [Fact]
-    public Task TheOrderListShowsMoneyAndTheStatusAMoveLeavesAndOpensThePriceList()
+    public void TheOrderListShowsMoneyAndTheStatusAMoveLeavesAndOpensThePriceList()
     {
-        return InMainWindow(async window =>
+        InMainWindow(async window =>
         {
             Choose(window, "Orders");
             var list = window.MdiChildren.SelectMany(f => f.Controls.OfType<OrderListControl>()).Single();
             var rows = await Rows(list, "gridView", "order_code", "DD-002");
             Assert.Equal("1200", rows.GetRowCellDisplayText(rows.FocusedRowHandle, "money"));
+            int row = rows.FocusedRowHandle;
             rows.ClearSelection();
-            var move = Task.Run(() => AnswerOK(Until(async () => (await MyHttpClient.GetAsyncData2<OrderData>("api/Orders/Getorders/2")).status == "审核业务")));
+            Func<MainServerFixture.Request> sent = () => server.Received("mainServer").LastOrDefault(r => r.Path.StartsWith("/api/Orders/Postorder"));
+            var move = AnswerOK(Until(() => Task.FromResult(sent() != null)));
             list.GetType().GetMethod("bbiConfirmOrderClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { null, null });
             await move;
-            list.GetType().GetMethod("bbiRefresh_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { null, null });
-            await Until(() => Enumerable.Range(0, rows.RowCount).Any(h => (string)rows.GetRowCellValue(h, "order_code") == "DD-002" && (string)rows.GetRowCellValue(h, "status_label") == "审核业务") ? rows : null);
+            // The move sends the order to business review, and its row shows the status it left.
+            Assert.Equal(string.Format("POST /api/Orders/Postorder?fId=0&&orderIds=2&userId={0}&orderStatus=审核业务", CydeTo.Program.CurrentUserEntity.id), Uri.UnescapeDataString(sent().ToString()));
+            await Until(() => (string)rows.GetRowCellValue(row, "status_label") == "审核业务" ? rows : null);
+            Assert.Equal("DD-002", rows.GetRowCellValue(row, "order_code"));
 
             // The money cell opens the order's price list; the cost column shows for the admin's role.
             Assert.True(Field<DevExpress.XtraGrid.Columns.GridColumn>(list, "gcCost").Visible);

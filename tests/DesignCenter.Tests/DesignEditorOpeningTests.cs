@@ -13,35 +13,14 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 
-// The design editor opened by the contract and the pending-order project from the main window, on one thread with
-// its message loop as the program runs: the screens' awaits and the editor's Shown come back to it.
+// The design editor opened by the contract and the pending-order project from the main window, on the screens'
+// thread with its message loop as the program runs: the screens' awaits and the editor's Shown come back to it.
 [Collection("main server")]
 public class DesignEditorOpeningTests
 {
     public DesignEditorOpeningTests()
     {
         WindowsFormsSynchronizationContext.AutoInstall = false;
-    }
-
-    // Posts the screens' awaits to this thread's message loop (Mono's own context posts to the first thread that used it).
-    private class LoopContext : SynchronizationContext, IDisposable
-    {
-        private readonly Control loop = new Control();
-
-        public LoopContext()
-        {
-            loop.CreateControl();
-        }
-
-        public override void Post(SendOrPostCallback d, object state)
-        {
-            loop.BeginInvoke(d, state);
-        }
-
-        public void Dispose()
-        {
-            loop.Dispose();
-        }
     }
 
     private static void Until(Func<bool> done)
@@ -60,27 +39,26 @@ public class DesignEditorOpeningTests
     private static void InModule<T>(string entry, Action<MainWindow, T> test) where T : Form
     {
         ScreenTests.SignIn().GetAwaiter().GetResult();
-        var context = SynchronizationContext.Current;
-        var loop = new LoopContext();
-        SynchronizationContext.SetSynchronizationContext(loop);
-        var mainWindow = typeof(DesignCenter.Program).GetProperty("MainWindow");
-        using (loop)
-        using (var window = new MainWindow())
-        try
+        ScreenTests.OnMessageLoop(() =>
         {
-            mainWindow.SetValue(null, window);
-            window.Show();
-            ((ToolStripMenuItem)window.MainMenuStrip.Items[0]).DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == entry).PerformClick();
-            var module = window.MdiChildren.OfType<T>().Single();
-            Application.DoEvents();
-            ScreenTests.Field<SearchLookUpEdit>(module, "slueCustomer").EditValue = 1;
-            test(window, module);
-        }
-        finally
-        {
-            mainWindow.SetValue(null, null);
-            SynchronizationContext.SetSynchronizationContext(context);
-        }
+            var mainWindow = typeof(DesignCenter.Program).GetProperty("MainWindow");
+            using (var window = new MainWindow())
+            try
+            {
+                mainWindow.SetValue(null, window);
+                window.Show();
+                ((ToolStripMenuItem)window.MainMenuStrip.Items[0]).DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == entry).PerformClick();
+                var module = window.MdiChildren.OfType<T>().Single();
+                Application.DoEvents();
+                ScreenTests.Field<SearchLookUpEdit>(module, "slueCustomer").EditValue = 1;
+                test(window, module);
+            }
+            finally
+            {
+                mainWindow.SetValue(null, null);
+            }
+            return System.Threading.Tasks.Task.CompletedTask;
+        });
     }
 
     [Fact]

@@ -58,37 +58,40 @@ public class DesignEditorTests
     }
 
     [Fact]
-    public async Task ADrawnWindowSavedAsATemplateLoadsBack()
+    public void ADrawnWindowSavedAsATemplateLoadsBack()
     {
-        await ScreenTests.SignIn();
-        DesignData saved = null;
-        using (var dlg = DrawWindow())
+        ScreenTests.OnMessageLoop(async () =>
         {
-            dlg.ShowModule(true, null);
-            var done = new TaskCompletionSource<DesignData>();
-            dlg.saveDesignCompletedHandler += (design, image) => done.TrySetResult(design);
-            Invoke(dlg, "AddToMyDesign", "两扇推拉窗", 3);
-            Assert.Same(done.Task, await Task.WhenAny(done.Task, Task.Delay(20000)));
-            saved = done.Task.Result;
-        }
-        var stored = await MyHttpClient.GetAsyncData2<DesignData>("api/CCDesign/Getcc_design/" + saved.id);
-        Assert.Equal("两扇推拉窗", stored.name);
-        Assert.Equal(3, stored.catelog_id);
-        Assert.False(string.IsNullOrEmpty(stored.thumb_url));
-        using (var dlg = new DesignEditorDlg())
-        {
-            var shown = new TaskCompletionSource<bool>();
-            dlg.OnShownCompleted += () => shown.TrySetResult(true);
-            dlg.ShowModule(true, stored);
-            Assert.Same(shown.Task, await Task.WhenAny(shown.Task, Task.Delay(20000)));
-            var frame = ScreenTests.Field<DesignModel>(dlg, "_modelData").WindowFrames.Single();
-            Assert.Equal(1500, frame.FrameWidth);
-            Assert.Single(frame.Mullions);
-            Assert.Single(frame.SashList);
-            Assert.Single(frame.GlassList);
-            // The drawing's top view is kept for a quote's top_view_data.
-            Assert.Equal(1500, ScreenTests.Field<DesignModel>(dlg, "_topView").ActiveLayer.Objects.OfType<TopView>().Single().Frame.FrameWidth);
-        }
+            await ScreenTests.SignIn();
+            DesignData saved = null;
+            using (var dlg = DrawWindow())
+            {
+                dlg.ShowModule(true, null);
+                var done = new TaskCompletionSource<DesignData>();
+                dlg.saveDesignCompletedHandler += (design, image) => done.TrySetResult(design);
+                Invoke(dlg, "AddToMyDesign", "两扇推拉窗", 3);
+                Assert.Same(done.Task, await Task.WhenAny(done.Task, Task.Delay(20000)));
+                saved = done.Task.Result;
+            }
+            var stored = await MyHttpClient.GetAsyncData2<DesignData>("api/CCDesign/Getcc_design/" + saved.id);
+            Assert.Equal("两扇推拉窗", stored.name);
+            Assert.Equal(3, stored.catelog_id);
+            Assert.False(string.IsNullOrEmpty(stored.thumb_url));
+            using (var dlg = new DesignEditorDlg())
+            {
+                var shown = new TaskCompletionSource<bool>();
+                dlg.OnShownCompleted += () => shown.TrySetResult(true);
+                dlg.ShowModule(true, stored);
+                Assert.Same(shown.Task, await Task.WhenAny(shown.Task, Task.Delay(20000)));
+                var frame = ScreenTests.Field<DesignModel>(dlg, "_modelData").WindowFrames.Single();
+                Assert.Equal(1500, frame.FrameWidth);
+                Assert.Single(frame.Mullions);
+                Assert.Single(frame.SashList);
+                Assert.Single(frame.GlassList);
+                // The drawing's top view is kept for a quote's top_view_data.
+                Assert.Equal(1500, ScreenTests.Field<DesignModel>(dlg, "_topView").ActiveLayer.Objects.OfType<TopView>().Single().Frame.FrameWidth);
+            }
+        });
     }
 
     // Answers the editor's dialogs as soon as they show: the self-check passes, a change is logged, the "saved, go on?"
@@ -128,23 +131,26 @@ public class DesignEditorTests
     }
 
     [Fact]
-    public async Task AQuoteIsSavedAsAPendingOrderAndReadBack()
+    public void AQuoteIsSavedAsAPendingOrderAndReadBack()
     {
-        await ScreenTests.SignIn();
-        var done = new TaskCompletionSource<CCOrderData>();
-        using (var dlg = await NewOrder(true))
+        ScreenTests.OnMessageLoop(async () =>
         {
-            dlg.OnSavePendingCompleted += o => done.TrySetResult(o);
-            var watcher = Task.Run(() => AnswerDialogs(Task.WhenAny(done.Task, Task.Delay(30000))));
-            typeof(DesignEditorDlg).GetMethod("bbiSave_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { null, null });
-            await watcher;
-            Assert.True(done.Task.IsCompleted);
-        }
-        var stored = await MyHttpClient.GetAsyncData2<CCOrderData>("api/CCOrder/Getcc_order/" + done.Task.Result.id);
-        Assert.Equal(CCOrderStatus.QuotationHadCreated, stored.status);
-        Assert.False(string.IsNullOrEmpty(stored.content_data_url));
-        var lists = await MyHttpClient.GetAsyncData2<OrderOutitemMapper>("api/CCOutitem/GetOutitemMaterialByOrderId?order_id=" + stored.order_id);
-        Assert.Contains(lists.OutitemMoneyList, m => m.money > 0);
+            await ScreenTests.SignIn();
+            var done = new TaskCompletionSource<CCOrderData>();
+            using (var dlg = await NewOrder(true))
+            {
+                dlg.OnSavePendingCompleted += o => done.TrySetResult(o);
+                var watcher = AnswerDialogs(Task.WhenAny(done.Task, Task.Delay(30000)));
+                typeof(DesignEditorDlg).GetMethod("bbiSave_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { null, null });
+                await watcher;
+                Assert.True(done.Task.IsCompleted);
+            }
+            var stored = await MyHttpClient.GetAsyncData2<CCOrderData>("api/CCOrder/Getcc_order/" + done.Task.Result.id);
+            Assert.Equal(CCOrderStatus.QuotationHadCreated, stored.status);
+            Assert.False(string.IsNullOrEmpty(stored.content_data_url));
+            var lists = await MyHttpClient.GetAsyncData2<OrderOutitemMapper>("api/CCOutitem/GetOutitemMaterialByOrderId?order_id=" + stored.order_id);
+            Assert.Contains(lists.OutitemMoneyList, m => m.money > 0);
+        });
     }
 
     // A new production order drawn, chosen and saved with 下单, as the stand-in keeps it.
@@ -155,7 +161,7 @@ public class DesignEditorTests
         using (var dlg = await NewOrder(false))
         {
             dlg.OnSaveOrderCompleted += o => done.TrySetResult(o);
-            var watcher = Task.Run(() => AnswerDialogs(Task.WhenAny(done.Task, Task.Delay(30000))));
+            var watcher = AnswerDialogs(Task.WhenAny(done.Task, Task.Delay(30000)));
             typeof(DesignEditorDlg).GetMethod("bbiSaveOrder_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { null, null });
             await watcher;
             Assert.True(done.Task.IsCompleted);
@@ -164,54 +170,64 @@ public class DesignEditorTests
     }
 
     [Fact]
-    public async Task AProductionOrderIsSavedWithItsBillOfMaterialsAndPrice()
+    public void AProductionOrderIsSavedWithItsBillOfMaterialsAndPrice()
     {
-        var order = await SaveNewOrder();
-        Assert.True(order.money > 0);
-        // The drawing's size, and the series' frame, mullion and sash profiles.
-        Assert.Equal(new double?[] { 1500, 1200 }, new[] { order.width, order.height });
-        var lists = await MyHttpClient.GetAsyncData2<OrderOutitemMapper>("api/CCOutitem/GetOutitemMaterialByOrderId?order_id=" + order.id);
-        Assert.Equal(new[] { "70上框", "70下框", "70中梃", "70推拉扇", "70边框" }, lists.OutitemBomList.Select(b => b.name).Distinct().OrderBy(n => n));
-        Assert.Contains(lists.OutitemMoneyList, m => m.money > 0);
-        // Its glass, as the order list exports it: the frame's glass in its place, of the order.
-        var glass = (await MyHttpClient.GetAsyncData2<System.Collections.Generic.List<OrderOutitemMapper>>("api/Export/GetOutitemGlassList?ids=" + order.id)).Single().OutitemGlassList;
-        Assert.Equal("FF1", Assert.Single(glass, g => g.order_id == order.id).location);
+        ScreenTests.OnMessageLoop(async () =>
+        {
+            var order = await SaveNewOrder();
+            Assert.True(order.money > 0);
+            // The drawing's size, and the series' frame, mullion and sash profiles.
+            Assert.Equal(new double?[] { 1500, 1200 }, new[] { order.width, order.height });
+            var lists = await MyHttpClient.GetAsyncData2<OrderOutitemMapper>("api/CCOutitem/GetOutitemMaterialByOrderId?order_id=" + order.id);
+            Assert.Equal(new[] { "70上框", "70下框", "70中梃", "70推拉扇", "70边框" }, lists.OutitemBomList.Select(b => b.name).Distinct().OrderBy(n => n));
+            Assert.Contains(lists.OutitemMoneyList, m => m.money > 0);
+            // Its glass, as the order list exports it: the frame's glass in its place, of the order.
+            var glass = (await MyHttpClient.GetAsyncData2<System.Collections.Generic.List<OrderOutitemMapper>>("api/Export/GetOutitemGlassList?ids=" + order.id)).Single().OutitemGlassList;
+            Assert.Equal("FF1", Assert.Single(glass, g => g.order_id == order.id).location);
+        });
     }
 
     [Fact]
     public void TheToolBarsOtherSashButtonsSelectTheirDrawTools()
     {
-        using (var dlg = new DesignEditorDlg())
+        ScreenTests.OnMessageLoop(() =>
         {
-            var items = ScreenTests.Field<DevExpress.XtraBars.BarManager>(dlg, "barManager1").Items;
-            var canvas = ScreenTests.Field<Canvas.Design.DesignCanvas>(dlg, "m_canvas");
-            var tools = new[] { "百叶窗", LouverSash.MenuName, "折叠百叶扇", FoldLouverLeaf.MenuName, "折叠玻扇", FoldLeaf.MenuName, "折叠纱扇", FoldScreenLeaf.MenuName, "提拉纱扇", VScreenSash.MenuName, "俯视图", TopView.ObjectType };
-            for (int i = 0; i < tools.Length; i += 2)
+            using (var dlg = new DesignEditorDlg())
             {
-                typeof(DevExpress.XtraBars.BarItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(items.Cast<DevExpress.XtraBars.BarItem>().Single(b => b.Caption == tools[i]), new object[] { null });
-                Assert.Equal(tools[i + 1], typeof(CanvasCtrl).GetField("m_drawObjectId", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(canvas));
+                var items = ScreenTests.Field<DevExpress.XtraBars.BarManager>(dlg, "barManager1").Items;
+                var canvas = ScreenTests.Field<Canvas.Design.DesignCanvas>(dlg, "m_canvas");
+                var tools = new[] { "百叶窗", LouverSash.MenuName, "折叠百叶扇", FoldLouverLeaf.MenuName, "折叠玻扇", FoldLeaf.MenuName, "折叠纱扇", FoldScreenLeaf.MenuName, "提拉纱扇", VScreenSash.MenuName, "俯视图", TopView.ObjectType };
+                for (int i = 0; i < tools.Length; i += 2)
+                {
+                    typeof(DevExpress.XtraBars.BarItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(items.Cast<DevExpress.XtraBars.BarItem>().Single(b => b.Caption == tools[i]), new object[] { null });
+                    Assert.Equal(tools[i + 1], typeof(CanvasCtrl).GetField("m_drawObjectId", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(canvas));
+                }
             }
-        }
+            return Task.CompletedTask;
+        });
     }
 
     [Fact]
-    public async Task TheSelectedObjectsPropertyMenuShowsAndItsChangeRedrawsTheWindow()
+    public void TheSelectedObjectsPropertyMenuShowsAndItsChangeRedrawsTheWindow()
     {
-        await ScreenTests.SignIn();
-        using (var dlg = DrawWindow())
+        ScreenTests.OnMessageLoop(async () =>
         {
-            var page = ScreenTests.Field<DevExpress.XtraTab.XtraTabPage>(dlg, "page_property");
-            var mullion = ScreenTests.Field<DesignModel>(dlg, "_modelData").WindowFrames.Single().Mullions.Single();
-            var drawn = 0;
-            ((DrawingLayer)ScreenTests.Field<DesignModel>(dlg, "_modelData").ActiveLayer).ContentChanged += l => drawn++;
-            ClickEditor(dlg, 750, 1170);
-            Assert.IsType<Canvas.DrawToolMenu.FrameMenu>(page.Controls[0]);
-            ClickEditor(dlg, 700, 300);
-            var menu = Assert.IsType<Canvas.DrawToolMenu.MullionMenu>(page.Controls[0]);
-            menu.Controls.Find("ceBilateralSeal", true).OfType<DevExpress.XtraEditors.CheckEdit>().Single().Checked = true;
-            // The mullion runs through the frame bars, and the drawing changed.
-            Assert.Equal(0, mullion.P1.Y);
-            Assert.True(drawn > 0);
-        }
+            await ScreenTests.SignIn();
+            using (var dlg = DrawWindow())
+            {
+                var page = ScreenTests.Field<DevExpress.XtraTab.XtraTabPage>(dlg, "page_property");
+                var mullion = ScreenTests.Field<DesignModel>(dlg, "_modelData").WindowFrames.Single().Mullions.Single();
+                var drawn = 0;
+                ((DrawingLayer)ScreenTests.Field<DesignModel>(dlg, "_modelData").ActiveLayer).ContentChanged += l => drawn++;
+                ClickEditor(dlg, 750, 1170);
+                Assert.IsType<Canvas.DrawToolMenu.FrameMenu>(page.Controls[0]);
+                ClickEditor(dlg, 700, 300);
+                var menu = Assert.IsType<Canvas.DrawToolMenu.MullionMenu>(page.Controls[0]);
+                menu.Controls.Find("ceBilateralSeal", true).OfType<DevExpress.XtraEditors.CheckEdit>().Single().Checked = true;
+                // The mullion runs through the frame bars, and the drawing changed.
+                Assert.Equal(0, mullion.P1.Y);
+                Assert.True(drawn > 0);
+            }
+        });
     }
 }

@@ -63,9 +63,9 @@ public class OrderListDesignTests
     }
 
     [Fact]
-    public Task TheOrderListsOptimizerOpensOnTheSelectedOrdersProfiles()
+    public void TheOrderListsOptimizerOpensOnTheSelectedOrdersProfiles()
     {
-        return InOrderList("DD-001", async (window, list, view) =>
+        ScreenTests.OnMessageLoop(() => InOrderList("DD-001", async (window, list, view) =>
         {
             list.GetType().GetMethod("bbiBomOptimized_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { null, null });
             var optimizer = await Opened<DesignCenter.Optimizer.OptimizeBomDlg>(window);
@@ -77,13 +77,13 @@ public class OrderListDesignTests
             Assert.Equal("KF-60", bar.code);
             Assert.Equal(4, bar.count);
             Assert.Equal(6000, bar.total_length);
-        });
+        }));
     }
 
     [Fact]
-    public Task AClickOnAnOrdersDesignCellOpensTheDesignEditorOnTheOrder()
+    public void AClickOnAnOrdersDesignCellOpensTheDesignEditorOnTheOrder()
     {
-        return InOrderList("DD-002", async (window, list, view) =>
+        ScreenTests.OnMessageLoop(() => InOrderList("DD-002", async (window, list, view) =>
         {
             var click = new RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), view.FocusedRowHandle, view.Columns.First(c => c.FieldName == "design_order"), "点击设计");
             list.GetType().GetMethod("gridView_RowCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { view, click });
@@ -92,7 +92,7 @@ public class OrderListDesignTests
                 await Task.Delay(100);
             Assert.Equal(Canvas.UiTools.EditorMode.Order, editor.EditorMode);
             Assert.Equal("DD-002", ScreenTests.Field<OrderData>(editor, "_currentOrder").order_code);
-        });
+        }));
     }
 
     // The editor's canvas under the mouse at a point of the drawing.
@@ -103,39 +103,43 @@ public class OrderListDesignTests
     }
 
     [Fact]
-    public async Task AnOrderSavedFromTheEditorReopensFromTheListAndIsSavedAgainLarger()
+    public void AnOrderSavedFromTheEditorReopensFromTheListAndIsSavedAgainLarger()
     {
-        var saved = await DesignEditorTests.SaveNewOrder();
-        await InOrderList(o => o.id == saved.id, async (window, list, view) =>
+        ScreenTests.OnMessageLoop(async () =>
         {
-            var click = new RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), view.FocusedRowHandle, view.Columns.First(c => c.FieldName == "design_order"), "点击设计");
-            list.GetType().GetMethod("gridView_RowCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { view, click });
-            var editor = await Opened<DesignCenter.Design.DesignEditorDlg>(window);
-            var model = ScreenTests.Field<Canvas.DesignModel>(editor, "_modelData");
-            for (int i = 0; i < 100 && (editor.EditorMode != Canvas.UiTools.EditorMode.Order || model.WindowFrames.Count == 0); i++)
-                await Task.Delay(100);
-            // The frame picked on its top bar, and its top right corner dragged out by 200 each way.
-            var canvas = ScreenTests.Field<Canvas.Design.DesignCanvas>(editor, "m_canvas");
-            var corner = model.WindowFrames.Single().P2;
-            Mouse(canvas, "OnMouseDown", corner.X - 700, corner.Y - 30);
-            Mouse(canvas, "OnMouseUp", corner.X - 700, corner.Y - 30);
-            Mouse(canvas, "OnMouseDown", corner.X, corner.Y);
-            Mouse(canvas, "OnMouseMove", corner.X + 200, corner.Y + 200);
-            Mouse(canvas, "OnMouseUp", corner.X + 200, corner.Y + 200);
-            var done = new TaskCompletionSource<OrderData>();
-            editor.OnSaveOrderCompleted += o => done.TrySetResult(o);
-            var watcher = Task.Run(() => DesignEditorTests.AnswerDialogs(Task.WhenAny(done.Task, Task.Delay(30000))));
-            editor.GetType().GetMethod("bbiSaveOrder_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { null, null });
-            await watcher;
-            Assert.True(done.Task.IsCompleted);
-            var order = await CydeTo.MyHttpClient.GetAsyncData2<OrderData>("api/Orders/Getorders/" + saved.id);
-            Assert.Equal(saved.cc_code, order.cc_code);
-            Assert.InRange(order.width.Value, 1690, 1710);
-            Assert.InRange(order.height.Value, 1390, 1410);
-            // Priced again at its new size, its rows those of the drawing alone: one mullion, as before.
-            Assert.True(order.money > saved.money);
-            var lists = await CydeTo.MyHttpClient.GetAsyncData2<OrderOutitemMapper>("api/CCOutitem/GetOutitemMaterialByOrderId?order_id=" + saved.id);
-            Assert.Single(lists.OutitemBomList, b => b.name == "70中梃");
+            var saved = await DesignEditorTests.SaveNewOrder();
+            await InOrderList(o => o.id == saved.id, async (window, list, view) =>
+            {
+                var click = new RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), view.FocusedRowHandle, view.Columns.First(c => c.FieldName == "design_order"), "点击设计");
+                list.GetType().GetMethod("gridView_RowCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { view, click });
+                var editor = await Opened<DesignCenter.Design.DesignEditorDlg>(window);
+                var model = ScreenTests.Field<Canvas.DesignModel>(editor, "_modelData");
+                for (int i = 0; i < 100 && (editor.EditorMode != Canvas.UiTools.EditorMode.Order || model.WindowFrames.Count == 0); i++)
+                    await Task.Delay(100);
+                // The frame picked on its bottom bar (the top view lies over its top bar), and its top right corner
+                // dragged out by 200 each way.
+                var canvas = ScreenTests.Field<Canvas.Design.DesignCanvas>(editor, "m_canvas");
+                var corner = model.WindowFrames.Single().P2;
+                Mouse(canvas, "OnMouseDown", corner.X - 700, 30);
+                Mouse(canvas, "OnMouseUp", corner.X - 700, 30);
+                Mouse(canvas, "OnMouseDown", corner.X, corner.Y);
+                Mouse(canvas, "OnMouseMove", corner.X + 200, corner.Y + 200);
+                Mouse(canvas, "OnMouseUp", corner.X + 200, corner.Y + 200);
+                var done = new TaskCompletionSource<OrderData>();
+                editor.OnSaveOrderCompleted += o => done.TrySetResult(o);
+                var watcher = DesignEditorTests.AnswerDialogs(Task.WhenAny(done.Task, Task.Delay(30000)));
+                editor.GetType().GetMethod("bbiSaveOrder_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { null, null });
+                await watcher;
+                Assert.True(done.Task.IsCompleted);
+                var order = await CydeTo.MyHttpClient.GetAsyncData2<OrderData>("api/Orders/Getorders/" + saved.id);
+                Assert.Equal(saved.cc_code, order.cc_code);
+                Assert.InRange(order.width.Value, 1690, 1710);
+                Assert.InRange(order.height.Value, 1390, 1410);
+                // Priced again at its new size, its rows those of the drawing alone: one mullion, as before.
+                Assert.True(order.money > saved.money);
+                var lists = await CydeTo.MyHttpClient.GetAsyncData2<OrderOutitemMapper>("api/CCOutitem/GetOutitemMaterialByOrderId?order_id=" + saved.id);
+                Assert.Single(lists.OutitemBomList, b => b.name == "70中梃");
+            });
         });
     }
 }

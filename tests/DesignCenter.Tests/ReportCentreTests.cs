@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
-using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using CydeTo;
@@ -31,49 +29,25 @@ public class ReportCentreTests
         Assert.True(done());
     }
 
-    // Sends the awaits' continuations through the message loop of the thread that made it (Mono's
-    // WinForms context sends them to the thread that first used it).
-    private sealed class MessageLoopContext : SynchronizationContext
-    {
-        private readonly Control marshal = new Control();
-
-        public MessageLoopContext()
-        {
-            marshal.CreateControl();
-        }
-
-        public override void Post(SendOrPostCallback d, object state)
-        {
-            marshal.BeginInvoke(d, state);
-        }
-    }
-
     // Runs the test in the order list as the program runs: on a thread of its own with a message
     // loop, the awaits coming back to it; the dialogs that show are answered.
     private static void InOrderList(string orderCode, Func<MainWindow, OrderListControl, Task> test)
     {
         ScreenTests.SignIn().Wait();
-        Exception error = null;
-        var thread = new Thread(() =>
+        ScreenTests.OnMessageLoop(async () =>
         {
-            SynchronizationContext.SetSynchronizationContext(new MessageLoopContext());
             var answer = new System.Windows.Forms.Timer { Interval = 100 };
             answer.Tick += (s, e) => Answer();
             answer.Start();
-            var run = OrderListDesignTests.InOrderList(orderCode, (window, list, view) => test(window, list));
-            while (!run.IsCompleted)
+            try
             {
-                Application.DoEvents();
-                Thread.Sleep(10);
+                await OrderListDesignTests.InOrderList(orderCode, (window, list, view) => test(window, list));
             }
-            answer.Stop();
-            error = run.Exception?.InnerException;
+            finally
+            {
+                answer.Dispose();
+            }
         });
-        thread.SetApartmentState(ApartmentState.STA);
-        thread.Start();
-        thread.Join();
-        if (error != null)
-            ExceptionDispatchInfo.Capture(error).Throw();
     }
 
     // The report centre that the order list's 打印 opens on the focused order, its list shown.
