@@ -1062,3 +1062,85 @@ namespace DevExpress.LookAndFeel.Design
         public void LoadSettings(Action load) => load?.Invoke();
     }
 }
+
+// Stands in for DevExpress (XtraEditors, XtraBars.Ribbon): the split container and the popup container
+// of the contract screen on their WinForms counterparts, and a gallery item's caption appearance.
+namespace DevExpress.XtraEditors
+{
+    /// <summary>Two panels side by side; SplitterPosition is the first panel's width.</summary>
+    public class SplitContainerControl : SplitContainer
+    {
+        public SplitContainerControl() { Panel1MinSize = 0; }
+        public int SplitterPosition { get => SplitterDistance; set => SplitterDistance = value; }
+    }
+
+    /// <summary>A panel shown over its form on demand.</summary>
+    public class PopupContainerControl : PanelControl
+    {
+    }
+}
+
+namespace DevExpress.XtraBars.Ribbon
+{
+    public partial class GalleryItem
+    {
+        public GalleryItemAppearances AppearanceCaption { get; } = new GalleryItemAppearances();
+    }
+
+    public class GalleryItemAppearances
+    {
+        public AppearanceObject Normal { get; } = new AppearanceObject();
+    }
+}
+
+// Stands in for DevExpress (DevExpress.XtraEditors, XtraLayout): a date editor on a DateTimePicker, an
+// editor's focus, and clearing a layout.
+namespace DevExpress.XtraEditors
+{
+    public class DateEdit : BaseEdit
+    {
+        public DateEdit()
+        {
+            Inner = new DateTimePicker { Format = DateTimePickerFormat.Short };
+            Picker.ValueChanged += (s, e) => SetValueFromInner(Picker.Value);
+        }
+        DateTimePicker Picker => (DateTimePicker)Inner;
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTextEdit();
+        protected override void ShowValue(object value) { if (value is DateTime d && d >= Picker.MinDate && d <= Picker.MaxDate) Picker.Value = d; }
+        public DateTime DateTime { get => EditValue is DateTime d ? d : DateTime.MinValue; set => EditValue = value; }
+    }
+}
+
+namespace DevExpress.XtraEditors
+{
+    public partial class BaseEdit
+    {
+        public bool EditorContainsFocus => ContainsFocus;
+    }
+}
+
+namespace DevExpress.XtraLayout
+{
+    public partial class LayoutControl
+    {
+        /// <summary>Takes every item out of the layout; the flags say whether the items and controls are disposed too.</summary>
+        public void Clear(bool clearHiddenItems, bool disposeItemAndControls)
+        {
+            Root?.Clear();
+            if (disposeItemAndControls)
+                foreach (var c in Controls.Cast<Control>().ToList()) c.Dispose();
+            Controls.Clear();
+        }
+    }
+}
+
+// Stand-in for DevExpress WinForms: the message box overloads that take allowHtmlText (the text
+// shows as it is; the stand-in draws no HTML).
+namespace DevExpress.XtraEditors
+{
+    public static partial class XtraMessageBox
+    {
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, DefaultBoolean allowHtmlText) => MessageBox.Show(text, caption, buttons, icon);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, DefaultBoolean allowHtmlText) => MessageBox.Show(text, caption, buttons, icon, defaultButton);
+    }
+}

@@ -558,3 +558,12 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         protected override void Dispose(bool disposing) { if (disposing) provider.Dispose(); base.Dispose(disposing); }
     }
 }
+
+// Stands in for DevExpress (XtraEditors.Repository): a grid cell's text shown as a link, which the
+// grid opens (OpenLink) when the cell is clicked.
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItemHypertextLabel : RepositoryItemHyperLinkEdit
+    {
+    }
+}

@@ -8,6 +8,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json.Linq;
+using System.ComponentModel;
+using System.Reflection;
 
 namespace MainServer
 {
@@ -511,6 +513,312 @@ namespace MainServer
             }
             var message = Add(messages, new JObject { ["fog_id"] = int.Parse(form["fog_id"]), ["timestamp"] = form["timestamp"], ["sign"] = form["sign"] });
             return new JObject { ["code"] = 0, ["message"] = "", ["data"] = message };
+        }
+    }
+}
+
+// The main server's calls of the glass editor and the contract screens that the generic REST store
+// of Program.Rest doesn't do, each on the stored records: a glass's rules, items and add-ons are held
+// in its record and deleted from it by comma lists of ids; a contract is read with its orders, pending
+// orders and original images; orders are moved to a review status (logged), locked, made from pending
+// orders (in their contract or a new one) and read with their material lists; a moved order's
+// status label is its status's description.
+namespace MainServer
+{
+    public partial class Program
+    {
+        static Program()
+        {
+            AddCostCalls();
+            AddOrderCalls();
+            AddContractCalls();
+            Calls["GET CCGlass/GetValidations"] = (data, call, id) => new JArray(Records(data, "CCGlass").SelectMany(g => g["GlassValidations"] ?? new JArray()).Where(v => call.Query["glassid"] == null || Matches(v["cc_glass_id"], call.Query["glassid"])));
+            Calls["PUT CCGlass/Putcc_glass"] = (data, call, id) => Change(Records(data, "CCGlass"), (JObject)call.Json, id);
+            Calls["DELETE CCGlass/Deletecc_glass_items"] = (data, call, id) => RemoveHeld(Records(data, "CCGlass"), "cc_glass_items", call.Query["addonIds"]);
+            Calls["DELETE CCGlass/Deletecc_glass_addons"] = (data, call, id) => RemoveHeld(Records(data, "CCGlass"), "cc_glass_addons", call.Query["addonIds"]);
+            Calls["DELETE CCGlass/Deletecc_glass_validations"] = (data, call, id) => RemoveHeld(Records(data, "CCGlass"), "GlassValidations", call.Query["validationIds"]);
+            Calls["GET Orders/GetFogInfoById"] = (data, call, id) => GroupWithOrders(data, Find(Records(data, "FinanceOrderGroup"), id));
+            Calls["PUT FinanceOrderGroup/Putfinance_order_group"] = (data, call, id) => Change(Records(data, "FinanceOrderGroup"), (JObject)call.Json, id);
+            Calls["POST Orders/Postorder"] = (data, call, id) => OrdersToReview(data, call);
+            Calls["GET Orders/GetOrderStatusLog"] = (data, call, id) => new JArray(Records(data, "StatusLog").Where(l => Ids(call.Query["orderIds"]).Contains((string)l["order_id"]) && Matches(l["status"], call.Query["orderstatus"])));
+            Calls["PUT orders/PutLockOrder"] = (data, call, id) => Set(Find(Records(data, "Orders"), call.Query["id"]), "lock_order", int.Parse(call.Query["lockorder"]));
+            Calls["POST CCOrder/BatchOrder"] = (data, call, id) => BatchOrder(data, call.Json, null);
+            Calls["POST CCOrder/BatchOrderWithNewGroup"] = (data, call, id) => BatchOrder(data, call.Json, new JObject());
+            Calls["DELETE OrderGroup/DeleteOrders"] = (data, call, id) => new JArray(Records(data, "CCOrder").OfType<JObject>().Where(r => Ids(call.Query["ids"]).Contains((string)r["id"])).ToList().Select(r => { r.Remove(); return r; }));
+            Calls["GET Export/GetOutitemBomList"] = (data, call, id) => Mappers(data, call.Query["ids"]);
+            Calls["GET Export/GetOutitemAddonList"] = (data, call, id) => Mappers(data, call.Query["ids"]);
+            Calls["GET Export/GetOutitemGlassList"] = (data, call, id) => Mappers(data, call.Query["ids"]);
+            Calls["GET CCOrder/GetOutitemList"] = (data, call, id) => Mappers(data, call.Query["ids"]);
+        }
+
+        private static HashSet<string> Ids(string ids)
+        {
+            return new HashSet<string>((ids ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(i => i.Trim()));
+        }
+
+        private static JObject Set(JObject record, string field, JToken value)
+        {
+            if (record != null)
+                record[field] = value;
+            return record;
+        }
+
+        /// <summary>
+        /// The contract with its customer, its orders, its pending orders and its original images.
+        /// </summary>
+        private static JToken GroupWithOrders(JObject data, JObject group)
+        {
+            if (group == null)
+                return null;
+            var result = (JObject)group.DeepClone();
+            Func<string, JArray> held = name => new JArray(Records(data, name).Where(r => Matches(r["finance_group_id"], (string)group["id"])));
+            result["Customer"] = Find(Records(data, "Customer"), (string)group["customer_id"]);
+            result["Orders"] = held("Orders");
+            result["CCOrders"] = held("CCOrder");
+            result["OriginalImages"] = held("CCOriginalImage");
+            return result;
+        }
+
+        /// <summary>
+        /// Moves the orders of the comma list to the review status, each move logged; the orders.
+        /// </summary>
+        private static JToken OrdersToReview(JObject data, Call call)
+        {
+            var ids = Ids(call.Query["orderIds"]);
+            var orders = Records(data, "Orders").OfType<JObject>().Where(o => ids.Contains((string)o["id"])).ToList();
+            foreach (var order in orders)
+            {
+                Add(Records(data, "StatusLog"), new JObject { ["order_id"] = order["id"], ["old_status"] = order["status"], ["status"] = call.Query["orderStatus"], ["UserName"] = Find(Records(data, "User"), call.Query["userId"])?["username"], ["create_time"] = DateTime.Now });
+                order["status"] = call.Query["orderStatus"];
+                order["status_label"] = StatusLabel(call.Query["orderStatus"]);
+            }
+            return new JArray(orders);
+        }
+
+        /// <summary>
+        /// The label of an order's status: the description the program gives it.
+        /// </summary>
+        private static string StatusLabel(string status)
+        {
+            return Enum.TryParse(status, out CydeTo.DataTools.OrderStatus known)
+                ? typeof(CydeTo.DataTools.OrderStatus).GetField(known.ToString()).GetCustomAttribute<DescriptionAttribute>()?.Description ?? known.ToString() : status;
+        }
+
+        /// <summary>
+        /// Makes an order of each pending order of the list, in its contract or, given one, in a new
+        /// contract like it; the orders made.
+        /// </summary>
+        private static JToken BatchOrder(JObject data, JToken ids, JObject newGroup)
+        {
+            var made = new JArray();
+            foreach (var pending in ids.Select(i => Find(Records(data, "CCOrder"), (string)i)).Where(p => p != null))
+            {
+                if (newGroup != null && newGroup["id"] == null)
+                {
+                    var group = Find(Records(data, "FinanceOrderGroup"), (string)pending["finance_group_id"]);
+                    newGroup.Merge(group ?? new JObject());
+                    newGroup["id"] = null;
+                    Add(Records(data, "FinanceOrderGroup"), newGroup);
+                }
+                var order = Add(Records(data, "Orders"), new JObject { ["name"] = pending["product_name"], ["product_name"] = pending["product_name"], ["order_code"] = pending["order_code"], ["cc_code"] = pending["cc_code"], ["count"] = 1, ["finance_group_id"] = newGroup?["id"] ?? pending["finance_group_id"], ["CCOrder"] = pending.DeepClone() });
+                pending["order_id"] = order["id"];
+                made.Add(order);
+            }
+            return made;
+        }
+
+        /// <summary>
+        /// The material lists of the orders of the comma list, one set an order.
+        /// </summary>
+        private static JToken Mappers(JObject data, string ids)
+        {
+            return new JArray(Records(data, "Orders").OfType<JObject>().Where(o => Ids(ids).Contains((string)o["id"])).Select(o => new JObject
+            {
+                ["OrderId"] = o["id"],
+                ["Order"] = o,
+                ["Customer"] = Find(Records(data, "Customer"), (string)Find(Records(data, "FinanceOrderGroup"), (string)o["finance_group_id"])?["customer_id"]),
+                ["OrderAttrs"] = o["OrderAttrs"] ?? new JArray(),
+                ["OutitemBomList"] = o["cc_outitem_bom"] ?? new JArray(),
+                ["OutitemAddonList"] = o["cc_outitem_addon"] ?? new JArray(),
+                ["OutitemGlassList"] = o["cc_outitem_glass"] ?? new JArray(),
+            }));
+        }
+
+        /// <summary>
+        /// Removes the entries of the comma list of ids from the list field of each record; the removed.
+        /// </summary>
+        private static JToken RemoveHeld(JArray records, string field, string ids)
+        {
+            var removing = Ids(ids);
+            var removed = records.SelectMany(r => r[field] ?? new JArray()).Where(e => removing.Contains((string)e["id"])).ToList();
+            removed.ForEach(e => e.Remove());
+            return new JArray(removed);
+        }
+    }
+}
+
+// The main server's calls of the order list whose meaning isn't the generic REST one: the cost
+// lines of an order (or of a design order, asked for by its negated id) replaced by the ones sent.
+namespace MainServer
+{
+    public partial class Program
+    {
+        private static void AddCostCalls()
+        {
+            Calls["PUT OutitemMoney/PutMoneyCost"] = (data, call, id) =>
+            {
+                int orderId = int.Parse(id);
+                var costs = (JArray)call.Json;
+                var holder = orderId > 0 ? Find(Records(data, "Orders"), id) : Find(Records(data, "CCOrder"), (-orderId).ToString());
+                if (holder == null)
+                {
+                    return null;
+                }
+                holder[orderId > 0 ? "outitem_cost" : "OutitemCosts"] = costs;
+                return costs;
+            };
+        }
+    }
+}
+
+// The main server's calls of the design editor whose meaning isn't the generic REST one: an order
+// saved whole (its design order, its production order numbered and its status labelled, its lists;
+// the contract's money its orders') and read back by order, a window code checked for uniqueness in
+// its contract, a template's use counted, and an order's annex photos.
+namespace MainServer
+{
+    public partial class Program
+    {
+        // The lists of an order's mapper and the fields of the order that hold them.
+        private static readonly string[][] OrderLists =
+        {
+            new[] { "OutitemBomList", "cc_outitem_bom" }, new[] { "OutitemGlassList", "cc_outitem_glass" }, new[] { "OutitemAddonList", "cc_outitem_addon" },
+            new[] { "OutitemMoneyList", "outitem_money" }, new[] { "OutitemMoneyEndUserList", "outitem_money_enduser" }, new[] { "OutitemCostList", "outitem_cost" },
+            new[] { "OutitemTagList", "outitem_tag" }, new[] { "ProcessStepPriceList", "process_step_price" }, new[] { "OrderAttrs", "OrderAttrs" }
+        };
+
+        private static void AddOrderCalls()
+        {
+            Calls["POST OrderGroup/PostFullOrder"] = (data, call, id) => SaveFullOrder(data, (JObject)call.Json);
+            Calls["PUT OrderGroup/PutFullOrder"] = (data, call, id) => SaveFullOrder(data, (JObject)call.Json);
+            Calls["POST OrderGroup/CheckCCCode"] = (data, call, id) => Records(data, "Orders").OfType<JObject>().Any(o =>
+                Matches(o["cc_code"], call.Query["ccCode"]) && Matches(o["finance_group_id"], call.Query["financeId"]) && !Matches(o["id"], call.Query["orderId"]));
+            Calls["GET CCOutitem/GetOutitemMaterialByOrderId"] = (data, call, id) => OrderMaterials(data, call.Query["order_id"]);
+            Calls["PUT CCDesign/PutDesignFrequency"] = (data, call, id) => CountDesignUse(data, id);
+            Calls["GET OrderAnnexPhoto/GetOrderAnnexPhotoByOrderId"] = (data, call, id) => new JArray(Records(data, "OrderAnnexPhoto").Where(p => Matches(p["order_id"], call.Query["orderid"])));
+            Calls["GET OrderAnnexPhoto/Removeorderannexphoto"] = (data, call, id) =>
+            {
+                var photo = Find(Records(data, "OrderAnnexPhoto"), id);
+                photo?.Remove();
+                return photo == null ? null : new JValue("ok");
+            };
+        }
+
+        /// <summary>
+        /// Keeps the design order (CCOrder) and its production order (Orders, with the order's lists),
+        /// adding them when they are new, in the contract of the order panel; answers both with the lists.
+        /// </summary>
+        private static JToken SaveFullOrder(JObject data, JObject full)
+        {
+            var info = (JObject)full["OrderInfo"] ?? new JObject();
+            var mapper = (JObject)full["OrderMapper"];
+            var ccOrders = Records(data, "CCOrder");
+            var orders = Records(data, "Orders");
+            var ccOrder = (JObject)mapper["CadOrder"];
+            var heldCc = ccOrder["id"] != null && ccOrder["id"].Type == JTokenType.Integer && (int)ccOrder["id"] > 0 ? Find(ccOrders, (string)ccOrder["id"]) : null;
+            if (heldCc != null)
+            {
+                heldCc.Merge(ccOrder, ReplaceArrays);
+                ccOrder = heldCc;
+            }
+            else
+            {
+                ccOrder = Add(ccOrders, (JObject)ccOrder.DeepClone());
+                // A new design order is quoted by the system until a price list is entered by hand.
+                if (ccOrder["quote_type"] == null || ccOrder["quote_type"].Type == JTokenType.Null)
+                {
+                    ccOrder["quote_type"] = 0;
+                }
+            }
+            var order = Find(orders, (string)ccOrder["order_id"]) ?? Add(orders, new JObject { ["id"] = 0 });
+            ccOrder["order_id"] = order["id"];
+            ccOrder["finance_group_id"] = Field(info, "financeGroupId");
+            // The design order is the order panel's product at its size, under its window code.
+            ccOrder["cc_code"] = Field(info, "cc_code");
+            ccOrder["script_id"] = Field(info, "scriptId");
+            ccOrder["width"] = Field(info, "width");
+            ccOrder["height"] = Field(info, "height");
+            double money = mapper["OutitemMoneyList"] is JArray moneys ? moneys.Sum(m => m["money"] == null || m["money"].Type == JTokenType.Null ? 0 : (double)m["money"]) : 0;
+            order.Merge(new JObject
+            {
+                ["cc_code"] = Field(info, "cc_code"),
+                ["product_name"] = ccOrder["product_name"],
+                ["count"] = Field(info, "count"),
+                ["width"] = Field(info, "width"),
+                ["height"] = Field(info, "height"),
+                ["money"] = money,
+                ["money_sum"] = money,
+                ["finance_group_id"] = Field(info, "financeGroupId"),
+                ["script_id"] = Field(info, "scriptId"),
+                ["customer_id"] = Field(info, "customerId"),
+                ["cc_order_id"] = ccOrder["id"],
+                ["status"] = ccOrder["order_status"],
+                ["status_label"] = StatusLabel((string)ccOrder["order_status"]),
+                ["order_code"] = order["order_code"] ?? string.Format("DD-{0:000}", (int)order["id"])
+            });
+            foreach (var list in OrderLists)
+            {
+                order[list[1]] = mapper[list[0]] as JArray ?? new JArray();
+                foreach (var row in order[list[1]].OfType<JObject>())
+                {
+                    row["order_id"] = order["id"];
+                }
+            }
+            // The contract's money is its orders'.
+            Set(Find(Records(data, "FinanceOrderGroup"), (string)order["finance_group_id"]), "money_sum",
+                orders.Where(o => Matches(o["finance_group_id"], (string)order["finance_group_id"])).Sum(o => (double?)o["money"] ?? 0));
+            var answer = OrderMaterials(data, (string)order["id"]);
+            answer["Order"] = order.DeepClone();
+            answer["CadOrder"] = ccOrder.DeepClone();
+            answer["Order"]["CCOrder"] = ccOrder.DeepClone();
+            return answer;
+        }
+
+        /// <summary>
+        /// A field of the order panel's data, which is posted by its fields (it is serializable):
+        /// the field of the property, or the property itself.
+        /// </summary>
+        private static JToken Field(JObject info, string name)
+        {
+            return info["<" + name + ">k__BackingField"] ?? info[name];
+        }
+
+        /// <summary>
+        /// The lists of the order (a design order's own are asked for by its negated id).
+        /// </summary>
+        private static JObject OrderMaterials(JObject data, string orderId)
+        {
+            if (orderId.StartsWith("-"))
+            {
+                orderId = (string)Find(Records(data, "CCOrder"), orderId.Substring(1))?["order_id"] ?? "0";
+            }
+            var order = Find(Records(data, "Orders"), orderId);
+            var answer = new JObject { ["OrderId"] = order?["id"] ?? 0 };
+            foreach (var list in OrderLists)
+            {
+                answer[list[0]] = order?[list[1]]?.DeepClone() ?? new JArray();
+            }
+            return answer;
+        }
+
+        private static JToken CountDesignUse(JObject data, string id)
+        {
+            var design = Find(Records(data, "CCDesign"), id);
+            if (design != null)
+            {
+                design["frequency"] = (design["frequency"] == null || design["frequency"].Type != JTokenType.Integer ? 0 : (int)design["frequency"]) + 1;
+            }
+            return design;
         }
     }
 }

@@ -25,3 +25,38 @@ namespace DesignCenter.Helper
         }
     }
 }
+
+namespace DesignCenter.Helper
+{
+    public static partial class CCOrderServices
+    {
+        /// <summary>
+        /// The pending orders read whole from the server, for the reports.
+        /// </summary>
+        public static async Task<List<CCOrderData>> GetBomItems(List<CCOrderData> orders)
+        {
+            var result = new List<CCOrderData>();
+            foreach (var order in orders)
+            {
+                result.Add(await MyHttpClient.GetAsyncData2<CCOrderData>(string.Format("api/CCOrder/Getcc_order/{0}", order.id)));
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Makes an order of each pending order, in the pending order's contract.
+        /// </summary>
+        public static Task BatchOrder(List<int> ccOrderIds)
+        {
+            return MyHttpClient.PostAsJsonAsync<List<OrderData>>("api/CCOrder/BatchOrder", ccOrderIds, true);
+        }
+
+        /// <summary>
+        /// Makes an order of each pending order, in a new contract of the same customer.
+        /// </summary>
+        public static Task BatchOrderWithNewGroup(List<int> ccOrderIds)
+        {
+            return MyHttpClient.PostAsJsonAsync<List<OrderData>>("api/CCOrder/BatchOrderWithNewGroup", ccOrderIds, true);
+        }
+    }
+}

@@ -470,3 +470,14 @@ namespace Canvas
         #endregion
     }
 }
+
+namespace Canvas
+{
+    public partial class CanvasCtrl
+    {
+        public RectangleF ToScreen(RectangleF unitrect)
+        {
+            return ScreenUtils.ToScreen(m_canvaswrapper, unitrect);
+        }
+    }
+}

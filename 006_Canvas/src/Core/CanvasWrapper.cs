@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System;
 
 namespace Canvas
 {
@@ -105,6 +106,21 @@ namespace Canvas
         {
             if (m_states.Count > 0)
                 m_graphics.Restore(m_states.Pop());
+        }
+    }
+}
+
+namespace Canvas
+{
+    public partial class CanvasWrapper : IDisposable
+    {
+        /// <summary>
+        /// 放开这次绘制的 Graphics
+        /// </summary>
+        public void Dispose()
+        {
+            m_graphics?.Dispose();
+            m_graphics = null;
         }
     }
 }

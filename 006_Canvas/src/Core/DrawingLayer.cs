@@ -5,6 +5,7 @@ using System.Linq;
 using Canvas.DrawTools;
 using Canvas.MyDrawTools;
 using ProtoBuf;
+using CydeTo.DataTools;
 
 namespace Canvas
 {
@@ -131,5 +132,26 @@ namespace Canvas
             foreach (var obj in m_objects.ToList())
                 obj.Draw(canvas, unitrect);
         }
+    }
+}
+
+namespace Canvas
+{
+    public partial class DrawingLayer
+    {
+        /// <summary>The wall the layer's frames stand in, when it has one.</summary>
+        public ReferenceWall ReferenceWall
+        {
+            get { return m_objects.OfType<ReferenceWall>().FirstOrDefault(); }
+        }
+    }
+}
+
+namespace Canvas
+{
+    public partial class DrawingLayer
+    {
+        /// <summary>The order attributes of a design with no frame, kept with its layer.</summary>
+        public List<OrderAttrData> OrderAttrs { get; set; } = new List<OrderAttrData>();
     }
 }

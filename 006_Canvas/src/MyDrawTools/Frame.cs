@@ -5,6 +5,8 @@ using System.Linq;
 using Canvas.DrawTools;
 using CydeTo.DataTools;
 using ProtoBuf;
+using CydeTo.Extensions;
+using GridCanvas;
 
 namespace Canvas.MyDrawTools
 {
@@ -601,5 +603,365 @@ namespace Canvas.MyDrawTools
         public void OnKeyDown(ICanvas canvas, System.Windows.Forms.KeyEventArgs e)
         {
         }
+    }
+}
+
+namespace Canvas.MyDrawTools
+{
+    public partial class Frame
+    {
+        /// <summary>
+        /// 与本框相连的拼管、转角
+        /// </summary>
+        public List<ICoupleObject> JoinCoupleObjects
+        {
+            get { return new[] { LeftCoupleObject, RightCoupleObject }.Where(c => c != null).Distinct().ToList(); }
+        }
+    }
+}
+
+namespace Canvas.MyDrawTools
+{
+    public partial class Frame
+    {
+        /// <summary>
+        /// The template the frame was drawn from; zero or less when it was drawn by hand.
+        /// </summary>
+        public int MobanId { get; set; }
+
+        /// <summary>
+        /// The profile solution of the frame's profiles; -1 when it has none.
+        /// </summary>
+        public int ProfileSolutionId { get; set; } = -1;
+
+        /// <summary>
+        /// An agency's orders of the frame carry no bill of materials.
+        /// </summary>
+        public bool HideBom { get; set; }
+
+        /// <summary>
+        /// The profiles set on the bars of the frame and its mullions, each once.
+        /// </summary>
+        public List<ProfileData> Profiles
+        {
+            get { return Bars.Concat(Mullions).Select(b => b.ProfileData).Where(p => p != null).Distinct().ToList(); }
+        }
+    }
+}
+
+namespace Canvas.MyDrawTools
+{
+    // 模板拼接：跟随的框、拼接后的偏移、改尺寸和整体平移
+    public partial class Frame
+    {
+        /// <summary>
+        /// 这个框跟随的框(同宽同高)的 Guid
+        /// </summary>
+        [ProtoMember(40)]
+        public string FollowingFrameId { get; set; }
+
+        public Frame FollowingFrame { get; set; }
+
+        /// <summary>
+        /// 框相对于它停靠或跟随的框的偏移
+        /// </summary>
+        [ProtoMember(41)]
+        public UnitPoint Offset { get; set; }
+
+        /// <summary>
+        /// 架在这个框上面的框与它之间的拼接
+        /// </summary>
+        public ICoupleObject BottomCoupleObject { get; set; }
+
+        /// <summary>
+        /// 改宽度：左边不动
+        /// </summary>
+        public void ModifyFrameWidth(double width)
+        {
+            SetCorners(m_p1, new UnitPoint(m_p1.X + width, m_p2.Y));
+        }
+
+        /// <summary>
+        /// 改高度：keepBottom 时底边不动，否则顶边不动
+        /// </summary>
+        public void ModifyFrameHeight(double height, bool keepBottom)
+        {
+            if (keepBottom)
+                SetCorners(m_p1, new UnitPoint(m_p2.X, m_p1.Y + height));
+            else
+                SetCorners(new UnitPoint(m_p1.X, m_p2.Y - height), m_p2);
+        }
+
+        /// <summary>
+        /// 框连同中梃、玻璃、扇整体平移，与它相拼的拼管随后贴着两边的框重新立好
+        /// </summary>
+        public void ReLocation(double offsetX, double offsetY)
+        {
+            Move(new UnitPoint(offsetX, offsetY));
+            foreach (var couple in JoinCoupleObjects.OfType<Couple>())
+                FitCouple(couple);
+        }
+
+        /// <summary>
+        /// 拼管立在左框右边(没有左框时在右框左边)，上下盖住两边的框
+        /// </summary>
+        private static void FitCouple(Couple couple)
+        {
+            var frames = couple.Frames;
+            if (frames.Count == 0) return;
+            double x = couple.LeftFrame != null ? couple.LeftFrame.P2.X + couple.BarWidth / 2 : couple.RightFrame.P1.X - couple.BarWidth / 2;
+            couple.P1 = couple.P1A = new UnitPoint(x, frames.Min(f => f.BottomY));
+            couple.P2 = couple.P2A = new UnitPoint(x, frames.Max(f => f.TopY));
+        }
+    }
+}
+
+namespace Canvas.MyDrawTools
+{
+    // 框的实际高、铝木框，以及框里部件(扇组的扇数、开向)变了的通知
+    public partial class Frame
+    {
+        public double ActualHeight
+        {
+            get { return TotalHeight; }
+        }
+
+        /// <summary>
+        /// 铝木框：边框型材的隔热类型是铝木
+        /// </summary>
+        public bool IsAlumWood
+        {
+            get { return Bars.Any(b => b.ProfileData != null && b.ProfileData.bridge_cut_type == (int)BridgeCutType.AlumWood); }
+        }
+
+        public List<FoldLouverLeaf> FoldLouverList
+        {
+            get { return m_openings.OfType<FoldLouverLeaf>().ToList(); }
+        }
+
+        public List<FoldScreenLeaf> FoldScreenLeafList
+        {
+            get { return m_openings.OfType<FoldScreenLeaf>().ToList(); }
+        }
+
+        public List<ScreenSash> ScreenSashList
+        {
+            get { return m_openings.OfType<ScreenSash>().ToList(); }
+        }
+
+        /// <summary>
+        /// 已经长进格子的开启部分挂到框上：那一格的玻璃去掉
+        /// </summary>
+        public void AttachOpening(ClosedObjectLite opening)
+        {
+            if (m_openings.Contains(opening)) return;
+            var glass = GlassList.FirstOrDefault(g => g.PointInObject(null, opening.GrowPoint));
+            if (glass != null)
+            {
+                GlassList.Remove(glass);
+                Layer?.DeleteObjects(new[] { glass });
+            }
+            m_openings.Add(opening);
+        }
+
+        public List<FoldLeaf> FoldLeafList
+        {
+            get { return m_openings.OfType<FoldLeaf>().ToList(); }
+        }
+
+        public bool IsDoor
+        {
+            get { return ComponentType == ComponentType.Door; }
+        }
+
+        /// <summary>
+        /// 框的编号：在图层里的先后，从 1 起
+        /// </summary>
+        public int Num
+        {
+            get { return Layer == null ? 0 : Layer.WindowFrames.IndexOf(this) + 1; }
+        }
+
+        public event Action<Frame> ComponentChanged;
+
+        public void OnComponentChanged()
+        {
+            ComponentChanged?.Invoke(this);
+        }
+    }
+}
+
+namespace Canvas.MyDrawTools
+{
+    // What the bill of materials reads of a frame: its openings by kind, its bars with the bars of its children, and
+    // the colour and auxiliary-bar calculators among its children.
+    public partial class Frame
+    {
+        public int AddonSolutionId { get; set; }
+
+        public StripTemplateData StripTemplate { get; set; }
+
+        public GridFrame GridFrame { get; set; }
+
+        /// <summary>
+        /// The frame's number among the window frames, from 1 (0 when it is on no layer).
+        /// </summary>
+        public int FrameIndex
+        {
+            get { return Layer == null ? 0 : Layer.WindowFrames.IndexOf(this) + 1; }
+        }
+
+        /// <summary>
+        /// A frame with glass only, no opening.
+        /// </summary>
+        public bool IsFixed
+        {
+            get { return !m_openings.Any(o => o is IOpening || o is Leaf || o is Sash); }
+        }
+
+        /// <summary>
+        /// A frame of another shape than a rectangle.
+        /// </summary>
+        public bool IsAbnormal
+        {
+            get { return GetType() != typeof(Frame); }
+        }
+
+        public List<AntiTheftFrame> AntiTheftFrames
+        {
+            get { return m_openings.OfType<AntiTheftFrame>().ToList(); }
+        }
+
+        public List<Glass> FixedGlassList
+        {
+            get { return GlassList.Where(g => g.IsFixed).ToList(); }
+        }
+
+        /// <summary>
+        /// The casement leaves (glass leaves that open, on their own).
+        /// </summary>
+        public List<LeafWindow> CasementList
+        {
+            get { return m_openings.OfType<LeafWindow>().ToList(); }
+        }
+
+        public List<ScreenLeaf> ScreenLeafList
+        {
+            get { return m_openings.OfType<ScreenLeaf>().ToList(); }
+        }
+
+        /// <summary>
+        /// The screen leaves of the frame, those of its sashes and double screen leaves among them.
+        /// </summary>
+        public List<ScreenLeaf> LeafScreenList
+        {
+            get
+            {
+                return ScreenLeafList.Concat(SashList.SelectMany(s => s.ScreenLeafs))
+                    .Concat(DoubleScreenLeafList.SelectMany(d => d.Leafs.OfType<ScreenLeaf>())).ToList();
+            }
+        }
+
+        /// <summary>
+        /// Every leaf that opens: the frame's own, those of its sashes and of its double leaves.
+        /// </summary>
+        public List<Leaf> OpenLeafs
+        {
+            get
+            {
+                return LeafList.Concat(SashList.SelectMany(s => s.Leafs))
+                    .Concat(DoubleLeafList.SelectMany(d => d.Leafs)).Concat(DoubleScreenLeafList.SelectMany(d => d.Leafs)).ToList();
+            }
+        }
+
+        /// <summary>
+        /// The joining pieces this frame owns: those whose first frame it is, so a piece between two frames counts once.
+        /// </summary>
+        /// <summary>
+        /// The openings of the frame: every leaf that opens.
+        /// </summary>
+        public List<Leaf> OpeningList
+        {
+            get { return OpenLeafs; }
+        }
+
+        /// <summary>
+        /// The square tubes among the frame's bars.
+        /// </summary>
+        public List<Bar> SquareBars
+        {
+            get { return GetBarsInFrame2().Where(b => b.BarType == BarType.Square || b.BarType == BarType.SquareBar || b.BarType == BarType.SQUARE).ToList(); }
+        }
+
+        public List<ICoupleObject> CoupleObjects
+        {
+            get { return JoinCoupleObjects.Where(c => c.Frames.FirstOrDefault() == this).ToList(); }
+        }
+
+        public List<IColorCaculator> ColorCaculators
+        {
+            get { return Children.OfType<IColorCaculator>().ToList(); }
+        }
+
+        public List<IAuxBarCaculator> AuxBarCaculators
+        {
+            get { return Children.OfType<IAuxBarCaculator>().ToList(); }
+        }
+
+        /// <summary>
+        /// The frame's bars, its mullions, and the bars of the leaves and sashes in it.
+        /// </summary>
+        public List<Bar> GetBarsInFrame2()
+        {
+            return Bars.Concat(Mullions).Concat(OpenLeafs.SelectMany(l => l.Bars)).Distinct().ToList();
+        }
+
+        /// <summary>
+        /// Colours the children that colour themselves (the bars take the order's colours from the calculator).
+        /// </summary>
+        public void CalcColor(IColorInfo color, List<Bar> bars = null)
+        {
+            ColorCaculators.ForEach(c => c.CalcColor(color));
+        }
+
+        /// <summary>
+        /// The variables the auxiliary bars' formulas read: where they come from, and the frame's size.
+        /// </summary>
+        public void PrepareAuxVariables(Compiler compiler)
+        {
+            compiler.Produce("来源", "框");
+            compiler.Produce("框宽", ActualWidth);
+            compiler.Produce("框高", FrameHeight);
+        }
+
+        /// <summary>
+        /// Works out the auxiliary bars of each bar of the frame and its mullions, then those of the children that
+        /// work out their own.
+        /// </summary>
+        public void CalcAuxBar(Compiler compiler, Action<IBar, Compiler> calcAuxBar)
+        {
+            Bars.Concat(Mullions).ToList().ForEach(b => calcAuxBar(b, compiler));
+            AuxBarCaculators.ForEach(a => a.CalcAuxBar(compiler, calcAuxBar));
+        }
+
+        /// <summary>
+        /// The variables of a frame bar: which side it is on and whether the bars at its ends are there.
+        /// </summary>
+        public void HandleBarDockingVar(IBar bar, Compiler compiler)
+        {
+            compiler.Produce("框位置", bar.Position.GetDescription());
+            compiler.Produce("上框", TopBar != null && TopBar.IsVisibility ? "带" : "不带");
+            compiler.Produce("左框", LeftBar != null && LeftBar.IsVisibility ? "带" : "不带");
+            compiler.Produce("右框", RightBar != null && RightBar.IsVisibility ? "带" : "不带");
+        }
+    }
+}
+
+namespace Canvas.MyDrawTools
+{
+    // 订单信息用到的窗号
+    public partial class Frame
+    {
+        public int WindowIndex { get; set; }
     }
 }

@@ -1,6 +1,9 @@
 using System.Drawing;
 using Canvas.DrawTools;
 using ProtoBuf;
+using System.Collections.Generic;
+using System.Linq;
+using CydeTo.DataTools;
 
 namespace Canvas.MyDrawTools
 {
@@ -171,5 +174,115 @@ namespace Canvas.MyDrawTools
         protected virtual void DrawOpenSymbol(ICanvas canvas, RectangleF inner)
         {
         }
+    }
+}
+
+namespace Canvas.MyDrawTools
+{
+    public partial class Leaf
+    {
+        public double Top
+        {
+            get { return m_p2.Y; }
+        }
+
+        public double Bottom
+        {
+            get { return m_p1.Y; }
+        }
+
+        /// <summary>
+        /// 开启辅助线反向(内开内倒)
+        /// </summary>
+        public bool isNSLeafAuxLine { get; set; }
+    }
+}
+
+namespace Canvas.MyDrawTools
+{
+    // 扇里的玻璃：横档之间各一块，编号 LF1、LF2 … 按扇在框里从左到右、从下到上的次序
+    public partial class Leaf
+    {
+        public List<Glass> Glasses
+        {
+            get
+            {
+                if (TopBar == null) ReCorrectSelfBars();
+                var number = 1 + (DockingFrame?.Layer?.Objects.OfType<Leaf>().Where(l => l.DockingFrame == DockingFrame)
+                    .OrderBy(l => l.P1.X).ThenBy(l => l.P1.Y).TakeWhile(l => l != this).Count() ?? 0);
+                var ys = new[] { BottomBar.Top, TopBar.Bottom }.Concat(HorizontalBars.SelectMany(b => new[] { b.Bottom, b.Top })).OrderBy(y => y).ToList();
+                var glasses = new List<Glass>();
+                for (int i = 0; i + 1 < ys.Count; i += 2)
+                {
+                    var glass = new Glass { IsFixed = false, DockingFrame = DockingFrame, Mark = "LF" + number };
+                    glass.P1 = new UnitPoint(LeftBar.Right, ys[i]);
+                    glass.P2 = new UnitPoint(RightBar.Left, ys[i + 1]);
+                    glasses.Add(glass);
+                }
+                return glasses;
+            }
+        }
+    }
+}
+
+namespace Canvas.MyDrawTools
+{
+    // A leaf's hardware as the bill of materials reads it: its handles and the addons set on it.
+    public partial class Leaf
+    {
+        /// <summary>
+        /// The leaves made one with this leaf (a glass leaf and a screen leaf in one).
+        /// </summary>
+        public List<Leaf> MatchedLeaves { get; } = new List<Leaf>();
+
+        /// <summary>
+        /// The leaf's area in m², which a price line charged a leaf (ASH) reads.
+        /// </summary>
+        public double Ash
+        {
+            get { return System.Math.Abs(ActualWidth * ActualHeight) * 0.000001; }
+        }
+
+        /// <summary>
+        /// The handle variables of the leaf's bar at pos (its position's name): how many shown handles the leaf has
+        /// and whether one is on that bar.
+        /// </summary>
+        public void CalcHandleVar(string pos, Compiler compiler)
+        {
+            var shown = (Handles ?? new List<Handle>()).Where(h => h.Visible).ToList();
+            compiler.Produce("执手数量", shown.Count);
+            compiler.Produce("带执手", shown.Any(h => CydeTo.Extensions.EnumConvertorHelper.GetDescription(h.Anchor) == pos) ? "是" : "否");
+        }
+    }
+
+    /// <summary>
+    /// An addon set on a leaf (a rod lock, a hinge …).
+    /// </summary>
+    public partial class ScreenLeaf
+    {
+        /// <summary>
+        /// The glass leaf inside the screen leaf, if any.
+        /// </summary>
+        public LeafWindow InnerWindow { get; set; }
+
+        public bool HasInnerWindow
+        {
+            get { return InnerWindow != null; }
+        }
+    }
+
+    public partial class DoubleLeaf
+    {
+        public List<Leaf> MatchedLeaves { get; } = new List<Leaf>();
+
+        /// <summary>
+        /// The locks chosen for the pair of leaves.
+        /// </summary>
+        public List<AddonData> Locks { get; } = new List<AddonData>();
+    }
+
+    public partial class DoubleScreenLeaf
+    {
+        public List<AddonData> Locks { get; } = new List<AddonData>();
     }
 }

@@ -42,3 +42,24 @@ namespace CydeTo.Config
         public DateTime? ValidDate { get; set; }
     }
 }
+
+namespace CydeTo.Config
+{
+    public partial class Config
+    {
+        /// <summary>
+        /// The address of the company's ERP interface, from the appSettings; blank when it has none.
+        /// </summary>
+        public string UrlErpInterface => Setting("UrlErpInterface", "");
+
+        public bool HasErp => !string.IsNullOrEmpty(UrlErpInterface);
+    }
+}
+
+namespace CydeTo.Config
+{
+    public partial class Config
+    {
+        public string ErpUrl => UrlErpInterface;
+    }
+}

@@ -81,3 +81,22 @@ namespace CydeTo.DataTools
         public double? price { get; set; }
     }
 }
+
+namespace CydeTo.DataTools
+{
+    public partial class CustomerData
+    {
+        public int Id => id;
+    }
+}
+
+namespace CydeTo.DataTools
+{
+    public partial class CustomerData
+    {
+        /// <summary>
+        /// A test customer's orders are not numbered by the solution's status rules.
+        /// </summary>
+        public bool IsTest { get; set; }
+    }
+}

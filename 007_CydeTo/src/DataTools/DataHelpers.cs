@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using System.Linq;
 
 namespace CydeTo.DataTools
 {
@@ -187,6 +188,25 @@ namespace CydeTo.DataTools
             ScriptInfoDatas.Remove(cached);
             ScriptInfoDatas.Add(item);
             return item;
+        }
+    }
+}
+
+namespace CydeTo.DataTools
+{
+    public partial class ProfileSolutionHelper
+    {
+        public ProfileSolutionData GetProfileSolutionById(int id)
+        {
+            return ProfileSolutionDatas == null ? null : ProfileSolutionDatas.FirstOrDefault(p => p.id == id);
+        }
+    }
+
+    public partial class AddonSolutionHelper
+    {
+        public AddonSolutionData GetAddonSolutionById(int id)
+        {
+            return AddonSolutionDatas == null ? null : AddonSolutionDatas.FirstOrDefault(p => p.id == id);
         }
     }
 }

@@ -92,3 +92,53 @@ namespace CydeTo.DataTools
         }
     }
 }
+
+namespace CydeTo.DataTools
+{
+    public partial class FinanceOrderGroup
+    {
+        public List<OrderAttrData> OrderAttrs { get; set; }
+
+        /// <summary>
+        /// The dealers' pending orders waiting in the contract.
+        /// </summary>
+        public int AgentPendingOrderCount { get; set; }
+        public bool is_marked { get; set; }
+        public List<PrintLogItem> printLog { get; set; }
+
+        /// <summary>
+        /// The contract's print history as the server returned it.
+        /// </summary>
+        public List<FinanceOrderGroup> foGroup { get; set; }
+        public string Note { get; set; }
+
+        /// <summary>
+        /// 1 once the note has been edited.
+        /// </summary>
+        public int notes_edited { get; set; }
+        public string status_label { get; set; }
+
+        /// <summary>
+        /// The dealer that made the contract; null for the company's own.
+        /// </summary>
+        public int? customer_id { get; set; }
+    }
+}
+
+namespace CydeTo.DataTools
+{
+    public partial class FinanceOrderGroup
+    {
+        public string brand_name { get; set; }
+        public DateTime? due_date { get; set; }
+        public bool is_install_upper { get; set; }
+
+        /// <summary>The same time as HandleTime, under the name the editor reads.</summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public DateTime? handle_time
+        {
+            get { return HandleTime; }
+            set { HandleTime = value; }
+        }
+    }
+}

@@ -143,3 +143,30 @@ namespace CydeTo.DataTools
         Display = 1
     }
 }
+
+namespace CydeTo.DataTools
+{
+    public partial class GlassData
+    {
+        public List<GlassAddonData> cc_glass_addons { get; set; }
+        public List<GlassLayerData> cc_glass_layers { get; set; }
+    }
+}
+
+namespace CydeTo.DataTools
+{
+    public partial class GlassData
+    {
+        /// <summary>
+        /// 按条件的售价：第一条成立的售价代替 sale_price
+        /// </summary>
+        public List<GlassSaleData> cc_glass_sale { get; set; }
+    }
+
+    public class GlassSaleData
+    {
+        public int id { get; set; }
+        public string condition { get; set; }
+        public double sale { get; set; }
+    }
+}

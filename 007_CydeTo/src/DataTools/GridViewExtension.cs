@@ -15,3 +15,17 @@ namespace CydeTo
         }
     }
 }
+
+namespace CydeTo
+{
+    public static partial class GridViewExtension
+    {
+        /// <summary>
+        /// The selected rows of the view that are T, under the name the order list calls.
+        /// </summary>
+        public static List<T> GetSelectList<T>(this GridView view) where T : class
+        {
+            return view.GetSelectedItems<T>();
+        }
+    }
+}

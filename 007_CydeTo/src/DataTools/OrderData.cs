@@ -98,3 +98,175 @@ namespace CydeTo.DataTools
         [Description("打印")] Prints = 4
     }
 }
+
+namespace CydeTo.DataTools
+{
+    public partial class OrderData
+    {
+        /// <summary>
+        /// The id of the contract the order belongs to.
+        /// </summary>
+        public int fid { get; set; }
+        public int pending_flag { get; set; }
+        public int plated { get; set; }
+        public string plate_color { get; set; }
+        public string assign_to { get; set; }
+        public string check_status { get; set; }
+        public string order_style { get; set; } = "";
+        public string mark_name { get; set; }
+        public bool isSelected { get; set; }
+        public List<OutitemBomData> cc_outitem_bom { get; set; }
+
+        /// <summary>
+        /// The kind of product: "M" a door, "C" a window.
+        /// </summary>
+        public string script_type { get; set; }
+
+        /// <summary>
+        /// The fields a finance edit changed.
+        /// </summary>
+        public List<string> ModifiedFieldList { get; set; }
+
+        // The order's detail lines of each kind, each a line's fields by name.
+        public List<Dictionary<string, object>> cc_order_board { get; set; } = new List<Dictionary<string, object>>();
+        public List<Dictionary<string, object>> cc_order_film { get; set; } = new List<Dictionary<string, object>>();
+        public List<Dictionary<string, object>> cc_order_veneer { get; set; } = new List<Dictionary<string, object>>();
+        public List<Dictionary<string, object>> cc_outitem_board { get; set; } = new List<Dictionary<string, object>>();
+        public List<Dictionary<string, object>> cc_outitem_painting_bom { get; set; } = new List<Dictionary<string, object>>();
+        public List<Dictionary<string, object>> cc_outitem_veneer_bom { get; set; } = new List<Dictionary<string, object>>();
+        public List<Dictionary<string, object>> cc_order_hardware { get; set; } = new List<Dictionary<string, object>>();
+        public List<Dictionary<string, object>> cc_replenish_hardware { get; set; } = new List<Dictionary<string, object>>();
+        public List<Dictionary<string, object>> cc_order_package_fee { get; set; } = new List<Dictionary<string, object>>();
+
+        public List<OutitemMoneyData> outitem_money { get; set; }
+        public List<OutitemMoneyEndUserData> outitem_money_enduser { get; set; }
+        public List<OutitemCostData> outitem_cost { get; set; }
+
+        /// <summary>
+        /// 1 while the order is locked against changes.
+        /// </summary>
+        public int? lock_order { get; set; }
+    }
+
+    public partial class CCOrderData
+    {
+        /// <summary>
+        /// The kind of product: "M" a door, "C" a window.
+        /// </summary>
+        public string script_type { get; set; }
+
+        public List<OutitemMoneyData> OutitemMoneys { get; set; }
+        public List<OutitemMoneyEndUserData> OutitemEndUserMoneys { get; set; }
+        public List<OutitemCostData> OutitemCosts { get; set; }
+        public double? money_sum { get; set; }
+        public double? discount { get; set; }
+        public string discount_note { get; set; }
+
+        /// <summary>
+        /// How the order's costs were made: 0 by the system, 1 by hand.
+        /// </summary>
+        public int cost_type { get; set; }
+    }
+}
+
+namespace CydeTo.DataTools
+{
+    public partial class OrderData
+    {
+        public bool? money_lock { get; set; }
+
+        /// <summary>
+        /// The design column's text: whether the order has a design yet.
+        /// </summary>
+        public string design_order { get; set; }
+
+        public DateTime? design_time { get; set; }
+
+        public string erp_order_id { get; set; }
+
+        public string order_type_note { get; set; }
+
+        public List<OrderStatusLog> statusLog { get; set; }
+
+        /// <summary>
+        /// The order's width and height under the names the order list reads.
+        /// </summary>
+        public double Width => width ?? 0;
+
+        public double Height => height ?? 0;
+    }
+}
+
+namespace CydeTo.DataTools
+{
+    public partial class OrderData
+    {
+        public CustomerData Customer { get; set; }
+        public string outitem_so_no { get; set; }
+        public string ordercolors { get; set; }
+        public OrderTypeNote OrderTypeNote { get; set; }
+        public List<OutitemBomItemData> cc_outitem_bom_item { get; set; }
+        public List<OutitemAddonData> cc_outitem_addon { get; set; }
+        public List<OutitemGlassData> cc_outitem_glass { get; set; }
+    }
+
+    public partial class OrderAttrData
+    {
+        public int? store_id { get; set; }
+    }
+
+    public partial class FinanceOrderGroup
+    {
+        public List<OrderAttrData> FogFormaDatas { get => OrderAttrs; set => OrderAttrs = value; }
+    }
+
+    public partial class CCOrderData
+    {
+        public List<CCOrderConfirmLog> cc_order_confirm_log { get; set; }
+    }
+}
+
+namespace CydeTo.DataTools
+{
+    public partial class OrderData
+    {
+        public int? cc_order_item_id { get; set; }
+        public int? brand_id { get; set; }
+        public int? currency_id { get; set; }
+        public double? currency_rate { get; set; }
+        public double? money_without_rate { get; set; }
+        public double? rebates_money { get; set; }
+        public string location { get; set; }
+        public string project_addr { get; set; }
+
+        /// <summary>The order stores its status as the OrderStatus member's name.</summary>
+        public bool IsConfirmed
+        {
+            get { return status == OrderStatus.Confirmed.ToString() || status == OrderStatus.had_confirm.ToString(); }
+        }
+    }
+}
+
+namespace CydeTo.DataTools
+{
+    public partial class OrderData
+    {
+        public int script_id { get; set; }
+        public int customer_id { get; set; }
+        public string buyer { get; set; }
+        public string buyer_phone { get; set; }
+        public string buyer_address { get; set; }
+        public string brand_name { get; set; }
+        public DateTime? HandleTime { get; set; }
+    }
+
+    public partial class CCOrderData
+    {
+        public int? script_id { get; set; }
+        public string note { get; set; }
+        public double? width { get; set; }
+        public double? height { get; set; }
+        public int? count { get; set; }
+        public List<OrderAttrData> OrderAttrs { get; set; }
+    }
+}

@@ -84,3 +84,14 @@ namespace CydeTo.DataTools
         public double cc_gasketMeterWeightRatio { get; set; }
     }
 }
+
+namespace CydeTo.DataTools
+{
+    public partial class ParameterData
+    {
+        /// <summary>
+        /// The kind of program the company runs; none set is the full one.
+        /// </summary>
+        public CCVersionType? cc_version { get; set; }
+    }
+}

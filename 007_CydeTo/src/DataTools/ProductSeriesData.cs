@@ -66,3 +66,11 @@ namespace CydeTo.DataTools
         public double discount { get; set; }
     }
 }
+
+namespace CydeTo.DataTools
+{
+    public partial class ProductSeriesData
+    {
+        public string english { get; set; }
+    }
+}

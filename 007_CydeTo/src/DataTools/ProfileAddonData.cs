@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace CydeTo.DataTools
 {
     /// <summary>
@@ -20,5 +22,17 @@ namespace CydeTo.DataTools
         public bool is_factory_install { get; set; }
         public string enable_condition { get; set; }
         public bool optimizerable { get; set; }
+    }
+}
+
+namespace CydeTo.DataTools
+{
+    public partial class ProfileAddonData
+    {
+        public string Name => name;
+        public string Code => code;
+        public string Spec => spec;
+        public string Color => color;
+        public string price { get; set; }
     }
 }

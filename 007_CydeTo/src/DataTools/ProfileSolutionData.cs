@@ -39,3 +39,40 @@ namespace CydeTo.DataTools
         public int Index { get; set; }
     }
 }
+
+namespace CydeTo.DataTools
+{
+    /// <summary>
+    /// The fields of a wall-cabinet solution's item: the profile, its graph row, length and side.
+    /// </summary>
+    public partial class ProfileSolutionItemData
+    {
+        public int? ProfileId { get; set; }
+        public int? GraphRowId { get; set; }
+        public double? Length { get; set; }
+        public int? LengthMode { get; set; }
+        public int? Side { get; set; }
+        public bool? Sloping { get; set; }
+    }
+}
+
+namespace CydeTo.DataTools
+{
+    public partial class ProfileSolutionData
+    {
+        /// <summary>
+        /// How an order's bill of materials is made with this solution.
+        /// </summary>
+        public enum SolutionStatus
+        {
+            /// <summary>Computed from the solution.</summary>
+            Normal = 0,
+            /// <summary>Entered by hand.</summary>
+            Manual = 1,
+            /// <summary>On trial: computed, then split by hand.</summary>
+            Trial = 2
+        }
+
+        public SolutionStatus status { get; set; }
+    }
+}

@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using System.Globalization;
 
 namespace CydeTo.DataTools
 {
@@ -15,6 +16,24 @@ namespace CydeTo.DataTools
                 value = box.GetInputText();
                 return result;
             }
+        }
+    }
+}
+
+namespace CydeTo.DataTools
+{
+    public static partial class InputBox
+    {
+        /// <summary>
+        /// numeric 时只接受一个数：输入的不是数当作取消
+        /// </summary>
+        public static DialogResult Show(string caption, string prompt, string defaultValue, out string value, bool numeric)
+        {
+            var result = Show(caption, prompt, defaultValue, out value);
+            double number;
+            if (numeric && result == DialogResult.OK && !double.TryParse(value, NumberStyles.Float, CultureInfo.CurrentCulture, out number))
+                return DialogResult.Cancel;
+            return result;
         }
     }
 }

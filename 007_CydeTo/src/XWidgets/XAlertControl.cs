@@ -43,3 +43,31 @@ namespace XWidgets
         }
     }
 }
+
+namespace XWidgets
+{
+    public partial class XAlertControl
+    {
+        /// <summary>
+        /// A notice with the program's caption, in the middle of the screen.
+        /// </summary>
+        public static void Alert(Form owner, string text)
+        {
+            Alert(owner, text, CydeTo.Program.Vendor, XAlertPos.ScreenCenter);
+        }
+    }
+}
+
+namespace XWidgets
+{
+    public partial class XAlertControl
+    {
+        /// <summary>
+        /// A notice with the given caption, in the middle of the screen.
+        /// </summary>
+        public static void Alert(Form owner, string text, string caption)
+        {
+            Alert(owner, text, caption, XAlertPos.ScreenCenter);
+        }
+    }
+}

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Canvas.MyDrawTools;
 using CydeTo.DataTools;
+using System.Linq;
 
 namespace Canvas
 {
@@ -25,6 +26,30 @@ namespace Canvas
             var frame = new Frame { Layer = layer };
             frame.SetCorners(new UnitPoint(0, 0), new UnitPoint(window.width, window.height));
             layer.AddObject(frame);
+        }
+    }
+}
+
+namespace Canvas
+{
+    // What the bill of materials reads of the whole design: its objects by kind, its joining pieces, its auxiliary
+    // frame and its wall container.
+    public partial class DesignModel
+    {
+        public AuxFrame AuxFrame { get; } = new AuxFrame();
+
+        public WallContainer WallContainer { get { return m_wallContainer ?? (m_wallContainer = new WallContainer(this)); } }
+
+        private WallContainer m_wallContainer;
+
+        public List<T> Get<T>()
+        {
+            return ActiveLayer.Objects.OfType<T>().ToList();
+        }
+
+        public List<ICoupleObject> CoupleObjects
+        {
+            get { return Get<ICoupleObject>(); }
         }
     }
 }

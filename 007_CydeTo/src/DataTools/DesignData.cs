@@ -10,3 +10,12 @@ namespace CydeTo.DataTools
         public List<DesignMoneyData> DesignMoneyList { get; set; } = new List<DesignMoneyData>();
     }
 }
+
+namespace CydeTo.DataTools
+{
+    public partial class DesignData
+    {
+        /// <summary>How often the template was used; the library lists the most used first.</summary>
+        public int? frequency { get; set; }
+    }
+}

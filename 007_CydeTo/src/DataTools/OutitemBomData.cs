@@ -4,6 +4,14 @@ namespace CydeTo.DataTools
 {
     public partial class OutitemBomData
     {
+        public double weight { get; set; }
+    }
+}
+
+namespace CydeTo.DataTools
+{
+    public partial class OutitemBomData
+    {
         public bool IsSystem { get; set; }
         public int isUse { get; set; } = 1;
         public string part_code { get; set; }

@@ -1,7 +1,0 @@
-namespace CydeTo.Config
-{
-    public partial class Config
-    {
-        public string ErpUrl => UrlErpInterface;
-    }
-}

@@ -1,7 +1,0 @@
-namespace CydeTo.DataTools
-{
-    public partial class CCGlassSolutionItem
-    {
-        public int? glass_id { get; set; }
-    }
-}

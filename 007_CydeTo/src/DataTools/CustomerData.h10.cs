@@ -1,7 +1,0 @@
-namespace CydeTo.DataTools
-{
-    public partial class CustomerData
-    {
-        public int Id => id;
-    }
-}

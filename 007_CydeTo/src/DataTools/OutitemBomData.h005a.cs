@@ -1,7 +1,0 @@
-namespace CydeTo.DataTools
-{
-    public partial class OutitemBomData
-    {
-        public double weight { get; set; }
-    }
-}

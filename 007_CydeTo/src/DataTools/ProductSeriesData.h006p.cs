@@ -1,7 +1,0 @@
-namespace CydeTo.DataTools
-{
-    public partial class ProductSeriesData
-    {
-        public string english { get; set; }
-    }
-}

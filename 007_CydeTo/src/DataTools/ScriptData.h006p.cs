@@ -1,7 +1,0 @@
-namespace CydeTo.DataTools
-{
-    public partial class ScriptData
-    {
-        public int priority { get; set; }
-    }
-}
