@@ -58,6 +58,7 @@ namespace MainServer
         private static void AddContractCalls()
         {
             Calls["POST Orders/GetFOGWithCustomer"] = (data, call, id) => ContractPage(data, call);
+            Calls["GET Orders/GetOrderList"] = (data, call, id) => new JArray(Page(Filter(Records(data, "Orders"), call).ToList(), call));
             Calls["PUT Orders/PutAllPrintLogItem"] = (data, call, id) => new JArray(call.Json.Select(g => new JObject { ["id"] = g["id"], ["printLog"] = PrintLogs(data, (string)g["id"]) }));
             Calls["PUT FinanceOrderGroup/SetMarkByIds"] = (data, call, id) => SetEach(Records(data, "FinanceOrderGroup"), call.Query["ids"], "is_marked", call.Json);
             Calls["POST FinanceOrderGroup/PostFinanceBackStatus"] = (data, call, id) => SetEach(Records(data, "FinanceOrderGroup"), call.Query["Financeids"], "order_status", "not_send");
@@ -74,22 +75,30 @@ namespace MainServer
         /// <summary>
         /// The page of the request's PageSize and PageIndex headers of the contracts, newest first,
         /// each with its customer and orders; a dealer's own contracts, or those sent to the factory.
-        /// The TotalCount header answers how many there are.
         /// </summary>
         private static JToken ContractPage(JObject data, Call call)
         {
             string agency = (string)call.Json["agency"];
             var groups = Records(data, "FinanceOrderGroup").Where(g => agency != "-1" ? Matches(g["customer_id"], agency) : !Matches(g["order_status"], "not_send"))
                 .OrderByDescending(g => (DateTime?)g["create_time"]).ToList();
-            int size = int.Parse(call.Headers["PageSize"] ?? "50"), index = int.Parse(call.Headers["PageIndex"] ?? "0");
-            call.ReplyHeaders["TotalCount"] = groups.Count.ToString();
-            return new JArray(groups.Skip(size * index).Take(size).Select(g =>
+            return new JArray(Page(groups, call).Select(g =>
             {
                 var group = (JObject)g.DeepClone();
                 group["Customer"] = Find(Records(data, "Customer"), (string)g["customer_id"]);
                 group["Orders"] = new JArray(Records(data, "Orders").Where(o => Matches(o["finance_group_id"], (string)g["id"])));
                 return group;
             }));
+        }
+
+        /// <summary>
+        /// The page of the request's PageSize and PageIndex headers; the TotalCount header answers how
+        /// many there are.
+        /// </summary>
+        private static IEnumerable<T> Page<T>(List<T> records, Call call)
+        {
+            int size = int.Parse(call.Headers["PageSize"] ?? "50"), index = int.Parse(call.Headers["PageIndex"] ?? "0");
+            call.ReplyHeaders["TotalCount"] = records.Count.ToString();
+            return records.Skip(size * index).Take(size);
         }
 
         /// <summary>
