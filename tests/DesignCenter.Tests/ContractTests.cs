@@ -207,6 +207,7 @@ public class ContractTests
             var list = window.MdiChildren.SelectMany(f => f.Controls.OfType<OrderListControl>()).Single();
             var rows = await Rows(list, "gridView", "order_code", "DD-002");
             Assert.Equal("1200", rows.GetRowCellDisplayText(rows.FocusedRowHandle, "money"));
+            Assert.Equal(string.Format("1 / 1 ({0})", rows.RowCount), Field<Label>(Field<PagingControl>(list, "pagingControl1"), "lblPage").Text);
             int row = rows.FocusedRowHandle;
             rows.ClearSelection();
             Func<MainServerFixture.Request> sent = () => server.Received("mainServer").LastOrDefault(r => r.Path.StartsWith("/api/Orders/Postorder"));
