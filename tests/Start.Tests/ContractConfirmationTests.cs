@@ -20,21 +20,6 @@ public class ContractConfirmationTests
         this.server = server;
     }
 
-    private static T Field<T>(object owner, string name)
-    {
-        return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-    }
-
-    private static void Pump(Func<bool> done)
-    {
-        for (int i = 0; i < 400 && !done(); i++)
-        {
-            Application.DoEvents();
-            System.Threading.Thread.Sleep(25);
-        }
-        Assert.True(done());
-    }
-
     [Fact]
     public void AContractIsSentToWeChatSignedAndTheSendIsLogged()
     {
@@ -43,19 +28,19 @@ public class ContractConfirmationTests
             window.Show();
             ((ToolStripMenuItem)window.MainMenuStrip.Items[0]).DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Contracts").PerformClick();
             var list = window.MdiChildren.SelectMany(f => f.Controls.OfType<OrderGroupListControl>()).Single();
-            var rows = Field<GridView>(list, "gvMain");
-            Pump(() => rows.RowCount > 0);
+            var rows = SashOpenWayTests.Field<GridView>(list, "gvMain");
+            SashOpenWayTests.Pump(() => rows.RowCount > 0);
             rows.FocusedRowHandle = Enumerable.Range(0, rows.RowCount).First(h => (string)rows.GetRowCellValue(h, "GroupCode") == "HT-001");
-            var grid = Field<GridControl>(list, "gc_Main").Controls.OfType<DataGridView>().Single();
+            var grid = SashOpenWayTests.Field<GridControl>(list, "gc_Main").Controls.OfType<DataGridView>().Single();
             typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { EventArgs.Empty });
             var contract = window.MdiChildren.OfType<OrderGroupDlg>().Single();
-            Pump(() => contract.CurrentGroup?.Orders?.Count > 0);
+            SashOpenWayTests.Pump(() => contract.CurrentGroup?.Orders?.Count > 0);
 
             // The button as the contract's tool bars show it.
             Func<Control, IEnumerable<Control>> within = null;
             within = c => c.Controls.Cast<Control>().SelectMany(inner => new[] { inner }.Concat(within(inner)));
             within(contract).OfType<ToolStrip>().SelectMany(b => b.Items.Cast<ToolStripItem>()).Single(i => i.Text == "微信确认").PerformClick();
-            Pump(() => server.Received("statsLogger").Any(r => r.Body.Contains("\"send_wechat_confirm\"")));
+            SashOpenWayTests.Pump(() => server.Received("statsLogger").Any(r => r.Body.Contains("\"send_wechat_confirm\"")));
 
             // The log follows the WeChat service's answer to the contract's signed request.
             var sent = server.Received("wechat").Single();

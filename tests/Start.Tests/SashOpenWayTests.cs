@@ -26,12 +26,12 @@ public class SashOpenWayTests
         this.server = server;
     }
 
-    private static T Field<T>(object owner, string name)
+    internal static T Field<T>(object owner, string name)
     {
         return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
     }
 
-    private static void Pump(Func<bool> done)
+    internal static void Pump(Func<bool> done)
     {
         for (int i = 0; i < 400 && !done(); i++)
         {
