@@ -28,19 +28,19 @@ public class ContractConfirmationTests
             window.Show();
             ((ToolStripMenuItem)window.MainMenuStrip.Items[0]).DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Contracts").PerformClick();
             var list = window.MdiChildren.SelectMany(f => f.Controls.OfType<OrderGroupListControl>()).Single();
-            var rows = SashOpenWayTests.Field<GridView>(list, "gvMain");
-            SashOpenWayTests.Pump(() => rows.RowCount > 0);
+            var rows = StartAsAUser.Field<GridView>(list, "gvMain");
+            StartAsAUser.Pump(() => rows.RowCount > 0);
             rows.FocusedRowHandle = Enumerable.Range(0, rows.RowCount).First(h => (string)rows.GetRowCellValue(h, "GroupCode") == "HT-001");
-            var grid = SashOpenWayTests.Field<GridControl>(list, "gc_Main").Controls.OfType<DataGridView>().Single();
+            var grid = StartAsAUser.Field<GridControl>(list, "gc_Main").Controls.OfType<DataGridView>().Single();
             typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { EventArgs.Empty });
             var contract = window.MdiChildren.OfType<OrderGroupDlg>().Single();
-            SashOpenWayTests.Pump(() => contract.CurrentGroup?.Orders?.Count > 0);
+            StartAsAUser.Pump(() => contract.CurrentGroup?.Orders?.Count > 0);
 
             // The button as the contract's tool bars show it.
             Func<Control, IEnumerable<Control>> within = null;
             within = c => c.Controls.Cast<Control>().SelectMany(inner => new[] { inner }.Concat(within(inner)));
             within(contract).OfType<ToolStrip>().SelectMany(b => b.Items.Cast<ToolStripItem>()).Single(i => i.Text == "微信确认").PerformClick();
-            SashOpenWayTests.Pump(() => server.Received("statsLogger").Any(r => r.Body.Contains("\"send_wechat_confirm\"")));
+            StartAsAUser.Pump(() => server.Received("statsLogger").Any(r => r.Body.Contains("\"send_wechat_confirm\"")));
 
             // The log follows the WeChat service's answer to the contract's signed request.
             var sent = server.Received("wechat").Single();

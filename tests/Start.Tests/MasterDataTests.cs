@@ -12,21 +12,12 @@ using DesignCenter;
 using DesignCenter.GlassTools;
 using DevExpress.XtraEditors;
 using Xunit;
+using static StartAsAUser;
 
 // The dialogs of the Modules menu that read the master data the start loads, without loading it.
 [Collection("main server")]
 public class MasterDataTests
 {
-    private static T Field<T>(object owner, string name)
-    {
-        return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-    }
-
-    private static List<T> Stored<T>(string query)
-    {
-        return Task.Run(() => MyHttpClient.GetAsyncData2<List<T>>(query)).Result;
-    }
-
     // Opens the dialog of the Modules menu and does step in it at each tick until it is closed; the
     // messages shown meanwhile are read and closed.
     private static List<string> Open<T>(MainWindow window, string entry, Action<T> step) where T : Form

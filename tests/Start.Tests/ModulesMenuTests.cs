@@ -14,6 +14,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DesignCenter;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static StartAsAUser;
 
 /// <summary>
 /// The screens that the main window's Modules menu opens, each tried as a user does from the start.
@@ -208,9 +209,4 @@ public class ModulesMenuTests
     private static GridView Grid(Form dialog) => (GridView)dialog.Controls.OfType<GridControl>().Single().MainView;
 
     private static int Rows(Form dialog) => Grid(dialog).RowCount;
-
-    private static T Field<T>(object owner, string name)
-    {
-        return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-    }
 }

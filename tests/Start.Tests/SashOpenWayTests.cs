@@ -15,6 +15,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Card;
 using Xunit;
+using static StartAsAUser;
 
 [Collection("main server")]
 public class SashOpenWayTests
@@ -24,26 +25,6 @@ public class SashOpenWayTests
     public SashOpenWayTests(MainServerFixture server)
     {
         this.server = server;
-    }
-
-    internal static T Field<T>(object owner, string name)
-    {
-        return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-    }
-
-    internal static void Pump(Func<bool> done)
-    {
-        for (int i = 0; i < 400 && !done(); i++)
-        {
-            Application.DoEvents();
-            System.Threading.Thread.Sleep(25);
-        }
-        Assert.True(done());
-    }
-
-    private static List<T> Stored<T>(string query)
-    {
-        return Task.Run(() => MyHttpClient.GetAsyncData2<List<T>>(query)).Result;
     }
 
     // The main window's open-way module, on the series 70 (id 2) chosen, its 两扇 cards loaded.

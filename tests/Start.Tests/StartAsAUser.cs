@@ -3,10 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using CydeTo.Config;
 using DevExpress.XtraEditors;
 using DesignCenter;
+using Xunit;
 
 /// <summary>
 /// Starts the program as a user does: the registration's first step gets the seed's phone, its
@@ -80,8 +82,29 @@ internal static class StartAsAUser
         }
     }
 
-    private static T Field<T>(object owner, string name)
+    internal static T Field<T>(object owner, string name)
     {
         return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+    }
+
+    /// <summary>
+    /// Lets the windows work until done is true, ten seconds at most; done must then hold.
+    /// </summary>
+    internal static void Pump(Func<bool> done)
+    {
+        for (int i = 0; i < 400 && !done(); i++)
+        {
+            Application.DoEvents();
+            System.Threading.Thread.Sleep(25);
+        }
+        Assert.True(done());
+    }
+
+    /// <summary>
+    /// The records the main server answers the query with.
+    /// </summary>
+    internal static List<T> Stored<T>(string query)
+    {
+        return Task.Run(() => CydeTo.MyHttpClient.GetAsyncData2<List<T>>(query)).Result;
     }
 }
