@@ -8,6 +8,7 @@ using CydeTo.Extensions;
 using CydeTo.Extensions.OssApi;
 using CydeTo.MaterialLogService.Entities;
 using CydeTo.Model;
+using CydeTo.Services.CcCenterService.DTO;
 using CydeTo.WebHelper;
 using Newtonsoft.Json;
 using Entities.Models;
