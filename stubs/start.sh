@@ -33,6 +33,10 @@ cat > "$out/settings.local.config" <<CONFIG
 </appSettings>
 CONFIG
 
+# Mono's file dialog opens where it last stood (kept in ~/.mono/mwf_config), often the Desktop, and
+# first complains where the user has no Desktop folder.
+mkdir -p "$HOME/Desktop"
+
 mono stubs/MainServer/bin/Debug/net48/MainServer.exe "$port" stubs/MainServer/seed.json &
 server=$!
 trap 'kill $server' EXIT
