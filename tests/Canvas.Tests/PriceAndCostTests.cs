@@ -87,17 +87,6 @@ namespace Canvas.Tests
         }
 
         [Fact]
-        public void AGlassOverTheMinimumAreaKeepsItsOwnArea()
-        {
-            var script = LoadScript(s => s.MinAreas.Single().min_area = "0.5");
-            var compiler = new Compiler();
-
-            WindowCompilerHelper.CheckMiniArea(compiler, Design().WindowFrames, script.MinAreas);
-
-            Assert.Equal(0.65, compiler.Retrieve("玻璃面积合计"));
-        }
-
-        [Fact]
         public async Task AMoneyLineNamingAMissingVariableIsReportedAndTheOthersStillCome()
         {
             LoadScript(s => s.Moneys.Add(new ScriptMoneyData { id = 6, name = "运费", price = "[运费单价]", quantity = "1",

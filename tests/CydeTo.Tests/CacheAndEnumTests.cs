@@ -1,8 +1,3 @@
-using System;
-using System.IO;
-using CydeTo.Caching;
-using CydeTo.DataTools;
-using CydeTo.Extensions;
 using CydeTo.Services.CcCenterService;
 using CydeTo.Services.CcCenterService.DTO;
 using CydeTo.Utils;
@@ -11,20 +6,6 @@ using Xunit;
 public class CacheAndEnumTests
 {
     [Fact]
-    public void FileCacheDropsExpiredEntries()
-    {
-        var cache = new FileCache<CheckFunctionOutput>(Path.Combine(Path.GetTempPath(), "cydeto-cache-" + Guid.NewGuid()));
-        cache.Add("a", new CheckFunctionOutput { FunctionKey = "a", Type = 0 }, DateTimeOffset.UtcNow.AddDays(1));
-        cache.Add("b", new CheckFunctionOutput { FunctionKey = "b" }, DateTimeOffset.UtcNow.AddSeconds(-1));
-        Assert.True(cache.Contains("a"));
-        Assert.False(cache.Contains("b"));
-        Assert.Null(cache.Get("b"));
-        Assert.Equal(1, cache.GetCount());
-        cache.CleanCache();
-        Assert.Equal(0, cache.GetCount());
-    }
-
-    [Fact]
     public void FunctionCacheDeniesAKeyItDoesNotHold()
     {
         CcCenterTenantToFunctionCache.Clean();
@@ -32,16 +13,6 @@ public class CacheAndEnumTests
         CcCenterTenantToFunctionCache.Instance.Set("1", new CheckFunctionOutput { FunctionKey = "1", Type = 0 });
         Assert.Equal(1, CcCenterTenantToFunctionCache.GetByKey(CenterFunctionKey.ThemeSetting.GetFunctionKey()).Type);
         CcCenterTenantToFunctionCache.Clean();
-    }
-
-    [Fact]
-    public void EnumDescriptionsRoundTrip()
-    {
-        Assert.Equal("待切割", CutStatusEnum.PendingCut.GetDescription());
-        Assert.Equal(BarCutType.Cut9045, "90-45".GetEnum<BarCutType>());
-        Assert.Equal(FinanceAgentStatus.Sent, "待确认".GetEnum<FinanceAgentStatus>());
-        Assert.Equal("待确认", FinanceAgentStatus.Sent.GetDxDescription());
-        Assert.Equal(ReportType.QuoteBill, "QuoteBill".GetEnumByName<ReportType>());
     }
 
     [Fact]

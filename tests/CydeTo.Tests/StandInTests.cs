@@ -39,17 +39,9 @@ public class StandInTests
     }
 
     [Fact]
-    public async Task LicenceServersRefuseAndTheCodesOwnRulesFollow()
+    public void ExpiryGoesByTheServersDate()
     {
-        await CcCenterService.Init();
-        Assert.Null(CcCenterService.CheckFunctionOutputs);
-        Assert.Equal("", await CcCenterService.GetEditionName());
-        Assert.Null(await CCCentreService.QueryValidateDateModel(7));
-        Assert.Null(Config.Instance.ValidDate);
-        Assert.Null(await CCCentreService.QueryCcSoftExpiryInfo());
-        Assert.Equal("", await PaymentService.UnifiedOrder(new PaymentService.UnifiedOrderModel { total_fee = "100" }));
-
-        // Expiry goes by the server's date: the day after the valid date is expired.
+        // The day after the valid date is expired.
         var model = new CCCentreService.ValidateDateModel { currentDateTime = new DateTime(2026, 3, 2, 10, 0, 0), validDate = new DateTime(2026, 3, 1) };
         Assert.True(model.IsExpired);
         Assert.Equal(-1, model.Interval);

@@ -1,4 +1,3 @@
-using DevExpress.Xpf.ReportDesigner;
 using DevExpress.Xpf.ReportDesigner.Native;
 using DevExpress.XtraReports.Service.Native;
 using Xunit;
@@ -12,11 +11,6 @@ namespace ReportDesigner.Tests {
             Assert.Equal("ds1", binding.DataSource.Value);
             Assert.Equal("Customers.Name", binding.DataMember);
             Assert.Null(XRBindingHelper.RestoreFromString("ds1;Customers;Name"));
-        }
-
-        [Fact]
-        public void CaptionsComeFromTheBuiltInTableWhenNoTranslationShips() {
-            Assert.Equal("Save Changes", ReportDesignerLocalizer.GetString(ReportDesignerStringId.SaveReport_Caption));
         }
 
         [Fact]

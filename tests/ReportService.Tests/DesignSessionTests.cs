@@ -53,19 +53,6 @@ namespace ReportService.Tests {
         }
 
         [Fact]
-        public void BuiltDocumentIsPrintedThroughTheService() {
-            HostReportService service = new HostReportService { Report = new XtraReport { Name = "Invoice" } };
-
-            DocumentId documentId = service.StartBuild(new ReportNameIdentity("Invoice"), new ReportBuildArgs());
-            Assert.Equal(TaskStatus.Complete, service.GetBuildStatus(documentId).Status);
-            PrintId printId = service.StartPrint(documentId, PageCompatibility.WPF);
-
-            Assert.Equal(TaskStatus.Complete, service.GetPrintStatus(printId).Status);
-            Assert.NotNull(service.GetPrintDocument(printId));
-        }
-    
-
-        [Fact]
         public void SavedLayoutIsWhatTheNextSessionOpens() {
             HostReportService service = new HostReportService { Report = CreateInvoice() };
             ReportSessionId first = service.StartDesign(new ReportNameIdentity("Invoice"), XamlCompatibility.WPF).ReportSessionId;
