@@ -18,6 +18,16 @@ internal class ClickCanvas : CanvasCtrl
         OnMouseUp(e);
     }
 
+    // A press at a point of the drawing, the mouse moved to another and released there.
+    public void Drag(double x1, double y1, double x2, double y2)
+    {
+        var from = ToScreen(new UnitPoint(x1, y1));
+        var to = ToScreen(new UnitPoint(x2, y2));
+        OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, (int)from.X, (int)from.Y, 0));
+        OnMouseMove(new MouseEventArgs(MouseButtons.Left, 1, (int)to.X, (int)to.Y, 0));
+        OnMouseUp(new MouseEventArgs(MouseButtons.Left, 1, (int)to.X, (int)to.Y, 0));
+    }
+
     // The tool drawn with a click at each point given (x, y, x, y ...).
     public void Draw(string tool, params double[] xy)
     {

@@ -119,11 +119,11 @@ namespace Canvas.Tests
             var rows = bom.OutitemBomList.Select(b => b.name + " " + b.length).OrderBy(r => r).ToList();
             Assert.Equal(new[] { "50扇 1080", "50扇 1080", "50扇 1080", "50扇 1080", "50扇 375", "50扇 375", "50扇 375", "50扇 375",
                 "60框 1200", "60框 1200", "60框 1500", "60框 1500", "80中梃 1080", "上滑轨 1500",
-                "压线 1180", "压线 1180", "压线 1480", "压线 1480", "玻璃胶条 3360" }, rows);
-            // The glass fills the left cell (600 x 1080, 100 a m²); its gasket is ([玻璃宽]+[玻璃高])*2; two corner
-            // pieces a frame bar.
-            var glass = bom.OutitemGlassList.Single();
-            Assert.Equal(new[] { 600.0, 1080, 64.8 }, new[] { glass.width, glass.height, glass.price.Value });
+                "压线 1180", "压线 1180", "压线 1480", "压线 1480", "玻璃胶条 2510", "玻璃胶条 2510", "玻璃胶条 3360" }, rows);
+            // The glass fills the left cell (600 x 1080, 100 a m²) and each leaf of the sash within its leaf bars of 50
+            // (275 x 980); a gasket is ([玻璃宽]+[玻璃高])*2; two corner pieces a frame bar.
+            var glass = bom.OutitemGlassList.Select(g => string.Format("{0} {1} {2} {3:0.##}", g.location, g.width, g.height, g.price)).OrderBy(g => g);
+            Assert.Equal(new[] { "FF1 600 1080 64.8", "LF1 275 980 26.95", "LF2 275 980 26.95" }, glass);
             Assert.Equal(8, bom.OutitemAddonList.Where(a => a.name == "角码").Sum(a => a.quantity));
         }
 
@@ -132,9 +132,9 @@ namespace Canvas.Tests
         {
             var script = await Load();
             var model = Design();
-            model.WindowFrames.Single().GlassList.Single().GlassData.louvre_min_area = 1;
+            model.WindowFrames.Single().FixedGlassList.Single().GlassData.louvre_min_area = 1;
 
-            var glass = (await Bom(model, script)).Item1.OutitemGlassList.Single();
+            var glass = (await Bom(model, script)).Item1.OutitemGlassList.Single(g => g.location == "FF1");
 
             // 0.648 m² is raised to 1 m²: 10 kg, at 100 a m².
             Assert.Equal(new double?[] { 10, 100 }, new[] { glass.weight, glass.price });

@@ -41,6 +41,23 @@ namespace Canvas.Tests
         }
 
         [Fact]
+        public void AMullionLeftOutsideAShrunkFrameIsDeletedAndTheMergedCellTakesGlass()
+        {
+            var canvas = new ClickCanvas(new DesignModel());
+            canvas.Draw(Frame.ObjectType, 0, 0, 1500, 1200);
+            canvas.Draw(Mullion.ObjectType, 700, 500);
+            var frame = canvas.WindowFrames.Single();
+            canvas.Click(300, 30);
+            canvas.Drag(1500, 1200, 600, 1200);
+            canvas.Click(700, 500);
+            canvas.CommandDeleteSelected();
+
+            Assert.Empty(frame.Mullions);
+            var glass = frame.GlassList.Single();
+            Assert.Equal(new[] { 480.0, 1080 }, new[] { glass.ActualWidth, glass.ActualHeight });
+        }
+
+        [Fact]
         public void SavedDesignLoadsToTheSameFrames()
         {
             var model = new DesignModel();
@@ -53,7 +70,7 @@ namespace Canvas.Tests
             var frame = loaded.ActiveLayer.WindowFrames.Single();
             Assert.Equal(1200, frame.FrameHeight);
             Assert.Equal(700, frame.Mullions.Single().P1.X);
-            Assert.Equal(600, frame.GlassList.Single().ActualWidth);
+            Assert.Equal(600, frame.FixedGlassList.Single().ActualWidth);
             Assert.Equal(2, frame.SashList.Single().LeafWindows.Count);
         }
     }

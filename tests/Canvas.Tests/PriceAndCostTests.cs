@@ -67,9 +67,10 @@ namespace Canvas.Tests
             var lines = await Money(Design());
 
             // 窗款: 400 x 1.2 (the area 1.8 is over 1.5) per m², 1.8 m²; 推拉扇: 120 a leaf, two leaves;
-            // 玻璃: 100 a m² of 0.6 x 1.08; 安装费: 30 a frame. 纱扇 needs a screen leaf and is left out.
+            // 玻璃: 100 a m² of the cell's 0.6 x 1.08 and each leaf's 0.275 x 0.98; 安装费: 30 a frame. 纱扇 needs a
+            // screen leaf and is left out.
             Assert.Equal(new[] { "窗款", "推拉扇", "玻璃", "安装费" }, lines.Select(l => l.name));
-            Assert.Equal(new double?[] { 864, 240, 64.8, 30 }, lines.Select(l => l.money));
+            Assert.Equal(new double?[] { 864, 240, 118.7, 30 }, lines.Select(l => l.money.HasValue ? Math.Round(l.money.Value, 2) : l.money));
             Assert.Equal(480, lines[0].price);
         }
 
@@ -80,10 +81,10 @@ namespace Canvas.Tests
 
             var costs = await Design().CompileCost(new CustomerData(), 7, new List<OrderAttrData>(), 2, null, null, null);
 
-            // 型材成本: 35 a metre of the 5.4 m perimeter; 玻璃成本: 60 a m², the glass's 0.65 m² raised to
-            // the minimum of 1; both for two windows.
+            // 型材成本: 35 a metre of the 5.4 m perimeter; 玻璃成本: 60 a m², each pane (the cell's 0.65 m², the leaves'
+            // 0.27 m²) raised to the minimum of 1; both for two windows.
             Assert.Equal(new[] { "型材成本", "玻璃成本" }, costs.Select(c => c.name));
-            Assert.Equal(new double?[] { 378, 120 }, costs.Select(c => c.money));
+            Assert.Equal(new double?[] { 378, 360 }, costs.Select(c => c.money));
         }
 
         [Fact]
@@ -94,7 +95,8 @@ namespace Canvas.Tests
 
             WindowCompilerHelper.CheckMiniArea(compiler, Design().WindowFrames, script.MinAreas);
 
-            Assert.Equal(0.65, compiler.Retrieve("玻璃面积合计"));
+            // The cell's 0.65 m², and the two leaves' 0.27 m² each raised to 0.5.
+            Assert.Equal(1.65, compiler.Retrieve("玻璃面积合计"));
         }
 
         [Fact]

@@ -133,6 +133,7 @@ namespace DesignCenter.Design
                 this.SelectedProfileSolutionData = this.rightPanel.LoadProfileData(ccOrder.profile_solution_id, ccOrder.addon_solution_id).Item1;
                 this.SelectedAddonSolutionData = this.rightPanel.LoadProfileData(ccOrder.profile_solution_id, ccOrder.addon_solution_id).Item2;
                 this.SelectedSeriesData = this.rightPanel._currentSeries;
+                this.ShowLoadedDrawing();
                 if (needAutoSetProfile)
                 {
                     var profileBelFilter = new CydeTo.DataTools.ProfileSolutionHelper();

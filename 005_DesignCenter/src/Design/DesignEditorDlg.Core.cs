@@ -292,13 +292,18 @@ namespace DesignCenter.Design
             if (design == null)
             {
                 orderInfoControl1.LoadDataSource(m_canvas.SelectFrame, true);
-                return;
             }
-            // The drawing loaded tells the opener again (OnShownCompleted), which hands the same template.
-            if (_designData == design)
-                return;
-            _designData = design;
-            await LoadDesignData();
+            else
+            {
+                // The drawing loaded tells the opener again (OnShownCompleted), which hands the same template.
+                if (_designData == design)
+                    return;
+                _designData = design;
+                await LoadDesignData();
+            }
+            // A contract's new order is for the contract's customer.
+            if (_financeOrderGroup != null && _financeOrderGroup.customer_id > 0)
+                await orderInfoControl1.SetCustomer(_financeOrderGroup.customer_id.Value);
         }
 
         /// <summary>The frames lose their product, so the new order takes its own.</summary>
@@ -377,6 +382,7 @@ namespace DesignCenter.Design
             SelectedProfileSolutionData = solutions.Item1;
             SelectedAddonSolutionData = solutions.Item2;
             SelectedSeriesData = rightPanel._currentSeries;
+            ShowLoadedDrawing();
             UpdateTopView();
             SetNullFrameScriptId();
             m_canvas.DoInvalidate(true);

@@ -171,6 +171,20 @@ namespace DesignCenter.Design
         }
 
         /// <summary>
+        /// A loaded drawing keeps its saved series and profile solution: the solution's node is the one
+        /// selected in the profile panel (so the tree, taking focus, selects no other series), the frames
+        /// take its profiles, and the order panel's size is the drawing's, as after any change of it.
+        /// </summary>
+        private void ShowLoadedDrawing()
+        {
+            var tree = rightPanel.ProfileTreeView;
+            tree.SelectedNode = tree.Nodes.Cast<System.Windows.Forms.TreeNode>().Where(n => n.Tag == SelectedSeriesData)
+                .SelectMany(n => n.Nodes.Cast<System.Windows.Forms.TreeNode>().Where(s => s.Tag == SelectedProfileSolutionData).DefaultIfEmpty(n)).FirstOrDefault();
+            SetFrameProfiles();
+            orderInfoControl1.SetWidthHeightEnable(m_canvas.WindowFrames.Count == 0);
+        }
+
+        /// <summary>
         /// The frames take the chosen series and the profiles of the chosen profile solution.
         /// </summary>
         private void SetFrameProfiles()

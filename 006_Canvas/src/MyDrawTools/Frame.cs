@@ -35,7 +35,34 @@ namespace Canvas.MyDrawTools
 
         public List<Mullion> Mullions { get; } = new List<Mullion>();
 
-        public List<Glass> GlassList { get; } = new List<Glass>();
+        /// <summary>
+        /// 框里的全部玻璃：格子里的(FF1 …)，然后是扇里的(LF1 …)
+        /// </summary>
+        public List<Glass> GlassList
+        {
+            get { return m_glasses.Concat(LeafGlassList).ToList(); }
+        }
+
+        /// <summary>
+        /// 框里玻扇的玻璃
+        /// </summary>
+        public List<Glass> LeafGlassList
+        {
+            get { return AllLeafWindows.SelectMany(l => l.Glasses).ToList(); }
+        }
+
+        /// <summary>
+        /// 框里的全部玻扇：直接装在格子里的和扇组(推拉扇、对开扇 …)里的
+        /// </summary>
+        public List<LeafWindow> AllLeafWindows
+        {
+            get { return m_openings.SelectMany(o => o is LeafWindow ? new List<LeafWindow> { (LeafWindow)o } : (o as IHasLeafWindows)?.LeafWindows ?? new List<LeafWindow>()).ToList(); }
+        }
+
+        /// <summary>
+        /// 装在框格里的玻璃
+        /// </summary>
+        private readonly List<Glass> m_glasses = new List<Glass>();
 
         /// <summary>
         /// 装在框格里、代替玻璃的开启部分：推拉扇、平开扇、对开扇
@@ -89,7 +116,7 @@ namespace Canvas.MyDrawTools
         /// </summary>
         public IEnumerable<IDrawObject> Children
         {
-            get { return Mullions.Cast<IDrawObject>().Concat(GlassList).Concat(m_openings); }
+            get { return Mullions.Cast<IDrawObject>().Concat(m_glasses).Concat(m_openings); }
         }
 
         public List<Mullion> HorizontalMullions
@@ -180,10 +207,10 @@ namespace Canvas.MyDrawTools
         /// </summary>
         private void AddGlass(Glass glass)
         {
-            GlassList.Add(glass);
+            m_glasses.Add(glass);
             Layer?.AddObject(glass);
             var number = 1;
-            foreach (var g in GlassList.OrderBy(g => g.P1.X).ThenBy(g => g.P1.Y))
+            foreach (var g in m_glasses.OrderBy(g => g.P1.X).ThenBy(g => g.P1.Y))
                 g.Mark = "FF" + number++;
         }
 
@@ -276,26 +303,28 @@ namespace Canvas.MyDrawTools
         }
 
         /// <summary>
-        /// 分格变了之后：不再是一个格子的玻璃去掉，新出现且空着的格子装上玻璃
+        /// 分格变了之后：不再是一个格子的玻璃去掉，新出现的格子和玻璃刚去掉的格子空着的装上玻璃
         /// </summary>
         private void RefreshGlass(HashSet<string> before)
         {
             var cells = Cells();
             var ids = new HashSet<string>(cells.Select(c => c.Id));
-            foreach (var g in GlassList.ToList())
+            var emptied = new HashSet<string>();
+            foreach (var g in m_glasses.ToList())
             {
                 var cell = FindClosedFromAnyPoint(g.Center, null, g);
                 g.GrowToContainer();
                 if (cell == null || !ids.Contains(g.CellId) || g.CellId != cell.Id)
                 {
-                    GlassList.Remove(g);
+                    m_glasses.Remove(g);
                     Layer?.DeleteObjects(new[] { g });
+                    if (cell != null) emptied.Add(cell.Id);
                 }
             }
-            foreach (var cell in cells.Where(c => !before.Contains(c.Id)))
+            foreach (var cell in cells.Where(c => !before.Contains(c.Id) || emptied.Contains(c.Id)))
             {
                 var center = HitUtil.CenterPointFrom2Points(cell.Vertrices.First(), cell.Vertrices.ElementAt(2));
-                if (GlassList.Any(g => g.CellId == cell.Id) || m_openings.Any(o => o.PointInObject(null, center)))
+                if (m_glasses.Any(g => g.CellId == cell.Id) || m_openings.Any(o => o.PointInObject(null, center)))
                     continue;
                 var glass = new Glass();
                 glass.InitializeFromModel(null, center, Layer, null);
@@ -310,10 +339,10 @@ namespace Canvas.MyDrawTools
         public IDrawObject AddOpening(ClosedObjectLite opening, UnitPoint point)
         {
             if (FindClosedFromAnyPoint(point, null, opening) == null) return null;
-            var glass = GlassList.FirstOrDefault(g => g.PointInObject(null, point));
+            var glass = m_glasses.FirstOrDefault(g => g.PointInObject(null, point));
             if (glass != null)
             {
-                GlassList.Remove(glass);
+                m_glasses.Remove(glass);
                 Layer?.DeleteObjects(new[] { glass });
             }
             opening.GrowFromAnyPoint(this, point);
@@ -340,7 +369,7 @@ namespace Canvas.MyDrawTools
             }
             else if (obj is Glass)
             {
-                GlassList.Remove((Glass)obj);
+                m_glasses.Remove((Glass)obj);
             }
         }
 
@@ -351,7 +380,7 @@ namespace Canvas.MyDrawTools
         {
             foreach (var m in Mullions)
                 m.GrowToContainer();
-            foreach (var g in GlassList)
+            foreach (var g in m_glasses)
                 g.GrowToContainer();
             foreach (var o in m_openings)
                 o.GrowToContainer();
@@ -508,7 +537,7 @@ namespace Canvas.MyDrawTools
                 frame.Layer = layer;
                 frame.CalcBars(frame.FrameBarWidth);
                 frame.Mullions.Clear();
-                frame.GlassList.Clear();
+                frame.m_glasses.Clear();
                 frame.m_openings.Clear();
                 frame.LeftCoupleObject = frame.RightCoupleObject = null;
             }
@@ -529,7 +558,7 @@ namespace Canvas.MyDrawTools
                 foreach (var g in layer.Objects.OfType<Glass>().Where(g => g.DockingFrame == frame))
                 {
                     g.GrowFromAnyPoint(frame, g.Center);
-                    frame.GlassList.Add(g);
+                    frame.m_glasses.Add(g);
                 }
                 foreach (var o in layer.Objects.OfType<ClosedObjectLite>().Where(o => o.DockingFrame == frame && !(o is Frame) && !(o is Glass)))
                 {
@@ -755,13 +784,21 @@ namespace Canvas.MyDrawTools
         public void AttachOpening(ClosedObjectLite opening)
         {
             if (m_openings.Contains(opening)) return;
-            var glass = GlassList.FirstOrDefault(g => g.PointInObject(null, opening.GrowPoint));
+            var glass = m_glasses.FirstOrDefault(g => g.PointInObject(null, opening.GrowPoint));
             if (glass != null)
             {
-                GlassList.Remove(glass);
+                m_glasses.Remove(glass);
                 Layer?.DeleteObjects(new[] { glass });
             }
             m_openings.Add(opening);
+        }
+
+        /// <summary>
+        /// 已经长进格子的玻璃挂到框上
+        /// </summary>
+        public void AttachGlass(Glass glass)
+        {
+            m_glasses.Add(glass);
         }
 
         public List<FoldLeaf> FoldLeafList

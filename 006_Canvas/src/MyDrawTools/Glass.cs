@@ -65,7 +65,7 @@ namespace Canvas.MyDrawTools
             var frame = Frame.FindFrame(canvas, Layer, point);
             if (frame == null) return eDrawObjectMouseDown.FinishCommand_RemoveObject;
             GrowFromAnyPoint(frame, point);
-            frame.GlassList.Add(this);
+            frame.AttachGlass(this);
             return eDrawObjectMouseDown.Done;
         }
 

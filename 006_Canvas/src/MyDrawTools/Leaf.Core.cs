@@ -200,26 +200,34 @@ namespace Canvas.MyDrawTools
 
 namespace Canvas.MyDrawTools
 {
-    // 扇里的玻璃：横档之间各一块，编号 LF1、LF2 … 按扇在框里从左到右、从下到上的次序
+    // 扇里的玻璃：横档之间各一块，编号 LF1、LF2 … 按扇在框里从左到右、从下到上的次序；扇留着它们，选定的玻璃随之留下
     public partial class Leaf
     {
+        private readonly List<Glass> m_glasses = new List<Glass>();
+
         public List<Glass> Glasses
         {
             get
             {
                 if (TopBar == null) ReCorrectSelfBars();
-                var number = 1 + (DockingFrame?.Layer?.Objects.OfType<Leaf>().Where(l => l.DockingFrame == DockingFrame)
-                    .OrderBy(l => l.P1.X).ThenBy(l => l.P1.Y).TakeWhile(l => l != this).Count() ?? 0);
-                var ys = new[] { BottomBar.Top, TopBar.Bottom }.Concat(HorizontalBars.SelectMany(b => new[] { b.Bottom, b.Top })).OrderBy(y => y).ToList();
-                var glasses = new List<Glass>();
-                for (int i = 0; i + 1 < ys.Count; i += 2)
+                var number = 1 + (DockingFrame?.AllLeafWindows.OrderBy(l => l.P1.X).ThenBy(l => l.P1.Y).TakeWhile(l => l != this).Count() ?? 0);
+                var bars = new[] { BottomBar }.Concat(HorizontalBars.OrderBy(b => b.Bottom)).Concat(new[] { TopBar }).ToList();
+                if (m_glasses.Count >= bars.Count)
+                    m_glasses.RemoveRange(bars.Count - 1, m_glasses.Count - bars.Count + 1);
+                for (int i = 0; i + 1 < bars.Count; i++)
                 {
-                    var glass = new Glass { IsFixed = false, DockingFrame = DockingFrame, Mark = "LF" + number };
-                    glass.P1 = new UnitPoint(LeftBar.Right, ys[i]);
-                    glass.P2 = new UnitPoint(RightBar.Left, ys[i + 1]);
-                    glasses.Add(glass);
+                    if (i == m_glasses.Count)
+                        m_glasses.Add(new Glass { IsFixed = false });
+                    var glass = m_glasses[i];
+                    glass.DockingFrame = DockingFrame;
+                    glass.Mark = "LF" + number;
+                    glass.ContainerLeftBar = LeftBar;
+                    glass.ContainerRightBar = RightBar;
+                    glass.ContainerBottomBar = bars[i];
+                    glass.ContainerTopBar = bars[i + 1];
+                    glass.GrowToContainer();
                 }
-                return glasses;
+                return m_glasses.ToList();
             }
         }
     }

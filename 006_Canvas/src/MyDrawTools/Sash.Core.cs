@@ -154,7 +154,7 @@ namespace Canvas.MyDrawTools
         }
 
         /// <summary>
-        /// 扇等宽排开：轨道不同的相邻两扇搭接 OverLap，同轨的对接
+        /// 扇等宽排开：轨道不同的相邻两扇搭接 OverLap，同轨的对接；扇随扇组停靠在它的框上
         /// </summary>
         private void LayOut(List<Leaf> leaves)
         {
@@ -169,6 +169,7 @@ namespace Canvas.MyDrawTools
                 if (i > 0 && leaves[i].TrackNo != leaves[i - 1].TrackNo) x -= OverLap;
                 leaves[i].P1 = leaves[i].P1A = new UnitPoint(x, m_p1.Y);
                 leaves[i].P2 = leaves[i].P2A = new UnitPoint(x + leafWidth, m_p2.Y);
+                leaves[i].DockingFrame = DockingFrame;
                 leaves[i].ReCorrectSelfBars();
                 x += leafWidth;
             }
