@@ -73,6 +73,10 @@ public class DesignEditorOpeningTests
                 canvas.Draw(Frame.ObjectType, 0, 0, 1800, 1400);
                 canvas.Draw(Sash.ObjectType, 900, 700);
                 designer.ShowModule(true, null);
+                var tree = ScreenTests.Field<ProfilePanel>(designer, "rightPanel").ProfileTreeView;
+                Until(() => tree.Nodes.Count > 0);
+                _ = tree.Handle;
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "70系列");
                 designer.saveDesignCompletedHandler += (design, image) => template = design;
                 designer.GetType().GetMethod("AddToMyDesign", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(designer, new object[] { "图库推拉窗", 3 });
                 Until(() => template != null);
@@ -105,6 +109,9 @@ public class DesignEditorOpeningTests
             var frame = ScreenTests.Field<DesignModel>(editor, "_modelData").WindowFrames.Single();
             Assert.Equal(1800, frame.FrameWidth);
             Assert.Equal(2, frame.SashList.Single().LeafWindows.Count);
+            // The template's series gives the frame its profiles, and the order is the contract's customer's.
+            Assert.Equal("K70S", frame.TopBar.ProfileData.code);
+            Until(() => ScreenTests.Field<Canvas.UiTools.OrderInfoControl>(editor, "orderInfoControl1").DataSource.customerId == 1);
         });
     }
 

@@ -47,7 +47,7 @@ public class DesignEditorTests
     }
 
     // The series of the profile panel chosen once the editor lists them.
-    private static async Task ChooseSeries(DesignEditorDlg dlg, string name)
+    internal static async Task ChooseSeries(DesignEditorDlg dlg, string name)
     {
         var tree = ScreenTests.Field<ProfilePanel>(dlg, "rightPanel").ProfileTreeView;
         for (int i = 0; i < 100 && tree.Nodes.Count == 0; i++)
@@ -87,7 +87,7 @@ public class DesignEditorTests
                 Assert.Equal(1500, frame.FrameWidth);
                 Assert.Single(frame.Mullions);
                 Assert.Single(frame.SashList);
-                Assert.Single(frame.GlassList);
+                Assert.Single(frame.FixedGlassList);
                 // The drawing's top view is kept for a quote's top_view_data.
                 Assert.Equal(1500, ScreenTests.Field<DesignModel>(dlg, "_topView").ActiveLayer.Objects.OfType<TopView>().Single().Frame.FrameWidth);
             }
@@ -181,9 +181,9 @@ public class DesignEditorTests
             var lists = await MyHttpClient.GetAsyncData2<OrderOutitemMapper>("api/CCOutitem/GetOutitemMaterialByOrderId?order_id=" + order.id);
             Assert.Equal(new[] { "70上框", "70下框", "70中梃", "70推拉扇", "70边框" }, lists.OutitemBomList.Select(b => b.name).Distinct().OrderBy(n => n));
             Assert.Contains(lists.OutitemMoneyList, m => m.money > 0);
-            // Its glass, as the order list exports it: the frame's glass in its place, of the order.
+            // Its glass, as the order list exports it: the frame's glass in its place and each leaf's of the sash, priced, of the order.
             var glass = (await MyHttpClient.GetAsyncData2<System.Collections.Generic.List<OrderOutitemMapper>>("api/Export/GetOutitemGlassList?ids=" + order.id)).Single().OutitemGlassList;
-            Assert.Equal("FF1", Assert.Single(glass, g => g.order_id == order.id).location);
+            Assert.Equal(new[] { "FF1", "LF1", "LF2" }, glass.Where(g => g.order_id == order.id && g.price > 0).Select(g => g.location).OrderBy(l => l));
         });
     }
 

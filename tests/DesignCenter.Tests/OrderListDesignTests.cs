@@ -116,6 +116,10 @@ public class OrderListDesignTests
                 var model = ScreenTests.Field<Canvas.DesignModel>(editor, "_modelData");
                 for (int i = 0; i < 100 && (editor.EditorMode != Canvas.UiTools.EditorMode.Order || model.WindowFrames.Count == 0); i++)
                     await Task.Delay(100);
+                // The series tree taking focus keeps the order's series; the size follows the drawing alone.
+                var tree = ScreenTests.Field<DesignCenter.Design.ProfilePanel>(editor, "rightPanel").ProfileTreeView;
+                typeof(Control).GetMethod("OnGotFocus", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { EventArgs.Empty });
+                Assert.False(ScreenTests.Field<DevExpress.XtraEditors.TextEdit>(ScreenTests.Field<Canvas.UiTools.OrderInfoControl>(editor, "orderInfoControl1"), "teWidth").Enabled);
                 // The frame picked on its bottom bar (the top view lies over its top bar), and its top right corner
                 // dragged out by 200 each way.
                 var canvas = ScreenTests.Field<Canvas.Design.DesignCanvas>(editor, "m_canvas");
@@ -135,10 +139,13 @@ public class OrderListDesignTests
                 Assert.Equal(saved.cc_code, order.cc_code);
                 Assert.InRange(order.width.Value, 1690, 1710);
                 Assert.InRange(order.height.Value, 1390, 1410);
-                // Priced again at its new size, its rows those of the drawing alone: one mullion, as before.
+                // Priced again at its new size, its rows those of the drawing alone: one mullion, as before, and the
+                // series' profiles (and solution) kept.
                 Assert.True(order.money > saved.money);
                 var lists = await CydeTo.MyHttpClient.GetAsyncData2<OrderOutitemMapper>("api/CCOutitem/GetOutitemMaterialByOrderId?order_id=" + saved.id);
                 Assert.Single(lists.OutitemBomList, b => b.name == "70中梃");
+                Assert.Equal(new[] { "K70B", "K70S", "K70X", "S70", "Z70" }, lists.OutitemBomList.Select(b => b.code).Distinct().OrderBy(c => c));
+                Assert.Equal(2, (await CydeTo.MyHttpClient.GetAsyncData2<CCOrderData>("api/CCOrder/Getcc_order/" + order.cc_order_id)).profile_solution_id);
             });
         });
     }
