@@ -34,6 +34,7 @@ namespace DesignCenter
         {
             Tuple.Create<string, Func<Form>>("New glass", () => new GlassTools.GlassEditorDlg(null)),
             Tuple.Create<string, Func<Form>>("New profile", NewProfile),
+            Tuple.Create<string, Func<Form>>("Profiles", StoredProfile),
             Tuple.Create<string, Func<Form>>("New order format", () => new ProductManagement.AddFogOrderFormatDlg()),
             Tuple.Create<string, Func<Form>>("Design library", () => new Order.DesignLibraryDlg { EditMode = true }),
             Tuple.Create<string, Func<Form>>("Brands for burden", () => new CydeTo.UiTools.BrandForBurdenDlg()),
@@ -91,6 +92,23 @@ namespace DesignCenter
                 };
                 var series = list.ShowDialog() == DialogResult.OK ? list.FocusedRow as CydeTo.DataTools.ProductSeriesData : null;
                 return series == null ? null : new ProfileTools.ProfileImageEditorDlg(null, series.id);
+            }
+        }
+
+        /// <summary>
+        /// The profile editor on the stored profile the user chooses; null when none is chosen.
+        /// </summary>
+        private static Form StoredProfile()
+        {
+            using (var list = new Finance.GridDlg("型材", false, "code:编号", "name:名称"))
+            {
+                list.Load += async (s, e) =>
+                {
+                    await new CydeTo.DataTools.ProfileDataHelper().LoadData();
+                    list.DataSource = CydeTo.DataTools.ProfileDataHelper.ProfileDatas;
+                };
+                var profile = list.ShowDialog() == DialogResult.OK ? list.FocusedRow as CydeTo.DataTools.ProfileData : null;
+                return profile == null ? null : new ProfileTools.ProfileImageEditorDlg(profile, profile.series_id);
             }
         }
     }

@@ -254,7 +254,7 @@ namespace MainServer
                     var record = Find(records, id ?? (string)changes["id"]);
                     if (record != null)
                     {
-                        record.Merge(changes);
+                        record.Merge(changes, ReplaceArrays);
                     }
                     return record;
                 case "DELETE":

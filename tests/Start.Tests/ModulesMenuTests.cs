@@ -25,7 +25,7 @@ public class ModulesMenuTests
     private static readonly HttpClient Server = new HttpClient { BaseAddress = new Uri("http://127.0.0.1:18781/") };
 
     [Fact]
-    public void ANewProfileOfTheChosenSeriesIsImportedFromADxfAndSavedWithItsName()
+    public void ANewProfileOfTheChosenSeriesIsImportedFromADxfSavedWithItsNameAndOpenedAgainToBeChanged()
     {
         string file = Path.Combine(Path.GetTempPath(), "profile-menu.dxf");
         var drawing = new netDxf.DxfDocument();
@@ -63,6 +63,26 @@ public class ModulesMenuTests
         Assert.Equal(2, (int)saved["series_id"]);
         var stored = netDxf.DxfDocument.Load(new MemoryStream(Server.GetByteArrayAsync((string)saved["content"]).Result));
         Assert.Contains(stored.Lines, l => Math.Abs(l.StartPoint.X + 30) < 1 && Math.Abs(l.StartPoint.Y) < 1);
+
+        // Chosen again among the stored profiles, it opens with its fields and its section from the store,
+        // and its change is kept on its id.
+        File.Delete(CydeTo.Extensions.ProfileCadExtension.GetCadFile(new ProfileData { code = "B60" }, Canvas.MyDrawTools.ProfileImageEditorModel.CadFolder));
+        string bigFace = null;
+        InMenu("Profiles",
+            Step<DesignCenter.Finance.GridDlg>(f => Rows(f) > 0, f =>
+            {
+                var profiles = Grid(f);
+                profiles.FocusedRowHandle = Enumerable.Range(0, profiles.RowCount).Single(h => ((ProfileData)profiles.GetRow(h)).id == (int)saved["id"]);
+                f.Controls.OfType<SimpleButton>().Single().PerformClick();
+            }),
+            Step<DesignCenter.ProfileTools.ProfileImageEditorDlg>(d => ((Canvas.DataModel)Field<Canvas.IModel>(d, "_model")).ActiveLayer.Objects.OfType<Canvas.MyDrawTools.Profile>().Any(), d =>
+            {
+                bigFace = Field<TextEdit>(d, "teBigFace").Text;
+                Field<TextEdit>(d, "teBigFace").Text = "65";
+                Field<SimpleButton>(d, "sbOK").PerformClick();
+            }));
+        Assert.Equal("60", bigFace);
+        Assert.Equal(65, (double)JObject.Parse(Server.GetStringAsync("api/CCProfile/Getcc_profile/" + saved["id"]).Result)["big_face"]);
     }
 
     [Fact]
@@ -101,7 +121,7 @@ public class ModulesMenuTests
     }
 
     [Fact]
-    public void ATemplatesPriceLinesAreSavedFromTheDesignLibrary()
+    public void ATemplatesPriceLinesAreSavedFromTheDesignLibraryAndChangedWhenOpenedAgain()
     {
         var template = JObject.Parse(Server.PostAsync("api/CCDesign/Postcc_design", new StringContent("{\"name\":\"Library W\"}", System.Text.Encoding.UTF8, "application/json")).Result.Content.ReadAsStringAsync().Result);
 
@@ -121,6 +141,7 @@ public class ModulesMenuTests
                 lines.SetRowCellValue(0, lines.Columns.ColumnByFieldName("price"), 20);
                 lines.SetRowCellValue(0, lines.Columns.ColumnByFieldName("quantity"), 3);
                 lines.SetRowCellValue(0, lines.Columns.ColumnByFieldName("discount"), 8);
+                Field<TextBox>(d, "textBoxDiscount").Text = "9";
                 Field<SimpleButton>(d, "sbOK").PerformClick();
             }),
             Step<DesignCenter.Order.DesignLibraryDlg>(d => Application.OpenForms.OfType<DesignCenter.Money.OutitemMoneyDlg>().Count() == 0, d => d.Close()));
@@ -128,6 +149,30 @@ public class ModulesMenuTests
         var saved = JObject.Parse(Server.GetStringAsync("api/CCDesign/Getcc_design/" + template["id"]).Result);
         Assert.Equal(48, (double)saved["money_sum"], 3);
         Assert.Equal("Handle", (string)saved["DesignMoneyList"].Single()["name"]);
+
+        // Opened again, the lines show with the stored discount, and a line's new price is saved on it.
+        string discount = null;
+        InMenu("Design library",
+            Step<DesignCenter.Order.DesignLibraryDlg>(d => Rows(d) > 0, d =>
+            {
+                var designs = Grid(d);
+                designs.FocusedRowHandle = Enumerable.Range(0, designs.RowCount).Single(h => ((DesignData)designs.GetRow(h)).id == (int)template["id"]);
+                d.Controls.OfType<SimpleButton>().Single().PerformClick();
+            }),
+            Step<DesignCenter.Money.OutitemMoneyDlg>(d => Field<GridView>(d, "gridView").RowCount == 1, d =>
+            {
+                discount = Field<TextBox>(d, "textBoxDiscount").Text;
+                var lines = Field<GridView>(d, "gridView");
+                lines.FocusedRowHandle = 0;
+                lines.SetRowCellValue(0, lines.Columns.ColumnByFieldName("price"), 25);
+                Field<SimpleButton>(d, "sbOK").PerformClick();
+            }),
+            Step<DesignCenter.Order.DesignLibraryDlg>(d => Application.OpenForms.OfType<DesignCenter.Money.OutitemMoneyDlg>().Count() == 0, d => d.Close()));
+
+        Assert.Equal("9", discount);
+        var line = JObject.Parse(Server.GetStringAsync("api/CCDesignMoney/Getcc_design_money/" + saved["DesignMoneyList"].Single()["id"]).Result);
+        Assert.Equal(25, (double)line["price"]);
+        Assert.Equal(25, (double)JObject.Parse(Server.GetStringAsync("api/CCDesign/Getcc_design/" + template["id"]).Result)["DesignMoneyList"].Single()["price"]);
     }
 
     [Fact]

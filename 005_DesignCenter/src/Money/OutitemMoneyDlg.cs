@@ -85,6 +85,8 @@ namespace DesignCenter.Money
             }
 
             gridControl.DataSource = _allMoneys;
+            textBoxDiscount.Text = _currentDesign.discount?.ToString();
+            textBoxDiscountNote.Text = _currentDesign.discount_note;
             RefreshData();
         }
 

@@ -22,8 +22,8 @@ namespace CydeTo.DataTools
 
         /// <summary>
         /// Saves the template's totals, discount and cost lines: a new line is stored first
-        /// (api/CCDesignMoney/Postcc_design_money) and gets its id, then the template
-        /// (api/CCDesign/Putcc_design/{id}).
+        /// (api/CCDesignMoney/Postcc_design_money) and gets its id, a stored one is put as edited
+        /// (api/CCDesignMoney/Putcc_design_money/{id}), then the template (api/CCDesign/Putcc_design/{id}).
         /// </summary>
         public async Task SaveDesignMoney(DesignData design)
         {
@@ -35,6 +35,10 @@ namespace CydeTo.DataTools
                     {
                         design.DesignMoneyList[i].design_id = design.id;
                         design.DesignMoneyList[i] = await MyHttpClient.PostAsJsonAsync<DesignMoneyData>("api/CCDesignMoney/Postcc_design_money", (object)design.DesignMoneyList[i], true);
+                    }
+                    else
+                    {
+                        await MyHttpClient.PutAsJsonAsync(string.Format("api/CCDesignMoney/Putcc_design_money/{0}", design.DesignMoneyList[i].id), design.DesignMoneyList[i]);
                     }
                 }
                 await MyHttpClient.PutAsJsonAsync<DesignData>(string.Format("api/CCDesign/Putcc_design/{0}", design.id), design);
