@@ -34,6 +34,7 @@ namespace MainServer
             ["POST CCProductSeries/PostPasteProductSeries"] = (data, call, id) => new JArray(call.Json.Select(s => Change(Records(data, "CCProductSeries"), (JObject)s)).Where(s => s != null)),
             ["GET CCReport/SetGroupName"] = (data, call, id) => SetGroupName(data, call),
             ["PUT CCOrder/Putcc_orderbystatus"] = (data, call, id) => OrdersToStatus(data, call),
+            ["POST CCOrderConfirmLog/PostCCOrderConfirmLogs"] = (data, call, id) => ConfirmLogs(data, (JArray)call.Json),
             ["GET CCOrder/GetStatusLogByCcOrderId"] = (data, call, id) => new JArray(Records(data, "StatusLog").Where(l => Matches(l["order_id"], call.Query["orderId"]))),
             ["GET Register/GetRegister"] = (data, call, id) => new JArray(Filter(Records(data, "Register"), call).Select(r => new JObject { ["id"] = r["id"], ["company"] = r["company"] })),
             ["GET Register/GetRegisterInfo"] = (data, call, id) => Find(Records(data, "Register"), id),
@@ -369,6 +370,19 @@ namespace MainServer
         }
 
         /// <summary>
+        /// Keeps the confirmation logs; the answer is the last log of each design order of their
+        /// contracts that has one, earlier or new.
+        /// </summary>
+        private static JToken ConfirmLogs(JObject data, JArray logs)
+        {
+            var held = Records(data, "CCOrderConfirmLog");
+            var orders = logs.Select(l => Find(Records(data, "CCOrder"), (string)Add(held, (JObject)l)["ccorder_id"])).Where(o => o != null).ToList();
+            var groups = new HashSet<string>(orders.Select(o => (string)o["finance_group_id"] ?? (string)Find(Records(data, "Orders"), (string)o["order_id"])?["finance_group_id"]).Where(g => g != null));
+            var ids = orders.Concat(Records(data, "CCOrder").Where(o => groups.Contains((string)o["finance_group_id"] ?? ""))).Select(o => (string)o["id"]).Distinct();
+            return new JArray(ids.Select(i => held.LastOrDefault(l => Matches(l["ccorder_id"], i))).Where(l => l != null));
+        }
+
+        /// <summary>
         /// The order with its design order (the last one made for it) and its contract, the contract
         /// with its design orders.
         /// </summary>
@@ -667,7 +681,8 @@ namespace MainServer
 }
 
 // The main server's calls of the order list whose meaning isn't the generic REST one: the cost
-// lines of an order (or of a design order, asked for by its negated id) replaced by the ones sent.
+// and price lines of an order (or of a design order, asked for by its negated id) replaced by the
+// ones sent, the prices with the order's sum and its money after the discount.
 namespace MainServer
 {
     public partial class Program
@@ -685,6 +700,30 @@ namespace MainServer
                 }
                 holder[orderId > 0 ? "outitem_cost" : "OutitemCosts"] = costs;
                 return costs;
+            };
+            Calls["PUT OutitemMoney/PutMoneyByOrder"] = (data, call, id) =>
+            {
+                int orderId = int.Parse(id);
+                var moneys = (JArray)call.Json;
+                var holder = orderId > 0 ? Find(Records(data, "Orders"), id) : Find(Records(data, "CCOrder"), (-orderId).ToString());
+                if (holder == null)
+                {
+                    return null;
+                }
+                // A new line is numbered after the lines that the orders hold.
+                int next = Records(data, "Orders").Select(o => o["outitem_money"]).OfType<JArray>().SelectMany(a => a).Select(m => (int?)m["id"] ?? 0).DefaultIfEmpty(0).Max();
+                foreach (var line in moneys.OfType<JObject>().Where(m => ((int?)m["id"] ?? 0) <= 0))
+                {
+                    line["id"] = ++next;
+                }
+                holder[orderId > 0 ? "outitem_money" : "OutitemMoneys"] = moneys;
+                // The sum of the lines, and the money after the order's discount (in tenths).
+                double sum = moneys.Sum(m => (double?)m["money"] ?? 0), discount = double.TryParse(call.Query["discount"], out var d) ? d : 10;
+                holder["money_sum"] = sum;
+                holder["money"] = sum * discount / 10;
+                holder["discount"] = discount;
+                holder["discount_note"] = call.Query["discount_note"];
+                return moneys;
             };
         }
     }

@@ -49,31 +49,4 @@ public class ListTests
             }
         });
     }
-
-    [Fact]
-    public void OutitemMoneyListDlgSavesAnOrdersPriceList()
-    {
-        ScreenTests.OnMessageLoop(async () =>
-        {
-            await SignIn();
-            var order = new OrderData { id = 7, lock_order = 0 };
-            var mapper = new OrderMoneyMapper
-            {
-                Moneys = new List<OutitemMoneyData> { new OutitemMoneyData { order_id = 7, name = "Glass", price = 30, quantity = 2, discount = 10, money = 60 } },
-                MoneysEndUser = new List<OutitemMoneyEndUserData>(),
-                Costs = new List<OutitemCostData>(),
-                money_sum = 60,
-                Discount = 10
-            };
-            using (var dlg = new DesignCenter.QuoteTools.OutitemMoneyListDlg(order, mapper))
-            {
-                Click(dlg, "sbSave_Click");
-                for (int i = 0; i < 50 && order.outitem_money == null; i++)
-                    await Task.Delay(100);
-            }
-            var stored = await CydeTo.MyHttpClient.GetAsyncData2<List<OutitemMoneyData>>("api/OutitemMoney/Getoutitem_money?order_id=7");
-            Assert.Equal(60, stored.Single().money);
-            Assert.Same(mapper.Moneys, order.outitem_money);
-        });
-    }
 }

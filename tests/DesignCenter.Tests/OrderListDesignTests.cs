@@ -142,4 +142,43 @@ public class OrderListDesignTests
             });
         });
     }
+
+    [Fact]
+    public void AnOrderSavedFromTheEditorHasAPriceLineAddedAndOneChangedFromTheListsMoney()
+    {
+        ScreenTests.OnMessageLoop(async () =>
+        {
+            var saved = await DesignEditorTests.SaveNewOrder();
+            await InOrderList(o => o.id == saved.id, async (window, list, view) =>
+            {
+                var click = new RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), view.FocusedRowHandle, view.Columns.First(c => c.FieldName == "money"), saved.money);
+                list.GetType().GetMethod("gridView_RowCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { view, click });
+                DesignCenter.QuoteTools.OutitemMoneyListDlg prices = null;
+                for (int i = 0; i < 100 && prices == null; i++)
+                {
+                    await Task.Delay(100);
+                    prices = Application.OpenForms.OfType<DesignCenter.QuoteTools.OutitemMoneyListDlg>().FirstOrDefault();
+                }
+                var lines = (GridView)ScreenTests.Field<DevExpress.XtraGrid.GridControl>(prices, "gcMoney").MainView;
+                int count = lines.RowCount;
+                ScreenTests.Click(prices, "sbAdd_Click");
+                lines.SetRowCellValue(count, lines.Columns.ColumnByFieldName("name"), "Handle");
+                lines.SetRowCellValue(count, lines.Columns.ColumnByFieldName("price"), 30.0);
+                lines.SetRowCellValue(count, lines.Columns.ColumnByFieldName("quantity"), 2.0);
+                lines.SetRowCellValue(0, lines.Columns.ColumnByFieldName("price"), 100.0);
+                var first = (OutitemMoneyData)lines.GetRow(0);
+                ScreenTests.Click(prices, "sbSave_Click");
+                for (int i = 0; i < 100 && !prices.IsDisposed; i++)
+                    await Task.Delay(100);
+                var order = await CydeTo.MyHttpClient.GetAsyncData2<OrderData>("api/Orders/Getorders/" + saved.id);
+                Assert.Equal(count + 1, order.outitem_money.Count);
+                Assert.Equal(60, order.outitem_money.Single(m => m.name == "Handle").money);
+                Assert.Equal(100 * first.quantity.Value * (first.discount ?? 10) * 0.1, order.outitem_money[0].money.Value, 6);
+                Assert.Equal(order.outitem_money.Sum(m => m.money).Value, order.money.Value, 6);
+                for (int i = 0; i < 50 && !Equals(view.GetRowCellValue(view.FocusedRowHandle, "money"), order.money); i++)
+                    await Task.Delay(100);
+                Assert.Equal(order.money, view.GetRowCellValue(view.FocusedRowHandle, "money"));
+            });
+        });
+    }
 }

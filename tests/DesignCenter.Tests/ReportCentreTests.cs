@@ -105,10 +105,13 @@ public class ReportCentreTests
     }
 
     [Fact]
-    public void AnOrderPrintedFromTheOrderListIsConfirmedOnItsQuote()
+    public void AnOrderPrintedFromTheOrderListIsConfirmedOnItsQuoteBesideItsContractsOtherPendingOrder()
     {
         InOrderList("DD-003", async (window, list) =>
         {
+            // HT-003 holds another pending order, confirmed earlier.
+            var other = await MyHttpClient.PostAsJsonAsync<CCOrderData>("api/CCOrder/Postcc_order", new { finance_group_id = 3, status = CCOrderStatus.QuotationHadConfirmed }, true);
+            await MyHttpClient.PostAsJsonAsync<List<CCOrderConfirmLog>>("api/CCOrderConfirmLog/PostCCOrderConfirmLogs", new[] { new CCOrderConfirmLog { CCOrderId = other.id, ReportType = ReportType.QuoteBill } }, true);
             var wizard = await Printed(window, list);
             await Show(wizard, "报价单");
             Tool(wizard, "确认订单");

@@ -43,6 +43,8 @@ namespace DesignCenter.QuoteTools
             gcMoney.DataSource = mapper.Moneys;
             gcMoneyEndUser.DataSource = mapper.MoneysEndUser;
             gcCost.DataSource = mapper.Costs;
+            var moneys = (DevExpress.XtraGrid.Views.Grid.GridView)gcMoney.MainView;
+            moneys.CellValueChanged += (s, e) => RefreshMoney(moneys.GetRow(e.RowHandle) as OutitemMoneyData, e.Column.FieldName);
         }
 
         private OrderMoneyMapper CurrentMapper => currentMapper;
@@ -75,6 +77,28 @@ namespace DesignCenter.QuoteTools
                     SaveCostList();
                     break;
             }
+        }
+
+        /// <summary>
+        /// Adds a price line to the order's prices, at full price.
+        /// </summary>
+        private void sbAdd_Click(object sender, EventArgs e)
+        {
+            CurrentMapper.Moneys.Add(new OutitemMoneyData { order_id = _currentOrder?.id ?? 0, quantity = 1, discount = 10 });
+            xtraTabControl1.SelectedIndex = 0;
+            gcMoney.RefreshDataSource();
+        }
+
+        /// <summary>
+        /// A line's money, unless typed, is its price by its quantity and discount (in tenths); the
+        /// sum is the lines'.
+        /// </summary>
+        private void RefreshMoney(OutitemMoneyData line, string field)
+        {
+            if (line != null && field != "money")
+                line.money = (line.price ?? 0) * (line.quantity ?? 0) * (line.discount ?? 10) * 0.1;
+            CurrentMapper.money_sum = CurrentMapper.Moneys.Sum(m => m.money ?? 0);
+            gcMoney.RefreshDataSource();
         }
 
         /// <summary>

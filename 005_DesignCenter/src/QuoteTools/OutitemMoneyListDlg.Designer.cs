@@ -8,6 +8,7 @@ namespace DesignCenter.QuoteTools
         private DevExpress.XtraGrid.GridControl gcMoneyEndUser;
         private DevExpress.XtraGrid.GridControl gcCost;
         private DevExpress.XtraEditors.SimpleButton sbSave;
+        private DevExpress.XtraEditors.SimpleButton sbAdd;
 
         protected override void Dispose(bool disposing)
         {
@@ -26,12 +27,17 @@ namespace DesignCenter.QuoteTools
             this.gcMoneyEndUser = Grid("name:名称", "price:单价", "quantity:数量", "discount:折扣", "money:金额");
             this.gcCost = Grid("name:名称", "price:单价", "quantity:数量", "money:金额", "note:备注");
             this.sbSave = new DevExpress.XtraEditors.SimpleButton();
+            this.sbAdd = new DevExpress.XtraEditors.SimpleButton();
             this.xtraTabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.xtraTabControl1.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] { Page("报价", this.gcMoney), Page("终端报价", this.gcMoneyEndUser), Page("成本", this.gcCost) });
             this.sbSave.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.sbSave.Text = "保存";
             this.sbSave.Click += new System.EventHandler(this.sbSave_Click);
+            this.sbAdd.Dock = System.Windows.Forms.DockStyle.Top;
+            this.sbAdd.Text = "新增";
+            this.sbAdd.Click += new System.EventHandler(this.sbAdd_Click);
             this.Controls.Add(this.xtraTabControl1);
+            this.Controls.Add(this.sbAdd);
             this.Controls.Add(this.sbSave);
             this.ClientSize = new System.Drawing.Size(720, 420);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;

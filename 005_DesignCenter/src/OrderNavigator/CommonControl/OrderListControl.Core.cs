@@ -175,7 +175,10 @@ namespace DesignCenter.OrderNavigator.CommonControl
             {
                 if (dlg.ShowDialog() != DialogResult.OK) return;
             }
-            order.money_sum = full.money_sum;
+            // The list shows the money the server holds for the order's saved prices.
+            var saved = await MyHttpClient.GetAsyncData2<OrderData>(string.Format("api/Orders/GetOrderInfoByid/{0}", order.id));
+            order.money = saved.money;
+            order.money_sum = saved.money_sum;
             gridControl.RefreshDataSource();
         }
 
