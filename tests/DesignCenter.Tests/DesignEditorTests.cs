@@ -115,10 +115,10 @@ public class DesignEditorTests
 
     // An editor opened by a contract of Dealer Two for a new order (a contract the seed doesn't hold, so that its contracts
     // keep their orders), the window drawn in the series 70系列, the dealer and the product 平开推拉窗 chosen.
-    private static async Task<DesignEditorDlg> NewOrder(bool pending)
+    private static async Task<DesignEditorDlg> NewOrder(bool pending, int contract = 4)
     {
         var dlg = DrawWindow();
-        dlg.ShowModule(true, new FinanceOrderGroup { id = 4, customer_id = 2, CCOrders = new System.Collections.Generic.List<CCOrderData>(), Orders = new System.Collections.Generic.List<OrderData>() });
+        dlg.ShowModule(true, new FinanceOrderGroup { id = contract, customer_id = 2, CCOrders = new System.Collections.Generic.List<CCOrderData>(), Orders = new System.Collections.Generic.List<OrderData>() });
         if (pending)
             await dlg.ShowPendingOrderInfo((CCOrderData)null, false);
         else
@@ -154,11 +154,11 @@ public class DesignEditorTests
     }
 
     // A new production order drawn, chosen and saved with 下单, as the stand-in keeps it.
-    internal static async Task<OrderData> SaveNewOrder()
+    internal static async Task<OrderData> SaveNewOrder(int contract = 4)
     {
         await ScreenTests.SignIn();
         var done = new TaskCompletionSource<OrderData>();
-        using (var dlg = await NewOrder(false))
+        using (var dlg = await NewOrder(false, contract))
         {
             dlg.OnSaveOrderCompleted += o => done.TrySetResult(o);
             var watcher = AnswerDialogs(Task.WhenAny(done.Task, Task.Delay(30000)));

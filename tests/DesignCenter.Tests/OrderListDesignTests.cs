@@ -148,7 +148,8 @@ public class OrderListDesignTests
     {
         ScreenTests.OnMessageLoop(async () =>
         {
-            var saved = await DesignEditorTests.SaveNewOrder();
+            // In a contract of its own, so that its window code stands beside no other test's order.
+            var saved = await DesignEditorTests.SaveNewOrder(40);
             await InOrderList(o => o.id == saved.id, async (window, list, view) =>
             {
                 var click = new RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), view.FocusedRowHandle, view.Columns.First(c => c.FieldName == "money"), saved.money);
