@@ -1,5 +1,7 @@
 // The main server's calls whose meaning isn't the generic REST one of Program.Rest, each doing its
-// work on the stored records: the product-series tree's default, sort, copy and paste calls, the
+// work on the stored records: a script's parts, a library template's files and the brands read by
+// the query's id, the registered privilege actions (apart from the roles' grants), the
+// product-series tree's default, sort, copy and paste calls, the
 // report centre's group name and order status (with its log), the registration lookup, the
 // profile editor's item delete, save and add on the canvas, an order read with its contract, a series'
 // open ways saved, and the lock settings of an open way saved and cloned to other series; and the
@@ -17,6 +19,9 @@ namespace MainServer
     {
         private static readonly JsonMergeSettings ReplaceArrays = new JsonMergeSettings { MergeArrayHandling = MergeArrayHandling.Replace };
 
+        // A change sent: its lists replace those held, and a field sent as null becomes null.
+        private static readonly JsonMergeSettings Changes = new JsonMergeSettings { MergeArrayHandling = MergeArrayHandling.Replace, MergeNullValueHandling = MergeNullValueHandling.Merge };
+
         /// <summary>
         /// The calls by "VERB Controller/Action", each given the host's records, the call and the
         /// route's id; null means nothing was found.
@@ -32,6 +37,15 @@ namespace MainServer
             ["POST CCProfileSolutionItem/PostCopyItemList"] = (data, call, id) => CopyItemList(data, (JObject)call.Json, bool.Parse(call.Query["isSameSeries"] ?? "false")),
             ["POST CCProductSeries/PasteProductSeries"] = (data, call, id) => PasteSeries(data, (int)call.Json["copySeriesId"], (int)call.Json["pasteSeriesId"]),
             ["POST CCProductSeries/PostPasteProductSeries"] = (data, call, id) => new JArray(call.Json.Select(s => Change(Records(data, "CCProductSeries"), (JObject)s)).Where(s => s != null)),
+            ["GET Scripts/GetScriptInfoData"] = (data, call, id) => Records(data, "ScriptInfo").FirstOrDefault(s => Matches(s["Script"]?["id"], call.Query["scriptId"])),
+            ["GET ReportStore/GetRepx"] = (data, call, id) => new JArray(Records(data, "ReportStoreFile").Where(f => Matches(f["store_id"], id)).Select(f => new JObject { ["FileName"] = f["FileName"], ["Content"] = f["Content"] })),
+            ["GET Customer/GetcustomerPinPai"] = (data, call, id) => new JArray(Records(data, "CustomerPinPai").Where(b => call.Query["agencyId"] == null || Matches(b["customer_id"], call.Query["agencyId"]))),
+            ["GET Role/GetPrivilegeAction"] = (data, call, id) => Records(data, "PrivilegeAction"),
+            ["POST Role/PostPrivilegeAction"] = (data, call, id) => new JArray(call.Json.OfType<JObject>().Select(a =>
+            {
+                a.Remove("ID");
+                return Add(Records(data, "PrivilegeAction"), a);
+            })),
             ["GET CCReport/SetGroupName"] = (data, call, id) => SetGroupName(data, call),
             ["PUT CCOrder/Putcc_orderbystatus"] = (data, call, id) => OrdersToStatus(data, call),
             ["GET CCOrder/GetStatusLogByCcOrderId"] = (data, call, id) => new JArray(Records(data, "StatusLog").Where(l => Matches(l["order_id"], call.Query["orderId"]))),
@@ -53,7 +67,8 @@ namespace MainServer
 
         /// <summary>
         /// The contract list's calls: the contracts a page at a time, their print history, their marks
-        /// and their return to the dealer; a new contract numbered; an order's log.
+        /// and their return to the dealer (logged on their orders); a new contract numbered; an
+        /// order's log; an order's mark or payment changed (logged).
         /// </summary>
         private static void AddContractCalls()
         {
@@ -61,7 +76,15 @@ namespace MainServer
             Calls["GET Orders/GetOrderList"] = (data, call, id) => new JArray(Page(Filter(Records(data, "Orders"), call).ToList(), call));
             Calls["PUT Orders/PutAllPrintLogItem"] = (data, call, id) => new JArray(call.Json.Select(g => new JObject { ["id"] = g["id"], ["printLog"] = PrintLogs(data, (string)g["id"]) }));
             Calls["PUT FinanceOrderGroup/SetMarkByIds"] = (data, call, id) => SetEach(Records(data, "FinanceOrderGroup"), call.Query["ids"], "is_marked", call.Json);
-            Calls["POST FinanceOrderGroup/PostFinanceBackStatus"] = (data, call, id) => SetEach(Records(data, "FinanceOrderGroup"), call.Query["Financeids"], "order_status", "not_send");
+            Calls["POST FinanceOrderGroup/PostFinanceBackStatus"] = (data, call, id) =>
+            {
+                var groups = SetEach(Records(data, "FinanceOrderGroup"), call.Query["Financeids"], "order_status", "not_send");
+                foreach (var order in Records(data, "Orders").OfType<JObject>().Where(o => groups.Any(g => Matches(o["finance_group_id"], (string)g["id"]))))
+                {
+                    LogOrder(data, order, "修改订单|退回经销商|查看详情", null);
+                }
+                return groups;
+            };
             Calls["POST FinanceOrderGroup/Postfinance_order_group"] = (data, call, id) =>
             {
                 var group = Add(Records(data, "FinanceOrderGroup"), (JObject)call.Json);
@@ -70,6 +93,49 @@ namespace MainServer
                 return group;
             };
             Calls["GET Orders/GetOrderLogsByid"] = (data, call, id) => new JArray(Records(data, "CCOrderLog").Where(l => Matches(l["order_id"], id)));
+            Calls["PUT Orders/Putorder"] = (data, call, id) => ChangeOrder(data, (JObject)call.Json, id);
+        }
+
+        // The names the screens give the fields of an order that they change.
+        private static readonly Dictionary<string, string> OrderFieldNames = new Dictionary<string, string> { ["mark_name"] = "标记", ["money_sum"] = "金额", ["discount"] = "折扣", ["discount_note"] = "折扣说明" };
+
+        /// <summary>
+        /// Changes the order (a mark, a payment …) and logs what changed; the order.
+        /// </summary>
+        private static JToken ChangeOrder(JObject data, JObject changes, string id)
+        {
+            var order = Find(Records(data, "Orders"), id ?? (string)changes["id"]);
+            if (order == null)
+            {
+                return null;
+            }
+            var changed = changes.Properties().Where(p => p.Name != "id" && !(order[p.Name] is JValue held && p.Value is JValue sent ? held.CompareTo(sent) == 0 : JToken.DeepEquals(order[p.Name], p.Value)))
+                .Select(p => string.Format("{0} {1} 改为 {2}", OrderFieldNames.TryGetValue(p.Name, out var name) ? name : p.Name, order[p.Name], p.Value)).ToList();
+            order.Merge(changes, Changes);
+            if (changed.Count > 0)
+            {
+                LogOrder(data, order, "修改订单|" + string.Join("，", changed) + "|查看详情", null);
+            }
+            return order;
+        }
+
+        /// <summary>
+        /// Logs a change of the order as its log is read (Orders/GetOrderLogsByid): the note, who made
+        /// it (a user's name) and when, and the order as it stands after it, kept in the object
+        /// store under mapper_data_url, so that the log's detail sets it beside the one before.
+        /// </summary>
+        private static void LogOrder(JObject data, JObject order, string note, string handler)
+        {
+            var log = Add(Records(data, "CCOrderLog"), new JObject
+            {
+                ["order_id"] = order["id"],
+                ["note"] = note,
+                ["create_time"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
+                ["handler"] = handler,
+                ["uid"] = Records(data, "User").FirstOrDefault(u => Matches(u["username"], handler))?["id"] ?? 0,
+            });
+            log["mapper_data_url"] = string.Format("oss/orderlog/{0}.json", log["id"]);
+            Files((JObject)data.Parent.Parent)[((string)log["mapper_data_url"]).Substring(4)] = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(order.ToString()));
         }
 
         /// <summary>
@@ -120,13 +186,13 @@ namespace MainServer
         }
 
         /// <summary>
-        /// Merges the changes into the record of their id (or the given one), arrays replaced; null
-        /// when no such record is held.
+        /// Merges the changes into the record of their id (or the given one), arrays and nulls
+        /// sent replacing those held; null when no such record is held.
         /// </summary>
         private static JObject Change(JArray records, JObject changes, string id = null)
         {
             var record = Find(records, id ?? (string)changes["id"]);
-            record?.Merge(changes, ReplaceArrays);
+            record?.Merge(changes, Changes);
             return record;
         }
 
@@ -595,11 +661,14 @@ namespace MainServer
         {
             var ids = Ids(call.Query["orderIds"]);
             var orders = Records(data, "Orders").OfType<JObject>().Where(o => ids.Contains((string)o["id"])).ToList();
+            var user = (string)Find(Records(data, "User"), call.Query["userId"])?["username"];
             foreach (var order in orders)
             {
-                Add(Records(data, "StatusLog"), new JObject { ["order_id"] = order["id"], ["old_status"] = order["status"], ["status"] = call.Query["orderStatus"], ["UserName"] = Find(Records(data, "User"), call.Query["userId"])?["username"], ["create_time"] = DateTime.Now });
+                Add(Records(data, "StatusLog"), new JObject { ["order_id"] = order["id"], ["old_status"] = order["status"], ["status"] = call.Query["orderStatus"], ["UserName"] = user, ["create_time"] = DateTime.Now });
+                string old = (string)order["status_label"];
                 order["status"] = call.Query["orderStatus"];
                 order["status_label"] = StatusLabel(call.Query["orderStatus"]);
+                LogOrder(data, order, string.Format("修改订单|状态 {0} 改为 {1}|查看详情", old, order["status_label"]), user);
             }
             return new JArray(orders);
         }
@@ -641,7 +710,7 @@ namespace MainServer
         /// </summary>
         private static JToken Mappers(JObject data, string ids)
         {
-            return new JArray(Records(data, "Orders").OfType<JObject>().Where(o => Ids(ids).Contains((string)o["id"])).Select(o => new JObject
+            return new JArray(OrdersOf(data, ids).Select(o => new JObject
             {
                 ["OrderId"] = o["id"],
                 ["Order"] = o,
@@ -710,8 +779,12 @@ namespace MainServer
         {
             Calls["POST OrderGroup/PostFullOrder"] = (data, call, id) => SaveFullOrder(data, (JObject)call.Json);
             Calls["PUT OrderGroup/PutFullOrder"] = (data, call, id) => SaveFullOrder(data, (JObject)call.Json);
-            Calls["POST OrderGroup/CheckCCCode"] = (data, call, id) => Records(data, "Orders").OfType<JObject>().Any(o =>
+            Calls["POST OrderGroup/CheckCCCode"] = (data, call, id) => !string.IsNullOrEmpty(call.Query["ccCode"]) && Records(data, "Orders").OfType<JObject>().Any(o =>
                 Matches(o["cc_code"], call.Query["ccCode"]) && Matches(o["finance_group_id"], call.Query["financeId"]) && !Matches(o["id"], call.Query["orderId"]));
+            // The order list's rows of the orders of a comma list of ids, posted as a string.
+            Calls["POST OrderAttr/GetOrderAttrListByOrderIds"] = (data, call, id) => new JArray(OrdersOf(data, (string)call.Json).SelectMany(o => o["OrderAttrs"] ?? new JArray()));
+            Calls["GET OrderAttr/GetOrderAttrListByOrderIds"] = (data, call, id) => new JArray(OrdersOf(data, call.Query["ids"]).Select(o => new JObject { ["id"] = o["id"], ["OrderAttrs"] = o["OrderAttrs"] ?? new JArray() }));
+            Calls["POST CCOrder/GetCCOrderListByOrderIds"] = (data, call, id) => new JArray(Records(data, "CCOrder").Where(c => Ids((string)call.Json).Contains((string)c["order_id"] ?? "")));
             Calls["GET CCOutitem/GetOutitemMaterialByOrderId"] = (data, call, id) => OrderMaterials(data, call.Query["order_id"]);
             Calls["PUT CCDesign/PutDesignFrequency"] = (data, call, id) => CountDesignUse(data, id);
             Calls["GET OrderAnnexPhoto/GetOrderAnnexPhotoByOrderId"] = (data, call, id) => new JArray(Records(data, "OrderAnnexPhoto").Where(p => Matches(p["order_id"], call.Query["orderid"])));
@@ -721,6 +794,11 @@ namespace MainServer
                 photo?.Remove();
                 return photo == null ? null : new JValue("ok");
             };
+        }
+
+        private static IEnumerable<JToken> OrdersOf(JObject data, string ids)
+        {
+            return Records(data, "Orders").Where(o => Ids(ids).Contains((string)o["id"]));
         }
 
         /// <summary>
@@ -749,7 +827,9 @@ namespace MainServer
                     ccOrder["quote_type"] = 0;
                 }
             }
-            var order = Find(orders, (string)ccOrder["order_id"]) ?? Add(orders, new JObject { ["id"] = 0 });
+            var order = Find(orders, (string)ccOrder["order_id"]);
+            bool made = order == null;
+            order = order ?? Add(orders, new JObject { ["id"] = 0 });
             ccOrder["order_id"] = order["id"];
             ccOrder["finance_group_id"] = Field(info, "financeGroupId");
             // The design order is the order panel's product at its size, under its window code.
@@ -757,17 +837,26 @@ namespace MainServer
             ccOrder["script_id"] = Field(info, "scriptId");
             ccOrder["width"] = Field(info, "width");
             ccOrder["height"] = Field(info, "height");
-            double money = mapper["OutitemMoneyList"] is JArray moneys ? moneys.Sum(m => m["money"] == null || m["money"].Type == JTokenType.Null ? 0 : (double)m["money"]) : 0;
+            double money = Total(mapper["OutitemMoneyList"]);
             order.Merge(new JObject
             {
                 ["cc_code"] = Field(info, "cc_code"),
+                ["name"] = ccOrder["product_name"],
                 ["product_name"] = ccOrder["product_name"],
+                ["customer"] = Find(Records(data, "Customer"), (string)Field(info, "customerId"))?["name"],
+                ["area"] = ccOrder["area"],
+                ["cost"] = Total(mapper["OutitemCostList"]),
+                ["customer_note"] = Field(info, "Note"),
+                ["project_addr"] = Field(info, "projectAddr"),
+                ["brand_name"] = Field(info, "brand_name"),
+                ["brand_id"] = Field(info, "brand_id"),
                 ["count"] = Field(info, "count"),
                 ["width"] = Field(info, "width"),
                 ["height"] = Field(info, "height"),
                 ["money"] = money,
                 ["money_sum"] = money,
                 ["finance_group_id"] = Field(info, "financeGroupId"),
+                ["fid"] = Field(info, "financeGroupId"),
                 ["script_id"] = Field(info, "scriptId"),
                 ["customer_id"] = Field(info, "customerId"),
                 ["cc_order_id"] = ccOrder["id"],
@@ -786,11 +875,21 @@ namespace MainServer
             // The contract's money is its orders'.
             Set(Find(Records(data, "FinanceOrderGroup"), (string)order["finance_group_id"]), "money_sum",
                 orders.Where(o => Matches(o["finance_group_id"], (string)order["finance_group_id"])).Sum(o => (double?)o["money"] ?? 0));
+            string note = (string)Field(info, "order_log_note");
+            LogOrder(data, order, made ? "新建订单" : string.IsNullOrEmpty(note) ? "修改订单" : "修改订单|" + note + "|查看详情", (string)ccOrder["designer"]);
             var answer = OrderMaterials(data, (string)order["id"]);
             answer["Order"] = order.DeepClone();
             answer["CadOrder"] = ccOrder.DeepClone();
             answer["Order"]["CCOrder"] = ccOrder.DeepClone();
             return answer;
+        }
+
+        /// <summary>
+        /// The sum of the money of the lines.
+        /// </summary>
+        private static double Total(JToken lines)
+        {
+            return lines is JArray list ? list.Sum(m => m["money"] == null || m["money"].Type == JTokenType.Null ? 0 : (double)m["money"]) : 0;
         }
 
         /// <summary>

@@ -135,7 +135,7 @@ namespace MainServer
         /// </summary>
         private byte[] StoredFile(string name, string method, byte[] body)
         {
-            var files = store["oss"] as JObject ?? (JObject)(store["oss"] = new JObject());
+            var files = Files(store);
             name = Uri.UnescapeDataString(name);
             if (method == "PUT")
             {
@@ -143,6 +143,11 @@ namespace MainServer
                 return new byte[0];
             }
             return files[name] == null ? null : Convert.FromBase64String((string)files[name]);
+        }
+
+        private static JObject Files(JObject store)
+        {
+            return store["oss"] as JObject ?? (JObject)(store["oss"] = new JObject());
         }
 
         /// <summary>
@@ -181,8 +186,8 @@ namespace MainServer
         /// <summary>
         /// A REST store (but for the calls of MainServerCalls.cs): GET returns a stored view ("Controller/Action" in the seed), one record by id,
         /// or the collection filtered by the query's fields; POST adds (a list adds each), PUT changes
-        /// the record with the route's id (a list puts each: changes those it holds, adds the others),
-        /// DELETE removes it. Null means nothing was found.
+        /// the record with the route's id (a list puts each: changes those it holds, adds the others;
+        /// a list or null sent replaces the field's), DELETE removes it. Null means nothing was found.
         /// </summary>
         private static JToken Rest(JObject store, Call call)
         {
@@ -213,11 +218,6 @@ namespace MainServer
                     }
                     return new JArray(Filter(records, call));
                 case "POST":
-                    // A query posted with its conditions in the body: a stored view, or the collection.
-                    if (action.StartsWith("Get", StringComparison.OrdinalIgnoreCase))
-                    {
-                        return view ?? new JArray(records);
-                    }
                     var posted = string.IsNullOrWhiteSpace(body) ? new JObject() : JToken.Parse(body);
                     if (view != null)
                     {
@@ -241,7 +241,7 @@ namespace MainServer
                             var held = Find(records, (string)item["id"]);
                             if (held != null)
                             {
-                                held.Merge(item);
+                                held.Merge(item, Changes);
                             }
                             else
                             {
@@ -254,7 +254,7 @@ namespace MainServer
                     var record = Find(records, id ?? (string)changes["id"]);
                     if (record != null)
                     {
-                        record.Merge(changes);
+                        record.Merge(changes, Changes);
                     }
                     return record;
                 case "DELETE":

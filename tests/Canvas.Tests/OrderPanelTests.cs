@@ -27,8 +27,8 @@ namespace Canvas.Tests
         {
             var logs = new List<CCOrderLog>
             {
-                new CCOrderLog { order_id = 5, handler = "admin", note = "修改订单|宽改为1500|查看详情", create_time = "2026-03-01 08:00:00", mapper_data_url = "api/OrderMapper/Before" },
-                new CCOrderLog { order_id = 5, handler = "admin", note = "改了颜色", create_time = "2026-03-03 08:00:00", mapper_data_url = "api/OrderMapper/After" },
+                new CCOrderLog { order_id = 5, handler = "admin", note = "修改订单|宽改为1500|查看详情", create_time = "2026-03-01 08:00:00", mapper_data_url = "before.json" },
+                new CCOrderLog { order_id = 5, handler = "admin", note = "改了颜色", create_time = "2026-03-03 08:00:00", mapper_data_url = "after.json" },
             };
             var dlg = new ShowOrderLogDlg(logs);
             WaitFor(() => dlg.RowToMapperUrlDic.Count == 3);
@@ -36,18 +36,7 @@ namespace Canvas.Tests
             var rows = dlg.OrderLogList.OrderBy(o => Convert.ToDateTime(o.create_time)).ToList();
             Assert.Equal(new[] { "修改订单", "意向单审核:图纸已审核", "订单修改" }, rows.Select(r => r.note));
             Assert.Equal(new[] { "宽改为1500", "审核通过", "改了颜色" }, rows.Select(r => r.comment));
-            Assert.Equal("api/OrderMapper/After", dlg.RowToMapperUrlDic[2]);
-        }
-
-        [Fact]
-        public void OrderLogDetailSetsTheTwoSnapshotsSideBySide()
-        {
-            var dlg = new OrderLogDetailDlg("api/OrderMapper/Before", "api/OrderMapper/After");
-            var panel = dlg.Controls.OfType<OrderLogDetailPanel>().Single();
-            WaitFor(() => panel.AfterLines.Length > 1);
-
-            Assert.Equal(panel.BeforeLines.Length, panel.AfterLines.Length);
-            Assert.Equal(new[] { "\"count\": 2" }, panel.AfterLines.Except(panel.BeforeLines).Select(l => l.Trim()));
+            Assert.Equal("after.json", dlg.RowToMapperUrlDic[2]);
         }
 
         [Fact]

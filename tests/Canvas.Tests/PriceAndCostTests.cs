@@ -27,7 +27,7 @@ namespace Canvas.Tests
         // The seed's script, as the server hands it to ScriptInfoDataHelper.
         private static ScriptInfoData LoadScript(Action<ScriptInfoData> change = null)
         {
-            var script = Seed()["Scripts/GetScriptInfoData"].ToObject<ScriptInfoData>();
+            var script = Seed()["ScriptInfo"][0].ToObject<ScriptInfoData>();
             change?.Invoke(script);
             ScriptInfoDataHelper.ScriptInfoDatas.RemoveAll(s => s.Script.id == script.Script.id);
             ScriptInfoDataHelper.ScriptInfoDatas.Add(script);

@@ -176,6 +176,10 @@ public class DesignEditorTests
         {
             var order = await SaveNewOrder();
             Assert.True(order.money > 0);
+            // Kept as the order list shows it: its customer, area and cost.
+            Assert.Equal("Dealer Two", order.customer);
+            Assert.Equal(1.8, order.area.Value, 3);
+            Assert.True(order.cost > 0);
             // The drawing's size, and the series' frame, mullion and sash profiles.
             Assert.Equal(new double?[] { 1500, 1200 }, new[] { order.width, order.height });
             var lists = await MyHttpClient.GetAsyncData2<OrderOutitemMapper>("api/CCOutitem/GetOutitemMaterialByOrderId?order_id=" + order.id);

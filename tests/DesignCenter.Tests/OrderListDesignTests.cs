@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using CydeTo.DataTools;
+using Canvas.UiTools;
 using CydeTo.MainFrame;
 using DesignCenter;
 using DesignCenter.OrderNavigator.CommonControl;
@@ -139,6 +140,31 @@ public class OrderListDesignTests
                 Assert.True(order.money > saved.money);
                 var lists = await CydeTo.MyHttpClient.GetAsyncData2<OrderOutitemMapper>("api/CCOutitem/GetOutitemMaterialByOrderId?order_id=" + saved.id);
                 Assert.Single(lists.OutitemBomList, b => b.name == "70中梃");
+                // Each save is logged with the order as it then stood, and the log's detail sets the two side by side.
+                view.ClearSelection();
+                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(h => ((OrderData)view.GetRow(h)).id == saved.id);
+                list.GetType().GetMethod("navBarItemOrderAllLogs_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { null, EventArgs.Empty });
+                for (int i = 0; i < 50 && !Application.OpenForms.OfType<ShowOrderLogDlg>().Any(); i++)
+                    await Task.Delay(100);
+                using (var log = Application.OpenForms.OfType<ShowOrderLogDlg>().Single())
+                {
+                    for (int i = 0; i < 50 && log.RowToMapperUrlDic.Count < 2; i++)
+                        await Task.Delay(100);
+                    var rows = ScreenTests.Field<GridView>(log, "gridView1");
+                    rows.FocusedRowHandle = Enumerable.Range(0, rows.RowCount).Last(h => log.RowToMapperUrlDic[h] != "");
+                    rows.FocusedColumn = rows.Columns.ColumnByFieldName("detail");
+                    log.GetType().GetMethod("gridControl1_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(log, new object[] { null, EventArgs.Empty });
+                    for (int i = 0; i < 50 && !Application.OpenForms.OfType<OrderLogDetailDlg>().Any(); i++)
+                        await Task.Delay(100);
+                    using (var detail = Application.OpenForms.OfType<OrderLogDetailDlg>().Single())
+                    {
+                        var panel = detail.Controls.OfType<OrderLogDetailPanel>().Single();
+                        for (int i = 0; i < 50 && panel.AfterLines.Length < 2; i++)
+                            await Task.Delay(100);
+                        Assert.Contains(panel.AfterLines.Except(panel.BeforeLines), l => l.Trim().StartsWith("\"width\""));
+                    }
+                    Assert.Equal("新建订单", log.OrderLogList.First().comment);
+                }
             });
         });
     }

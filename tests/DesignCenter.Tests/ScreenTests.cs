@@ -131,6 +131,10 @@ public class ScreenTests
             var rights = await MyHttpClient.GetAsyncData2<List<Privilege_ActionData>>("api/Role/GetPrivilegeActionByRole?rolename=经销商");
             Assert.Equal(new[] { "cc订单列表--->添加订单" }, rights.Select(p => p.Name));
             Assert.Contains(await MyHttpClient.GetAsyncData2<List<Privilege_ActionData>>("api/Role/GetPrivilegeActionByRole?rolename=管理员"), p => p.Name == "cc报表--->报表设计");
+            // The registered actions hold no grants, and keep the action whose grant was taken back.
+            var actions = await MyHttpClient.GetAsyncData2<List<Privilege_ActionData>>("api/Role/GetPrivilegeAction");
+            Assert.Equal(actions.Count, actions.Select(p => p.Name).Distinct().Count());
+            Assert.Contains(actions, p => p.Name == "cc报表--->报表设计");
         });
     }
 }
