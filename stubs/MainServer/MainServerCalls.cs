@@ -94,6 +94,12 @@ namespace MainServer
             };
             Calls["GET Orders/GetOrderLogsByid"] = (data, call, id) => new JArray(Records(data, "CCOrderLog").Where(l => Matches(l["order_id"], id)));
             Calls["PUT Orders/Putorder"] = (data, call, id) => ChangeOrder(data, (JObject)call.Json, id);
+            Calls["POST Orders/PostOrderData"] = (data, call, id) =>
+            {
+                var order = Add(Records(data, "Orders"), (JObject)call.Json);
+                LogOrder(data, order, "新建订单", null);
+                return order;
+            };
         }
 
         // The names the screens give the fields of an order that they change.
@@ -109,14 +115,22 @@ namespace MainServer
             {
                 return null;
             }
-            var changed = changes.Properties().Where(p => p.Name != "id" && !(order[p.Name] is JValue held && p.Value is JValue sent ? held.CompareTo(sent) == 0 : JToken.DeepEquals(order[p.Name], p.Value)))
-                .Select(p => string.Format("{0} {1} 改为 {2}", OrderFieldNames.TryGetValue(p.Name, out var name) ? name : p.Name, order[p.Name], p.Value)).ToList();
+            var changed = changes.Properties().Where(p => p.Name != "id" && p.Value is JValue && (order[p.Name] ?? "").ToString() != p.Value.ToString())
+                .Select(p => Changed(OrderFieldNames.TryGetValue(p.Name, out var name) ? name : p.Name, order[p.Name], p.Value)).ToList();
             order.Merge(changes, Changes);
             if (changed.Count > 0)
             {
                 LogOrder(data, order, "修改订单|" + string.Join("，", changed) + "|查看详情", null);
             }
             return order;
+        }
+
+        /// <summary>
+        /// "field old 改为 new", as the order log tells a change.
+        /// </summary>
+        private static string Changed(string field, JToken old, JToken now)
+        {
+            return string.Format("{0} {1}改为 {2}", field, string.IsNullOrEmpty(old?.ToString()) ? "" : old + " ", now);
         }
 
         /// <summary>
@@ -665,10 +679,10 @@ namespace MainServer
             foreach (var order in orders)
             {
                 Add(Records(data, "StatusLog"), new JObject { ["order_id"] = order["id"], ["old_status"] = order["status"], ["status"] = call.Query["orderStatus"], ["UserName"] = user, ["create_time"] = DateTime.Now });
-                string old = (string)order["status_label"];
+                var old = order["status_label"];
                 order["status"] = call.Query["orderStatus"];
                 order["status_label"] = StatusLabel(call.Query["orderStatus"]);
-                LogOrder(data, order, string.Format("修改订单|状态 {0} 改为 {1}|查看详情", old, order["status_label"]), user);
+                LogOrder(data, order, "修改订单|" + Changed("状态", old, order["status_label"]) + "|查看详情", user);
             }
             return new JArray(orders);
         }
@@ -841,7 +855,7 @@ namespace MainServer
             order.Merge(new JObject
             {
                 ["cc_code"] = Field(info, "cc_code"),
-                ["name"] = ccOrder["product_name"],
+                ["name"] = (string)order["name"] ?? (string)ccOrder["product_name"],
                 ["product_name"] = ccOrder["product_name"],
                 ["customer"] = Find(Records(data, "Customer"), (string)Field(info, "customerId"))?["name"],
                 ["area"] = ccOrder["area"],

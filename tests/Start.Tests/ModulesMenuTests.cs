@@ -103,7 +103,7 @@ public class ModulesMenuTests
     [Fact]
     public void ATemplatesPriceLinesAreSavedFromTheDesignLibrary()
     {
-        var template = JObject.Parse(Server.PostAsync("api/CCDesign/Postcc_design", new StringContent("{\"name\":\"Library W\"}", System.Text.Encoding.UTF8, "application/json")).Result.Content.ReadAsStringAsync().Result);
+        var template = JObject.Parse(Server.PostAsync("api/CCDesign/Postcc_design", new StringContent("{\"name\":\"Library W\",\"DesignMoneyList\":[{\"id\":1,\"name\":\"Frame\",\"price\":10,\"quantity\":1,\"discount\":10}]}", System.Text.Encoding.UTF8, "application/json")).Result.Content.ReadAsStringAsync().Result);
 
         InMenu("Design library",
             Step<DesignCenter.Order.DesignLibraryDlg>(d => Rows(d) > 0, d =>
@@ -116,18 +116,19 @@ public class ModulesMenuTests
             {
                 Field<SimpleButton>(d, "sbAdd").PerformClick();
                 var lines = Field<GridView>(d, "gridView");
-                lines.FocusedRowHandle = 0;
-                lines.SetRowCellValue(0, lines.Columns.ColumnByFieldName("name"), "Handle");
-                lines.SetRowCellValue(0, lines.Columns.ColumnByFieldName("price"), 20);
-                lines.SetRowCellValue(0, lines.Columns.ColumnByFieldName("quantity"), 3);
-                lines.SetRowCellValue(0, lines.Columns.ColumnByFieldName("discount"), 8);
+                lines.FocusedRowHandle = 1;
+                lines.SetRowCellValue(1, lines.Columns.ColumnByFieldName("name"), "Handle");
+                lines.SetRowCellValue(1, lines.Columns.ColumnByFieldName("price"), 20);
+                lines.SetRowCellValue(1, lines.Columns.ColumnByFieldName("quantity"), 3);
+                lines.SetRowCellValue(1, lines.Columns.ColumnByFieldName("discount"), 8);
                 Field<SimpleButton>(d, "sbOK").PerformClick();
             }),
             Step<DesignCenter.Order.DesignLibraryDlg>(d => Application.OpenForms.OfType<DesignCenter.Money.OutitemMoneyDlg>().Count() == 0, d => d.Close()));
 
         var saved = JObject.Parse(Server.GetStringAsync("api/CCDesign/Getcc_design/" + template["id"]).Result);
-        Assert.Equal(48, (double)saved["money_sum"], 3);
-        Assert.Equal("Handle", (string)saved["DesignMoneyList"].Single()["name"]);
+        // The lines held are replaced by those saved, not added to.
+        Assert.Equal(58, (double)saved["money_sum"], 3);
+        Assert.Equal(new[] { "Frame", "Handle" }, saved["DesignMoneyList"].Select(l => (string)l["name"]));
     }
 
     [Fact]
