@@ -149,6 +149,7 @@ namespace MainServer
                 ["uid"] = Records(data, "User").FirstOrDefault(u => Matches(u["username"], handler))?["id"] ?? 0,
             });
             log["mapper_data_url"] = string.Format("oss/orderlog/{0}.json", log["id"]);
+            // The object store is the whole seed's, beside the main server's records.
             Files((JObject)data.Parent.Parent)[((string)log["mapper_data_url"]).Substring(4)] = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(order.ToString()));
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Net.Http;
 using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -174,6 +175,10 @@ public class DesignEditorTests
     {
         ScreenTests.OnMessageLoop(async () =>
         {
+            // The contract holds an order with no window code, which the new order's empty code doesn't match.
+            await ScreenTests.SignIn();
+            using (var client = MyHttpClient.GetHttpClient())
+                (await client.PostAsJsonAsync("api/Orders/PostOrderData", new OrderData { name = "W0", cc_code = "", finance_group_id = 4 })).EnsureSuccessStatusCode();
             var order = await SaveNewOrder();
             Assert.True(order.money > 0);
             // Kept as the order list shows it: its customer, area and cost.
