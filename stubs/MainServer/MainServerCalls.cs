@@ -39,7 +39,7 @@ namespace MainServer
             ["POST CCProductSeries/PostPasteProductSeries"] = (data, call, id) => new JArray(call.Json.Select(s => Change(Records(data, "CCProductSeries"), (JObject)s)).Where(s => s != null)),
             ["GET Scripts/GetScriptInfoData"] = (data, call, id) => Records(data, "ScriptInfo").FirstOrDefault(s => Matches(s["Script"]?["id"], call.Query["scriptId"])),
             ["GET ReportStore/GetRepx"] = (data, call, id) => new JArray(Records(data, "ReportStoreFile").Where(f => Matches(f["store_id"], id)).Select(f => new JObject { ["FileName"] = f["FileName"], ["Content"] = f["Content"] })),
-            ["GET Customer/GetcustomerPinPai"] = (data, call, id) => new JArray(Records(data, "CustomerPinPai").Where(b => call.Query["agencyId"] == null || Matches(b["customer_id"], call.Query["agencyId"]))),
+            ["GET Customer/GetcustomerPinPai"] = (data, call, id) => new JArray(Records(data, "CustomerPinPai").Where(b => call.Query["agencyId"] == null || Matches(b["agency_id"], call.Query["agencyId"]))),
             ["GET Role/GetPrivilegeAction"] = (data, call, id) => Records(data, "PrivilegeAction"),
             ["POST Role/PostPrivilegeAction"] = (data, call, id) => new JArray(call.Json.OfType<JObject>().Select(a =>
             {
