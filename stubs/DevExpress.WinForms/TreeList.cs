@@ -1,5 +1,7 @@
 // Stands in for DevExpress (DevExpress.XtraTreeList): a tree list on a TreeView. Bound to a DataSource it builds its
-// nodes from KeyFieldName/ParentFieldName (or from a list's child lists); each node shows its first visible column.
+// nodes from KeyFieldName/ParentFieldName (or from a list's child lists); each node shows its first visible column in
+// the tree and, with more columns visible, each further column's value (a check box where its cell editor is a check
+// edit, ticked by a click) under a header of their captions.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -137,6 +139,7 @@ namespace DevExpress.XtraTreeList
         readonly TreeListNodes nodes;
         object dataSource; bool building; TreeListNode prevFocused; int nextId;
         readonly Dictionary<object, TreeListNode> byRecord = new Dictionary<object, TreeListNode>();
+        readonly Panel header = new Panel { Dock = DockStyle.Top, Height = 20, Visible = false };
 
         public TreeList()
         {
@@ -150,6 +153,10 @@ namespace DevExpress.XtraTreeList
             View.AfterCollapse += (s, e) => AfterCollapse?.Invoke(this, new NodeEventArgs(Node(e.Node)));
             View.ItemDrag += (s, e) => { if (OptionsBehavior.DragNodes && e.Item is TreeNode tn) View.DoDragDrop(Node(tn), DragDropEffects.Move | DragDropEffects.Copy); };
             View.NodeMouseClick += (s, e) => { if (e.Button == MouseButtons.Right) View.SelectedNode = e.Node; };
+            View.NodeMouseClick += OnCellClick;
+            View.DrawNode += OnDrawNode;
+            View.Resize += (s, e) => { header.Invalidate(); View.Invalidate(); };
+            header.Paint += OnHeaderPaint;
             View.Click += (s, e) => OnClick(e);
             View.DoubleClick += (s, e) => OnDoubleClick(e);
             View.MouseDown += (s, e) => OnMouseDown(e);
@@ -163,6 +170,7 @@ namespace DevExpress.XtraTreeList
             View.DragDrop += (s, e) => OnDragDrop(e);
             View.DragLeave += (s, e) => OnDragLeave(e);
             Controls.Add(View);
+            Controls.Add(header);
             Size = new Size(200, 200);
         }
 
@@ -305,7 +313,83 @@ namespace DevExpress.XtraTreeList
             }
             return text;
         }
-        internal void ColumnsChanged() { if (!building && View.Nodes.Count > 0) foreach (var n in AllNodes()) n.Refresh(); }
+        internal void ColumnsChanged()
+        {
+            bool more = Columns.Cast<TreeListColumn>().Count(c => c.Visible) > 1;
+            header.Visible = more;
+            View.DrawMode = more ? TreeViewDrawMode.OwnerDrawText : TreeViewDrawMode.Normal;
+            header.Invalidate();
+            if (!building && View.Nodes.Count > 0) foreach (var n in AllNodes()) n.Refresh();
+        }
+
+        // ---- the columns beside the tree: the visible columns share its width in proportion to theirs
+        List<(TreeListColumn Column, int X, int Width)> Cells()
+        {
+            var visible = Columns.Cast<TreeListColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+            int total = visible.Sum(c => Math.Max(1, c.Width)), x = 0;
+            var cells = new List<(TreeListColumn, int, int)>();
+            foreach (var c in visible)
+            {
+                int width = View.ClientSize.Width * Math.Max(1, c.Width) / total;
+                cells.Add((c, x, width));
+                x += width;
+            }
+            return cells;
+        }
+
+        RepositoryItem CellEdit(TreeListNode node, TreeListColumn column)
+        {
+            var e = new GetCustomNodeCellEditEventArgs(node, column) { RepositoryItem = column.ColumnEdit };
+            CustomNodeCellEdit?.Invoke(this, e);
+            return e.RepositoryItem;
+        }
+
+        static bool Same(object value, object other) => Equals(value, other) || value != null && other != null && value.ToString() == other.ToString();
+
+        void OnHeaderPaint(object sender, PaintEventArgs e)
+        {
+            foreach (var (column, x, width) in Cells())
+            {
+                var box = new Rectangle(x, 0, width, header.Height - 1);
+                ControlPaint.DrawBorder3D(e.Graphics, box, Border3DStyle.RaisedInner);
+                var font = column.AppearanceHeader.Options.UseFont ? column.AppearanceHeader.Font : Font;
+                TextRenderer.DrawText(e.Graphics, column.Caption ?? column.FieldName, font, box, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
+            }
+        }
+
+        void OnDrawNode(object sender, DrawTreeNodeEventArgs e)
+        {
+            var node = Node(e.Node);
+            if (node == null || e.Bounds.Width <= 0 || e.Bounds.Height <= 0) return;
+            var cells = Cells();
+            bool selected = (e.State & TreeNodeStates.Selected) != 0;
+            var fore = selected ? SystemColors.HighlightText : e.Node.ForeColor.IsEmpty ? View.ForeColor : e.Node.ForeColor;
+            if (selected) e.Graphics.FillRectangle(SystemBrushes.Highlight, e.Bounds.X, e.Bounds.Y, View.ClientSize.Width - e.Bounds.X, e.Bounds.Height);
+            for (int i = 0; i < cells.Count; i++)
+            {
+                var (column, x, width) = cells[i];
+                var box = i == 0 ? new Rectangle(e.Bounds.X, e.Bounds.Y, x + width - e.Bounds.X, e.Bounds.Height) : new Rectangle(x, e.Bounds.Y, width, e.Bounds.Height);
+                if (i > 0 && CellEdit(node, column) is RepositoryItemCheckEdit check)
+                {
+                    var value = node.GetValue(column);
+                    var state = Same(value, check.ValueChecked) ? ButtonState.Checked : Same(value, check.ValueGrayed) ? ButtonState.Checked | ButtonState.Inactive : ButtonState.Normal;
+                    ControlPaint.DrawCheckBox(e.Graphics, box.X + (box.Width - 13) / 2, box.Y + (box.Height - 13) / 2, 13, 13, state | ButtonState.Flat);
+                }
+                else TextRenderer.DrawText(e.Graphics, i == 0 ? e.Node.Text : node.GetDisplayText(column), e.Node.NodeFont ?? View.Font, box, fore, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
+            }
+        }
+
+        // A click on a check box cell of an editable column ticks or clears it.
+        void OnCellClick(object sender, TreeNodeMouseClickEventArgs e)
+        {
+            var node = Node(e.Node);
+            if (e.Button != MouseButtons.Left || node == null || !OptionsBehavior.Editable || OptionsBehavior.ReadOnly) return;
+            var column = Cells().Skip(1).FirstOrDefault(c => e.X >= c.X && e.X < c.X + c.Width).Column;
+            if (column == null || !column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly) return;
+            if (!(CellEdit(node, column) is RepositoryItemCheckEdit check) || check.ReadOnly) return;
+            node.SetValue(column, Same(node.GetValue(column), check.ValueChecked) ? check.ValueUnchecked : check.ValueChecked);
+            View.Invalidate();
+        }
 
         public void RefreshDataSource() => Build();
         public object GetDataRecordByNode(TreeListNode node) => node?.Record;
