@@ -540,8 +540,13 @@ namespace DevExpress.XtraGrid.Views.Base
                 BuildColumns();
                 var bound = source is IList || source is IListSource ? source : rows;
                 // The list's shared position starts again at its first row (the focused row is set again below): the
-                // control would move to the old one before its rows are there.
-                if (bound != null && grid.BindingContext?[bound] is CurrencyManager position && position.Count > 0) position.Position = 0;
+                // control would move to the old one before its rows are there. A plain list tells no one of the rows
+                // it lost, so a position past its end is first brought back within it.
+                if (bound != null && grid.BindingContext?[bound] is CurrencyManager position && position.Count > 0)
+                {
+                    if (position.Position >= position.Count) position.Refresh();
+                    position.Position = 0;
+                }
                 grid.DataSource = bound;
                 if (!string.IsNullOrEmpty(GridControl.DataMember) && source is DataSet) grid.DataMember = GridControl.DataMember;
                 ApplyOptions();
