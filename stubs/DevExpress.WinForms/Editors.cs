@@ -134,6 +134,13 @@ namespace DevExpress.XtraEditors
         }
         protected virtual RepositoryItem CreateRepositoryItem() => new RepositoryItem();
         internal void PropertiesChanged() { if (!showing) OnPropertiesChanged(); }
+        bool framed;
+        public override Rectangle DisplayRectangle => framed ? Rectangle.Inflate(ClientRectangle, -2, -2) : base.DisplayRectangle;
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (framed) using (var pen = new Pen(Properties.Appearance.BorderColor, 2)) e.Graphics.DrawRectangle(pen, 1, 1, Width - 2, Height - 2);
+        }
         protected virtual void OnPropertiesChanged()
         {
             var a = Properties.Appearance;
@@ -142,6 +149,15 @@ namespace DevExpress.XtraEditors
                 if (a.Options.UseFont) Inner.Font = a.Font;
                 if (a.Options.UseForeColor) Inner.ForeColor = a.ForeColor;
                 if (a.Options.UseBackColor && !a.BackColor.IsEmpty) Inner.BackColor = a.BackColor;
+            }
+            // A border colour shows as a frame around the inner control.
+            if (a.Options.UseBorderColor && Inner != null)
+            {
+                framed = true;
+                if (Inner is TextBoxBase box) box.BorderStyle = System.Windows.Forms.BorderStyle.None;
+                BackColor = Inner.BackColor;
+                PerformLayout();
+                Invalidate();
             }
             ShowEditValue();
         }
