@@ -37,6 +37,8 @@ namespace DevExpress.XtraGrid
     public class GridControl : XtraEditors.Container.EditorContainer, ISupportInitialize
     {
         internal readonly DataGridView Grid;
+        /// <summary>The view's new item row: a click adds a row.</summary>
+        internal readonly Button NewItemRow = new Button { Text = "Click here to add a new row", Visible = false, FlatStyle = FlatStyle.Flat, TextAlign = ContentAlignment.MiddleLeft };
         object dataSource; BaseView mainView;
 
         public GridControl()
@@ -62,7 +64,9 @@ namespace DevExpress.XtraGrid
             Grid.KeyDown += (s, e) => OnKeyDown(e);
             Grid.KeyUp += (s, e) => OnKeyUp(e);
             Grid.KeyPress += (s, e) => OnKeyPress(e);
+            NewItemRow.Click += (s, e) => { (MainView as Views.Base.ColumnView)?.AddNewRow(); Grid.Focus(); };
             Controls.Add(Grid);
+            Controls.Add(NewItemRow);
             Size = new Size(400, 200);
         }
 
@@ -296,11 +300,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool ShowCardCaption { get; set; } = true;
         public bool ShowQuickCustomizeButton { get; set; } = true;
         public bool ShowButtons { get; set; } = true;
-        public NewItemRowPosition NewItemRowPosition { get; set; }
+        public Views.Grid.NewItemRowPosition NewItemRowPosition { get; set; }
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
     }
-
-    public enum NewItemRowPosition { None, Top, Bottom }
     public enum ShowFilterPanelMode { Default, ShowAlways, Never }
 
     public class ColumnViewOptionsCustomization
@@ -576,6 +578,8 @@ namespace DevExpress.XtraGrid.Views.Base
             if (Appearance.FocusedRow.Options.UseForeColor) grid.DefaultCellStyle.SelectionForeColor = Appearance.FocusedRow.ForeColor;
             if (Appearance.HeaderPanel.Options.UseFont) grid.ColumnHeadersDefaultCellStyle.Font = Appearance.HeaderPanel.Font;
             if (Appearance.Row.Options.UseFont) grid.DefaultCellStyle.Font = Appearance.Row.Font;
+            GridControl.NewItemRow.Visible = editable && OptionsView.NewItemRowPosition != Views.Grid.NewItemRowPosition.None;
+            GridControl.NewItemRow.Dock = OptionsView.NewItemRowPosition == Views.Grid.NewItemRowPosition.Top ? DockStyle.Top : DockStyle.Bottom;
         }
 
         /// <summary>Makes a column for each public member of the rows.</summary>
@@ -737,6 +741,25 @@ namespace DevExpress.XtraGrid.Views.Base
             if (row is DataRowView drv) drv.Delete();
             else if (!rows.IsReadOnly && !rows.IsFixedSize) rows.Remove(row);
             RefreshData();
+        }
+        /// <summary>Adds a row to the rows' list (made by the list, or as its item type), hands it to InitNewRow and focuses it.</summary>
+        public void AddNewRow()
+        {
+            if (grid == null || rows.IsReadOnly || rows.IsFixedSize) return;
+            object row;
+            if (rows is IBindingList list && list.AllowNew) { row = list.AddNew(); (row as IEditableObject)?.EndEdit(); }
+            else
+            {
+                var type = rows.GetType().IsGenericType ? rows.GetType().GetGenericArguments()[0] : rows.GetType().GetElementType();
+                if (type?.GetConstructor(Type.EmptyTypes) == null) return;
+                rows.Add(row = Activator.CreateInstance(type));
+            }
+            Bind();
+            int handle = GetRowHandle(rows.IndexOf(row));
+            if (handle == InvalidRowHandle) handle = RowCount - 1;
+            InitNewRow?.Invoke(this, new Views.Grid.InitNewRowEventArgs(handle));
+            int column = FirstVisibleColumn();
+            if (IsValidRowHandle(handle) && column >= 0) grid.CurrentCell = grid.Rows[handle].Cells[column];
         }
         public void DeleteSelectedRows() { foreach (var h in GetSelectedRows().OrderByDescending(h => h)) DeleteRow(h); }
         public void RefreshRow(int rowHandle) { if (IsValidRowHandle(rowHandle)) grid?.InvalidateRow(rowHandle); }
@@ -961,6 +984,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public event RowCellStyleEventHandler RowCellStyle;
         public event EventHandler TopRowChanged;
         public event EventHandler RowCountChanged;
+        public event Views.Grid.InitNewRowEventHandler InitNewRow;
     }
 
     public enum ScrollVisibility { Auto, Always, Never }
@@ -1112,6 +1136,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             base.OptionsView.ColumnAutoWidth = OptionsView.ColumnAutoWidth;
             base.OptionsView.RowAutoHeight = OptionsView.RowAutoHeight;
             base.OptionsView.EnableAppearanceEvenRow = OptionsView.EnableAppearanceEvenRow;
+            base.OptionsView.NewItemRowPosition = OptionsView.NewItemRowPosition;
             base.OptionsSelection.MultiSelect = OptionsSelection.MultiSelect;
             base.OptionsSelection.MultiSelectMode = OptionsSelection.MultiSelectMode;
             CopyAppearance(Appearance.EvenRow, base.Appearance.EvenRow);
@@ -1151,6 +1176,15 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
 
     public class GridOptionsView : ColumnViewOptionsView { }
+
+    public enum NewItemRowPosition { None, Top, Bottom }
+
+    public class InitNewRowEventArgs : EventArgs
+    {
+        public InitNewRowEventArgs(int rowHandle) { RowHandle = rowHandle; }
+        public int RowHandle { get; }
+    }
+    public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
 
     public class GridOptionsSelection : ColumnViewOptionsSelection { }
 }

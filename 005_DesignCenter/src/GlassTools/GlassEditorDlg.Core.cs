@@ -15,6 +15,7 @@ namespace DesignCenter.GlassTools
         private List<GlassAddonData> _glassAddons;
         private List<GlassLayerData> _glassLayers;
         private List<GlassValidation> _glassValidations;
+        private int newRowId;
 
         /// <summary>
         /// Called once the glass is saved, for the list that opened the dialog.
@@ -42,6 +43,9 @@ namespace DesignCenter.GlassTools
             gcAuxProfile.DataSource = _glassItems;
             gcAddons.DataSource = _glassAddons;
             gcValidation.DataSource = _glassValidations;
+            // A row added in the dialog is marked by a negative id until the glass is saved.
+            foreach (var view in new[] { gvAuxProfile, gvAddons, gvValidation })
+                view.InitNewRow += (s, e) => ((GridView)s).SetRowCellValue(e.RowHandle, "id", --newRowId);
             Load += async (s, e) => await LoadGlassValidationAsync();
         }
 

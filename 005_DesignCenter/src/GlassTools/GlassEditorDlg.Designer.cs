@@ -63,6 +63,7 @@ namespace DesignCenter.GlassTools
             var grid = new DevExpress.XtraGrid.GridControl { Dock = System.Windows.Forms.DockStyle.Fill };
             view = new DevExpress.XtraGrid.Views.Grid.GridView { GridControl = grid };
             view.OptionsSelection.MultiSelect = true;
+            view.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
             grid.MainView = view;
             foreach (var column in columns)
             {
