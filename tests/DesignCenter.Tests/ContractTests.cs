@@ -199,6 +199,44 @@ public class ContractTests
     }
 
     [Fact]
+    public void AnOrderDeletedFromTheOrderListLeavesTheServerAndTheListKeepsTheOthers()
+    {
+        InMainWindow(async window =>
+        {
+            // An order of its own, the list's last row.
+            await MyHttpClient.PostAsJsonAsync<OrderData>("api/Orders/Postorders", new OrderData { order_code = "DD-DEL", customer = "Dealer Two" }, true);
+            Choose(window, "Orders");
+            var list = window.MdiChildren.SelectMany(f => f.Controls.OfType<OrderListControl>()).Single();
+            var rows = await Rows(list, "gridView", "order_code", "DD-DEL");
+            Assert.Equal(rows.RowCount - 1, rows.FocusedRowHandle);
+            // The dialog's 删除 is pressed; a message shown meanwhile is read and closed, and so is the dialog then.
+            var messages = new List<string>();
+            bool done = false;
+            Func<Task> confirm = async () => (await Until(() => Application.OpenForms.OfType<OrderDeleteDlg>().FirstOrDefault())).Controls.OfType<Button>().Single().PerformClick();
+            Func<Task> read = async () =>
+            {
+                for (; !done; await Task.Delay(200))
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" || messages.Count > 0 && f is OrderDeleteDlg).ToList())
+                    {
+                        if (!(f is OrderDeleteDlg))
+                            messages.Add(Field<string>(f, "msgbox_text"));
+                        f.BeginInvoke(new Action(f.Close));
+                    }
+            };
+            var confirmed = confirm();
+            var shown = read();
+            list.GetType().GetMethod("bbiDelete_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { null, null });
+            done = true;
+            await confirmed;
+            await shown;
+            Assert.Empty(messages);
+            Assert.Equal(Enumerable.Range(0, rows.RowCount).Select(h => (string)rows.GetRowCellValue(h, "order_code")), ((List<OrderData>)Field<DevExpress.XtraGrid.GridControl>(list, "gridControl").DataSource).Select(o => o.order_code));
+            Assert.Contains("DD-001", Enumerable.Range(0, rows.RowCount).Select(h => (string)rows.GetRowCellValue(h, "order_code")));
+            Assert.Empty(await MyHttpClient.GetAsyncData2<List<OrderData>>("api/Orders/Getorders?order_code=DD-DEL"));
+        });
+    }
+
+    [Fact]
     public void TheOrderListShowsMoneyAndTheStatusAMoveLeavesAndOpensThePriceList()
     {
         InMainWindow(async window =>

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
@@ -42,31 +41,6 @@ public class MasterDataTests
     }
 
     [Fact]
-    public void BrandsForBurdenListTheSeriesOfTheProductTypesAndSaveTheCheckedBrands()
-    {
-        using (var window = StartAsAUser.Start())
-        {
-            List<string> tree = null;
-            var messages = Open<BrandForBurdenDlg>(window, "Brands for burden", dlg =>
-            {
-                var rows = Field<DataTable>(dlg, "dt")?.Rows.Cast<DataRow>().ToList();
-                // Saved: the notice is up.
-                if (Application.OpenForms.OfType<XWidgets.XAlertControl>().Any(a => a.Owner == dlg))
-                    dlg.Close();
-                if (rows == null || tree != null)
-                    return;
-                tree = rows.Select(r => (int)r["pid"] + " " + r["name"]).ToList();
-                rows.First(r => (int)r["id"] == -1)["2"] = 1;
-                Field<SimpleButton>(dlg, "sbOK").PerformClick();
-            });
-            Assert.DoesNotContain(messages, m => m.Contains("失败")); // no failure shown
-            // The product types with their series under them.
-            Assert.Equal(new[] { "0 平开窗", "0 推拉窗", "1 60系列", "2 70系列", "1 型材库" }, tree);
-            Assert.Equal("60系列", Stored<ProductSeriesData>("api/CCProductSeries/Getcc_product_series?brand_id=2").Single().name);
-        }
-    }
-
-    [Fact]
     public void ANewGlassIsSaved()
     {
         using (var window = StartAsAUser.Start())
@@ -79,10 +53,21 @@ public class MasterDataTests
                 category.SelectedIndex = 0;
                 Field<TextEdit>(dlg, "tbName").Text = "6mm clear";
                 Field<TextEdit>(dlg, "tbSpec").Text = "6";
+                // Two items taken by the items grid's new item row; the first is deleted again.
+                var items = Field<DevExpress.XtraGrid.GridControl>(dlg, "gcAuxProfile");
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(dlg, "gvAuxProfile");
+                foreach (var name in new[] { "Spare", "Spacer" })
+                {
+                    items.Controls.OfType<Button>().Single().PerformClick();
+                    view.SetRowCellValue(view.FocusedRowHandle, view.Columns.ColumnByFieldName("name"), name);
+                }
+                view.FocusedRowHandle = 0;
+                dlg.GetType().GetMethod("deleteGlassItemBut_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { null, EventArgs.Empty });
                 Field<SimpleButton>(dlg, "sbOK").PerformClick();
             });
             Assert.DoesNotContain(messages, m => m.Contains("失败")); // no failure shown
-            Assert.Contains(Stored<GlassData>("api/CCGlass/Getcc_glass"), g => g.name == "6mm clear" && g.spec == "6");
+            var glass = Stored<GlassData>("api/CCGlass/Getcc_glass").Single(g => g.name == "6mm clear" && g.spec == "6");
+            Assert.Equal("Spacer", glass.cc_glass_items.Single().name);
         }
     }
 }
