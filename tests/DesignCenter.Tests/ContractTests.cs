@@ -204,7 +204,7 @@ public class ContractTests
         InMainWindow(async window =>
         {
             // An order of its own, the list's last row.
-            await MyHttpClient.PostAsJsonAsync<OrderData>("api/Orders/Postorders", new OrderData { order_code = "DD-DEL", customer = "Dealer Two" }, true);
+            await MyHttpClient.PostAsJsonAsync<OrderData>("api/Orders/Neworder", new OrderData { order_code = "DD-DEL", customer = "Dealer Two" }, true);
             Choose(window, "Orders");
             var list = window.MdiChildren.SelectMany(f => f.Controls.OfType<OrderListControl>()).Single();
             var rows = await Rows(list, "gridView", "order_code", "DD-DEL");
