@@ -182,9 +182,9 @@ public class ModulesMenuTests
         Func<Form, TreeView> tree = d => Field<DevExpress.XtraTreeList.TreeList>(d, "treeList1").Controls.OfType<TreeView>().Single();
         Func<Form, TreeNode> series = d => tree(d).Nodes.Cast<TreeNode>().Where(t => t.Text == "推拉窗").SelectMany(t => t.Nodes.Cast<TreeNode>()).SingleOrDefault(n => n.Text == "70系列");
         InMenu("Brands for burden",
-            Step<CydeTo.UiTools.BrandForBurdenDlg>(d => series(d) != null && Field<DevExpress.XtraTreeList.TreeList>(d, "treeList1").Columns.Count == 4, d =>
+            Step<CydeTo.UiTools.BrandForBurdenDlg>(d => series(d) != null && Field<DevExpress.XtraTreeList.TreeList>(d, "treeList1").Columns.Count == 5, d =>
             {
-                // A click on the series' row in the last column, the brand 品牌B (id 2), ticks it.
+                // A click on the series' row in the last column, the brand North Profiles (id 3), ticks it.
                 var row = series(d);
                 typeof(TreeView).GetMethod("OnNodeMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(tree(d), new object[] { new TreeNodeMouseClickEventArgs(row, MouseButtons.Left, 1, tree(d).ClientSize.Width - 4, row.Bounds.Y + 2) });
@@ -193,7 +193,7 @@ public class ModulesMenuTests
             Step<XWidgets.XAlertControl>(a => true, a => Field<SimpleButton>(a.Owner, "sbCancel").PerformClick()));
 
         var stored = JArray.Parse(Server.GetStringAsync("api/CCProductSeries/Getcc_product_series").Result);
-        Assert.Equal("2", (string)stored.Single(s => (string)s["name"] == "70系列")["brand_id"]);
+        Assert.Equal("3", (string)stored.Single(s => (string)s["name"] == "70系列")["brand_id"]);
     }
 
     // A step of a dialog that the menu opens: once the dialog is open and ready, what the user does on it.
