@@ -775,6 +775,12 @@ namespace MainServer
                 ["status_label"] = StatusLabel((string)ccOrder["order_status"]),
                 ["order_code"] = order["order_code"] ?? string.Format("DD-{0:000}", (int)order["id"])
             });
+            // A new order and its design order are located by the order's code, whose number (after the
+            // "-") the program numbers the next window code from.
+            foreach (var located in new[] { order, ccOrder }.Where(o => string.IsNullOrEmpty((string)o["location"])))
+            {
+                located["location"] = order["order_code"];
+            }
             foreach (var list in OrderLists)
             {
                 order[list[1]] = mapper[list[0]] as JArray ?? new JArray();

@@ -123,6 +123,36 @@ public class ContractTests
     }
 
     [Fact]
+    public void ANewPendingOrderOfASeededContractIsStoredNumberedAfterItsOrdersAndShownInTheProject()
+    {
+        InMainWindow(async window =>
+        {
+            Choose(window, "Contracts");
+            var list = window.MdiChildren.SelectMany(f => f.Controls.OfType<OrderGroupListControl>()).Single();
+            await Rows(list, "gvMain", "GroupCode", "HT-003");
+            var grid = Field<DevExpress.XtraGrid.GridControl>(list, "gc_Main").Controls.OfType<DataGridView>().Single();
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { EventArgs.Empty });
+            await Until(() => window.MdiChildren.OfType<OrderGroupDlg>().SingleOrDefault());
+            Choose(window, "Pending-order project");
+            var project = window.MdiChildren.OfType<CCOrderProjectMgmDlg>().Single();
+            var pending = Field<GalleryControl>(project, "gallery_pending").Gallery.Groups[0].Items;
+            await Until(() => pending.Count == 1 ? pending : null);
+            project.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == "新建意向单").PerformClick();
+            var editor = await Until(() => window.MdiChildren.OfType<DesignCenter.Design.DesignEditorDlg>().SingleOrDefault(d => d.Text == CydeTo.Localization.CommonWords.AddPending));
+            var canvas = new ClickCanvas(Field<Canvas.DesignModel>(editor, "_modelData"));
+            canvas.Draw(Canvas.MyDrawTools.Frame.ObjectType, 0, 0, 1500, 1200);
+            canvas.Draw(Canvas.MyDrawTools.Sash.ObjectType, 750, 600);
+            var answers = DesignEditorTests.AnswerDialogs(Until(() => pending.Count == 2 ? pending : null));
+            editor.GetType().GetMethod("bbiSave_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { null, null });
+            await answers;
+            // The seed's DD-003 and YX-009 are located at 3 and 9: the new one is numbered 010, and the project shows it.
+            var stored = (await MyHttpClient.GetAsyncData2<FinanceOrderGroup>("api/Orders/GetFogInfoById/3")).CCOrders;
+            Assert.Equal("010", stored.Single(o => o.id != 9).cc_code);
+            Assert.Equal(stored.Single(o => o.id != 9).id, ((CCOrderData)pending.Last().Tag).id);
+        });
+    }
+
+    [Fact]
     public void AContractsOrderOpensInItsOrderForm()
     {
         InMainWindow(async window =>

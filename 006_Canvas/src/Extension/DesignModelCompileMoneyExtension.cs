@@ -119,9 +119,9 @@ namespace Canvas.Extension
 			ScriptInfoData scriptInfoData,
 			CustomerData customerInfo,bool isEndUser=false)
 		{
-			// Panes of 0.01 or less are left out. The sum of area times price goes in as the unit
-			// price with a quantity of 1, so 1.2 at 80 plus 0.5 at 100 gives 146.
-			var sum = glasses.Where(m => m.ActualArea > 0.01).Sum(m => m.ActualArea*m.GlassData.price);
+			// Panes of 0.01 or less, and panes with no glass chosen (no series yet), are left out. The sum of
+			// area times price goes in as the unit price with a quantity of 1, so 1.2 at 80 plus 0.5 at 100 gives 146.
+			var sum = glasses.Where(m => m.ActualArea > 0.01 && m.GlassData != null).Sum(m => m.ActualArea*m.GlassData.price);
 			compiler.Produce("玻璃单价", sum);
 			compiler.Produce("门架数量", 1);
 			// Yields exactly one item, which is null when compiling gives no money.
