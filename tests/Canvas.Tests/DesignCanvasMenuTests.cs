@@ -88,5 +88,42 @@ namespace Canvas.Tests
             Assert.Equal(new[] { 0, 1, 0 }, sash.LeafWindows.Select(l => l.TrackNo));
             canvas.Dispose();
         }
+
+        [Fact]
+        public void AFoldScreenLeafsWidthTypedOnItsLabelIsDrawnAgain()
+        {
+            CydeTo.Program.CurrentUserEntity = new CydeTo.UserEntity { Parameters = new CydeTo.DataTools.ParameterData() };
+            var canvas = new ClickDesignCanvas();
+            canvas.CommandSelectDrawTool(Frame.ObjectType);
+            canvas.Click(0, 0);
+            canvas.Click(1500, 1200);
+            canvas.CommandSelectDrawTool(FoldScreenLeaf.ObjectType);
+            canvas.Click(750, 600);
+            canvas.CommandEscape();
+            var fold = canvas.WindowFrames.Single().FoldScreenLeafList.Single();
+            var redrawn = 0;
+            ((DrawingLayer)canvas.Model.ActiveLayer).ContentChanged += l => redrawn++;
+            // The canvas draws the leaves' width labels; a click on the right one's opens its width editor, where 500 is typed.
+            using (var picture = new System.Drawing.Bitmap(1800, 1500))
+            using (var graphics = System.Drawing.Graphics.FromImage(picture))
+                typeof(Control).GetMethod("OnPaint", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(canvas, new object[] { new PaintEventArgs(graphics, new System.Drawing.Rectangle(0, 0, 1800, 1500)) });
+            var label = ((Dictionary<System.Drawing.RectangleF, ScreenLeaf>)typeof(FoldScreenLeaf).GetField("_dimHotspots", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fold)).Last();
+            var answer = new Timer { Interval = 100 };
+            answer.Tick += (s, e) =>
+            {
+                var editor = Application.OpenForms.OfType<Canvas.UiTools.FoldScreenLeafWidthPropertyEditor>().FirstOrDefault();
+                if (editor == null) return;
+                answer.Stop();
+                editor.Controls.Find("teWidth", true).Single().Text = "500";
+                typeof(Canvas.UiTools.FoldScreenLeafWidthPropertyEditor).GetMethod("sbOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { null, null });
+            };
+            answer.Start();
+            var at = canvas.ToUnit(new System.Drawing.PointF(label.Key.X + label.Key.Width / 2, label.Key.Y + label.Key.Height / 2));
+            canvas.Click(at.X, at.Y);
+            answer.Dispose();
+            Assert.Equal(500, label.Value.ActualWidth, 1);
+            Assert.True(redrawn > 0);
+            canvas.Dispose();
+        }
     }
 }

@@ -946,6 +946,8 @@ namespace Canvas.MyDrawTools {
                     _fixedLeafSize[idx] = width;
                     CalcScreenLeafSize();
                     ScreenLeafs.ForEach(lf => lf.FlyScreens.ForEach(glass => glass.GrowToContainer()));
+                    // The leaves' widths changed: the drawing is drawn again with them.
+                    Layer.TriggerContentChanged();
                 };
                 editor.ShowDialog();
             }
