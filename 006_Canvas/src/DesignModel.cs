@@ -52,6 +52,9 @@ namespace Canvas
             // Parts that are saved inside the leaf kinds without being tools of their own.
             RegisterProtoType(typeof(Shutter), typeof(DrawObjectBase));
             RegisterProtoType(typeof(Flip), typeof(DrawObjectBase));
+            // The grille designed over a sash is saved with its frame.
+            RegisterProtoType(typeof(GridCanvas.GridFrame), typeof(DrawObjectBase));
+            RegisterProtoType(typeof(GridCanvas.GridBar), typeof(DrawObjectBase));
             m_toolTypes[MyDrawTools.FrameDoorWindow.ObjectType] = typeof(FrameDoorWindow);
             m_toolTypes[MyDrawTools.Fence.ObjectType] = typeof(Fence);
             m_toolTypes[MyDrawTools.ReferenceWall.ObjectType] = typeof(ReferenceWall);

@@ -125,5 +125,70 @@ namespace Canvas.Tests
             Assert.True(redrawn > 0);
             canvas.Dispose();
         }
+
+        [Fact]
+        public void AGrilleDrawnInTheSashSettingIsDrawnOnTheSashAndSavedWithItsFrame()
+        {
+            CydeTo.Program.CurrentUserEntity = new CydeTo.UserEntity { Parameters = new CydeTo.DataTools.ParameterData() };
+            var canvas = new ClickDesignCanvas();
+            canvas.CommandSelectDrawTool(Frame.ObjectType);
+            canvas.Click(0, 0);
+            canvas.Click(1500, 1200);
+            canvas.CommandSelectDrawTool(Sash.ObjectType);
+            canvas.Click(700, 500);
+            canvas.CommandEscape();
+            var frame = canvas.WindowFrames.Single();
+            canvas.Model.ClearSelectedObjects();
+            var before = canvas.ExportWindowImageWithNotTopView(true);
+
+            // The sash menu's setting dialog: a click across the grille designer draws a bar (at the angle asked, 0), and OK keeps it.
+            var angleAnswer = new Timer { Interval = 100 };
+            angleAnswer.Tick += (s, e) =>
+            {
+                var angle = Application.OpenForms.OfType<GridDesign.BarUi.BarNormalPropertyDlg>().FirstOrDefault();
+                if (angle == null) return;
+                ((Control)angle.GetType().GetField("teAngle", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(angle)).Text = "0";
+                angle.Confirm();
+            };
+            var answer = new Timer { Interval = 100 };
+            bool drawn = false;
+            answer.Tick += (s, e) =>
+            {
+                var setting = Application.OpenForms.OfType<Canvas.UiTools.SashApplyDlg>().FirstOrDefault();
+                if (setting != null && !drawn)
+                {
+                    drawn = true;
+                    var designer = (CanvasCtrl)typeof(Canvas.UiTools.SashApplyDlg).GetField("m_canvas", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(setting);
+                    var grille = designer.Model.ActiveLayer.Objects.OfType<GridCanvas.GridFrame>().Single();
+                    var p = designer.ToScreen(new UnitPoint((grille.P1.X + grille.P2.X) / 2, (grille.P1.Y + grille.P2.Y) / 2));
+                    var click = new MouseEventArgs(MouseButtons.Left, 1, (int)p.X, (int)p.Y, 0);
+                    typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(designer, new object[] { click });
+                    typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(designer, new object[] { click });
+                }
+                else if (setting != null)
+                {
+                    answer.Stop();
+                    typeof(Canvas.UiTools.SashApplyDlg).GetMethod("sbOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(setting, new object[] { null, null });
+                }
+            };
+            angleAnswer.Start();
+            answer.Start();
+            canvas.Click(700, 500, MouseButtons.Right);
+            var strip = (ContextMenuStrip)typeof(PopupMenuBase).GetField("shown", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(canvas.Field<PopupMenu>("pmSashMenu"));
+            Items(strip.Items).Single(i => i.Tag == canvas.Field<BarItem>("bbiSashSetting")).PerformClick();
+            answer.Dispose();
+            angleAnswer.Dispose();
+
+            Assert.Single(frame.GridFrame.AllBars);
+            // The sash's picture changed: the bar lies across its leaves.
+            canvas.Model.ClearSelectedObjects();
+            var after = canvas.ExportWindowImageWithNotTopView(true);
+            Assert.Contains(Enumerable.Range(0, before.Width * before.Height), i => before.GetPixel(i % before.Width, i / before.Width) != after.GetPixel(i % before.Width, i / before.Width));
+            var loaded = new DesignModel();
+            loaded.DeserializeModel(((DesignModel)canvas.Model).SerializeModel());
+            var kept = loaded.ActiveLayer.WindowFrames.Single().GridFrame;
+            Assert.Equal(frame.GridFrame.AllBars.Single().P1.Y, kept.AllBars.Single().P1.Y);
+            canvas.Dispose();
+        }
     }
 }

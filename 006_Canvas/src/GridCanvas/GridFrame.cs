@@ -61,6 +61,7 @@ namespace GridCanvas
         /// </summary>
         public ProfileData MaterialData { get; set; }
 
+        [ProtoMember(4)]
         public List<GridBar> AllBars { get; } = new List<GridBar>();
 
         public List<GridGlass> AllGlasses { get; } = new List<GridGlass>();

@@ -801,6 +801,7 @@ namespace Canvas.MyDrawTools
 
         public StripTemplateData StripTemplate { get; set; }
 
+        [ProtoMember(60)]
         public GridFrame GridFrame { get; set; }
 
         /// <summary>

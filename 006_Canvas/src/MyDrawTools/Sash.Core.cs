@@ -192,6 +192,10 @@ namespace Canvas.MyDrawTools
                 leaf.Selected = Selected;
                 leaf.Draw(canvas, unitrect);
             }
+            // The grille designed over this sash's leaves (kept on its frame) lies on them.
+            var grille = DockingFrame == null ? null : DockingFrame.GridFrame;
+            if (grille != null && LeafWindows.Count > 0 && LeafWindows.Min(l => Math.Min(l.P1.X, l.P2.X)) <= grille.P1.X && grille.P2.X <= LeafWindows.Max(l => Math.Max(l.P1.X, l.P2.X)))
+                grille.AllBars.ForEach(bar => bar.Draw(canvas, unitrect));
         }
 
         public override IDrawObject Clone()
