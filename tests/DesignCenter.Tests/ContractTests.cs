@@ -142,6 +142,8 @@ public class ContractTests
             var canvas = new ClickCanvas(Field<Canvas.DesignModel>(editor, "_modelData"));
             canvas.Draw(Canvas.MyDrawTools.Frame.ObjectType, 0, 0, 1500, 1200);
             canvas.Draw(Canvas.MyDrawTools.Sash.ObjectType, 750, 600);
+            // The product, whose script prices the pending order.
+            Field<DevExpress.XtraEditors.TreeListLookUpEdit>(Field<Canvas.UiTools.OrderInfoControl>(editor, "orderInfoControl1"), "tlleProduct").EditValue = 7;
             var answers = DesignEditorTests.AnswerDialogs(Until(() => pending.Count == 2 ? pending : null));
             editor.GetType().GetMethod("bbiSave_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { null, null });
             await answers;

@@ -119,6 +119,8 @@ public class ReportCentreTests
             Assert.Equal(CCOrderStatus.QuotationHadConfirmed, (await MyHttpClient.GetAsyncData2<CCOrderData>("api/CCOrder/Getcc_order/9")).status);
             var log = (await MyHttpClient.GetAsyncData2<List<CCOrderConfirmLog>>("api/CCOrderConfirmLog/Get")).Single(l => l.CCOrderId == 9);
             Assert.Equal(ReportType.QuoteBill, log.ReportType);
+            // The other pending order goes again, so that HT-003's project holds only the seed's.
+            await MyHttpClient.DeleteAsync("api/CCOrder/Deletecc_order/" + other.id);
         });
     }
 
