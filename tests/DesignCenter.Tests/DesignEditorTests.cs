@@ -47,6 +47,17 @@ public class DesignEditorTests
         Invoke(canvas, "OnMouseUp", e);
     }
 
+    // A press of the editor's own canvas at one point of the drawing, the mouse moved to another and released there.
+    private static void DragEditor(DesignEditorDlg dlg, double x1, double y1, double x2, double y2)
+    {
+        var canvas = ScreenTests.Field<Canvas.Design.DesignCanvas>(dlg, "m_canvas");
+        var from = canvas.ToScreen(new UnitPoint(x1, y1));
+        var to = canvas.ToScreen(new UnitPoint(x2, y2));
+        Invoke(canvas, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, (int)from.X, (int)from.Y, 0));
+        Invoke(canvas, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 1, (int)to.X, (int)to.Y, 0));
+        Invoke(canvas, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, (int)to.X, (int)to.Y, 0));
+    }
+
     // The series of the profile panel chosen once the editor lists them.
     internal static async Task ChooseSeries(DesignEditorDlg dlg, string name)
     {
@@ -236,6 +247,28 @@ public class DesignEditorTests
                 // The mullion runs through the frame bars, and the drawing changed.
                 Assert.Equal(0, mullion.P1.Y);
                 Assert.True(drawn > 0);
+            }
+        });
+    }
+
+    [Fact]
+    public void ThePropertyPageShowsTheGlassWidenedByItsMullionDraggedOnTheCanvas()
+    {
+        ScreenTests.OnMessageLoop(async () =>
+        {
+            await ScreenTests.SignIn();
+            using (var dlg = DrawWindow())
+            {
+                var page = ScreenTests.Field<DevExpress.XtraTab.XtraTabPage>(dlg, "page_property");
+                // The left cell's glass and the mullion beside it taken by a box dragged around them.
+                DragEditor(dlg, -100, 1300, 800, -100);
+                var menu = Assert.IsType<Canvas.DrawToolMenu.GlassMenu>(page.Controls[0]);
+                var width = menu.Controls.Find("edtWidth", true).Single();
+                var before = width.Text;
+                DragEditor(dlg, 700, 300, 900, 300);
+                var glass = ScreenTests.Field<DesignModel>(dlg, "_modelData").SelectedObjects.OfType<Glass>().Single();
+                Assert.Equal(glass.ActualWidth.ToString("0#"), width.Text);
+                Assert.NotEqual(before, width.Text);
             }
         });
     }

@@ -475,7 +475,7 @@ namespace DesignCenter.Design
 
         /// <summary>
         /// The drawing changed: its frames take the chosen series' profiles again, the canvas is drawn
-        /// again and the order panel follows it.
+        /// again, the order panel follows it, and so does the property page unless the change was made there.
         /// </summary>
         private void OnDrawingChanged(DrawingLayer layer)
         {
@@ -484,6 +484,8 @@ namespace DesignCenter.Design
             SetFrameProfiles();
             m_canvas.DoInvalidate(true);
             RefreshDesignInfo();
+            if (!page_property.ContainsFocus)
+                ShowPropertyMenu(m_canvas.Model.SelectedObjects.ToList());
         }
 
         #endregion
