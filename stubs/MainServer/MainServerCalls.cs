@@ -889,6 +889,8 @@ namespace MainServer
             // The design order is the order panel's product at its size, under its window code.
             ccOrder["cc_code"] = Field(info, "cc_code");
             ccOrder["script_id"] = Field(info, "scriptId");
+            ccOrder["product_name"] = Field(info, "productName");
+            ccOrder["customer_id"] = Field(info, "customerId");
             ccOrder["width"] = Field(info, "width");
             ccOrder["height"] = Field(info, "height");
             double money = Total(mapper["OutitemMoneyList"]);
