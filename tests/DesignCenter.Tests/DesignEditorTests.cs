@@ -247,6 +247,12 @@ public class DesignEditorTests
                 // The mullion runs through the frame bars, and the drawing changed.
                 Assert.Equal(0, mullion.P1.Y);
                 Assert.True(drawn > 0);
+                // A double screen leaf drawn into the left cell with its tool, and clicked, shows its own menu.
+                typeof(DevExpress.XtraBars.BarItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ScreenTests.Field<DevExpress.XtraBars.BarManager>(dlg, "barManager1").Items.Cast<DevExpress.XtraBars.BarItem>().Single(b => b.Caption == "对开纱扇"), new object[] { null });
+                ClickEditor(dlg, 350, 600);
+                ScreenTests.Field<Canvas.Design.DesignCanvas>(dlg, "m_canvas").CommandEscape();
+                ClickEditor(dlg, 350, 600);
+                Assert.IsType<Canvas.DrawToolMenu.DoubleScreenLeafMenu>(page.Controls[0]);
             }
         });
     }

@@ -546,9 +546,11 @@ namespace DesignCenter.Design
             bbiFoldScreenLeaf.ItemClick += (s, e) => SelectFoldScreenLeafTool();
             var bbiVScreenSash = new BarButtonItem { Caption = "提拉纱扇", Name = "bbiVScreenSash" };
             bbiVScreenSash.ItemClick += (s, e) => SelectVScreenSashTool();
+            var bbiDoubleScreenLeaf = new BarButtonItem { Caption = "对开纱扇", Name = "bbiDoubleScreenLeaf" };
+            bbiDoubleScreenLeaf.ItemClick += (s, e) => m_canvas.CommandSelectDrawTool(Canvas.MyDrawTools.DoubleScreenLeaf.ObjectType);
             var bbiTopView = new BarButtonItem { Caption = "俯视图", Name = "bbiTopView" };
             bbiTopView.ItemClick += (s, e) => m_canvas.CommandSelectDrawTool(Canvas.MyDrawTools.TopView.ObjectType);
-            var tools = new BarItem[] { this.bbiSave, this.bbiSaveOrder, this.bbiFrame, bbiMullion, bbiSash, bbiLouverSash, bbiFoldLouverLeaf, bbiFoldLeaf, bbiFoldScreenLeaf, bbiVScreenSash, bbiTopView };
+            var tools = new BarItem[] { this.bbiSave, this.bbiSaveOrder, this.bbiFrame, bbiMullion, bbiSash, bbiLouverSash, bbiFoldLouverLeaf, bbiFoldLeaf, bbiFoldScreenLeaf, bbiVScreenSash, bbiDoubleScreenLeaf, bbiTopView };
             this.barManager1.Items.AddRange(tools);
 
             this.m_canvas.Dock = DockStyle.Fill;
