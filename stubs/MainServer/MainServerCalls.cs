@@ -771,13 +771,19 @@ namespace MainServer
 {
     public partial class Program
     {
+        // The order of a positive id, the design order of a negated one.
+        private static JObject LinesHolder(JObject data, int orderId)
+        {
+            return orderId > 0 ? Find(Records(data, "Orders"), orderId.ToString()) : Find(Records(data, "CCOrder"), (-orderId).ToString());
+        }
+
         private static void AddCostCalls()
         {
             Calls["PUT OutitemMoney/PutMoneyCost"] = (data, call, id) =>
             {
                 int orderId = int.Parse(id);
                 var costs = (JArray)call.Json;
-                var holder = orderId > 0 ? Find(Records(data, "Orders"), id) : Find(Records(data, "CCOrder"), (-orderId).ToString());
+                var holder = LinesHolder(data, orderId);
                 if (holder == null)
                 {
                     return null;
@@ -789,7 +795,7 @@ namespace MainServer
             {
                 int orderId = int.Parse(id);
                 var moneys = (JArray)call.Json;
-                var holder = orderId > 0 ? Find(Records(data, "Orders"), id) : Find(Records(data, "CCOrder"), (-orderId).ToString());
+                var holder = LinesHolder(data, orderId);
                 if (holder == null)
                 {
                     return null;

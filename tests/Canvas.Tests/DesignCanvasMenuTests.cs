@@ -28,6 +28,19 @@ namespace Canvas.Tests
                 OnMouseUp(e);
             }
 
+            // A frame of 1500 × 1200 drawn from the origin, and an opening drawn into it where clicked.
+            public static ClickDesignCanvas WindowWith(string opening, double x, double y)
+            {
+                var canvas = new ClickDesignCanvas();
+                canvas.CommandSelectDrawTool(Frame.ObjectType);
+                canvas.Click(0, 0);
+                canvas.Click(1500, 1200);
+                canvas.CommandSelectDrawTool(opening);
+                canvas.Click(x, y);
+                canvas.CommandEscape();
+                return canvas;
+            }
+
             public T Field<T>(string name)
             {
                 return (T)typeof(DesignCanvas).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this);
@@ -42,13 +55,7 @@ namespace Canvas.Tests
         [Fact]
         public void GlassMenuDivisionSplitsTheFrameCell()
         {
-            var canvas = new ClickDesignCanvas();
-            canvas.CommandSelectDrawTool(Frame.ObjectType);
-            canvas.Click(0, 0);
-            canvas.Click(1500, 1200);
-            canvas.CommandSelectDrawTool(Mullion.ObjectType);
-            canvas.Click(700, 500);
-            canvas.CommandEscape();
+            var canvas = ClickDesignCanvas.WindowWith(Mullion.ObjectType, 700, 500);
             var frame = canvas.WindowFrames.Single();
             Assert.Equal(1500, frame.FrameWidth);
             Assert.Single(frame.VerticalMullions);
@@ -69,13 +76,7 @@ namespace Canvas.Tests
         [Fact]
         public void ASashsOpenWayIsSetFromItsRightClickMenu()
         {
-            var canvas = new ClickDesignCanvas();
-            canvas.CommandSelectDrawTool(Frame.ObjectType);
-            canvas.Click(0, 0);
-            canvas.Click(1500, 1200);
-            canvas.CommandSelectDrawTool(Sash.ObjectType);
-            canvas.Click(700, 500);
-            canvas.CommandEscape();
+            var canvas = ClickDesignCanvas.WindowWith(Sash.ObjectType, 700, 500);
             var sash = canvas.WindowFrames.Single().SashList.Single();
             Assert.Equal(2, sash.LeafWindows.Count);
 
@@ -93,13 +94,7 @@ namespace Canvas.Tests
         public void AFoldScreenLeafsWidthTypedOnItsLabelIsDrawnAgain()
         {
             CydeTo.Program.CurrentUserEntity = new CydeTo.UserEntity { Parameters = new CydeTo.DataTools.ParameterData() };
-            var canvas = new ClickDesignCanvas();
-            canvas.CommandSelectDrawTool(Frame.ObjectType);
-            canvas.Click(0, 0);
-            canvas.Click(1500, 1200);
-            canvas.CommandSelectDrawTool(FoldScreenLeaf.ObjectType);
-            canvas.Click(750, 600);
-            canvas.CommandEscape();
+            var canvas = ClickDesignCanvas.WindowWith(FoldScreenLeaf.ObjectType, 750, 600);
             var fold = canvas.WindowFrames.Single().FoldScreenLeafList.Single();
             var redrawn = 0;
             ((DrawingLayer)canvas.Model.ActiveLayer).ContentChanged += l => redrawn++;
@@ -130,13 +125,7 @@ namespace Canvas.Tests
         public void AGrilleDrawnInTheSashSettingIsDrawnOnTheSashAndSavedWithItsFrame()
         {
             CydeTo.Program.CurrentUserEntity = new CydeTo.UserEntity { Parameters = new CydeTo.DataTools.ParameterData() };
-            var canvas = new ClickDesignCanvas();
-            canvas.CommandSelectDrawTool(Frame.ObjectType);
-            canvas.Click(0, 0);
-            canvas.Click(1500, 1200);
-            canvas.CommandSelectDrawTool(Sash.ObjectType);
-            canvas.Click(700, 500);
-            canvas.CommandEscape();
+            var canvas = ClickDesignCanvas.WindowWith(Sash.ObjectType, 700, 500);
             var frame = canvas.WindowFrames.Single();
             canvas.Model.ClearSelectedObjects();
             var before = canvas.ExportWindowImageWithNotTopView(true);

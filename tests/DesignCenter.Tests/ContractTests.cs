@@ -70,6 +70,16 @@ public class ContractTests
     }
 
     // Answers the message boxes that come up with OK until the task is done.
+    // The contract list opened from the menu, and the contract of this code double-clicked in it.
+    private static async Task OpenContract(MainWindow window, string code)
+    {
+        Choose(window, "Contracts");
+        var list = window.MdiChildren.SelectMany(f => f.Controls.OfType<OrderGroupListControl>()).Single();
+        await Rows(list, "gvMain", "GroupCode", code);
+        var grid = Field<DevExpress.XtraGrid.GridControl>(list, "gc_Main").Controls.OfType<DataGridView>().Single();
+        typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { EventArgs.Empty });
+    }
+
     private static async Task AnswerOK(Task until)
     {
         while (!until.IsCompleted)
@@ -104,11 +114,7 @@ public class ContractTests
     {
         InMainWindow(async window =>
         {
-            Choose(window, "Contracts");
-            var list = window.MdiChildren.SelectMany(f => f.Controls.OfType<OrderGroupListControl>()).Single();
-            await Rows(list, "gvMain", "GroupCode", "HT-001");
-            var grid = Field<DevExpress.XtraGrid.GridControl>(list, "gc_Main").Controls.OfType<DataGridView>().Single();
-            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { EventArgs.Empty });
+            await OpenContract(window, "HT-001");
             var contract = window.MdiChildren.OfType<OrderGroupDlg>().Single();
             var orders = Field<GalleryControl>(contract, "gallery_order").Gallery.Groups[0].Items;
             await Until(() => orders.Count == 2 ? orders : null);
@@ -127,11 +133,7 @@ public class ContractTests
     {
         InMainWindow(async window =>
         {
-            Choose(window, "Contracts");
-            var list = window.MdiChildren.SelectMany(f => f.Controls.OfType<OrderGroupListControl>()).Single();
-            await Rows(list, "gvMain", "GroupCode", "HT-003");
-            var grid = Field<DevExpress.XtraGrid.GridControl>(list, "gc_Main").Controls.OfType<DataGridView>().Single();
-            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { EventArgs.Empty });
+            await OpenContract(window, "HT-003");
             await Until(() => window.MdiChildren.OfType<OrderGroupDlg>().SingleOrDefault());
             Choose(window, "Pending-order project");
             var project = window.MdiChildren.OfType<CCOrderProjectMgmDlg>().Single();

@@ -47,6 +47,13 @@ public class DesignEditorTests
         Invoke(canvas, "OnMouseUp", e);
     }
 
+    // A click of the editor's tool bar button of this caption.
+    private static void ClickToolBar(DesignEditorDlg dlg, string caption)
+    {
+        var items = ScreenTests.Field<DevExpress.XtraBars.BarManager>(dlg, "barManager1").Items;
+        typeof(DevExpress.XtraBars.BarItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(items.Cast<DevExpress.XtraBars.BarItem>().Single(b => b.Caption == caption), new object[] { null });
+    }
+
     // A press of the editor's own canvas at one point of the drawing, the mouse moved to another and released there.
     private static void DragEditor(DesignEditorDlg dlg, double x1, double y1, double x2, double y2)
     {
@@ -214,12 +221,11 @@ public class DesignEditorTests
         {
             using (var dlg = new DesignEditorDlg())
             {
-                var items = ScreenTests.Field<DevExpress.XtraBars.BarManager>(dlg, "barManager1").Items;
                 var canvas = ScreenTests.Field<Canvas.Design.DesignCanvas>(dlg, "m_canvas");
                 var tools = new[] { "百叶窗", LouverSash.MenuName, "折叠百叶扇", FoldLouverLeaf.MenuName, "折叠玻扇", FoldLeaf.MenuName, "折叠纱扇", FoldScreenLeaf.MenuName, "提拉纱扇", VScreenSash.MenuName, "俯视图", TopView.ObjectType };
                 for (int i = 0; i < tools.Length; i += 2)
                 {
-                    typeof(DevExpress.XtraBars.BarItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(items.Cast<DevExpress.XtraBars.BarItem>().Single(b => b.Caption == tools[i]), new object[] { null });
+                    ClickToolBar(dlg, tools[i]);
                     Assert.Equal(tools[i + 1], typeof(CanvasCtrl).GetField("m_drawObjectId", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(canvas));
                 }
             }
@@ -248,7 +254,7 @@ public class DesignEditorTests
                 Assert.Equal(0, mullion.P1.Y);
                 Assert.True(drawn > 0);
                 // A double screen leaf drawn into the left cell with its tool, and clicked, shows its own menu.
-                typeof(DevExpress.XtraBars.BarItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ScreenTests.Field<DevExpress.XtraBars.BarManager>(dlg, "barManager1").Items.Cast<DevExpress.XtraBars.BarItem>().Single(b => b.Caption == "对开纱扇"), new object[] { null });
+                ClickToolBar(dlg, "对开纱扇");
                 ClickEditor(dlg, 350, 600);
                 ScreenTests.Field<Canvas.Design.DesignCanvas>(dlg, "m_canvas").CommandEscape();
                 ClickEditor(dlg, 350, 600);

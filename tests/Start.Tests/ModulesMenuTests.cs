@@ -37,9 +37,7 @@ public class ModulesMenuTests
         InMenu("New profile",
             Step<DesignCenter.Finance.GridDlg>(f => Rows(f) > 0, f =>
             {
-                var series = Grid(f);
-                series.FocusedRowHandle = Enumerable.Range(0, series.RowCount).Single(h => ((ProductSeriesData)series.GetRow(h)).id == 2);
-                f.Controls.OfType<SimpleButton>().Single().PerformClick();
+                Pick<ProductSeriesData>(f, r => r.id == 2);
             }),
             Step<DesignCenter.ProfileTools.ProfileImageEditorDlg>(d => Field<TreeListLookUpEdit>(d, "tlleBartype").Properties.DataSource != null, d =>
             {
@@ -71,9 +69,7 @@ public class ModulesMenuTests
         InMenu("Profiles",
             Step<DesignCenter.Finance.GridDlg>(f => Rows(f) > 0, f =>
             {
-                var profiles = Grid(f);
-                profiles.FocusedRowHandle = Enumerable.Range(0, profiles.RowCount).Single(h => ((ProfileData)profiles.GetRow(h)).id == (int)saved["id"]);
-                f.Controls.OfType<SimpleButton>().Single().PerformClick();
+                Pick<ProfileData>(f, r => r.id == (int)saved["id"]);
             }),
             Step<DesignCenter.ProfileTools.ProfileImageEditorDlg>(d => ((Canvas.DataModel)Field<Canvas.IModel>(d, "_model")).ActiveLayer.Objects.OfType<Canvas.MyDrawTools.Profile>().Any(), d =>
             {
@@ -128,9 +124,7 @@ public class ModulesMenuTests
         InMenu("Design library",
             Step<DesignCenter.Order.DesignLibraryDlg>(d => Rows(d) > 0, d =>
             {
-                var designs = Grid(d);
-                designs.FocusedRowHandle = Enumerable.Range(0, designs.RowCount).Single(h => ((DesignData)designs.GetRow(h)).id == (int)template["id"]);
-                d.Controls.OfType<SimpleButton>().Single().PerformClick();
+                Pick<DesignData>(d, r => r.id == (int)template["id"]);
             }),
             Step<DesignCenter.Money.OutitemMoneyDlg>(d => true, d =>
             {
@@ -155,9 +149,7 @@ public class ModulesMenuTests
         InMenu("Design library",
             Step<DesignCenter.Order.DesignLibraryDlg>(d => Rows(d) > 0, d =>
             {
-                var designs = Grid(d);
-                designs.FocusedRowHandle = Enumerable.Range(0, designs.RowCount).Single(h => ((DesignData)designs.GetRow(h)).id == (int)template["id"]);
-                d.Controls.OfType<SimpleButton>().Single().PerformClick();
+                Pick<DesignData>(d, r => r.id == (int)template["id"]);
             }),
             Step<DesignCenter.Money.OutitemMoneyDlg>(d => Field<GridView>(d, "gridView").RowCount == 1, d =>
             {
@@ -263,6 +255,14 @@ public class ModulesMenuTests
             Application.DoEvents();
             System.Threading.Thread.Sleep(10);
         }
+    }
+
+    // The dialog's row that fits, focused in its grid, and the dialog's button pressed.
+    private static void Pick<TRow>(Form dialog, Func<TRow, bool> fits)
+    {
+        var rows = Grid(dialog);
+        rows.FocusedRowHandle = Enumerable.Range(0, rows.RowCount).Single(h => fits((TRow)rows.GetRow(h)));
+        dialog.Controls.OfType<SimpleButton>().Single().PerformClick();
     }
 
     private static GridView Grid(Form dialog) => (GridView)dialog.Controls.OfType<GridControl>().Single().MainView;
