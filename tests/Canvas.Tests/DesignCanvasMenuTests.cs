@@ -98,7 +98,7 @@ namespace Canvas.Tests
             var fold = canvas.WindowFrames.Single().FoldScreenLeafList.Single();
             var redrawn = 0;
             ((DrawingLayer)canvas.Model.ActiveLayer).ContentChanged += l => redrawn++;
-            // The canvas draws the leaves' width labels; a click on the right one's opens its width editor, where 500 is typed.
+            // The canvas draws the leaves' width labels; a click on the right one's opens its width editor, where 600/2+10 is typed.
             using (var picture = new System.Drawing.Bitmap(1800, 1500))
             using (var graphics = System.Drawing.Graphics.FromImage(picture))
                 typeof(Control).GetMethod("OnPaint", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(canvas, new object[] { new PaintEventArgs(graphics, new System.Drawing.Rectangle(0, 0, 1800, 1500)) });
@@ -109,14 +109,14 @@ namespace Canvas.Tests
                 var editor = Application.OpenForms.OfType<Canvas.UiTools.FoldScreenLeafWidthPropertyEditor>().FirstOrDefault();
                 if (editor == null) return;
                 answer.Stop();
-                editor.Controls.Find("teWidth", true).Single().Text = "500";
+                editor.Controls.Find("teWidth", true).Single().Text = "600/2+10";
                 typeof(Canvas.UiTools.FoldScreenLeafWidthPropertyEditor).GetMethod("sbOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { null, null });
             };
             answer.Start();
             var at = canvas.ToUnit(new System.Drawing.PointF(label.Key.X + label.Key.Width / 2, label.Key.Y + label.Key.Height / 2));
             canvas.Click(at.X, at.Y);
             answer.Dispose();
-            Assert.Equal(500, label.Value.ActualWidth, 1);
+            Assert.Equal(310, label.Value.ActualWidth, 1);
             Assert.True(redrawn > 0);
             canvas.Dispose();
         }

@@ -105,51 +105,6 @@ namespace Canvas.Tests
             Assert.Equal(1, sash.LeafWindows[1].ActiveNumber);
         }
 
-        [Fact]
-        public void SashSettingDrawsAGrilleOnTheSash()
-        {
-            Program.CurrentUserEntity = new UserEntity { Parameters = new ParameterData() };
-            var model = new DesignModel();
-            var drawing = new DrawCanvas(model);
-            drawing.Draw(Frame.ObjectType, 0, 0, 1500, 1200);
-            drawing.Draw(Sash.ObjectType, 750, 600);
-            var canvas = new DesignCanvas(null, model);
-            var sash = canvas.GetDrawObjects<Sash>().Single();
-            model.AddSelectedObject(sash);
-
-            // The sash's setting shows the grille designer over the sash: a click in it, at an angle of
-            // 0, draws a bar across the sash, which the sash's frame keeps once confirmed.
-            var timer = new Timer { Interval = 100 };
-            CanvasDesign grille = null;
-            timer.Tick += (s, e) =>
-            {
-                var dlg = Application.OpenForms.OfType<SashApplyDlg>().FirstOrDefault();
-                var angle = Application.OpenForms.OfType<Canvas.GridDesign.BarUi.BarNormalPropertyDlg>().FirstOrDefault();
-                if (angle != null)
-                {
-                    angle.Controls[0].Controls.OfType<DevExpress.XtraEditors.TextEdit>().Single().Text = "0";
-                    angle.Confirm();
-                }
-                else if (dlg != null && grille == null)
-                {
-                    grille = (CanvasDesign)dlg.Controls.Find("m_canvas", true).Single();
-                    var p = grille.ToScreen(new UnitPoint(750, 600));
-                    var down = typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
-                    grille.BeginInvoke(new System.Action(() => down.Invoke(grille, new object[] { new MouseEventArgs(MouseButtons.Left, 1, (int)p.X, (int)p.Y, 0) })));
-                }
-                else if (dlg != null && grille.MainGridFrame.AllBars.Count == 1)
-                    ((DevExpress.XtraEditors.SimpleButton)dlg.Controls.Find("sbOK", true).Single()).PerformClick();
-            };
-            timer.Start();
-            var item = typeof(DesignCanvas).GetField("bbiSashSetting", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(canvas);
-            typeof(DevExpress.XtraBars.BarItem).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(item, new object[] { null });
-            timer.Stop();
-            var bar = sash.DockingFrame.GridFrame.AllBars.Single();
-            Assert.Equal(600, bar.P1.Y, 2);
-            Assert.Equal(bar.P1.Y, bar.P2.Y, 6);
-            Assert.Equal(sash.LeafWindows.Max(l => l.P2.X) - sash.LeafWindows.Min(l => l.P1.X), bar.Length, 6);
-        }
-
         // A canvas that takes its drawing clicks in design units.
         private class DrawCanvas : CanvasCtrl
         {

@@ -33,37 +33,5 @@ namespace Canvas.Tests
                 Assert.True(red > 0);
             }
         }
-
-        [Fact]
-        public void AClickOnAFoldingScreensLeafWidthFixesIt()
-        {
-            CydeTo.Program.CurrentUserEntity = new CydeTo.UserEntity { Parameters = new CydeTo.DataTools.ParameterData() };
-            var model = new DesignModel();
-            var drawing = new ClickCanvas(model);
-            drawing.Draw(Frame.ObjectType, 0, 0, 1500, 1200);
-            drawing.Draw(FoldScreenLeaf.MenuName, 750, 600);
-            var fold = model.ActiveLayer.Objects.OfType<FoldScreenLeaf>().Single();
-            using (var canvas = new Canvas.Design.DesignCanvas(null, model) { Size = new Size(1200, 900) })
-            using (var image = new Bitmap(1200, 900))
-            using (var g = Graphics.FromImage(image))
-            {
-                // The leaf widths are drawn over the canvas; a click on one edits it, here to 600/2+10.
-                typeof(Control).GetMethod("OnPaint", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(canvas, new object[] { new PaintEventArgs(g, canvas.ClientRectangle) });
-                var hotspot = ((IDictionary<RectangleF, ScreenLeaf>)typeof(FoldScreenLeaf).GetField("_dimHotspots", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fold)).First();
-                var timer = new Timer { Interval = 50 };
-                timer.Tick += (s, e) =>
-                {
-                    var editor = Application.OpenForms.OfType<FoldScreenLeafWidthPropertyEditor>().FirstOrDefault();
-                    if (editor == null) return;
-                    timer.Stop();
-                    editor.Controls.Find("teWidth", true).Single().Text = "600/2+10";
-                    ((IButtonControl)editor.Controls.Find("sbOK", true).Single()).PerformClick();
-                };
-                timer.Start();
-                var at = new MouseEventArgs(MouseButtons.Left, 1, (int)(hotspot.Key.X + hotspot.Key.Width / 2), (int)(hotspot.Key.Y + hotspot.Key.Height / 2), 0);
-                typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(canvas, new object[] { at });
-                Assert.Equal(310, hotspot.Value.P2.X - hotspot.Value.P1.X, 6);
-            }
-        }
     }
 }

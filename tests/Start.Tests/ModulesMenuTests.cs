@@ -164,6 +164,8 @@ public class ModulesMenuTests
         Assert.Equal("9", discount);
         var line = JObject.Parse(Server.GetStringAsync("api/CCDesignMoney/Getcc_design_money/" + saved["DesignMoneyList"].Single()["id"]).Result);
         Assert.Equal(25, (double)line["price"]);
+        Assert.Equal(60, (double)line["money"], 3);
+        Assert.Equal("25.00*3.00*0.80折", (string)line["tip"]);
         Assert.Equal(25, (double)JObject.Parse(Server.GetStringAsync("api/CCDesign/Getcc_design/" + template["id"]).Result)["DesignMoneyList"].Single()["price"]);
     }
 

@@ -534,8 +534,8 @@ namespace DesignCenter.Design
             bbiMullion.ItemClick += (s, e) => m_canvas.CommandSelectDrawTool(Canvas.MyDrawTools.Mullion.ObjectType);
             var bbiSash = new BarButtonItem { Caption = "扇", Name = "bbiSash" };
             bbiSash.ItemClick += (s, e) => m_canvas.CommandSelectDrawTool(Canvas.MyDrawTools.Sash.ObjectType);
-            // The louvre, folding and screen sashes each behind their feature check; the top view
-            // is placed where clicked.
+            // The louvre, folding and lifting screen sashes each behind their feature check, the double
+            // screen leaf behind none; the top view is placed where clicked.
             var bbiLouverSash = new BarButtonItem { Caption = "百叶窗", Name = "bbiLouverSash" };
             bbiLouverSash.ItemClick += (s, e) => SelectLouverSashTool();
             var bbiFoldLouverLeaf = new BarButtonItem { Caption = "折叠百叶扇", Name = "bbiFoldLouverLeaf" };

@@ -124,20 +124,15 @@ namespace DesignCenter.Money
                 money.price = double.Parse(vStr.ToString());
                 if (money.quantity == 0)
                     money.quantity = 1;
-                money.money = money.price;
-                gridControl.RefreshDataSource();
             }
-            else
-            {
-                // With the values above, the note reads "20.00*3.00*0.80折". At discount 10 the 折
-                // part is dropped.
-                money.tip = string.Format("{0}*{1}*{2}折", money.price.ToString("f2"), money.quantity.ToString("f2"), (money.discount * 0.1).ToString("f2"));
-                if (money.discount == 10) money.tip = string.Format("{0}*{1}", money.price.ToString("f2"), money.quantity.ToString("f2"));
-                // Discount is in tenths, and 10 means full price. For example, price 20, quantity
-                // 3 and discount 8 give 20*3*8*0.1 = 48.
-                money.money = money.price * money.quantity * money.discount * 0.1;
-                gridControl.RefreshDataSource();
-            }
+            // With the values above, the note reads "20.00*3.00*0.80折". At discount 10 the 折
+            // part is dropped.
+            money.tip = string.Format("{0}*{1}*{2}折", money.price.ToString("f2"), money.quantity.ToString("f2"), (money.discount * 0.1).ToString("f2"));
+            if (money.discount == 10) money.tip = string.Format("{0}*{1}", money.price.ToString("f2"), money.quantity.ToString("f2"));
+            // Discount is in tenths, and 10 means full price. For example, price 20, quantity
+            // 3 and discount 8 give 20*3*8*0.1 = 48.
+            money.money = money.price * money.quantity * money.discount * 0.1;
+            gridControl.RefreshDataSource();
             RefreshData();
         }
 
