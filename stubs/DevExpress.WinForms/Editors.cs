@@ -416,7 +416,7 @@ namespace DevExpress.XtraEditors
         public event EventHandler SelectedValueChanged;
     }
 
-    /// <summary>A drop-down of a data source's rows: shows DisplayMember, EditValue is the ValueMember of the chosen row.</summary>
+    /// <summary>A drop-down of a data source's rows: shows DisplayMember, EditValue is the ValueMember of the chosen row; a value of no row shows NullText.</summary>
     public class LookUpEditBase : PopupBaseEdit
     {
         public LookUpEditBase()
@@ -484,7 +484,7 @@ namespace DevExpress.XtraEditors
             if (boundSource == null && Properties.DataSource != null) OnPropertiesChanged();
             int index = IndexOfKey(value);
             Combo.SelectedIndex = index;
-            if (index < 0 && Typing) Combo.Text = value?.ToString() ?? "";
+            if (index < 0 && Typing) Combo.Text = Properties.NullText;
         }
 
         /// <summary>Takes typed text: a row shown by that text is chosen; other text goes to ProcessNewValue,
@@ -659,7 +659,8 @@ namespace DevExpress.XtraEditors
             for (int i = 0; i < items.Count; i++)
             {
                 int index = i;
-                var rb = new RadioButton { Text = items[i].Description, Enabled = items[i].Enabled && !Properties.ReadOnly, Dock = DockStyle.Fill, AutoSize = false, Margin = Padding.Empty };
+                // Drawn in the system style, Mono's radio button keeps a caption taller than its row, which it drops otherwise.
+                var rb = new RadioButton { Text = items[i].Description, Enabled = items[i].Enabled && !Properties.ReadOnly, Dock = DockStyle.Fill, AutoSize = false, Margin = Padding.Empty, FlatStyle = FlatStyle.System };
                 rb.CheckedChanged += (s, e) => { if (rb.Checked && !showing) Select(index); };
                 rb.Click += (s, e) => OnClick(e);
                 panel.Controls.Add(rb, i % columns, i / columns);
