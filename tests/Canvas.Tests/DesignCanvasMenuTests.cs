@@ -157,6 +157,7 @@ namespace Canvas.Tests
                 else if (setting != null)
                 {
                     answer.Stop();
+                    ((DevExpress.XtraEditors.CheckEdit)setting.Controls.Find("leafck1", true).Single()).Checked = true;
                     typeof(Canvas.UiTools.SashApplyDlg).GetMethod("sbOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(setting, new object[] { null, null });
                 }
             };
@@ -173,11 +174,15 @@ namespace Canvas.Tests
             canvas.Model.ClearSelectedObjects();
             var after = canvas.ExportWindowImageWithNotTopView(true);
             Assert.Contains(Enumerable.Range(0, before.Width * before.Height), i => before.GetPixel(i % before.Width, i / before.Width) != after.GetPixel(i % before.Width, i / before.Width));
-            var loaded = new DesignModel();
-            loaded.DeserializeModel(((DesignModel)canvas.Model).SerializeModel());
-            var kept = loaded.ActiveLayer.WindowFrames.Single().GridFrame;
-            Assert.Equal(frame.GridFrame.AllBars.Single().P1.Y, kept.AllBars.Single().P1.Y);
+            // Saved and opened again as a template, the sash shows the grille as it did, and leaf 1 is its active one.
+            var loaded = new ClickDesignCanvas();
+            loaded.ImportFrame(((DesignModel)canvas.Model).SerializeModel());
+            var reopened = loaded.ExportWindowImageWithNotTopView(true);
+            Assert.DoesNotContain(Enumerable.Range(0, after.Width * after.Height), i => after.GetPixel(i % after.Width, i / after.Width) != reopened.GetPixel(i % after.Width, i / after.Width));
+            Assert.Equal(frame.GridFrame.AllBars.Single().P1.Y, loaded.WindowFrames.Single().GridFrame.AllBars.Single().P1.Y);
+            Assert.Equal(new[] { true, false }, loaded.GetDrawObjects<Sash>().Single().LeafWindows.Select(l => l.Active));
             canvas.Dispose();
+            loaded.Dispose();
         }
     }
 }

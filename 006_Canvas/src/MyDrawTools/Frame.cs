@@ -525,12 +525,9 @@ namespace Canvas.MyDrawTools
         /// </summary>
         public static void InitFrames(CanvasCtrl canvas, DrawingLayer layer)
         {
-            // Colours are not saved: each object takes its layer's, as when it was drawn.
-            foreach (var obj in layer.Objects.OfType<DrawObjectBase>())
-                obj.Color = layer.Color;
             var frames = layer.Objects.OfType<Frame>().ToList();
-            // Colours are not saved: each object takes its layer's, as one drawn there does.
-            foreach (var obj in layer.Objects.OfType<DrawObjectBase>())
+            // Colours are not saved: each object takes its layer's, as one drawn there does, and so do the frames' grilles and their bars.
+            foreach (var obj in layer.Objects.OfType<DrawObjectBase>().Concat(frames.Where(f => f.GridFrame != null).SelectMany(f => f.GridFrame.AllBars.Prepend<DrawObjectBase>(f.GridFrame))))
                 obj.Color = layer.Color;
             foreach (var frame in frames)
             {

@@ -41,8 +41,10 @@ namespace Canvas.MyDrawTools
 
         public bool HasHook { get; set; }
 
+        [ProtoMember(2)]
         public List<LeafWindow> LeafWindows { get; private set; }
 
+        [ProtoMember(3)]
         public List<ScreenLeaf> ScreenLeafs { get; private set; }
 
         public List<Bar> FakeMullions { get; private set; }
@@ -133,6 +135,8 @@ namespace Canvas.MyDrawTools
         {
             base.GrowToContainer();
             if (LeafWindows.Count + ScreenLeafs.Count == 0) AnalyseSashViaOpenWayString();
+            // Leaves read back with their sash take its colour and frame, which are not saved.
+            Leafs.ForEach(l => { l.Color = Color; l.DockingFrame = DockingFrame; });
             LayOut(LeafWindows.Cast<Leaf>().ToList());
             for (int i = 0; i < ScreenLeafs.Count; i++)
             {
