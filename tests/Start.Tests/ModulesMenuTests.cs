@@ -63,7 +63,7 @@ public class ModulesMenuTests
         Assert.Contains(stored.Lines, l => Math.Abs(l.StartPoint.X + 30) < 1 && Math.Abs(l.StartPoint.Y) < 1);
 
         // Chosen again among the stored profiles, it opens with its fields and its section from the store,
-        // and its change is kept on its id.
+        // and its change and new name are kept on its id.
         File.Delete(CydeTo.Extensions.ProfileCadExtension.GetCadFile(new ProfileData { code = "B60" }, Canvas.MyDrawTools.ProfileImageEditorModel.CadFolder));
         string bigFace = null;
         InMenu("Profiles",
@@ -75,10 +75,19 @@ public class ModulesMenuTests
             {
                 bigFace = Field<TextEdit>(d, "teBigFace").Text;
                 Field<TextEdit>(d, "teBigFace").Text = "65";
+                Field<SearchLookUpEdit>(d, "lueName").EditValue = 2;
                 Field<SimpleButton>(d, "sbOK").PerformClick();
             }));
         Assert.Equal("60", bigFace);
-        Assert.Equal(65, (double)JObject.Parse(Server.GetStringAsync("api/CCProfile/Getcc_profile/" + saved["id"]).Result)["big_face"]);
+        var changed = JObject.Parse(Server.GetStringAsync("api/CCProfile/Getcc_profile/" + saved["id"]).Result);
+        Assert.Equal(65, (double)changed["big_face"]);
+        Assert.Equal("45 sash bar", (string)changed["name"]);
+
+        // Started again, the program opens the changed profile with its section still.
+        File.Delete(CydeTo.Extensions.ProfileCadExtension.GetCadFile(new ProfileData { code = "B60" }, Canvas.MyDrawTools.ProfileImageEditorModel.CadFolder));
+        InMenu("Profiles",
+            Step<DesignCenter.Finance.GridDlg>(f => Rows(f) > 0, f => Pick<ProfileData>(f, r => r.id == (int)saved["id"])),
+            Step<DesignCenter.ProfileTools.ProfileImageEditorDlg>(d => ((Canvas.DataModel)Field<Canvas.IModel>(d, "_model")).ActiveLayer.Objects.OfType<Canvas.MyDrawTools.Profile>().Any(), d => d.Close()));
     }
 
     [Fact]

@@ -203,16 +203,19 @@ namespace DesignCenter.ProfileTools
             _profileProcessingList = p.cc_profile_processing ?? new List<ProfileProcessing>();
             BindItems();
             var cadFile = p.GetCadFile(ProfileImageEditorModel.CadFolder);
-            if (!string.IsNullOrEmpty(p.content) && p.id > 0)
+            // A changed profile is saved without content: its section is read where each save uploads it, under
+            // its code; a profile that has none there opens without one.
+            if (p.id > 0)
             {
                 try
                 {
                     Directory.CreateDirectory(Path.GetDirectoryName(cadFile));
-                    File.WriteAllBytes(cadFile, await MyHttpClient.GetByte(p.content));
+                    File.WriteAllBytes(cadFile, await MyHttpClient.GetByte(p.content ?? p.GetCadUrl(ProfileImageEditorModel.CadFolder)));
                 }
                 catch (Exception)
                 {
-                    XtraMessageBox.Show("截面图下载失败", Program.Vendor);
+                    if (p.content != null)
+                        XtraMessageBox.Show("截面图下载失败", Program.Vendor);
                 }
             }
             if (File.Exists(cadFile))

@@ -18,6 +18,14 @@ namespace CydeTo.Extensions
         }
 
         /// <summary>
+        /// Where the profile's drawing stands in the object store.
+        /// </summary>
+        public static string GetCadUrl(this ProfileData profile, string folder)
+        {
+            return Oss.BaseUrl + folder + "/" + Uri.EscapeDataString(profile.code + ".dxf");
+        }
+
+        /// <summary>
         /// Uploads the profile's drawing, when it has one, and keeps its url in content.
         /// </summary>
         public static void UploadCadImageToOss(this ProfileData profile, string folder)
@@ -25,7 +33,7 @@ namespace CydeTo.Extensions
             var file = profile.GetCadFile(folder);
             if (!File.Exists(file))
                 return;
-            var url = Oss.BaseUrl + folder + "/" + Uri.EscapeDataString(Path.GetFileName(file));
+            var url = profile.GetCadUrl(folder);
             using (var client = new HttpClient())
             using (var stream = File.OpenRead(file))
             {
