@@ -892,8 +892,9 @@ namespace MainServer
             order = order ?? Add(orders, new JObject { ["id"] = 0 });
             ccOrder["order_id"] = order["id"];
             ccOrder["finance_group_id"] = Field(info, "financeGroupId");
-            // The design order is the order panel's product at its size, under its window code.
+            // The design order is the order panel's product at its size, under its window code, with its attributes.
             ccOrder["cc_code"] = Field(info, "cc_code");
+            ccOrder["OrderAttrs"] = mapper["OrderAttrs"] as JArray ?? new JArray();
             ccOrder["script_id"] = Field(info, "scriptId");
             ccOrder["product_name"] = Field(info, "productName");
             ccOrder["customer_id"] = Field(info, "customerId");

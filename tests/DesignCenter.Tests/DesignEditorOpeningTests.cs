@@ -75,8 +75,7 @@ public class DesignEditorOpeningTests
                 designer.ShowModule(true, null);
                 var tree = ScreenTests.Field<ProfilePanel>(designer, "rightPanel").ProfileTreeView;
                 Until(() => tree.Nodes.Count > 0);
-                _ = tree.Handle;
-                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "70系列");
+                DesignEditorTests.ClickSolution(tree, "70系列");
                 designer.saveDesignCompletedHandler += (design, image) => template = design;
                 designer.GetType().GetMethod("AddToMyDesign", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(designer, new object[] { "图库推拉窗", 3 });
                 Until(() => template != null);

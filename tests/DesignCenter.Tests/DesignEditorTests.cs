@@ -65,15 +65,26 @@ public class DesignEditorTests
         Invoke(canvas, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, (int)to.X, (int)to.Y, 0));
     }
 
-    // The series of the profile panel chosen once the editor lists them.
-    internal static async Task ChooseSeries(DesignEditorDlg dlg, string name)
+    // The solution of a series clicked in the profile panel once the editor lists them.
+    internal static async Task ChooseSolution(DesignEditorDlg dlg, string series)
     {
         var tree = ScreenTests.Field<ProfilePanel>(dlg, "rightPanel").ProfileTreeView;
         for (int i = 0; i < 100 && tree.Nodes.Count == 0; i++)
             await Task.Delay(100);
+        ClickSolution(tree, series);
+    }
+
+    // The tree takes focus, selecting its first series by itself, and the series' first solution is clicked.
+    internal static void ClickSolution(TreeView tree, string series)
+    {
         // A tree reports a selection once it has its window.
         _ = tree.Handle;
-        tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == name);
+        Invoke(tree, "OnGotFocus", EventArgs.Empty);
+        var node = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == series);
+        node.Expand();
+        var e = new MouseEventArgs(MouseButtons.Left, 1, node.Nodes[0].Bounds.X + 2, node.Nodes[0].Bounds.Y + 2, 0);
+        Invoke(tree, "OnMouseDown", e);
+        Invoke(tree, "OnMouseUp", e);
     }
 
     [Fact]
@@ -133,7 +144,7 @@ public class DesignEditorTests
     }
 
     // An editor opened by a contract of Dealer Two for a new order (a contract the seed doesn't hold, so that its contracts
-    // keep their orders), the window drawn in the series 70系列, the dealer and the product 平开推拉窗 chosen.
+    // keep their orders), the window drawn in the series 70系列, the dealer and the product 平开推拉窗 chosen, two of it.
     private static async Task<DesignEditorDlg> NewOrder(bool pending, int contract = 4)
     {
         var dlg = DrawWindow();
@@ -142,10 +153,11 @@ public class DesignEditorTests
             await dlg.ShowPendingOrderInfo((CCOrderData)null, false);
         else
             dlg.ShowAddOrderInfo(null);
-        await ChooseSeries(dlg, "70系列");
+        await ChooseSolution(dlg, "70系列");
         var panel = ScreenTests.Field<Canvas.UiTools.OrderInfoControl>(dlg, "orderInfoControl1");
         ScreenTests.Field<DevExpress.XtraEditors.SearchLookUpEdit>(panel, "slueCustomers").EditValue = 2;
         ScreenTests.Field<DevExpress.XtraEditors.TreeListLookUpEdit>(panel, "tlleProduct").EditValue = 7;
+        ScreenTests.Field<DevExpress.XtraEditors.TextEdit>(panel, "seCount").Text = "2";
         return dlg;
     }
 
@@ -199,9 +211,9 @@ public class DesignEditorTests
                 (await client.PostAsJsonAsync("api/Orders/PostOrderData", new OrderData { name = "W0", cc_code = "", finance_group_id = 4 })).EnsureSuccessStatusCode();
             var order = await SaveNewOrder();
             Assert.True(order.money > 0);
-            // Kept as the order list shows it: its customer, area and cost.
+            // Kept as the order list shows it: its customer, area (of both windows) and cost.
             Assert.Equal("Dealer Two", order.customer);
-            Assert.Equal(1.8, order.area.Value, 3);
+            Assert.Equal(3.6, order.area.Value, 3);
             Assert.True(order.cost > 0);
             // The drawing's size, and the series' frame, mullion and sash profiles.
             Assert.Equal(new double?[] { 1500, 1200 }, new[] { order.width, order.height });

@@ -140,8 +140,9 @@ public class OrderListDesignTests
                 Assert.Equal(saved.cc_code, order.cc_code);
                 Assert.InRange(order.width.Value, 1690, 1710);
                 Assert.InRange(order.height.Value, 1390, 1410);
-                // Priced again at its new size, its rows those of the drawing alone: one mullion, as before, and the
+                // Still two of it, priced again at its new size, its rows those of the drawing alone: one mullion, as before, and the
                 // series' profiles (and solution) kept.
+                Assert.Equal(2, order.count);
                 Assert.True(order.money > saved.money);
                 var lists = await CydeTo.MyHttpClient.GetAsyncData2<OrderOutitemMapper>("api/CCOutitem/GetOutitemMaterialByOrderId?order_id=" + saved.id);
                 Assert.Single(lists.OutitemBomList, b => b.name == "70中梃");

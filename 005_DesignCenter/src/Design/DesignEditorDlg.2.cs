@@ -146,7 +146,7 @@ namespace DesignCenter.Design
                 await LoadOrderGroupThumbAsync(this._ccOrderData);
 
                 //载入意向单产品
-                this.orderInfoControl1.LoadDataSource(ccOrder, this.m_canvas.SelectFrame, true);
+                this.orderInfoControl1.LoadDataSource(ccOrder, this.m_canvas.WindowFrame, true);
                 if(eev!=null)
                 {
                     eev();

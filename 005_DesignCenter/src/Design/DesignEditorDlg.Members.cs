@@ -154,8 +154,8 @@ namespace DesignCenter.Design
         }
 
         /// <summary>
-        /// A series chosen in the profile panel (or matched again before an order is saved) brings its
-        /// default profile solution, whose profiles the frames take.
+        /// A series chosen in the profile panel (or matched again before an order is saved) brings the
+        /// solution clicked in the panel, else its default profile solution, whose profiles the frames take.
         /// </summary>
         private void rightPanel_OnProductSeriesSelected(ProductSeriesData series, bool userSelected)
         {
@@ -163,7 +163,8 @@ namespace DesignCenter.Design
                 return;
             SelectedSeriesData = series;
             var solutions = ProfileSolutionHelper.ProfileSolutionDatas ?? new List<ProfileSolutionData>();
-            SelectedProfileSolutionData = solutions.FirstOrDefault(p => p.series_id == series.id && p.is_default)
+            SelectedProfileSolutionData = (userSelected ? rightPanel._currentSolution : null)
+                ?? solutions.FirstOrDefault(p => p.series_id == series.id && p.is_default)
                 ?? solutions.FirstOrDefault(p => p.series_id == series.id)
                 ?? SelectedProfileSolutionData;
             SetFrameProfiles();

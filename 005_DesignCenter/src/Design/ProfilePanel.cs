@@ -8,12 +8,15 @@ namespace DesignCenter.Design
 {
     /// <summary>
     /// The editor's right-hand profile panel: the product series with their profile solutions.
-    /// Choosing a series raises OnProductSeriesSelected; the editor reads the chosen solutions back
-    /// through LoadProfileData.
+    /// Choosing a series, or one of its solutions, raises OnProductSeriesSelected; the editor reads
+    /// the chosen solutions back through LoadProfileData.
     /// </summary>
     public class ProfilePanel : UserControl
     {
         public ProductSeriesData _currentSeries;
+
+        /// <summary>The profile solution clicked in the tree; null when a series was.</summary>
+        public ProfileSolutionData _currentSolution;
 
         public event Action<ProductSeriesData, bool> OnProductSeriesSelected;
 
@@ -22,7 +25,11 @@ namespace DesignCenter.Design
             ProfileTreeView = new ProfileTreeView { Dock = DockStyle.Fill };
             ProfileTreeView.AfterSelect += (s, e) =>
             {
-                var series = e.Node.Tag as ProductSeriesData;
+                // A node the tree selects by itself (as it takes focus) is no choice of the user's.
+                if (e.Action == TreeViewAction.Unknown)
+                    return;
+                _currentSolution = e.Node.Tag as ProfileSolutionData;
+                var series = (_currentSolution == null ? e.Node : e.Node.Parent).Tag as ProductSeriesData;
                 if (series == null)
                     return;
                 _currentSeries = series;
