@@ -37,7 +37,8 @@ namespace MainServer
             ["POST CCProfileSolutionItem/PostCopyItemList"] = (data, call, id) => CopyItemList(data, (JObject)call.Json, bool.Parse(call.Query["isSameSeries"] ?? "false")),
             ["POST CCProductSeries/PasteProductSeries"] = (data, call, id) => PasteSeries(data, (int)call.Json["copySeriesId"], (int)call.Json["pasteSeriesId"]),
             ["POST CCProductSeries/PostPasteProductSeries"] = (data, call, id) => new JArray(call.Json.Select(s => Change(Records(data, "CCProductSeries"), (JObject)s)).Where(s => s != null)),
-            ["GET Scripts/GetScriptInfoData"] = (data, call, id) => Records(data, "ScriptInfo").FirstOrDefault(s => Matches(s["Script"]?["id"], call.Query["scriptId"])),
+            // A product's script; for no product (id 0) or a script not held, none.
+            ["GET Scripts/GetScriptInfoData"] = (data, call, id) => Records(data, "ScriptInfo").FirstOrDefault(s => Matches(s["Script"]?["id"], call.Query["scriptId"])) ?? JValue.CreateNull(),
             ["GET ReportStore/GetRepx"] = (data, call, id) => new JArray(Records(data, "ReportStoreFile").Where(f => Matches(f["store_id"], id)).Select(f => new JObject { ["FileName"] = f["FileName"], ["Content"] = f["Content"] })),
             ["GET Customer/GetcustomerPinPai"] = (data, call, id) => new JArray(Records(data, "CustomerPinPai").Where(b => call.Query["agencyId"] == null || Matches(b["agency_id"], call.Query["agencyId"]))),
             ["GET Role/GetPrivilegeAction"] = (data, call, id) => Records(data, "PrivilegeAction"),
