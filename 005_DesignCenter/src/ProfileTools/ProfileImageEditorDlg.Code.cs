@@ -210,11 +210,11 @@ namespace DesignCenter.ProfileTools
                 try
                 {
                     Directory.CreateDirectory(Path.GetDirectoryName(cadFile));
-                    File.WriteAllBytes(cadFile, await MyHttpClient.GetByte(p.content ?? p.GetCadUrl(ProfileImageEditorModel.CadFolder)));
+                    File.WriteAllBytes(cadFile, await MyHttpClient.GetByte(string.IsNullOrEmpty(p.content) ? p.GetCadUrl(ProfileImageEditorModel.CadFolder) : p.content));
                 }
                 catch (Exception)
                 {
-                    if (p.content != null)
+                    if (!string.IsNullOrEmpty(p.content))
                         XtraMessageBox.Show("截面图下载失败", Program.Vendor);
                 }
             }
