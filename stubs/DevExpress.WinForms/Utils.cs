@@ -129,13 +129,23 @@ namespace DevExpress.Utils
             var host = HostAt(screenPoint);
             if (host == null) return;
             tip.ToolTipTitle = title ?? "";
-            tip.Show(text, host, host.PointToClient(screenPoint), AutoPopDelay > 0 ? AutoPopDelay : 5000);
+            tip.Show(text, host, OnScreen(host, host.PointToClient(screenPoint), text, title), AutoPopDelay > 0 ? AutoPopDelay : 5000);
         }
         public void ShowHint(string text, string title, Control control, ToolTipLocation location)
         {
             if (control == null) return;
             tip.ToolTipTitle = title ?? "";
-            tip.Show(text, control, new Point(control.Width, 0), AutoPopDelay > 0 ? AutoPopDelay : 5000);
+            tip.Show(text, control, OnScreen(control, new Point(control.Width, 0), text, title), AutoPopDelay > 0 ? AutoPopDelay : 5000);
+        }
+
+        /// <summary>The point in the control's client area where a hint of this text starts so that it stays on the screen.</summary>
+        static Point OnScreen(Control control, Point client, string text, string title)
+        {
+            Size body = TextRenderer.MeasureText(text ?? "", SystemFonts.DefaultFont), head = TextRenderer.MeasureText(title ?? "", new Font(SystemFonts.DefaultFont, FontStyle.Bold));
+            var area = Screen.FromControl(control).WorkingArea;
+            var at = control.PointToScreen(client);
+            return control.PointToClient(new Point(Math.Max(area.Left, Math.Min(at.X, area.Right - Math.Max(body.Width, head.Width) - 16)),
+                Math.Max(area.Top, Math.Min(at.Y, area.Bottom - body.Height - head.Height - 16))));
         }
         public void ShowHint(ToolTipControlInfo info) => ShowHint(info.Text, info.Title, Control.MousePosition);
         public void HideHint() { var host = Form.ActiveForm; if (host != null) tip.Hide(host); }
