@@ -227,6 +227,27 @@ public class DesignEditorTests
     }
 
     [Fact]
+    public void ASolutionClickedAfterAnotherSeriesGivesTheFrameItsOwnProfilesAndGlass()
+    {
+        ScreenTests.OnMessageLoop(async () =>
+        {
+            await ScreenTests.SignIn();
+            using (var dlg = DrawWindow())
+            {
+                dlg.ShowModule(true, null);
+                await ChooseSolution(dlg, "70系列");
+                var frame = ScreenTests.Field<DesignModel>(dlg, "_modelData").WindowFrames.Single();
+                Assert.Equal("K70S", frame.TopBar.ProfileData.code);
+                Assert.All(frame.GlassList, g => Assert.Equal("G5", g.GlassData.code));
+                // 60系列's solution has no frame or mullion profile and the series no glass: none of 70系列's stay.
+                ClickSolution(ScreenTests.Field<ProfilePanel>(dlg, "rightPanel").ProfileTreeView, "60系列");
+                Assert.All(frame.Bars.Concat(frame.Mullions), b => Assert.Null(b.ProfileData.code));
+                Assert.All(frame.GlassList, g => Assert.Null(g.GlassData));
+            }
+        });
+    }
+
+    [Fact]
     public void TheToolBarsOtherSashButtonsSelectTheirDrawTools()
     {
         ScreenTests.OnMessageLoop(() =>

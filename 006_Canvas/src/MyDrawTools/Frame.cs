@@ -497,22 +497,21 @@ namespace Canvas.MyDrawTools
         }
 
         /// <summary>
-        /// 框用系列的型材：上框、下框、边框按型材类型取，中梃取中梃料，扇由它们自己的型材设置取；
-        /// 这个系列的玻璃成为框可选的玻璃，还没有玻璃的格子先装上其中的第一种
+        /// 框用系列的型材：上框、下框、边框按型材类型取，中梃取中梃料，方案里没有这种型材的杆件就没有型材；
+        /// 扇由它们自己的型材设置取；这个系列的玻璃成为框可选的玻璃，玻璃不是其中一种的格子装上其中的第一种
         /// </summary>
         public void SetProfiles(List<ProfileData> profiles, ProductSeriesData seriesData)
         {
             Series = seriesData;
             ValidGlassItem = (CCGlassSolutionItemHelper.CCGlassSolutionItems ?? new List<CCGlassSolutionItem>()).Where(i => i.series_id == seriesData.id).ToList();
             var byType = profiles.ToLookup(p => p.profile_type);
-            Func<BarType, Bar, ProfileData> profileOf = (type, bar) => byType[type].FirstOrDefault() ?? bar.ProfileData;
-            TopBar.ProfileData = profileOf(BarType.top, TopBar);
-            BottomBar.ProfileData = profileOf(BarType.bottom, BottomBar);
-            LeftBar.ProfileData = profileOf(BarType.left_right, LeftBar);
-            RightBar.ProfileData = profileOf(BarType.left_right, RightBar);
-            Mullions.ForEach(m => m.ProfileData = profileOf(BarType.Mullion, m));
-            // A pane with no glass yet takes the series' first.
-            GlassList.Where(g => g.GlassData == null).ToList().ForEach(g => g.GlassData = ValidGlassItem.Select(i => i.cc_glass).FirstOrDefault(c => c != null));
+            TopBar.ProfileData = byType[BarType.top].FirstOrDefault();
+            BottomBar.ProfileData = byType[BarType.bottom].FirstOrDefault();
+            LeftBar.ProfileData = RightBar.ProfileData = byType[BarType.left_right].FirstOrDefault();
+            Mullions.ForEach(m => m.ProfileData = byType[BarType.Mullion].FirstOrDefault());
+            // A pane whose glass is none of the series' (or that has none yet) takes the series' first, or none.
+            var glasses = ValidGlassItem.Select(i => i.cc_glass).Where(c => c != null).ToList();
+            GlassList.Where(g => !glasses.Any(c => c.id == g.GlassData?.id)).ToList().ForEach(g => g.GlassData = glasses.FirstOrDefault());
             foreach (var opening in m_openings)
             {
                 var leafs = opening is Leaf ? new List<Leaf> { (Leaf)opening } : (opening as IHasLeafs)?.Leafs ?? new List<Leaf>();
