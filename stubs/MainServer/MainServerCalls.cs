@@ -69,8 +69,9 @@ namespace MainServer
 
         /// <summary>
         /// The contract list's calls: the contracts a page at a time, their print history, their marks
-        /// and their return to the dealer (logged on their orders); a new contract numbered; an
-        /// order's log; an order's mark or payment changed (logged).
+        /// and their return to the dealer (logged on their orders); a new contract numbered; an order
+        /// entered by hand numbered for its customer (logged); an order's log; an order's mark or
+        /// payment changed (logged).
         /// </summary>
         private static void AddContractCalls()
         {
@@ -99,6 +100,7 @@ namespace MainServer
             Calls["POST Orders/PostOrderData"] = (data, call, id) =>
             {
                 var order = Add(Records(data, "Orders"), (JObject)call.Json);
+                Number(data, order);
                 LogOrder(data, order, "新建订单", null);
                 return order;
             };
@@ -907,7 +909,6 @@ namespace MainServer
                 ["cc_code"] = Field(info, "cc_code"),
                 ["name"] = (string)order["name"] ?? (string)ccOrder["product_name"],
                 ["product_name"] = ccOrder["product_name"],
-                ["customer"] = Find(Records(data, "Customer"), (string)Field(info, "customerId"))?["name"],
                 ["area"] = ccOrder["area"],
                 ["cost"] = Total(mapper["OutitemCostList"]),
                 ["customer_note"] = Field(info, "Note"),
@@ -925,15 +926,9 @@ namespace MainServer
                 ["customer_id"] = Field(info, "customerId"),
                 ["cc_order_id"] = ccOrder["id"],
                 ["status"] = ccOrder["order_status"],
-                ["status_label"] = StatusLabel((string)ccOrder["order_status"]),
-                ["order_code"] = order["order_code"] ?? string.Format("DD-{0:000}", (int)order["id"])
+                ["status_label"] = StatusLabel((string)ccOrder["order_status"])
             });
-            // A new order and its design order are located by the order's code, whose number (after the
-            // "-") the program numbers the next window code from.
-            foreach (var located in new[] { order, ccOrder }.Where(o => string.IsNullOrEmpty((string)o["location"])))
-            {
-                located["location"] = order["order_code"];
-            }
+            Number(data, order, ccOrder);
             foreach (var list in OrderLists)
             {
                 order[list[1]] = mapper[list[0]] as JArray ?? new JArray();
@@ -952,6 +947,21 @@ namespace MainServer
             answer["CadOrder"] = ccOrder.DeepClone();
             answer["Order"]["CCOrder"] = ccOrder.DeepClone();
             return answer;
+        }
+
+        /// <summary>
+        /// Numbers a new order DD- and its id (an order numbered keeps its number) and names it for its
+        /// customer. A new order and its design order are located by the order's code, whose number
+        /// (after the "-") the program numbers the next window code from.
+        /// </summary>
+        private static void Number(JObject data, JObject order, params JObject[] designOrders)
+        {
+            order["order_code"] = (string)order["order_code"] ?? string.Format("DD-{0:000}", (int)order["id"]);
+            order["customer"] = Find(Records(data, "Customer"), (string)order["customer_id"])?["name"];
+            foreach (var located in designOrders.Concat(new[] { order }).Where(o => string.IsNullOrEmpty((string)o["location"])))
+            {
+                located["location"] = order["order_code"];
+            }
         }
 
         /// <summary>

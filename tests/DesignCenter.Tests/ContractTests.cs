@@ -202,21 +202,29 @@ public class ContractTests
         Assert.True(await done());
     }
 
+    // A new contract from the menu, its dealer chosen.
+    private static async Task<OrderGroupDlg> NewContract(MainWindow window, int dealer)
+    {
+        Choose(window, "New contract");
+        var contract = window.MdiChildren.OfType<OrderGroupDlg>().Single();
+        await Until(() => Field<DevExpress.XtraEditors.SearchLookUpEdit>(contract, "slueCustomer").Properties.DataSource);
+        Field<DevExpress.XtraEditors.SearchLookUpEdit>(contract, "slueCustomer").EditValue = dealer;
+        return contract;
+    }
+
     [Fact]
     public void ANewContractOpenedAgainIsSavedOnceListedAndReturnedToItsDealer()
     {
         InMainWindow(async window =>
         {
-            Choose(window, "New contract");
-            var contract = window.MdiChildren.OfType<OrderGroupDlg>().Single();
-            await Until(() => Field<DevExpress.XtraEditors.SearchLookUpEdit>(contract, "slueCustomer").Properties.DataSource);
-            Field<DevExpress.XtraEditors.SearchLookUpEdit>(contract, "slueCustomer").EditValue = 2;
+            var contract = await NewContract(window, 2);
             Field<DevExpress.XtraEditors.TextEdit>(contract, "teBuyer").Text = "Zhao";
             var save = contract.GetType().GetMethod("SaveFog", BindingFlags.Instance | BindingFlags.NonPublic);
             Assert.True(await (Task<bool>)save.Invoke(contract, new object[] { false }));
             Choose(window, "New contract");
             Assert.True(await (Task<bool>)save.Invoke(contract, new object[] { false }));
             var saved = (await MyHttpClient.GetAsyncData2<List<FinanceOrderGroup>>("api/FinanceOrderGroup/Getfinance_order_group?buyer=Zhao")).Single();
+            Assert.NotNull(saved.create_time);
 
             Choose(window, "Contracts");
             var list = window.MdiChildren.SelectMany(f => f.Controls.OfType<OrderGroupListControl>()).Single();
@@ -229,6 +237,34 @@ public class ContractTests
             await answers;
             Assert.Equal("POST /api/FinanceOrderGroup/PostFinanceBackStatus?Financeids=" + saved.id, server.Received("mainServer").Last(r => r.Path.Contains("PostFinanceBackStatus")).ToString());
             Assert.DoesNotContain((List<FinanceOrderGroup>)Field<DevExpress.XtraGrid.GridControl>(list, "gc_Main").DataSource, g => g.id == saved.id);
+        });
+    }
+
+    [Fact]
+    public void AHandOrderOfANewContractIsListedNumberedForTheContractsDealer()
+    {
+        InMainWindow(async window =>
+        {
+            var contract = await NewContract(window, 2);
+            // 设计下单 saves the contract and opens the hand order's dialog, whose 保存 saves the order into it.
+            Func<Control, IEnumerable<Control>> within = null;
+            within = c => c.Controls.Cast<Control>().SelectMany(inner => new[] { inner }.Concat(within(inner)));
+            within(contract).OfType<ToolStrip>().SelectMany(b => b.Items.Cast<ToolStripItem>()).Single(i => i.Text == "设计下单").PerformClick();
+            var dialog = await Until(() => Application.OpenForms.OfType<DesignCenter.Design.MakeupEditorDlg>().FirstOrDefault());
+            Field<DevExpress.XtraEditors.TextEdit>(dialog, "teName").Text = "W7";
+            Field<DevExpress.XtraEditors.TextEdit>(dialog, "teWidth").Text = "1200";
+            Field<DevExpress.XtraEditors.TextEdit>(dialog, "teHeight").Text = "1500";
+            dialog.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().Single().PerformClick();
+            var orders = Field<GalleryControl>(contract, "gallery_order").Gallery.Groups[0].Items;
+            await Until(() => orders.Count == 1 ? orders : null);
+            string code = ((OrderData)orders.Single().Tag).order_code;
+            Assert.Matches("^DD-[0-9]{3}$", code);
+
+            Choose(window, "Orders");
+            var list = window.MdiChildren.SelectMany(f => f.Controls.OfType<OrderListControl>()).Single();
+            var rows = await Rows(list, "gridView", "order_code", code);
+            Assert.Equal("W7", rows.GetRowCellDisplayText(rows.FocusedRowHandle, "name"));
+            Assert.Equal("Dealer Two", rows.GetRowCellDisplayText(rows.FocusedRowHandle, "customer"));
         });
     }
 

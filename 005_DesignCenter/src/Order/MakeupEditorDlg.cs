@@ -62,6 +62,7 @@ namespace DesignCenter.Design
             order.width = double.TryParse(teWidth.Text, out double width) ? width : (double?)null;
             order.height = double.TryParse(teHeight.Text, out double height) ? height : (double?)null;
             order.finance_group_id = group?.id;
+            order.customer_id = group?.customer_id ?? 0;
             try
             {
                 order = order.id > 0
