@@ -89,8 +89,11 @@ namespace DesignCenter.Order
                 var saved = group.id > 0
                     ? await MyHttpClient.PutAsJsonAsync<FinanceOrderGroup>(string.Format("api/FinanceOrderGroup/Putfinance_order_group/{0}", group.id), group)
                     : await MyHttpClient.PostAsJsonAsync<FinanceOrderGroup>("api/FinanceOrderGroup/Postfinance_order_group", group, true);
-                group.id = saved.id;
-                CurrentGroup = group;
+                // The project is the server's, with the orders and images the screen holds.
+                saved.Orders = group.Orders;
+                saved.CCOrders = group.CCOrders;
+                saved.OriginalImages = group.OriginalImages;
+                CurrentGroup = saved;
                 return true;
             }
             catch (Exception)
