@@ -247,9 +247,7 @@ public class ContractTests
         {
             var contract = await NewContract(window, 2);
             // 设计下单 saves the contract and opens the hand order's dialog, whose 保存 saves the order into it.
-            Func<Control, IEnumerable<Control>> within = null;
-            within = c => c.Controls.Cast<Control>().SelectMany(inner => new[] { inner }.Concat(within(inner)));
-            within(contract).OfType<ToolStrip>().SelectMany(b => b.Items.Cast<ToolStripItem>()).Single(i => i.Text == "设计下单").PerformClick();
+            StartAsAUser.ClickToolBarItem(contract, "设计下单");
             var dialog = await Until(() => Application.OpenForms.OfType<DesignCenter.Design.MakeupEditorDlg>().FirstOrDefault());
             Field<DevExpress.XtraEditors.TextEdit>(dialog, "teName").Text = "W7";
             Field<DevExpress.XtraEditors.TextEdit>(dialog, "teWidth").Text = "1200";

@@ -37,9 +37,7 @@ public class ContractConfirmationTests
             StartAsAUser.Pump(() => contract.CurrentGroup?.Orders?.Count > 0);
 
             // The button as the contract's tool bars show it.
-            Func<Control, IEnumerable<Control>> within = null;
-            within = c => c.Controls.Cast<Control>().SelectMany(inner => new[] { inner }.Concat(within(inner)));
-            within(contract).OfType<ToolStrip>().SelectMany(b => b.Items.Cast<ToolStripItem>()).Single(i => i.Text == "微信确认").PerformClick();
+            StartAsAUser.ClickToolBarItem(contract, "微信确认");
             StartAsAUser.Pump(() => server.Received("statsLogger").Any(r => r.Body.Contains("\"send_wechat_confirm\"")));
 
             // The log follows the WeChat service's answer to the contract's signed request.

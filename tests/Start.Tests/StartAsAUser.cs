@@ -88,6 +88,16 @@ internal static class StartAsAUser
     }
 
     /// <summary>
+    /// Clicks the tool bar item of this text as the window's tool bars show it.
+    /// </summary>
+    internal static void ClickToolBarItem(Control window, string text)
+    {
+        Func<Control, IEnumerable<Control>> within = null;
+        within = c => c.Controls.Cast<Control>().SelectMany(inner => new[] { inner }.Concat(within(inner)));
+        within(window).OfType<ToolStrip>().SelectMany(b => b.Items.Cast<ToolStripItem>()).Single(i => i.Text == text).PerformClick();
+    }
+
+    /// <summary>
     /// Lets the windows work until done is true, ten seconds at most; done must then hold.
     /// </summary>
     internal static void Pump(Func<bool> done)
