@@ -28,13 +28,13 @@ namespace Canvas.Tests
                 OnMouseUp(e);
             }
 
-            // A frame of 1500 × 1200 drawn from the origin, and an opening drawn into it where clicked.
-            public static ClickDesignCanvas WindowWith(string opening, double x, double y)
+            // A frame of 1500 (or width) × 1200 drawn from the origin, and an opening drawn into it where clicked.
+            public static ClickDesignCanvas WindowWith(string opening, double x, double y, double width = 1500)
             {
                 var canvas = new ClickDesignCanvas();
                 canvas.CommandSelectDrawTool(Frame.ObjectType);
                 canvas.Click(0, 0);
-                canvas.Click(1500, 1200);
+                canvas.Click(width, 1200);
                 canvas.CommandSelectDrawTool(opening);
                 canvas.Click(x, y);
                 canvas.CommandEscape();
@@ -81,9 +81,7 @@ namespace Canvas.Tests
             Assert.Equal(2, sash.LeafWindows.Count);
 
             // The sash's menu shows its open ways by caption; the three-leaf one on two tracks rebuilds the sash.
-            canvas.Click(700, 500, MouseButtons.Right);
-            var strip = (ContextMenuStrip)typeof(PopupMenuBase).GetField("shown", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(canvas.Field<PopupMenu>("pmSashMenu"));
-            Items(strip.Items).Single(i => i.Text == "三扇 00_11_20").PerformClick();
+            ClickSashMenu(canvas, i => i.Text == "三扇 00_11_20");
 
             Assert.Equal("ThreeLeaf_00_11_20", sash.SashOpenWay);
             Assert.Equal(new[] { 0, 1, 0 }, sash.LeafWindows.Select(l => l.TrackNo));
@@ -121,16 +119,10 @@ namespace Canvas.Tests
             canvas.Dispose();
         }
 
-        [Fact]
-        public void AGrilleDrawnInTheSashSettingIsDrawnOnTheSashAndSavedWithItsFrame()
+        // Opens the sash's setting from its menu, where a click across the grille designer draws a bar (at the angle
+        // asked, 0); then, the dialog still open, whileOpen runs and OK keeps what it holds.
+        private static void DrawAGrilleBarInTheSashSetting(ClickDesignCanvas canvas, System.Action<Canvas.UiTools.SashApplyDlg> whileOpen)
         {
-            CydeTo.Program.CurrentUserEntity = new CydeTo.UserEntity { Parameters = new CydeTo.DataTools.ParameterData() };
-            var canvas = ClickDesignCanvas.WindowWith(Sash.ObjectType, 700, 500);
-            var frame = canvas.WindowFrames.Single();
-            canvas.Model.ClearSelectedObjects();
-            var before = canvas.ExportWindowImageWithNotTopView(true);
-
-            // The sash menu's setting dialog: a click across the grille designer draws a bar (at the angle asked, 0), and OK keeps it.
             var angleAnswer = new Timer { Interval = 100 };
             angleAnswer.Tick += (s, e) =>
             {
@@ -157,17 +149,64 @@ namespace Canvas.Tests
                 else if (setting != null)
                 {
                     answer.Stop();
-                    ((DevExpress.XtraEditors.CheckEdit)setting.Controls.Find("leafck1", true).Single()).Checked = true;
+                    whileOpen(setting);
                     typeof(Canvas.UiTools.SashApplyDlg).GetMethod("sbOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(setting, new object[] { null, null });
                 }
             };
             angleAnswer.Start();
             answer.Start();
-            canvas.Click(700, 500, MouseButtons.Right);
-            var strip = (ContextMenuStrip)typeof(PopupMenuBase).GetField("shown", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(canvas.Field<PopupMenu>("pmSashMenu"));
-            Items(strip.Items).Single(i => i.Tag == canvas.Field<BarItem>("bbiSashSetting")).PerformClick();
+            ClickSashMenu(canvas, i => i.Tag == canvas.Field<BarItem>("bbiSashSetting"));
             answer.Dispose();
             angleAnswer.Dispose();
+        }
+
+        private static void ClickSashMenu(ClickDesignCanvas canvas, System.Func<ToolStripMenuItem, bool> pick)
+        {
+            canvas.Click(700, 500, MouseButtons.Right);
+            var strip = (ContextMenuStrip)typeof(PopupMenuBase).GetField("shown", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(canvas.Field<PopupMenu>("pmSashMenu"));
+            Items(strip.Items).Single(pick).PerformClick();
+        }
+
+        [Fact]
+        public void AGrilleOverAThreeLeafSashStaysWhenItTakesTwoLeavesAndTheSettingNumbersTheLeavesAsTheBill()
+        {
+            CydeTo.Program.CurrentUserEntity = new CydeTo.UserEntity { Parameters = new CydeTo.DataTools.ParameterData() };
+            var canvas = ClickDesignCanvas.WindowWith(Sash.ObjectType, 700, 500, 1450);
+            var plain = ClickDesignCanvas.WindowWith(Sash.ObjectType, 700, 500, 1450);
+            foreach (var window in new[] { canvas, plain })
+                ClickSashMenu(window, i => i.Text == "三扇 01_10_21_320");
+            var marks = new List<string>();
+            DrawAGrilleBarInTheSashSetting(canvas, setting => marks.AddRange(((List<LeafWindow>)typeof(Canvas.UiTools.SashApplyDlg).GetField("currentLeafWindows", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(setting)).Select(l => l.Glasses.Single().Mark)));
+            // Each leaf in the setting bears the number that the bill gives its glass.
+            Assert.Equal(new[] { "LF1", "LF2", "LF3" }, marks);
+            Assert.Equal(marks, canvas.WindowFrames.Single().LeafGlassList.Select(g => g.Mark));
+
+            // Two leaves in place of three: the bar still lies across them, where the same window with no grille shows none. (At
+            // this width the three leaves, laid out by adding widths and overlaps, end a rounding step past the sash's edge.)
+            foreach (var window in new[] { canvas, plain })
+            {
+                ClickSashMenu(window, i => i.Text == "两扇 10_20");
+                window.Model.ClearSelectedObjects();
+            }
+            var grilled = canvas.ExportWindowImageWithNotTopView(true);
+            var bare = plain.ExportWindowImageWithNotTopView(true);
+            Assert.Equal(2, canvas.GetDrawObjects<Sash>().Single().LeafWindows.Count);
+            Assert.Contains(Enumerable.Range(0, bare.Width * bare.Height), i => bare.GetPixel(i % bare.Width, i / bare.Width) != grilled.GetPixel(i % bare.Width, i / bare.Width));
+            canvas.Dispose();
+            plain.Dispose();
+        }
+
+        [Fact]
+        public void AGrilleDrawnInTheSashSettingIsDrawnOnTheSashAndSavedWithItsFrame()
+        {
+            CydeTo.Program.CurrentUserEntity = new CydeTo.UserEntity { Parameters = new CydeTo.DataTools.ParameterData() };
+            var canvas = ClickDesignCanvas.WindowWith(Sash.ObjectType, 700, 500);
+            var frame = canvas.WindowFrames.Single();
+            canvas.Model.ClearSelectedObjects();
+            var before = canvas.ExportWindowImageWithNotTopView(true);
+
+            // The sash menu's setting dialog: a bar drawn across the grille designer, leaf 1 made active, and OK.
+            DrawAGrilleBarInTheSashSetting(canvas, setting => ((DevExpress.XtraEditors.CheckEdit)setting.Controls.Find("leafck1", true).Single()).Checked = true);
 
             Assert.Single(frame.GridFrame.AllBars);
             // The sash's picture changed: the bar lies across its leaves.

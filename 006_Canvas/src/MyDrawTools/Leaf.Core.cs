@@ -200,7 +200,7 @@ namespace Canvas.MyDrawTools
 
 namespace Canvas.MyDrawTools
 {
-    // 扇里的玻璃：横档之间各一块，编号 LF1、LF2 … 按扇在框里从左到右、从下到上的次序；扇留着它们，选定的玻璃随之留下
+    // 扇里的玻璃：横档之间各一块，编号 LF1、LF2 … 按扇在框里从左到右、从下到上的次序(扇的副本取它所在位置那一扇的编号)；扇留着它们，选定的玻璃随之留下
     public partial class Leaf
     {
         private readonly List<Glass> m_glasses = new List<Glass>();
@@ -210,7 +210,7 @@ namespace Canvas.MyDrawTools
             get
             {
                 if (TopBar == null) ReCorrectSelfBars();
-                var number = 1 + (DockingFrame?.AllLeafWindows.OrderBy(l => l.P1.X).ThenBy(l => l.P1.Y).TakeWhile(l => l != this).Count() ?? 0);
+                var number = 1 + (DockingFrame?.AllLeafWindows.OrderBy(l => l.P1.X).ThenBy(l => l.P1.Y).TakeWhile(l => l.P1 != P1).Count() ?? 0);
                 var bars = new[] { BottomBar }.Concat(HorizontalBars.OrderBy(b => b.Bottom)).Concat(new[] { TopBar }).ToList();
                 if (m_glasses.Count >= bars.Count)
                     m_glasses.RemoveRange(bars.Count - 1, m_glasses.Count - bars.Count + 1);

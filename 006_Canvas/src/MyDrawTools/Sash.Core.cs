@@ -197,9 +197,10 @@ namespace Canvas.MyDrawTools
                 leaf.Selected = Selected;
                 leaf.Draw(canvas, unitrect);
             }
-            // The grille designed over this sash's leaves (kept on its frame) lies on them.
+            // The grille designed over this sash's leaves (kept on its frame, which may hold other sashes) lies on them,
+            // whatever their number: its middle lies within the sash, which they fill.
             var grille = DockingFrame == null ? null : DockingFrame.GridFrame;
-            if (grille != null && LeafWindows.Count > 0 && LeafWindows.Min(l => Math.Min(l.P1.X, l.P2.X)) <= grille.P1.X && grille.P2.X <= LeafWindows.Max(l => Math.Max(l.P1.X, l.P2.X)))
+            if (grille != null && LeafWindows.Count > 0 && Math.Min(m_p1.X, m_p2.X) <= (grille.P1.X + grille.P2.X) / 2 && (grille.P1.X + grille.P2.X) / 2 <= Math.Max(m_p1.X, m_p2.X))
                 grille.AllBars.ForEach(bar => bar.Draw(canvas, unitrect));
         }
 
