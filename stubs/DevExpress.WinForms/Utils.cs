@@ -135,17 +135,47 @@ namespace DevExpress.Utils
         {
             if (control == null) return;
             tip.ToolTipTitle = title ?? "";
-            tip.Show(text, control, OnScreen(control, new Point(control.Width, 0), text, title), AutoPopDelay > 0 ? AutoPopDelay : 5000);
+            tip.Show(text, control, Beside(control, location, HintSize(text, title)), AutoPopDelay > 0 ? AutoPopDelay : 5000);
+        }
+
+        /// <summary>The size of a hint of this text and title.</summary>
+        static Size HintSize(string text, string title)
+        {
+            Size body = TextRenderer.MeasureText(text ?? "", SystemFonts.DefaultFont), head = TextRenderer.MeasureText(title ?? "", new Font(SystemFonts.DefaultFont, FontStyle.Bold));
+            return new Size(Math.Max(body.Width, head.Width) + 16, body.Height + head.Height + 16);
         }
 
         /// <summary>The point in the control's client area where a hint of this text starts so that it stays on the screen.</summary>
         static Point OnScreen(Control control, Point client, string text, string title)
         {
-            Size body = TextRenderer.MeasureText(text ?? "", SystemFonts.DefaultFont), head = TextRenderer.MeasureText(title ?? "", new Font(SystemFonts.DefaultFont, FontStyle.Bold));
+            var size = HintSize(text, title);
             var area = Screen.FromControl(control).WorkingArea;
             var at = control.PointToScreen(client);
-            return control.PointToClient(new Point(Math.Max(area.Left, Math.Min(at.X, area.Right - Math.Max(body.Width, head.Width) - 16)),
-                Math.Max(area.Top, Math.Min(at.Y, area.Bottom - body.Height - head.Height - 16))));
+            return control.PointToClient(new Point(Math.Max(area.Left, Math.Min(at.X, area.Right - size.Width)), Math.Max(area.Top, Math.Min(at.Y, area.Bottom - size.Height))));
+        }
+
+        /// <summary>
+        /// The point in the control's client area where a hint of this size starts: on the side of the control that the location
+        /// names, at that side's start, centre or end, or below the control where that side has no room on the screen; moved
+        /// along the side to stay on the screen.
+        /// </summary>
+        static Point Beside(Control control, ToolTipLocation location, Size size)
+        {
+            var area = Screen.FromControl(control).WorkingArea;
+            var box = control.RectangleToScreen(control.ClientRectangle);
+            // The locations run Bottom, Left, Right, Top, each at its start, centre and end (the default below at the start).
+            int side = Math.Max(0, (int)location - 1) / 3, align = Math.Max(0, (int)location - 1) % 3;
+            int x = side == 1 ? box.Left - size.Width : side == 2 ? box.Right : box.Left + align * (box.Width - size.Width) / 2;
+            int y = side == 0 ? box.Bottom : side == 3 ? box.Top - size.Height : box.Top + align * (box.Height - size.Height) / 2;
+            if (x < area.Left && side == 1 || x + size.Width > area.Right && side == 2 || y < area.Top && side == 3)
+            {
+                side = 0;
+                x = box.Left;
+                y = box.Bottom;
+            }
+            return control.PointToClient(side == 1 || side == 2
+                ? new Point(x, Math.Max(area.Top, Math.Min(y, area.Bottom - size.Height)))
+                : new Point(Math.Max(area.Left, Math.Min(x, area.Right - size.Width)), y));
         }
         public void ShowHint(ToolTipControlInfo info) => ShowHint(info.Text, info.Title, Control.MousePosition);
         public void HideHint() { var host = Form.ActiveForm; if (host != null) tip.Hide(host); }

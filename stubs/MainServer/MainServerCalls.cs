@@ -747,10 +747,10 @@ namespace MainServer
                 ["OrderId"] = o["id"],
                 ["Order"] = o,
                 ["Customer"] = Find(Records(data, "Customer"), (string)Find(Records(data, "FinanceOrderGroup"), (string)o["finance_group_id"])?["customer_id"]),
-                ["OrderAttrs"] = o["OrderAttrs"] ?? new JArray(),
-                ["OutitemBomList"] = o["cc_outitem_bom"] ?? new JArray(),
-                ["OutitemAddonList"] = o["cc_outitem_addon"] ?? new JArray(),
-                ["OutitemGlassList"] = o["cc_outitem_glass"] ?? new JArray(),
+                ["OrderAttrs"] = o["OrderAttrs"] as JArray ?? new JArray(),
+                ["OutitemBomList"] = o["cc_outitem_bom"] as JArray ?? new JArray(),
+                ["OutitemAddonList"] = o["cc_outitem_addon"] as JArray ?? new JArray(),
+                ["OutitemGlassList"] = o["cc_outitem_glass"] as JArray ?? new JArray(),
             }));
         }
 
@@ -824,8 +824,8 @@ namespace MainServer
 
 // The main server's calls of the design editor whose meaning isn't the generic REST one: an order
 // saved whole (its design order, its production order numbered and its status labelled, its lists;
-// the contract's money its orders') and read back by order, a window code checked for uniqueness in
-// its contract, a template's use counted, and an order's annex photos.
+// the contract's money and area its orders') and read back by order, a window code checked for
+// uniqueness in its contract, a template's use counted, and an order's annex photos.
 namespace MainServer
 {
     public partial class Program
@@ -937,9 +937,11 @@ namespace MainServer
                     row["order_id"] = order["id"];
                 }
             }
-            // The contract's money is its orders'.
-            Set(Find(Records(data, "FinanceOrderGroup"), (string)order["finance_group_id"]), "money_sum",
-                orders.Where(o => Matches(o["finance_group_id"], (string)order["finance_group_id"])).Sum(o => (double?)o["money"] ?? 0));
+            // The contract's money and area are its orders'.
+            var contract = Find(Records(data, "FinanceOrderGroup"), (string)order["finance_group_id"]);
+            var contractOrders = orders.Where(o => Matches(o["finance_group_id"], (string)order["finance_group_id"])).ToList();
+            Set(contract, "money_sum", contractOrders.Sum(o => (double?)o["money"] ?? 0));
+            Set(contract, "area", contractOrders.Sum(o => (double?)o["area"] ?? 0));
             string note = (string)Field(info, "order_log_note");
             LogOrder(data, order, made ? "新建订单" : string.IsNullOrEmpty(note) ? "修改订单" : "修改订单|" + note + "|查看详情", (string)ccOrder["designer"]);
             var answer = OrderMaterials(data, (string)order["id"]);

@@ -525,7 +525,7 @@ namespace CydeTo.Localization {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to 不能为空.
+        ///   Looks up a localized string similar to {0}不能为空.
         /// </summary>
         public static string NotNullText {
             get {
