@@ -69,7 +69,6 @@ public class ContractTests
         return grid;
     }
 
-    // Answers the message boxes that come up with OK until the task is done.
     // The contract list opened from the menu, and the contract of this code double-clicked in it.
     private static async Task OpenContract(MainWindow window, string code)
     {
@@ -80,6 +79,7 @@ public class ContractTests
         typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { EventArgs.Empty });
     }
 
+    // Answers the message boxes that come up with OK until the task is done.
     private static async Task AnswerOK(Task until)
     {
         while (!until.IsCompleted)
