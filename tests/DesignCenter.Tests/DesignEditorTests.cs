@@ -38,11 +38,11 @@ public class DesignEditorTests
     }
 
     // A click of the editor's own canvas at a point of the drawing.
-    private static void ClickEditor(DesignEditorDlg dlg, double x, double y)
+    private static void ClickEditor(DesignEditorDlg dlg, double x, double y, MouseButtons button = MouseButtons.Left)
     {
         var canvas = ScreenTests.Field<Canvas.Design.DesignCanvas>(dlg, "m_canvas");
         var p = canvas.ToScreen(new UnitPoint(x, y));
-        var e = new MouseEventArgs(MouseButtons.Left, 1, (int)p.X, (int)p.Y, 0);
+        var e = new MouseEventArgs(button, 1, (int)p.X, (int)p.Y, 0);
         Invoke(canvas, "OnMouseDown", e);
         Invoke(canvas, "OnMouseUp", e);
     }
@@ -243,6 +243,34 @@ public class DesignEditorTests
                 ClickSolution(ScreenTests.Field<ProfilePanel>(dlg, "rightPanel").ProfileTreeView, "60系列");
                 Assert.All(frame.Bars.Concat(frame.Mullions), b => Assert.Null(b.ProfileData.code));
                 Assert.All(frame.GlassList, g => Assert.Null(g.GlassData));
+            }
+        });
+    }
+
+    [Fact]
+    public void ASashsOpenWayChangedFromItsMenuTakesTheSolutionsProfilesAndGlass()
+    {
+        ScreenTests.OnMessageLoop(async () =>
+        {
+            await ScreenTests.SignIn();
+            using (var dlg = DrawWindow())
+            {
+                dlg.ShowModule(true, null);
+                await ChooseSolution(dlg, "70系列");
+                // The sash's right-click menu, 三扇开启方式 › 三扇 01_10_21 … › 三扇 01_10_21: its three new leaves take the leaf profile and glass.
+                ClickEditor(dlg, 1100, 500, MouseButtons.Right);
+                var menu = ScreenTests.Field<DevExpress.XtraBars.PopupMenu>(ScreenTests.Field<Canvas.Design.DesignCanvas>(dlg, "m_canvas"), "pmSashMenu");
+                var items = ((ContextMenuStrip)typeof(DevExpress.XtraBars.PopupMenuBase).GetField("shown", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(menu)).Items;
+                foreach (var caption in new[] { "三扇开启方式", "三扇 01_10_21 …", "三扇 01_10_21" })
+                {
+                    var item = items.OfType<ToolStripMenuItem>().Single(i => i.Text == caption);
+                    item.PerformClick();
+                    items = item.DropDownItems;
+                }
+                var frame = ScreenTests.Field<DesignModel>(dlg, "_modelData").WindowFrames.Single();
+                Assert.Equal(3, frame.SashList.Single().LeafWindows.Count);
+                Assert.All(frame.SashList.Single().LeafWindows.SelectMany(l => l.Bars), b => Assert.Equal("S70", b.ProfileData.code));
+                Assert.Equal(3, frame.LeafGlassList.Count(g => g.GlassData?.code == "G5"));
             }
         });
     }

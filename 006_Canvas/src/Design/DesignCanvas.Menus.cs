@@ -150,6 +150,8 @@ namespace Canvas.Design
                 sash.AnalyseSashViaOpenWayString();
                 sash.GrowToContainer();
             }
+            // New leaves take the drawing's profiles and glass, as a sash drawn anew does.
+            (Model.ActiveLayer as DrawingLayer)?.TriggerContentChanged();
             DoInvalidate(true);
         }
 
@@ -203,6 +205,7 @@ namespace Canvas.Design
                 sash.AnalyseSashViaOpenWayString();
                 sash.GrowToContainer();
             }
+            (Model.ActiveLayer as DrawingLayer)?.TriggerContentChanged();
             DoInvalidate(true);
         }
 
