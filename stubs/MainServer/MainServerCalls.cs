@@ -769,7 +769,8 @@ namespace MainServer
 
 // The main server's calls of the order list whose meaning isn't the generic REST one: the cost
 // and price lines of an order (or of a design order, asked for by its negated id) replaced by the
-// ones sent, the prices with the order's sum and its money after the discount.
+// ones sent, the prices with the order's sum and its money after the discount (and its contract's
+// money its orders').
 namespace MainServer
 {
     public partial class Program
@@ -816,6 +817,10 @@ namespace MainServer
                 holder["money"] = sum * discount / 10;
                 holder["discount"] = discount;
                 holder["discount_note"] = call.Query["discount_note"];
+                if (orderId > 0)
+                {
+                    SumContract(data, (string)holder["finance_group_id"]);
+                }
                 return moneys;
             };
         }
@@ -824,7 +829,8 @@ namespace MainServer
 
 // The main server's calls of the design editor whose meaning isn't the generic REST one: an order
 // saved whole (its design order, its production order numbered and its status labelled, its lists;
-// the contract's money and area its orders') and read back by order, a window code checked for
+// the contract's money and area its orders') and read back by order, an order deleted (its
+// contract's money and area its remaining orders'), a window code checked for
 // uniqueness in its contract, a template's use counted, and an order's annex photos.
 namespace MainServer
 {
@@ -844,6 +850,14 @@ namespace MainServer
             Calls["PUT OrderGroup/PutFullOrder"] = (data, call, id) => SaveFullOrder(data, (JObject)call.Json);
             Calls["POST OrderGroup/CheckCCCode"] = (data, call, id) => !string.IsNullOrEmpty(call.Query["ccCode"]) && Records(data, "Orders").OfType<JObject>().Any(o =>
                 Matches(o["cc_code"], call.Query["ccCode"]) && Matches(o["finance_group_id"], call.Query["financeId"]) && !Matches(o["id"], call.Query["orderId"]));
+            // An order deleted, and its contract's money and area its remaining orders'.
+            Calls["DELETE Orders/DeleteOrder"] = (data, call, id) =>
+            {
+                var order = Find(Records(data, "Orders"), id);
+                order?.Remove();
+                SumContract(data, (string)order?["finance_group_id"]);
+                return order;
+            };
             // The order list's rows of the orders of a comma list of ids, posted as a string.
             Calls["POST OrderAttr/GetOrderAttrListByOrderIds"] = (data, call, id) => new JArray(OrdersOf(data, (string)call.Json).SelectMany(o => o["OrderAttrs"] ?? new JArray()));
             Calls["GET OrderAttr/GetOrderAttrListByOrderIds"] = (data, call, id) => new JArray(OrdersOf(data, call.Query["ids"]).Select(o => new JObject { ["id"] = o["id"], ["OrderAttrs"] = o["OrderAttrs"] ?? new JArray() }));
@@ -937,11 +951,7 @@ namespace MainServer
                     row["order_id"] = order["id"];
                 }
             }
-            // The contract's money and area are its orders'.
-            var contract = Find(Records(data, "FinanceOrderGroup"), (string)order["finance_group_id"]);
-            var contractOrders = orders.Where(o => Matches(o["finance_group_id"], (string)order["finance_group_id"])).ToList();
-            Set(contract, "money_sum", contractOrders.Sum(o => (double?)o["money"] ?? 0));
-            Set(contract, "area", contractOrders.Sum(o => (double?)o["area"] ?? 0));
+            SumContract(data, (string)order["finance_group_id"]);
             string note = (string)Field(info, "order_log_note");
             LogOrder(data, order, made ? "新建订单" : string.IsNullOrEmpty(note) ? "修改订单" : "修改订单|" + note + "|查看详情", (string)ccOrder["designer"]);
             var answer = OrderMaterials(data, (string)order["id"]);
@@ -949,6 +959,17 @@ namespace MainServer
             answer["CadOrder"] = ccOrder.DeepClone();
             answer["Order"]["CCOrder"] = ccOrder.DeepClone();
             return answer;
+        }
+
+        /// <summary>
+        /// Makes the contract's money and area its orders'.
+        /// </summary>
+        private static void SumContract(JObject data, string contractId)
+        {
+            var contract = Find(Records(data, "FinanceOrderGroup"), contractId);
+            var contractOrders = Records(data, "Orders").Where(o => Matches(o["finance_group_id"], contractId)).ToList();
+            Set(contract, "money_sum", contractOrders.Sum(o => (double?)o["money"] ?? 0));
+            Set(contract, "area", contractOrders.Sum(o => (double?)o["area"] ?? 0));
         }
 
         /// <summary>
