@@ -43,7 +43,7 @@ namespace DevExpress.XtraGrid
 
         public GridControl()
         {
-            Grid = new DataGridView
+            Grid = new GridTable
             {
                 Dock = DockStyle.Fill,
                 AutoGenerateColumns = false,
@@ -97,6 +97,23 @@ namespace DevExpress.XtraGrid
         public void Print() => MainView?.Print();
         public void ShowPrintPreview() => MainView?.ShowPrintPreview();
         public void ExportToCsv(string path) => MainView?.ExportToCsv(path);
+    }
+
+    /// <summary>The grid's table. Where its view selects several rows, a right click on a selected row keeps the
+    /// selection and a ctrl-click adds its row to the selection or takes it out; either focuses the clicked row.</summary>
+    class GridTable : DataGridView
+    {
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            int row = HitTest(e.X, e.Y).RowIndex;
+            bool ctrl = e.Button == MouseButtons.Left && (ModifierKeys & Keys.Control) != 0;
+            if (!MultiSelect || SelectionMode != DataGridViewSelectionMode.FullRowSelect || row < 0
+                || !(ctrl || e.Button == MouseButtons.Right && Rows[row].Selected)) { base.OnMouseDown(e); return; }
+            var selected = new HashSet<int>(SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index));
+            if (ctrl && !selected.Remove(row)) selected.Add(row);
+            base.OnMouseDown(e);
+            foreach (DataGridViewRow r in Rows) if (r.Selected != selected.Contains(r.Index)) r.Selected = !r.Selected;
+        }
     }
 
     public class ViewRepositoryCollection : CollectionBase

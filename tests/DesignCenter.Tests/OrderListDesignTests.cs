@@ -96,6 +96,30 @@ public class OrderListDesignTests
         }));
     }
 
+    [Fact]
+    public void ARightClickOnOneOfTheSelectedOrdersLeavesThemAllSelectedForItsMenu()
+    {
+        ScreenTests.OnMessageLoop(() => InOrderList("DD-001", (window, list, view) =>
+        {
+            var grid = ScreenTests.Field<DevExpress.XtraGrid.GridControl>(list, "gridControl").Controls.OfType<DataGridView>().Single();
+            int row = Enumerable.Range(0, view.RowCount).First(h => ((OrderData)view.GetRow(h)).order_code == "DD-002");
+            var cell = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "name").Index, row, false);
+            var click = new MouseEventArgs(MouseButtons.Right, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            // No await between the selection and the check: a load still running binds the rows again.
+            view.SelectAll();
+            foreach (var handler in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                typeof(Control).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { click });
+            var menu = ScreenTests.Field<ContextMenuStrip>(list, "orderMenu");
+            bool shown = menu.Visible;
+            menu.Close();
+            Assert.True(shown);
+            var selected = (List<OrderData>)list.GetType().GetProperty("SelectedOrders", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list);
+            Assert.Equal(view.RowCount, selected.Count);
+            Assert.Equal("DD-002", ((OrderData)view.GetFocusedRow()).order_code);
+            return Task.CompletedTask;
+        }));
+    }
+
     // The editor's canvas under the mouse at a point of the drawing.
     private static void Mouse(Canvas.Design.DesignCanvas canvas, string handler, double x, double y)
     {
