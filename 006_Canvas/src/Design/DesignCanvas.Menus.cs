@@ -144,15 +144,7 @@ namespace Canvas.Design
         {
             var openWay = OpenWayOf(e.Item);
             if (string.IsNullOrEmpty(openWay)) return;
-            foreach (var sash in Selected<Sash>())
-            {
-                sash.SashOpenWay = openWay;
-                sash.AnalyseSashViaOpenWayString();
-                sash.GrowToContainer();
-            }
-            // New leaves take the drawing's profiles and glass, as a sash drawn anew does.
-            (Model.ActiveLayer as DrawingLayer)?.TriggerContentChanged();
-            DoInvalidate(true);
+            SetOpenWay(openWay);
         }
 
         private void ScreenSashOpenWay_ItemClick(object sender, ItemClickEventArgs e)
@@ -199,12 +191,21 @@ namespace Canvas.Design
             var openWay = CountNames[count - 1] + kind;
             for (int i = 0; i < count; i++)
                 openWay += "_" + i + (i + 1) % 2;
+            SetOpenWay(openWay);
+        }
+
+        /// <summary>
+        /// 选中的扇按开启方式串重建
+        /// </summary>
+        private void SetOpenWay(string openWay)
+        {
             foreach (var sash in Selected<Sash>())
             {
                 sash.SashOpenWay = openWay;
                 sash.AnalyseSashViaOpenWayString();
                 sash.GrowToContainer();
             }
+            // New leaves take the drawing's profiles and glass, as a sash drawn anew does.
             (Model.ActiveLayer as DrawingLayer)?.TriggerContentChanged();
             DoInvalidate(true);
         }
