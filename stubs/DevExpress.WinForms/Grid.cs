@@ -951,13 +951,15 @@ namespace DevExpress.XtraGrid.Views.Base
         public void BestFitColumns(bool fast) => BestFitColumns();
         public BaseView GetVisibleDetailView(int rowHandle) => null;
 
-        /// <summary>Copies the selected rows as tab-separated text, with the captions first where the options ask.</summary>
+        /// <summary>Copies the selected rows as tab-separated text, with the captions first where the options ask.
+        /// Under a check-box row select the selector column comes first: no caption, and a copied row's box is checked.</summary>
         public void CopyToClipboard()
         {
             var cols = Columns.Cast<GridColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+            bool selector = OptionsSelection.MultiSelect && OptionsSelection.MultiSelectMode == GridMultiSelectMode.CheckBoxRowSelect;
             var sb = new System.Text.StringBuilder();
-            if (OptionsBehavior.CopyToClipboardWithColumnHeaders) sb.AppendLine(string.Join("\t", cols.Select(c => c.GetCaption())));
-            foreach (var h in GetSelectedRows()) sb.AppendLine(string.Join("\t", cols.Select(c => GetRowCellDisplayText(h, c))));
+            if (OptionsBehavior.CopyToClipboardWithColumnHeaders) sb.AppendLine((selector ? "\t" : "") + string.Join("\t", cols.Select(c => c.GetCaption())));
+            foreach (var h in GetSelectedRows()) sb.AppendLine((selector ? bool.TrueString + "\t" : "") + string.Join("\t", cols.Select(c => GetRowCellDisplayText(h, c))));
             if (sb.Length > 0) Clipboard.SetText(sb.ToString());
         }
 

@@ -126,6 +126,39 @@ public class ModulesMenuTests
     }
 
     [Fact]
+    public void CopiedOrderFormatValuesArePastedAsNewRowsAndSaved()
+    {
+        InMenu("New order format",
+            Step<DesignCenter.ProductManagement.AddFogOrderFormatDlg>(d => true, d =>
+            {
+                Field<TextEdit>(d, "textEditName").Text = "Pasted colour";
+                var values = Field<GridView>(d, "gridView1");
+                var names = new[] { "Value", "ValueEnglish", "Price", "Condition", "Note" };
+                foreach (var line in new[] { "Red||10||", "Blue|BlueEn|20|W>1000|dark", "Green|GreenEn|30|H<900|light" })
+                {
+                    Field<SimpleButton>(d, "sbAdd").PerformClick();
+                    var fields = line.Split('|');
+                    for (int i = 0; i < names.Length; i++)
+                        values.SetRowCellValue(values.DataRowCount - 1, values.Columns.ColumnByFieldName(names[i]), fields[i]);
+                }
+                // Blue and Green selected, copied and pasted.
+                var grid = Field<GridControl>(d, "gridControl1").Controls.OfType<DataGridView>().Single();
+                grid.ClearSelection();
+                grid.Rows[1].Selected = grid.Rows[2].Selected = true;
+                Field<SimpleButton>(d, "sbCopy").PerformClick();
+                Field<SimpleButton>(d, "sbPaste").PerformClick();
+                Field<SimpleButton>(d, "sbSave").PerformClick();
+            }));
+
+        var format = JArray.Parse(Server.GetStringAsync("api/OrderForm/Getorder_format?label=Pasted colour").Result).Single();
+        Assert.Equal("Red;Blue;Green;Blue;Green", (string)format["combox_list"]);
+        Assert.Equal(";BlueEn;GreenEn;BlueEn;GreenEn", (string)format["combox_english"]);
+        Assert.Equal("10;20;30;20;30", (string)format["price_list"]);
+        Assert.Equal("|W>1000|H<900|W>1000|H<900", (string)format["condition_list"]);
+        Assert.Equal("|dark|light|dark|light", (string)format["note_list"]);
+    }
+
+    [Fact]
     public void ATemplatesPriceLinesAreSavedFromTheDesignLibraryAndChangedWhenOpenedAgain()
     {
         var template = JObject.Parse(Server.PostAsync("api/CCDesign/Postcc_design", new StringContent("{\"name\":\"Library W\"}", System.Text.Encoding.UTF8, "application/json")).Result.Content.ReadAsStringAsync().Result);
