@@ -100,19 +100,46 @@ namespace DevExpress.XtraGrid
     }
 
     /// <summary>The grid's table. Where its view selects several rows, a right click on a selected row keeps the
-    /// selection and a ctrl-click adds its row to the selection or takes it out; either focuses the clicked row.</summary>
+    /// selection and a ctrl-click adds its row to the selection or takes it out; either focuses the clicked row.
+    /// A right click opens no editor on the focused cell.</summary>
     class GridTable : DataGridView
     {
+        bool rightClick;
+
         protected override void OnMouseDown(MouseEventArgs e)
         {
             int row = HitTest(e.X, e.Y).RowIndex;
             bool ctrl = e.Button == MouseButtons.Left && (ModifierKeys & Keys.Control) != 0;
             if (!MultiSelect || SelectionMode != DataGridViewSelectionMode.FullRowSelect || row < 0
-                || !(ctrl || e.Button == MouseButtons.Right && Rows[row].Selected)) { base.OnMouseDown(e); return; }
+                || !(ctrl || e.Button == MouseButtons.Right && Rows[row].Selected)) { Press(e); return; }
             var selected = new HashSet<int>(SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index));
             if (ctrl && !selected.Remove(row)) selected.Add(row);
-            base.OnMouseDown(e);
+            Press(e);
             foreach (DataGridViewRow r in Rows) if (r.Selected != selected.Contains(r.Index)) r.Selected = !r.Selected;
+        }
+
+        void Press(MouseEventArgs e)
+        {
+            rightClick = e.Button == MouseButtons.Right;
+            try { base.OnMouseDown(e); } finally { rightClick = false; }
+        }
+
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            if (rightClick) e.Cancel = true;
+            else base.OnCellBeginEdit(e);
+        }
+    }
+
+    /// <summary>A cell of a lookup column: it drops down the display values of the lookup's rows and stores the value
+    /// of the row chosen.</summary>
+    class LookUpCell : DataGridViewComboBoxCell
+    {
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            var lookup = (RepositoryItemLookUpEditBase)((GridColumn)OwningColumn.Tag).ColumnEdit;
+            var row = lookup.Rows().FirstOrDefault(r => lookup.GetDisplayValue(r) == formattedValue as string);
+            return row == null ? Value : lookup.GetKeyValue(row);
         }
     }
 
@@ -628,11 +655,18 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.Columns.Clear();
             foreach (var c in current) c.Dispose();
             int order = 0;
+            bool editable = OptionsBehavior.Editable && !OptionsBehavior.ReadOnly;
             foreach (var c in Columns.Cast<GridColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
             {
                 DataGridViewColumn dc;
                 if (c.ColumnEdit is RepositoryItemCheckEdit) dc = new DataGridViewCheckBoxColumn();
                 else if (c.ColumnEdit is RepositoryItemPictureEdit) dc = new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom, DefaultCellStyle = { NullValue = null } };
+                else if (c.ColumnEdit is RepositoryItemLookUpEditBase lookup && lookup.DataSource != null && editable && c.OptionsColumn.AllowEdit && !c.OptionsColumn.ReadOnly)
+                {
+                    var combo = new DataGridViewComboBoxColumn { CellTemplate = new LookUpCell(), DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing };
+                    combo.Items.AddRange(lookup.Rows().Select(lookup.GetDisplayValue).Distinct().ToArray<object>());
+                    dc = combo;
+                }
                 else dc = new DataGridViewTextBoxColumn();
                 dc.Name = c.Name ?? c.FieldName;
                 dc.HeaderText = c.GetCaption();
@@ -885,7 +919,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (column == null) return;
             var row = GetRow(e.RowIndex);
             object value = column.IsUnbound || column.FieldName.Contains(".") ? CellValue(e.RowIndex, row, column) : e.Value;
-            if (!(grid.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn))
+            if (!(grid.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn || grid.Columns[e.ColumnIndex].CellTemplate is LookUpCell))
             {
                 if (column.IsUnbound) { e.Value = value; e.FormattingApplied = true; }
                 // A picture column shows a value that is no picture (an empty cell, no bytes) as an empty cell.

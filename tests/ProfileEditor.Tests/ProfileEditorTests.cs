@@ -103,6 +103,41 @@ public class ProfileEditorTests
         }
     }
 
+    [Fact]
+    public void ABarChosenByItsNameInANewAuxiliaryRowIsSavedWithItsCode()
+    {
+        using (var client = new HttpClient { BaseAddress = new Uri("http://127.0.0.1:18781/") })
+        {
+            var profile = JObject.Parse(client.GetStringAsync("api/CCProfile/Getcc_profile/2").Result).ToObject<ProfileData>();
+            using (var dialog = new ProfileImageEditorDlg(profile, profile.series_id))
+            {
+                dialog.Show();
+                Pump(() => Field<DevExpress.XtraEditors.TreeListLookUpEdit>(dialog, "tlleBartype").Properties.DataSource != null);
+                Field<DevExpress.XtraTab.XtraTabControl>(dialog, "xtraTabControl1").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(dialog, "pageAux");
+                Field<DevExpress.XtraEditors.SimpleButton>(dialog, "sbAuxAdd").PerformClick();
+                var table = Field<DevExpress.XtraGrid.GridControl>(dialog, "gcAuxProfile").Controls.OfType<DataGridView>().Single();
+                var cell = table.Rows[0].Cells[0];
+                table.CurrentCell = cell;
+                var at = table.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false).Location + new System.Drawing.Size(5, 5);
+                var press = typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
+                // A right click on the focused cell opens no editor; a left click drops down the bars by their names.
+                press.Invoke(table, new object[] { new MouseEventArgs(MouseButtons.Right, 1, at.X, at.Y, 0) });
+                Assert.False(table.IsCurrentCellInEditMode);
+                press.Invoke(table, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) });
+                var names = (ComboBox)table.EditingControl;
+                Assert.Equal(new object[] { "60 frame bar", "45 sash bar" }, names.Items.Cast<object>());
+                names.SelectedItem = "45 sash bar";
+                table.EndEdit();
+                Assert.Equal("B45", ((ProfileItemData)table.Rows[0].DataBoundItem).code);
+                Field<DevExpress.XtraEditors.TextEdit>(dialog, "teBigFace").Text = "45";
+                Field<DevExpress.XtraEditors.SimpleButton>(dialog, "sbOK").PerformClick();
+                Pump(() => dialog.DialogResult == DialogResult.OK);
+            }
+            var item = JObject.Parse(client.GetStringAsync("api/CCProfile/Getcc_profile/2").Result)["cc_profile_item"].Single();
+            Assert.Equal(new object[] { ProfileItemData.AuxKey, 2, "B45", 14.0 }, new object[] { (int)item["type_key"], (int)item["ccbarId"], (string)item["code"], (double)item["cost"] });
+        }
+    }
+
     private static T Field<T>(object owner, string name)
     {
         return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);

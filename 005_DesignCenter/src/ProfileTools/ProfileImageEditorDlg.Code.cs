@@ -61,6 +61,8 @@ namespace DesignCenter.ProfileTools
         public ProfileImageEditorDlg(ProfileData profile, int? seriesId)
         {
             InitializeComponent();
+            foreach (var view in new[] { gvAuxProfile, gvWood, gvTrackAuxProfile })
+                view.CellValueChanged += gvSubProfile_CellValueChanged;
             _caption = Text;
             _currentProfile = profile;
             _seriesId = seriesId;
@@ -116,7 +118,7 @@ namespace DesignCenter.ProfileTools
                 XtraMessageBox.Show(MessageInfo.NetworkError, Program.Vendor);
             }
             var bars = DataLoaderFactory.Instance.GetLoader<CCBar>().Items ?? new List<CCBar>();
-            foreach (var lookup in new[] { rslueSubName, rsluiAuxName, rsluiWoodName, repositoryItemSearchLookUpEdit8 })
+            foreach (var lookup in new[] { rslueSubName, rsluiAuxName, rsluiWoodName, rsluiTrackAuxName, repositoryItemSearchLookUpEdit8 })
             {
                 lookup.DataSource = bars;
                 lookup.DisplayMember = "name";
@@ -610,7 +612,7 @@ namespace DesignCenter.ProfileTools
         }
 
         /// <summary>
-        /// A bar chosen by its name fills the item's code, name, weight and cost.
+        /// A bar chosen by its name, in any of the item grids, fills the item's code, name, cost and stock id.
         /// </summary>
         private void gvSubProfile_CellValueChanged(object sender, CellValueChangedEventArgs e)
         {
