@@ -93,6 +93,7 @@ namespace MainServer
                 var group = Add(Records(data, "FinanceOrderGroup"), (JObject)call.Json);
                 group["group_code"] = string.Format("HT-{0:000}", (int)group["id"]);
                 group["create_time"] = DateTime.Now;
+                SumContract(data, (string)group["id"]);
                 return group;
             };
             Calls["GET Orders/GetOrderLogsByid"] = (data, call, id) => new JArray(Records(data, "CCOrderLog").Where(l => Matches(l["order_id"], id)));
@@ -122,6 +123,13 @@ namespace MainServer
             var changed = changes.Properties().Where(p => p.Name != "id" && p.Value is JValue && (order[p.Name] ?? "").ToString() != p.Value.ToString())
                 .Select(p => Changed(OrderFieldNames.TryGetValue(p.Name, out var name) ? name : p.Name, order[p.Name], p.Value)).ToList();
             order.Merge(changes, Changes);
+            // A payment's sum or discount changed: the order's money is its sum after its discount (in
+            // tenths, 10 when none), as its price lines make it, and its contract's money its orders'.
+            if (changes["money_sum"] != null || changes["discount"] != null)
+            {
+                order["money"] = ((double?)order["money_sum"] ?? 0) * ((double?)order["discount"] ?? 10) / 10;
+                SumContract(data, (string)order["finance_group_id"]);
+            }
             if (changed.Count > 0)
             {
                 LogOrder(data, order, "修改订单|" + string.Join("，", changed) + "|查看详情", null);
@@ -645,7 +653,13 @@ namespace MainServer
             Calls["DELETE CCGlass/Deletecc_glass_addons"] = (data, call, id) => RemoveHeld(Records(data, "CCGlass"), "cc_glass_addons", call.Query["addonIds"]);
             Calls["DELETE CCGlass/Deletecc_glass_validations"] = (data, call, id) => RemoveHeld(Records(data, "CCGlass"), "GlassValidations", call.Query["validationIds"]);
             Calls["GET Orders/GetFogInfoById"] = (data, call, id) => GroupWithOrders(data, Find(Records(data, "FinanceOrderGroup"), id));
-            Calls["PUT FinanceOrderGroup/Putfinance_order_group"] = (data, call, id) => Change(Records(data, "FinanceOrderGroup"), (JObject)call.Json, id);
+            // A contract stored as a screen holds it: its money and area stay its orders'.
+            Calls["PUT FinanceOrderGroup/Putfinance_order_group"] = (data, call, id) =>
+            {
+                var group = Change(Records(data, "FinanceOrderGroup"), (JObject)call.Json, id);
+                SumContract(data, (string)group?["id"]);
+                return group;
+            };
             Calls["POST Orders/Postorder"] = (data, call, id) => OrdersToReview(data, call);
             Calls["GET Orders/GetOrderStatusLog"] = (data, call, id) => new JArray(Records(data, "StatusLog").Where(l => Ids(call.Query["orderIds"]).Contains((string)l["order_id"]) && Matches(l["status"], call.Query["orderstatus"])));
             Calls["PUT orders/PutLockOrder"] = (data, call, id) => Set(Find(Records(data, "Orders"), call.Query["id"]), "lock_order", int.Parse(call.Query["lockorder"]));
@@ -716,7 +730,7 @@ namespace MainServer
 
         /// <summary>
         /// Makes an order of each pending order of the list, in its contract or, given one, in a new
-        /// contract like it; the orders made.
+        /// contract like it (its money and area its orders'); the orders made.
         /// </summary>
         private static JToken BatchOrder(JObject data, JToken ids, JObject newGroup)
         {
@@ -732,6 +746,7 @@ namespace MainServer
                 }
                 var order = Add(Records(data, "Orders"), new JObject { ["name"] = pending["product_name"], ["product_name"] = pending["product_name"], ["order_code"] = pending["order_code"], ["cc_code"] = pending["cc_code"], ["count"] = 1, ["finance_group_id"] = newGroup?["id"] ?? pending["finance_group_id"], ["CCOrder"] = pending.DeepClone() });
                 pending["order_id"] = order["id"];
+                SumContract(data, (string)order["finance_group_id"]);
                 made.Add(order);
             }
             return made;

@@ -57,7 +57,9 @@ namespace MainServer
     {
         private static JArray Records(JObject data, string name)
         {
-            return data[name] as JArray ?? (JArray)(data[name] = new JArray());
+            var records = data[name] as JArray ?? (JArray)(data[name] = new JArray());
+            Given(records);
+            return records;
         }
 
         private static bool Current(JToken record, string start, string end)

@@ -8,6 +8,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Runtime.CompilerServices;
 using System.Text;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -277,12 +278,33 @@ namespace MainServer
 
         private static JObject Add(JArray records, JObject item)
         {
+            var given = Given(records);
             if (item["id"] == null || item["id"].Type == JTokenType.Integer && (int)item["id"] <= 0)
             {
-                item["id"] = records.OfType<JObject>().Select(r => r["id"]).Where(v => v != null && v.Type == JTokenType.Integer).Select(v => (int)v).DefaultIfEmpty(0).Max() + 1;
+                item["id"] = Math.Max(given.Value, HighestId(records)) + 1;
             }
             records.Add(item);
+            given.Value = Math.Max(given.Value, HighestId(records));
             return item;
+        }
+
+        /// <summary>
+        /// The highest id the records were given, the seed's at first (taken when they are first read,
+        /// before any is deleted), so that an id freed by a delete is not given again.
+        /// </summary>
+        private static StrongBox<int> Given(JArray records)
+        {
+            var given = records.Annotation<StrongBox<int>>();
+            if (given == null)
+            {
+                records.AddAnnotation(given = new StrongBox<int>(HighestId(records)));
+            }
+            return given;
+        }
+
+        private static int HighestId(JArray records)
+        {
+            return records.OfType<JObject>().Select(r => r["id"]).Where(v => v != null && v.Type == JTokenType.Integer).Select(v => (int)v).DefaultIfEmpty(0).Max();
         }
     }
 }
