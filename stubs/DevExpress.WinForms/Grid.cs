@@ -892,7 +892,12 @@ namespace DevExpress.XtraGrid.Views.Base
             var value = grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
             if (column != null && column.IsUnbound) CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(column, GetDataSourceRowIndex(e.RowIndex), GetRow(e.RowIndex), value, false));
             changing = true;
-            try { CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, column, value)); }
+            try
+            {
+                // A value edited in a cell raises its column's repository item EditValueChanged, the cell's editor, holding it, as sender.
+                if (column?.ColumnEdit != null) using (var editor = column.ColumnEdit.CreateEditor()) { editor.EditValue = value; column.ColumnEdit.RaiseEditValueChanged(editor); }
+                CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, column, value));
+            }
             finally { changing = false; }
         }
 

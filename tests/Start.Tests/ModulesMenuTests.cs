@@ -91,6 +91,38 @@ public class ModulesMenuTests
     }
 
     [Fact]
+    public void ACompositeProfileIsSavedWithItsMainAndJoinedProfilesPickedByNameAndOpenedAgainWithThem()
+    {
+        InMenu("New profile",
+            Step<DesignCenter.Finance.GridDlg>(f => Rows(f) > 0, f => Pick<ProductSeriesData>(f, r => r.id == 1)),
+            Step<DesignCenter.ProfileTools.ProfileImageEditorDlg>(d => Field<TreeListLookUpEdit>(d, "tlleBartype").Properties.DataSource != null, d =>
+            {
+                Field<TextBox>(d, "tbCode").Text = "V5C";
+                Field<TextEdit>(d, "teBigFace").Text = "65";
+                Field<ComboBoxEdit>(d, "cbeBridgeCutType").Controls.OfType<ComboBox>().Single().SelectedItem = "组合料";
+                Field<DevExpress.XtraTab.XtraTabControl>(d, "xtraTabControl1").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(d, "pageCompoment");
+                AddAndPick(d, "groupControlMain", "gcComponentMain", "60框");
+                AddAndPick(d, "groupControlAux", "gcComponentAux", "80中梃");
+                Field<SimpleButton>(d, "sbOK").PerformClick();
+            }));
+
+        var saved = (JObject)JArray.Parse(Server.GetStringAsync("api/CCProfile/Getcc_profile?code=V5C").Result).Single();
+        Assert.Equal(new[] { "51 801 K60 60框 True", "52 102 M80 80中梃 False" },
+            saved["cc_profile_item"].Select(i => string.Join(" ", i["type_key"], i["linked_profile_id"], i["code"], i["name"], i["is_main_material"])));
+
+        var shown = new List<string>();
+        InMenu("Profiles",
+            Step<DesignCenter.Finance.GridDlg>(f => Rows(f) > 0, f => Pick<ProfileData>(f, r => r.id == (int)saved["id"])),
+            Step<DesignCenter.ProfileTools.ProfileImageEditorDlg>(d => Field<GridView>(d, "gvComponentAux").RowCount > 0, d =>
+            {
+                shown.Add(((ProfileItemData)Field<GridView>(d, "gvComponentMain").GetRow(0)).code);
+                shown.Add(((ProfileItemData)Field<GridView>(d, "gvComponentAux").GetRow(0)).code);
+                d.Close();
+            }));
+        Assert.Equal(new[] { "K60", "M80" }, shown);
+    }
+
+    [Fact]
     public void ANewOrderFormatIsSavedWithTwoValuesOneWithAPicture()
     {
         string picture = Path.Combine(Path.GetTempPath(), "format-value.png");
@@ -230,6 +262,17 @@ public class ModulesMenuTests
 
         var stored = JArray.Parse(Server.GetStringAsync("api/CCProductSeries/Getcc_product_series").Result);
         Assert.Equal("3", (string)stored.Single(s => (string)s["name"] == "70系列")["brand_id"]);
+    }
+
+    // The group's 增加 adds a row, whose 名称 cell drops down the profiles by their names; the one named is chosen.
+    private static void AddAndPick(Form dialog, string group, string grid, string name)
+    {
+        Field<GroupControl>(dialog, group).Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.Text == "增加").PerformClick();
+        var table = Field<GridControl>(dialog, grid).Controls.OfType<DataGridView>().Single();
+        table.CurrentCell = table.Rows[0].Cells[0];
+        table.BeginEdit(true);
+        ((ComboBox)table.EditingControl).SelectedItem = name;
+        table.EndEdit();
     }
 
     // A step of a dialog that the menu opens: once the dialog is open and ready, what the user does on it.

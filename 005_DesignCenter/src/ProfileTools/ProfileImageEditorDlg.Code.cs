@@ -635,7 +635,7 @@ namespace DesignCenter.ProfileTools
         }
 
         /// <summary>
-        /// A component item chosen by its profile takes that profile's code and name.
+        /// A component item chosen by its profile takes that profile's code and name; a row of the main grid is the main material.
         /// </summary>
         private void LinkComponentProfile(GridView view, object profileId)
         {
@@ -646,6 +646,7 @@ namespace DesignCenter.ProfileTools
             item.linked_profile_id = profile.id;
             item.code = profile.code;
             item.name = profile.name;
+            item.is_main_material = view == gvComponentMain;
             view.RefreshRow(view.FocusedRowHandle);
         }
 

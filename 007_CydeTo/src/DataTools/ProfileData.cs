@@ -188,13 +188,13 @@ namespace CydeTo.DataTools
 
         public double? compoment_width
         {
-            get { return IsComponentItem ? _compomentWidth ?? 0 : (double?)null; }
+            get { return IsComponentItem ? _compomentWidth : (double?)null; }
             set { _compomentWidth = value; }
         }
 
         public double? s_width
         {
-            get { return IsComponentItem ? _sWidth ?? 0 : (double?)null; }
+            get { return IsComponentItem ? _sWidth : (double?)null; }
             set { _sWidth = value; }
         }
 
