@@ -232,6 +232,47 @@ public class ModulesMenuTests
         Assert.Equal("3", (string)stored.Single(s => (string)s["name"] == "70系列")["brand_id"]);
     }
 
+    [Fact]
+    public void ASecondPaymentFromTheContractListStartsFromWhatTheFirstStored()
+    {
+        // 付款 from the list's right-click menu on HT-001, once the list is loaded and no payment is open.
+        Func<Action> pay = () =>
+        {
+            var list = Application.OpenForms.OfType<MainWindow>().Single().MdiChildren.SelectMany(f => f.Controls.OfType<DesignCenter.OrderNavigator.CommonControl.OrderGroupListControl>()).SingleOrDefault();
+            var rows = list == null ? null : Field<GridView>(list, "gvMain");
+            return rows == null || rows.RowCount == 0 || Application.OpenForms.OfType<DesignCenter.Finance.FinanceDlg>().Any() ? null : (Action)(() =>
+            {
+                rows.FocusedRowHandle = Enumerable.Range(0, rows.RowCount).First(h => (string)rows.GetRowCellValue(h, "GroupCode") == "HT-001");
+                Field<GridControl>(list, "gc_Main").ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "付款").PerformClick();
+            });
+        };
+        Func<Form, string, int> order = (d, code) => Enumerable.Range(0, Rows(d)).Single(h => (string)Grid(d).GetRowCellValue(h, "order_code") == code);
+        object money = null, discount = null;
+        InMenu("Contracts",
+            pay,
+            Step<DesignCenter.Finance.FinanceDlg>(d => Rows(d) == 2, d =>
+            {
+                Grid(d).SetRowCellValue(order(d, "DD-001"), "discount", "9.5");
+                Grid(d).SetRowCellValue(order(d, "DD-002"), "money_sum", "1800");
+                Grid(d).SetRowCellValue(order(d, "DD-002"), "discount", "9");
+                d.Controls.OfType<SimpleButton>().Single().PerformClick();
+            }),
+            pay,
+            Step<DesignCenter.Finance.FinanceDlg>(d => Rows(d) == 2, d =>
+            {
+                money = Grid(d).GetRowCellValue(order(d, "DD-002"), "money_sum");
+                discount = Grid(d).GetRowCellValue(order(d, "DD-002"), "discount");
+                Grid(d).SetRowCellValue(order(d, "DD-002"), "discount_note", "cash");
+                d.Controls.OfType<SimpleButton>().Single().PerformClick();
+            }));
+
+        Assert.Equal(new object[] { 1800.0, 9.0 }, new[] { money, discount });
+        var stored = JObject.Parse(Server.GetStringAsync("api/Orders/Getorders/2").Result);
+        Assert.Equal(1620, (double)stored["money"], 3);
+        Assert.Equal("cash", (string)stored["discount_note"]);
+        Assert.Equal(3900, (double)JObject.Parse(Server.GetStringAsync("api/FinanceOrderGroup/Getfinance_order_group/1").Result)["money_sum"], 3);
+    }
+
     // A step of a dialog that the menu opens: once the dialog is open and ready, what the user does on it.
     private static Func<Action> Step<T>(Func<T, bool> ready, Action<T> act) where T : Form
     {

@@ -9,7 +9,8 @@ namespace DesignCenter.Finance
 {
     /// <summary>
     /// Settles a contract's orders: their money and discount can be changed; saving stores the
-    /// changed orders (api/Orders/Putorder/{id}) and hands them on with the fields that changed.
+    /// changed orders (api/Orders/Putorder/{id}), the orders given take what was stored, and hands
+    /// them on with the fields that changed.
     /// </summary>
     public class FinanceDlg : GridDlg
     {
@@ -37,7 +38,10 @@ namespace DesignCenter.Finance
                     var after = edited[i];
                     after.ModifiedFieldList = Fields.Where(f => !Equals(typeof(OrderData).GetProperty(f).GetValue(before), typeof(OrderData).GetProperty(f).GetValue(after))).ToList();
                     if (after.ModifiedFieldList.Count > 0)
+                    {
                         await MyHttpClient.PutAsJsonAsync(string.Format("api/Orders/Putorder/{0}", after.id), new { after.id, after.money_sum, after.discount, after.discount_note });
+                        after.ModifiedFieldList.ForEach(f => typeof(OrderData).GetProperty(f).SetValue(before, typeof(OrderData).GetProperty(f).GetValue(after)));
+                    }
                 }
                 OnSaveFinance?.Invoke(new FinanceOrderGroup { Orders = edited });
                 base.OnOK();
