@@ -289,6 +289,9 @@ public class ModulesMenuTests
                 Grid(d).SetRowCellValue(order(d, "DD-002"), "discount", "9");
                 d.Controls.OfType<SimpleButton>().Single().PerformClick();
             }),
+            // Meanwhile the order's money is changed elsewhere; the list still holds what the payment stored.
+            () => Application.OpenForms.OfType<DesignCenter.Finance.FinanceDlg>().Any() ? null : (Action)(() =>
+                Server.PutAsync("api/Orders/Putorder/2", new StringContent("{\"id\":2,\"money_sum\":1000,\"discount\":10}", System.Text.Encoding.UTF8, "application/json")).Result.EnsureSuccessStatusCode()),
             pay,
             Step<DesignCenter.Finance.FinanceDlg>(d => Rows(d) == 2, d =>
             {
@@ -300,9 +303,9 @@ public class ModulesMenuTests
 
         Assert.Equal(new object[] { 1800.0, 9.0 }, new[] { money, discount });
         var stored = JObject.Parse(Server.GetStringAsync("api/Orders/Getorders/2").Result);
-        Assert.Equal(1620, (double)stored["money"], 3);
+        Assert.Equal(new[] { 1000.0, 10.0, 1000.0 }, new[] { (double)stored["money_sum"], (double)stored["discount"], (double)stored["money"] });
         Assert.Equal("cash", (string)stored["discount_note"]);
-        Assert.Equal(3900, (double)JObject.Parse(Server.GetStringAsync("api/FinanceOrderGroup/Getfinance_order_group/1").Result)["money_sum"], 3);
+        Assert.Equal(3280, (double)JObject.Parse(Server.GetStringAsync("api/FinanceOrderGroup/Getfinance_order_group/1").Result)["money_sum"], 3);
     }
 
     // The group's 增加 adds a row, whose 名称 cell drops down the profiles by their names; the one named is chosen.

@@ -8,9 +8,9 @@ using DevExpress.XtraEditors;
 namespace DesignCenter.Finance
 {
     /// <summary>
-    /// Settles a contract's orders: their money and discount can be changed; saving stores the
-    /// changed orders (api/Orders/Putorder/{id}), the orders given take what was stored, and hands
-    /// them on with the fields that changed.
+    /// Settles a contract's orders: their money and discount can be changed; saving stores each
+    /// order's changed fields (api/Orders/Putorder/{id}), the orders given take what was stored,
+    /// and hands them on with the fields that changed.
     /// </summary>
     public class FinanceDlg : GridDlg
     {
@@ -39,7 +39,9 @@ namespace DesignCenter.Finance
                     after.ModifiedFieldList = Fields.Where(f => !Equals(typeof(OrderData).GetProperty(f).GetValue(before), typeof(OrderData).GetProperty(f).GetValue(after))).ToList();
                     if (after.ModifiedFieldList.Count > 0)
                     {
-                        await MyHttpClient.PutAsJsonAsync(string.Format("api/Orders/Putorder/{0}", after.id), new { after.id, after.money_sum, after.discount, after.discount_note });
+                        var changes = after.ModifiedFieldList.ToDictionary(f => f, f => typeof(OrderData).GetProperty(f).GetValue(after));
+                        changes["id"] = after.id;
+                        await MyHttpClient.PutAsJsonAsync(string.Format("api/Orders/Putorder/{0}", after.id), changes);
                         after.ModifiedFieldList.ForEach(f => typeof(OrderData).GetProperty(f).SetValue(before, typeof(OrderData).GetProperty(f).GetValue(after)));
                     }
                 }
