@@ -42,7 +42,7 @@ namespace DesignCenter.Finance
                         var changes = after.ModifiedFieldList.ToDictionary(f => f, f => typeof(OrderData).GetProperty(f).GetValue(after));
                         changes["id"] = after.id;
                         await MyHttpClient.PutAsJsonAsync(string.Format("api/Orders/Putorder/{0}", after.id), changes);
-                        after.ModifiedFieldList.ForEach(f => typeof(OrderData).GetProperty(f).SetValue(before, typeof(OrderData).GetProperty(f).GetValue(after)));
+                        after.ModifiedFieldList.ForEach(f => typeof(OrderData).GetProperty(f).SetValue(before, changes[f]));
                     }
                 }
                 OnSaveFinance?.Invoke(new FinanceOrderGroup { Orders = edited });
