@@ -26,9 +26,8 @@ namespace CydeTo
         {
             ProductSerisesTreeObject wcs = treeList.GetDataRecordByNode(treeList.FocusedNode) as ProductSerisesTreeObject;
 
-            // A top-level node with children is the main directory and cannot be deleted. This
-            // test reads FocusedNode before the null check on wcs.
-            if (treeList.FocusedNode.HasChildren && treeList.FocusedNode.Level == 0)
+            // A top-level node with children is the main directory and cannot be deleted.
+            if (treeList.FocusedNode != null && treeList.FocusedNode.HasChildren && treeList.FocusedNode.Level == 0)
             {
                 XtraMessageBox.Show("当前目录为主目录，不允许删除", Program.Vendor);
                 return;
@@ -251,11 +250,12 @@ namespace CydeTo
                 return;
             }
 
+            List<Action> restoreItems = new List<Action>();
             try
             {
 
                 // ToArray copies only element references, so the edits below change the cached
-                // items of the source solution.
+                // items of the source solution until the finally block puts them back.
                 ProfileSolutionItemData[] itemDatas = wcs.ProfileSolution.cc_profile_solution_item.ToArray();
 
                 CopySolutionClass copyClass = new CopySolutionClass();
@@ -278,6 +278,9 @@ namespace CydeTo
                 // the server call.
                 itemDatas.ToList().ForEach(c =>
                     {
+                        var oldId = c.id;
+                        var oldSolutionId = c.profile_solution_id;
+                        restoreItems.Add(() => { c.id = oldId; c.profile_solution_id = oldSolutionId; });
                         c.profile_solution_id = wcs.ProfileSolution.id;
                         c.id = -1;
                     });
@@ -328,6 +331,10 @@ namespace CydeTo
             {
                 WaitHelper.StopWaiting();
                 XtraMessageBox.Show(MessageInfo.CopySolutionFaildMsg, Program.Vendor);
+            }
+            finally
+            {
+                restoreItems.ForEach(r => r());
             }
         }
     }
