@@ -265,6 +265,37 @@ public class ModulesMenuTests
     }
 
     [Fact]
+    public void ACopiedSolutionTakesTheSourcesProfilesAndLeavesTheSourcesItemsAsTheyWere()
+    {
+        // 复制方案 from the tree's menu on 60系列's solution (id 1), once the tree is loaded.
+        Func<Action> copy = () =>
+        {
+            var view = Application.OpenForms.OfType<MainWindow>().Single().MdiChildren.SelectMany(f => f.Controls.OfType<CydeTo.ProductSeriesTreeView>()).SingleOrDefault();
+            var tree = view == null ? null : Field<DevExpress.XtraTreeList.TreeList>(view, "treeList");
+            var node = tree?.AllNodes().FirstOrDefault(n => (tree.GetDataRecordByNode(n) as ProductSerisesTreeObject)?.ProfileSolution?.id == 1);
+            return node == null ? null : (Action)(() =>
+            {
+                tree.FocusedNode = node;
+                typeof(DevExpress.XtraBars.BarItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(Field<DevExpress.XtraBars.BarManager>(view, "barManager").Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Caption == "复制方案"), new object[] { null });
+            });
+        };
+        InMenu("Product series",
+            copy,
+            () => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").Select(f => (Action)(() => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "OK").PerformClick())).FirstOrDefault(),
+            Step<CydeTo.CopySolution>(d => true, d =>
+            {
+                Field<TextEdit>(d, "teName").Text = "复制的方案";
+                d.Controls.OfType<SimpleButton>().Single().PerformClick();
+            }),
+            () => ProfileSolutionHelper.ProfileSolutionDatas.Any(s => s.solution_name == "复制的方案") ? (Action)(() => { }) : null);
+
+        var made = JArray.Parse(Server.GetStringAsync("api/CCProfileSolution/Getcc_profile_solution").Result).Single(s => (string)s["solution_name"] == "复制的方案");
+        Assert.Equal(new[] { 1, 1, 2 }, new[] { (int)made["product_series_id"], (int)made["cc_profile_solution_item"][0]["profile_id"], (int)made["cc_profile_solution_item"][1]["profile_id"] });
+        Assert.Equal(new int?[] { 1, 1, 2, 1 }, ProfileSolutionHelper.ProfileSolutionDatas.Single(s => s.id == 1).cc_profile_solution_item.SelectMany(i => new[] { i.id, i.profile_solution_id }));
+    }
+
+    [Fact]
     public void ASecondPaymentFromTheContractListStartsFromWhatTheFirstStored()
     {
         // 付款 from the list's right-click menu on HT-001, once the list is loaded and no payment is open.
