@@ -95,7 +95,7 @@ namespace Canvas.Tests
             var canvas = ClickDesignCanvas.WindowWith(FoldScreenLeaf.ObjectType, 750, 600);
             var fold = canvas.WindowFrames.Single().FoldScreenLeafList.Single();
             var redrawn = 0;
-            ((DrawingLayer)canvas.Model.ActiveLayer).ContentChanged += l => redrawn++;
+            canvas.Model.ActiveLayer.ContentChanged += l => redrawn++;
             // The canvas draws the leaves' width labels; a click on the right one's opens its width editor, where 600/2+10 is typed.
             using (var picture = new System.Drawing.Bitmap(1800, 1500))
             using (var graphics = System.Drawing.Graphics.FromImage(picture))
@@ -215,7 +215,7 @@ namespace Canvas.Tests
             Assert.Contains(Enumerable.Range(0, before.Width * before.Height), i => before.GetPixel(i % before.Width, i / before.Width) != after.GetPixel(i % before.Width, i / before.Width));
             // Saved and opened again as a template, the sash shows the grille as it did, and leaf 1 is its active one.
             var loaded = new ClickDesignCanvas();
-            loaded.ImportFrame(((DesignModel)canvas.Model).SerializeModel());
+            loaded.ImportFrame(canvas.Model.SerializeModel());
             var reopened = loaded.ExportWindowImageWithNotTopView(true);
             Assert.DoesNotContain(Enumerable.Range(0, after.Width * after.Height), i => after.GetPixel(i % after.Width, i / after.Width) != reopened.GetPixel(i % after.Width, i / after.Width));
             Assert.Equal(frame.GridFrame.AllBars.Single().P1.Y, loaded.WindowFrames.Single().GridFrame.AllBars.Single().P1.Y);

@@ -20,7 +20,7 @@ namespace Canvas.Tests
             var model = new DesignModel();
             var frame = new Frame();
             frame.SetCorners(new UnitPoint(0, 0), new UnitPoint(1500, 1200));
-            ((DrawingLayer)model.ActiveLayer).AddObject(frame);
+            model.ActiveLayer.AddObject(frame);
             var order = new CCOrderData { content = model.SerializeModel() };
 
             var dxf = new DxfDocument();

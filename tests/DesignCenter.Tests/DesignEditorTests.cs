@@ -305,7 +305,7 @@ public class DesignEditorTests
                 var page = ScreenTests.Field<DevExpress.XtraTab.XtraTabPage>(dlg, "page_property");
                 var mullion = ScreenTests.Field<DesignModel>(dlg, "_modelData").WindowFrames.Single().Mullions.Single();
                 var drawn = 0;
-                ((DrawingLayer)ScreenTests.Field<DesignModel>(dlg, "_modelData").ActiveLayer).ContentChanged += l => drawn++;
+                ScreenTests.Field<DesignModel>(dlg, "_modelData").ActiveLayer.ContentChanged += l => drawn++;
                 ClickEditor(dlg, 750, 1170);
                 Assert.IsType<Canvas.DrawToolMenu.FrameMenu>(page.Controls[0]);
                 ClickEditor(dlg, 700, 300);

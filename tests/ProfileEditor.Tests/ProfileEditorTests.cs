@@ -76,7 +76,7 @@ public class ProfileEditorTests
             using (var dialog = new ProfileImageEditorDlg(profile, null))
             {
                 dialog.Show();
-                var layer = ((Canvas.DataModel)Field<Canvas.IModel>(dialog, "_model")).ActiveLayer;
+                var layer = Field<Canvas.IModel>(dialog, "_model").ActiveLayer;
                 Pump(() => layer.Objects.OfType<Profile>().Any());
                 Assert.Equal(39, layer.Objects.OfType<Profile>().Single().Segments.Count);
                 Assert.Equal("P60", Field<TextBox>(dialog, "tbCode").Text);

@@ -71,7 +71,7 @@ public class ModulesMenuTests
             {
                 Pick<ProfileData>(f, r => r.id == (int)saved["id"]);
             }),
-            Step<DesignCenter.ProfileTools.ProfileImageEditorDlg>(d => ((Canvas.DataModel)Field<Canvas.IModel>(d, "_model")).ActiveLayer.Objects.OfType<Canvas.MyDrawTools.Profile>().Any(), d =>
+            Step<DesignCenter.ProfileTools.ProfileImageEditorDlg>(d => Field<Canvas.IModel>(d, "_model").ActiveLayer.Objects.OfType<Canvas.MyDrawTools.Profile>().Any(), d =>
             {
                 bigFace = Field<TextEdit>(d, "teBigFace").Text;
                 Field<TextEdit>(d, "teBigFace").Text = "65";
@@ -87,7 +87,7 @@ public class ModulesMenuTests
         File.Delete(CydeTo.Extensions.ProfileCadExtension.GetCadFile(new ProfileData { code = "B60" }, Canvas.MyDrawTools.ProfileImageEditorModel.CadFolder));
         InMenu("Profiles",
             Step<DesignCenter.Finance.GridDlg>(f => Rows(f) > 0, f => Pick<ProfileData>(f, r => r.id == (int)saved["id"])),
-            Step<DesignCenter.ProfileTools.ProfileImageEditorDlg>(d => ((Canvas.DataModel)Field<Canvas.IModel>(d, "_model")).ActiveLayer.Objects.OfType<Canvas.MyDrawTools.Profile>().Any(), d => d.Close()));
+            Step<DesignCenter.ProfileTools.ProfileImageEditorDlg>(d => Field<Canvas.IModel>(d, "_model").ActiveLayer.Objects.OfType<Canvas.MyDrawTools.Profile>().Any(), d => d.Close()));
     }
 
     [Fact]
