@@ -9,7 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-// The fake mullions' colouring of FrameBomCalculator, moved out of FrameBomCalculator.9.cs and kept out of the
+// The fake mullions' colouring of FrameBomCalculator, moved out of FrameBomCalculator.MapperMerges.cs and kept out of the
 // build: nothing calls it, and it reads the series' fake-mullion settings of a sliding sash (their index, leaf and
 // colour side) and the open ways' fake-mullion counts, which exist nowhere in the tree.
 namespace Canvas.Extension

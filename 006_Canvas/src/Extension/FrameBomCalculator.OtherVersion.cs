@@ -4,7 +4,7 @@ namespace Canvas.Extension
 {
     public partial class FrameBomCalculator
     {
-        // From FrameBomCalculator.cs: FillOutItemMapper, PrepareVarData and _FillOutitemBom of another version (FrameBomCalculator.10/.11/.12 hold the ones built)
+        // From FrameBomCalculator.cs: FillOutItemMapper, PrepareVarData and _FillOutitemBom of another version (FrameBomCalculator.OutItemMapper/.VarData/.OutitemBom hold the ones built)
         /// <summary>
         /// 生成复杂图形报价
         /// </summary>
@@ -410,7 +410,7 @@ namespace Canvas.Extension
             }
         }
 
-        // From FrameBomCalculator.4.cs: FillOutitemAddonDefault, FillOutItemGlass and _FillOutitemAddon of another version (.12/.13/.14 hold the ones built)
+        // From FrameBomCalculator.ProcessingNotes.cs: FillOutitemAddonDefault, FillOutItemGlass and _FillOutitemAddon of another version (.OutitemBom/.GlassPanes/.GlassLines hold the ones built)
         private async Task FillOutitemAddonDefault(IEnumerable<Frame> frames)
         {
             try
@@ -766,7 +766,7 @@ namespace Canvas.Extension
 
         }
 
-        // From FrameBomCalculator.6.cs: _FillOutitemGlass of another version (.14 holds the one built) and an empty _FillOutitemGasket (.15 holds the body)
+        // From FrameBomCalculator.AddonLines.cs: _FillOutitemGlass of another version (.GlassLines holds the one built) and an empty _FillOutitemGasket (.GasketsTagsSteps holds the body)
         private async Task<OutitemGlassData> _FillOutitemGlass(Glass glass, int count, double width, double height, double glcost, double glprice, double rebate,bool ifsplitglasssolution)
         {
             // All compiler work for the pane runs through RunInSTAThread.
@@ -914,7 +914,7 @@ namespace Canvas.Extension
         {
         }
 
-        // From FrameBomCalculator.7.cs: empty _FillTag and _FillProcessStepPrice (.15 holds the bodies)
+        // From FrameBomCalculator.AppendTags.cs: empty _FillTag and _FillProcessStepPrice (.GasketsTagsSteps holds the bodies)
         private async void _FillTag(List<Frame> frames)
         {
         }

@@ -8,7 +8,7 @@ using System.Linq;
 namespace Canvas.MyDrawTools
 {
     // Left out of the build: the hooks and fake-mullion profiles set by a series' open-way settings, moved here
-    // from Sash.2.cs as it stands (nothing calls it; see README.md).
+    // from Sash.DimPoints.cs as it stands (nothing calls it; see README.md).
     public partial class Sash
     {
         /// <summary>
