@@ -72,17 +72,17 @@ namespace Canvas
             compiler.Produce("撞心扇数量", frames.Sum(CollideLeafCount));
             compiler.Produce("扇两侧框铝总长", frames.Sum(LeafSideBarsLength));
             compiler.Produce("扇上下框铝总长", frames.Sum(LeafTopBottomBarsLength));
-            compiler.Produce("窗扇客厅封边", frames.Sum(eel));
-            compiler.Produce("窗扇阳台封边", frames.Sum(eem));
-            compiler.Produce("窗扇左右封边", frames.Sum(een));
-            compiler.Produce("窗扇外面数", frames.Sum(eeo));
-            compiler.Produce("窗扇里面数", frames.Sum(eep));
-            compiler.Produce("高度上方外伸边", frames.Sum(eet));
-            compiler.Produce("高度上方内伸边", frames.Sum(eeu));
-            compiler.Produce("高度下方外伸边", frames.Sum(eev));
-            compiler.Produce("高度下方内伸边", frames.Sum(eew));
-            compiler.Produce("左右两侧窗扇外伸边", frames.Sum(eex));
-            compiler.Produce("左右两侧高柜外伸边", frames.Sum(eey));
+            compiler.Produce("窗扇客厅封边", frames.Sum(ScreenLeafTopBarLength));
+            compiler.Produce("窗扇阳台封边", frames.Sum(ScreenLeafBottomBarLength));
+            compiler.Produce("窗扇左右封边", frames.Sum(ScreenLeafStileLength));
+            compiler.Produce("窗扇外面数", frames.Sum(ScreenLeafWithStileCount));
+            compiler.Produce("窗扇里面数", frames.Sum(ScreenLeafSideStileLength));
+            compiler.Produce("高度上方外伸边", frames.Sum(ScreenLeafRailOuterLength));
+            compiler.Produce("高度上方内伸边", frames.Sum(ScreenLeafRailInnerLength));
+            compiler.Produce("高度下方外伸边", frames.Sum(ScreenLeafRailLargeSideLength));
+            compiler.Produce("高度下方内伸边", frames.Sum(ScreenLeafRailSmallSideLength));
+            compiler.Produce("左右两侧窗扇外伸边", frames.Sum(ScreenLeafOuterStileLength));
+            compiler.Produce("左右两侧高柜外伸边", frames.Sum(ScreenLeafStileLargeSideLength));
             if (outitemBomDatas != null)
                 compiler.Produce("型材总长", outitemBomDatas.Sum(b => b.length * b.count));
             if (outitemGlassDatas != null)

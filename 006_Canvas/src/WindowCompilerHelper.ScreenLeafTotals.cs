@@ -14,7 +14,7 @@ namespace Canvas
         /// </summary>
         /// <param name="frame"></param>
         /// <returns></returns>
-        private static double eel(Frame frame)
+        private static double ScreenLeafTopBarLength(Frame frame)
         {
             // Returns 0 for a frame with no sashes or no screen leaves.
             return frame.SashList.Sum(o => o.ScreenLeafs.Sum(l => l.TopBar.ActualLength));
@@ -25,7 +25,7 @@ namespace Canvas
         /// </summary>
         /// <param name="frame"></param>
         /// <returns></returns>
-        private static double eem(Frame frame)
+        private static double ScreenLeafBottomBarLength(Frame frame)
         {
             return frame.SashList.Sum(o => o.ScreenLeafs.Sum(l => l.BottomBar.ActualLength));
         }
@@ -35,7 +35,7 @@ namespace Canvas
         /// </summary>
         /// <param name="frame"></param>
         /// <returns></returns>
-        private static double een(Frame frame)
+        private static double ScreenLeafStileLength(Frame frame)
         {
             // Each leaf adds at most one side bar. If the left bar's leaf_type is 4, 6 or 0, only
             // its length counts and the right bar is ignored, even when it matches too. Otherwise
@@ -58,7 +58,7 @@ namespace Canvas
         /// </summary>
         /// <param name="frame"></param>
         /// <returns></returns>
-        private static int eeo(Frame frame)
+        private static int ScreenLeafWithStileCount(Frame frame)
         {
             // Counts leaves, not bars. A leaf with type 4 on both sides counts once.
             return frame.SashList.Sum(o => o.ScreenLeafs.Count(l => l.LeftBar.ProfileData.leaf_type == 4
@@ -72,10 +72,11 @@ namespace Canvas
         /// </summary>
         /// <param name="frame"></param>
         /// <returns></returns>
-        private static double eep(Frame frame)
+        private static double ScreenLeafSideStileLength(Frame frame)
         {
-            // Same left-first rule as een, with type 3 in place of 4. A leaf whose left bar is 3,
-            // 6 or 0 adds only that length, so a matching right bar on the same leaf is not added.
+            // Same left-first rule as ScreenLeafStileLength, with type 3 in place of 4. A leaf whose
+            // left bar is 3, 6 or 0 adds only that length, so a matching right bar on the same leaf
+            // is not added.
             return frame.SashList.Sum(o => o.ScreenLeafs.Sum(l =>
                 (l.LeftBar.ProfileData.leaf_type == 3
                  || l.LeftBar.ProfileData.leaf_type == 6
@@ -89,7 +90,7 @@ namespace Canvas
                 ));
         }
 
-        private static int eeq(Frame frame)
+        private static int ScreenLeafWithSideStileCount(Frame frame)
         {
             // Counts leaves having type 3 on either side bar, once per leaf.
             return frame.SashList.Sum(o => o.ScreenLeafs.Count(l => l.LeftBar.ProfileData.leaf_type == 3
@@ -98,14 +99,14 @@ namespace Canvas
             );
         }
 
-        private static double eer(Frame frame)
+        private static double ScreenLeafSideBarsLength(Frame frame)
         {
             // Both side bars of every leaf are added, whatever their type. For example, two leaves
             // of 1200 per side give 4800.
             return frame.SashList.Sum(o => o.ScreenLeafs.Sum(l => l.LeftBar.ActualLength + l.RightBar.ActualLength));
         }
 
-        private static double ees(Frame frame)
+        private static double ScreenLeafTopBottomBarsLength(Frame frame)
         {
             // Top plus bottom of every leaf, with no type filter.
             return frame.SashList.Sum(o => o.ScreenLeafs.Sum(l => l.TopBar.ActualLength + l.BottomBar.ActualLength));
@@ -116,7 +117,7 @@ namespace Canvas
         /// </summary>
         /// <param name="frame"></param>
         /// <returns></returns>
-        private static double eet(Frame frame)
+        private static double ScreenLeafRailOuterLength(Frame frame)
         {
             // The name test runs only after leaf_type is 1, but a null name on a type 1 bar
             // throws.
@@ -132,10 +133,10 @@ namespace Canvas
         /// </summary>
         /// <param name="frame"></param>
         /// <returns></returns>
-        private static double eeu(Frame frame)
+        private static double ScreenLeafRailInnerLength(Frame frame)
         {
-            // Same as eet with the "内" marker. A name containing both markers counts in both
-            // totals.
+            // Same as ScreenLeafRailOuterLength with the "内" marker. A name containing both markers
+            // counts in both totals.
             return frame.SashList.Sum(o => o.ScreenLeafs.Sum(l =>
                  l.TopBar.ProfileData.leaf_type == 1 && l.TopBar.ProfileData.name.Contains("内")
                     ? l.TopBar.ActualLength
@@ -148,7 +149,7 @@ namespace Canvas
         /// </summary>
         /// <param name="frame"></param>
         /// <returns></returns>
-        private static double eev(Frame frame)
+        private static double ScreenLeafRailLargeSideLength(Frame frame)
         {
             // A leaf counts only if its bottom bar is leaf_type 2. Then the bottom bar's length is
             // added when either the bottom bar's name contains "外" or the top bar's name contains
@@ -165,11 +166,11 @@ namespace Canvas
         /// </summary>
         /// <param name="frame"></param>
         /// <returns></returns>
-        private static double eew(Frame frame)
+        private static double ScreenLeafRailSmallSideLength(Frame frame)
         {
-            // Same as eev, with "内" tested on the bottom bar name and "小" on the top bar name. A
-            // leaf whose names carry markers for both eev and eew adds its bottom length to both
-            // totals.
+            // Same as ScreenLeafRailLargeSideLength, with "内" tested on the bottom bar name and "小" on
+            // the top bar name. A leaf whose names carry markers for both ScreenLeafRailLargeSideLength
+            // and ScreenLeafRailSmallSideLength adds its bottom length to both totals.
             return frame.SashList.Sum(o => o.ScreenLeafs.Sum(l =>
                  l.BottomBar.ProfileData.leaf_type == 2 ?
                  ((l.BottomBar.ProfileData.name.Contains("内") || l.TopBar.ProfileData.name.Contains("小")) ? l.BottomBar.ActualLength : 0)
@@ -182,10 +183,10 @@ namespace Canvas
         /// </summary>
         /// <param name="frame"></param>
         /// <returns></returns>
-        private static double eex(Frame frame)
+        private static double ScreenLeafOuterStileLength(Frame frame)
         {
-            // Unlike een, only type 4 counts here. The left bar wins when both sides are type 4,
-            // so the result is at most one side length per leaf.
+            // Unlike ScreenLeafStileLength, only type 4 counts here. The left bar wins when both sides
+            // are type 4, so the result is at most one side length per leaf.
             return frame.SashList.Sum(o => o.ScreenLeafs.Sum(l =>
                 (l.LeftBar.ProfileData.leaf_type == 4)
                 ? l.LeftBar.ActualLength
@@ -200,7 +201,7 @@ namespace Canvas
         /// </summary>
         /// <param name="frame"></param>
         /// <returns></returns>
-        private static double eey(Frame frame)
+        private static double ScreenLeafStileLargeSideLength(Frame frame)
         {
             // Both the type and the "大" marker must be on the same bar. A left bar of type 4
             // without "大" falls through to the right bar.
@@ -213,10 +214,10 @@ namespace Canvas
                 )));
         }
 
-        private static double eez(Frame frame)
+        private static double ScreenLeafStileSmallSideLength(Frame frame)
         {
-            // Same as eey with "小". A bar whose name holds both "大" and "小" is added to both eey
-            // and eez.
+            // Same as ScreenLeafStileLargeSideLength with "小". A bar whose name holds both "大" and "小"
+            // is added to both ScreenLeafStileLargeSideLength and ScreenLeafStileSmallSideLength.
             return frame.SashList.Sum(o => o.ScreenLeafs.Sum(l =>
                  (l.LeftBar.ProfileData.leaf_type == 4 && l.LeftBar.ProfileData.name.Contains("小"))
                 ? l.LeftBar.ActualLength
@@ -226,7 +227,7 @@ namespace Canvas
                 )));
         }
 
-        private static double efa(Frame frame)
+        private static double ScreenLeafLeftStileLength(Frame frame)
         {
             // Left-first, one bar per leaf. Type 3 and "左" must both be on the same bar, so a
             // right bar whose name says "左" can still be counted.
@@ -239,9 +240,9 @@ namespace Canvas
                 )));
         }
 
-        private static double efb(Frame frame)
+        private static double ScreenLeafRightStileLength(Frame frame)
         {
-            // Same as efa with "右".
+            // Same as ScreenLeafLeftStileLength with "右".
             return frame.SashList.Sum(o => o.ScreenLeafs.Sum(l =>
                  (l.LeftBar.ProfileData.leaf_type == 3 && l.LeftBar.ProfileData.name.Contains("右"))
                 ? l.LeftBar.ActualLength
