@@ -122,9 +122,9 @@ namespace Canvas.MyDrawTools
 
                 var screenLeaf = frame.LeafList.Where(l => l is ScreenLeaf);
                 var foldLeaf = frame.FoldLeafList.Where(l => l != null);
-                var scope = new bka { uct = this, canvas = canvas, pen = pen, cpt = cpt, cptr = cptr, leftX = leftX, points = points, isdoor = frame.IsDoor, unitrect = m_unitrect,
+                var scope = new FrameScope { view = this, canvas = canvas, pen = pen, cpt = cpt, cptr = cptr, leftX = leftX, points = points, isdoor = frame.IsDoor, unitrect = m_unitrect,
                     font = new Font(FontFamily.GenericSansSerif, Math.Max(1, MyToScreen(canvas, DefaultFontSize)), GraphicsUnit.Pixel) };
-                var sashScope = new bka.bkb { udm = scope };
+                var sashScope = new FrameScope.SashScope { owner = scope };
                 frame.LeafList.ForEach(leaf =>
                 {
                     if (screenLeaf.Contains(leaf))
@@ -142,7 +142,7 @@ namespace Canvas.MyDrawTools
                 foreach (var fold in foldLeaf)
                 {
                     var reverseRight = Enumerable.Reverse(fold.RightLeafs).ToList();
-                    var left = new bka.bkg { owner = scope, sashScope = sashScope, foldScope = new bka.FoldLeafScope { firstFoldLeaf = fold }, isDrawToInner = true, reverseRightLeafs = reverseRight };
+                    var left = new FrameScope.FoldLeafDrawer { owner = scope, sashScope = sashScope, foldScope = new FrameScope.FoldLeafScope { firstFoldLeaf = fold }, isDrawToInner = true, reverseRightLeafs = reverseRight };
                     fold.LeftLeafs.ForEach(left.DrawFoldLeaf);
                     bool toInner = true;
                     reverseRight.ForEach(lf => DrawFoldLeafRight(canvas, lf, fold, reverseRight, frame.IsDoor, ref toInner));

@@ -167,9 +167,9 @@ namespace Canvas.MyDrawTools
         /// <summary>
         /// 一个框的作用域：框的起点和画它的画笔、字体
         /// </summary>
-        private sealed partial class bka
+        private sealed partial class FrameScope
         {
-            public TopView uct;
+            public TopView view;
             public ICanvas canvas;
             public Pen pen;
             public PointF cpt;
@@ -183,15 +183,15 @@ namespace Canvas.MyDrawTools
             /// <summary>
             /// 推拉扇的作用域
             /// </summary>
-            internal sealed partial class bkb
+            internal sealed partial class SashScope
             {
-                public bka udm;
+                public FrameScope owner;
             }
 
             /// <summary>
             /// 折叠扇的作用域：左扇依次往右折
             /// </summary>
-            internal sealed partial class bkg
+            internal sealed partial class FoldLeafDrawer
             {
             }
         }

@@ -19,15 +19,15 @@ namespace Canvas.MyDrawTools
     {
         #region 顶视图绘制函数
 
-        private sealed partial class bka
+        private sealed partial class FrameScope
         {
-            internal sealed partial class bkb
+            internal sealed partial class SashScope
             {
                 public void DrawSash(Sash s)
                 {
                     // Inner and outer position-height maps start empty for each sash drawing.
-                    udm.uct.sashInnerPositionHeight = new Dictionary<int, float>();
-                    udm.uct.sashOuterPositionHeight = new Dictionary<int, float>();
+                    owner.view.sashInnerPositionHeight = new Dictionary<int, float>();
+                    owner.view.sashOuterPositionHeight = new Dictionary<int, float>();
                     int maxTrackNo = s.MaxTrackNo;
                     ((from p in s.LeafWindows
                       where p.Addons != null
@@ -38,18 +38,18 @@ namespace Canvas.MyDrawTools
                     // The hotspot spans the sash width and all tracks: (MaxTrackNo + 1) tracks of
                     // depth plus 10 units between each pair, e.g. 3 tracks at depth 40 give 3*40 +
                     // 2*10 = 140 units.
-                    RectangleF rect = new RectangleF((float)udm.cptr.X + udm.uct.MyToScreen(udm.canvas, (float)Math.Abs(s.LeafWindows[0].Left)), (float)udm.cptr.Y - udm.uct.MyToScreen(udm.canvas, 80.0), udm.uct.MyToScreen(udm.canvas, s.TotalWidth), udm.uct.MyToScreen(udm.canvas, (float)((s.MaxTrackNo + 1) * depth + s.MaxTrackNo * 10)));
+                    RectangleF rect = new RectangleF((float)owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)Math.Abs(s.LeafWindows[0].Left)), (float)owner.cptr.Y - owner.view.MyToScreen(owner.canvas, 80.0), owner.view.MyToScreen(owner.canvas, s.TotalWidth), owner.view.MyToScreen(owner.canvas, (float)((s.MaxTrackNo + 1) * depth + s.MaxTrackNo * 10)));
                     // The rectangle is the dictionary key, so redrawing the same sash at the same
                     // place keeps the first entry instead of throwing on a duplicate key.
-                    if (!udm.uct._dimSashHotspots.ContainsKey(rect))
+                    if (!owner.view._dimSashHotspots.ContainsKey(rect))
                     {
-                        udm.uct._dimSashHotspots.Add(rect, s);
+                        owner.view._dimSashHotspots.Add(rect, s);
                     }
                     s.LeafWindows.ForEach(delegate(LeafWindow lf)
                     {
                         // Only the local copy is mirrored; lf.TrackNo itself is left unchanged.
                         int num = lf.TrackNo;
-                        if (udm.uct.InsideAtTop)
+                        if (owner.view.InsideAtTop)
                         {
                             // When the inside faces the top of the view, track numbers are
                             // mirrored so that track 0 is drawn at the far side; with maxTrackNo
@@ -71,7 +71,7 @@ namespace Canvas.MyDrawTools
                             // Simple mode spaces tracks by depth starting 80 units above the
                             // centre line; the box mode below uses a fixed 52-unit pitch instead,
                             // so the two modes place the same track at different heights.
-                            num2 = udm.uct.MyToScreen(udm.canvas, (float)(-80.0 + (double)((float)num * depth)));
+                            num2 = owner.view.MyToScreen(owner.canvas, (float)(-80.0 + (double)((float)num * depth)));
                             num3 = 0f;
                             if (lf.IsLeftOpen)
                             {
@@ -83,39 +83,39 @@ namespace Canvas.MyDrawTools
                                 // overlapping leaves on adjacent tracks can be told apart.
                                 num3 = 6f;
                             }
-                            num3 = udm.uct.MyToScreen(udm.canvas, num3);
-                            pointF = new PointF(udm.cptr.X + udm.uct.MyToScreen(udm.canvas, (float)((double)lf.P1.X - (double)udm.leftX)) + num3, udm.cpt.Y + num2);
+                            num3 = owner.view.MyToScreen(owner.canvas, num3);
+                            pointF = new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)((double)lf.P1.X - (double)owner.leftX)) + num3, owner.cpt.Y + num2);
                             // The shift is applied to both ends, once through pointF.X and once
                             // more here, so the end point moves by twice the shift while the start
                             // moves by one.
-                            pointF2 = new PointF(pointF.X + udm.uct.MyToScreen(udm.canvas, (float)lf.TotalWidth) + num3, udm.cpt.Y + num2);
-                            udm.canvas.Graphics.DrawLine(udm.pen, pointF.X, pointF.Y, pointF2.X, pointF2.Y);
+                            pointF2 = new PointF(pointF.X + owner.view.MyToScreen(owner.canvas, (float)lf.TotalWidth) + num3, owner.cpt.Y + num2);
+                            owner.canvas.Graphics.DrawLine(owner.pen, pointF.X, pointF.Y, pointF2.X, pointF2.Y);
                             // Fixed leaves get a text label centred above the leaf; customer
                             // setting 12 gets the English label.
                             if (lf.LeafOpenWay == LeafOpenWay.固定)
                             {
                                 text = ((Program.CurrentUserEntity.Parameters.cc_vipCustomer == 12) ? "FIXED" : "玻固定");
-                                sizeF = udm.canvas.Graphics.MeasureString(text, udm.font);
-                                udm.canvas.Graphics.DrawString(text, udm.font, new SolidBrush(udm.uct.Color), (pointF.X + pointF2.X) / 2f - sizeF.Width / 2f, pointF2.Y - sizeF.Height);
+                                sizeF = owner.canvas.Graphics.MeasureString(text, owner.font);
+                                owner.canvas.Graphics.DrawString(text, owner.font, new SolidBrush(owner.view.Color), (pointF.X + pointF2.X) / 2f - sizeF.Width / 2f, pointF2.Y - sizeF.Height);
                             }
-                            udm.points.Add(pointF);
-                            udm.points.Add(pointF2);
+                            owner.points.Add(pointF);
+                            owner.points.Add(pointF2);
                         }
                         else
                         {
                             // Box mode uses a fixed 52-unit track pitch with a 40-unit box height,
                             // leaving a 12-unit gap between tracks regardless of depth.
-                            num5 = udm.uct.MyToScreen(udm.canvas, (float)(-80.0 + (double)((float)num * 52.0)));
-                            rectangleF = new RectangleF(udm.cptr.X + udm.uct.MyToScreen(udm.canvas, (float)((double)lf.P1.X - (double)udm.leftX)), udm.cpt.Y + num5, udm.uct.MyToScreen(udm.canvas, (float)lf.TotalWidth), udm.uct.MyToScreen(udm.canvas, 40.0));
-                            udm.canvas.Graphics.DrawRectangles(udm.pen, new RectangleF[1] { rectangleF });
+                            num5 = owner.view.MyToScreen(owner.canvas, (float)(-80.0 + (double)((float)num * 52.0)));
+                            rectangleF = new RectangleF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)((double)lf.P1.X - (double)owner.leftX)), owner.cpt.Y + num5, owner.view.MyToScreen(owner.canvas, (float)lf.TotalWidth), owner.view.MyToScreen(owner.canvas, 40.0));
+                            owner.canvas.Graphics.DrawRectangles(owner.pen, new RectangleF[1] { rectangleF });
                             if (lf.LeafOpenWay == LeafOpenWay.固定)
                             {
                                 text3 = ((Program.CurrentUserEntity.Parameters.cc_vipCustomer == 12) ? "FIXED" : "玻固定");
-                                sizeF2 = udm.canvas.Graphics.MeasureString(text3, udm.font);
-                                udm.canvas.Graphics.DrawString(text3, udm.font, new SolidBrush(udm.uct.Color), rectangleF.X + rectangleF.Width / 2f - sizeF2.Width / 2f, rectangleF.Y - sizeF2.Height);
+                                sizeF2 = owner.canvas.Graphics.MeasureString(text3, owner.font);
+                                owner.canvas.Graphics.DrawString(text3, owner.font, new SolidBrush(owner.view.Color), rectangleF.X + rectangleF.Width / 2f - sizeF2.Width / 2f, rectangleF.Y - sizeF2.Height);
                             }
-                            udm.points.Add(new PointF(udm.cptr.X + udm.uct.MyToScreen(udm.canvas, (float)(lf.P1.X - udm.leftX)), udm.cpt.Y + num5));
-                            udm.points.Add(new PointF(udm.cptr.X + udm.uct.MyToScreen(udm.canvas, (float)((double)(lf.P1.X - udm.leftX) + (double)udm.uct.MyToScreen(udm.canvas, (float)lf.TotalWidth))), udm.cpt.Y + num5 + udm.uct.MyToScreen(udm.canvas, 40.0)));
+                            owner.points.Add(new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)(lf.P1.X - owner.leftX)), owner.cpt.Y + num5));
+                            owner.points.Add(new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)((double)(lf.P1.X - owner.leftX) + (double)owner.view.MyToScreen(owner.canvas, (float)lf.TotalWidth))), owner.cpt.Y + num5 + owner.view.MyToScreen(owner.canvas, 40.0)));
                         }
                         // Handles are drawn only for opening leaves and only when the handle
                         // option is on.
@@ -124,24 +124,24 @@ namespace Canvas.MyDrawTools
                             // The collision check compares the leaf with the one after it in list
                             // order; the last leaf is paired with null.
                             int num6 = s.LeafWindows.IndexOf(lf) + 1;
-                            udm.uct._CalcLeafAddonIsCollusion(lf, (s.LeafWindows.Count > num6) ? s.LeafWindows[num6] : null);
+                            owner.view._CalcLeafAddonIsCollusion(lf, (s.LeafWindows.Count > num6) ? s.LeafWindows[num6] : null);
                             // Handles are placed 100 units above the model origin in model units,
                             // not in the screen coordinates used for the leaf itself.
-                            udm.uct.DrawLeftRightHandleShape(udm.canvas, new UnitPoint(udm.uct.m_p1.X + lf.P1.X - udm.leftX, udm.uct.m_p1.Y - 100.0), lf, udm.unitrect, s.LeafWindows.IndexOf(lf));
+                            owner.view.DrawLeftRightHandleShape(owner.canvas, new UnitPoint(owner.view.m_p1.X + lf.P1.X - owner.leftX, owner.view.m_p1.Y - 100.0), lf, owner.unitrect, s.LeafWindows.IndexOf(lf));
                         }
                     });
                     s.ScreenLeafs.ForEach(delegate(ScreenLeaf ls)
                     {
                         // The position-height maps are recreated for every screen leaf, so only
                         // the entries from the current screen leaf survive past this loop.
-                        udm.uct.sashInnerPositionHeight = new Dictionary<int, float>();
-                        udm.uct.sashOuterPositionHeight = new Dictionary<int, float>();
+                        owner.view.sashInnerPositionHeight = new Dictionary<int, float>();
+                        owner.view.sashOuterPositionHeight = new Dictionary<int, float>();
                         int num = ls.TrackNo;
-                        if (udm.uct.InsideAtTop)
+                        if (owner.view.InsideAtTop)
                         {
                             num = maxTrackNo - num;
                         }
-                        float num2 = udm.uct.MyToScreen(udm.canvas, (float)(-80.0 + (double)((float)num * depth)));
+                        float num2 = owner.view.MyToScreen(owner.canvas, (float)(-80.0 + (double)((float)num * depth)));
                         float num3 = 0f;
                         if (ls.IsLeftOpen)
                         {
@@ -151,14 +151,14 @@ namespace Canvas.MyDrawTools
                         {
                             num3 = 6f;
                         }
-                        num3 = udm.uct.MyToScreen(udm.canvas, num3);
-                        RectangleF rectangleF = new RectangleF(udm.cptr.X + udm.uct.MyToScreen(udm.canvas, (float)((double)ls.P1.X - (double)udm.leftX)) + num3, udm.cpt.Y + num2, udm.uct.MyToScreen(udm.canvas, (float)ls.TotalWidth), udm.uct.MyToScreen(udm.canvas, 40.0));
+                        num3 = owner.view.MyToScreen(owner.canvas, num3);
+                        RectangleF rectangleF = new RectangleF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)((double)ls.P1.X - (double)owner.leftX)) + num3, owner.cpt.Y + num2, owner.view.MyToScreen(owner.canvas, (float)ls.TotalWidth), owner.view.MyToScreen(owner.canvas, 40.0));
                         if (!Program.CurrentUserEntity.Parameters.cc_topviewShowSimple)
                         {
-                            udm.canvas.Graphics.DrawRectangles(udm.pen, new RectangleF[1] { rectangleF });
+                            owner.canvas.Graphics.DrawRectangles(owner.pen, new RectangleF[1] { rectangleF });
                         }
                         List<PointF> list = new List<PointF>();
-                        float num5 = udm.uct.MyToScreen(udm.canvas, 80.0);
+                        float num5 = owner.view.MyToScreen(owner.canvas, 80.0);
                         float num6 = rectangleF.X;
                         float y = rectangleF.Y;
                         float height = rectangleF.Height;
@@ -177,21 +177,21 @@ namespace Canvas.MyDrawTools
                         {
                             list.Add(new PointF(num6 + (float)i * num5 + num3, (i % 2 == 0) ? y : (y + height)));
                         }
-                        udm.canvas.Graphics.DrawLines(udm.pen, list.ToArray());
+                        owner.canvas.Graphics.DrawLines(owner.pen, list.ToArray());
                         if (ls.LeafOpenWay == LeafOpenWay.固定)
                         {
                             string text = (Program.CurrentUserEntity.Parameters.cc_vipCustomer == 12) ? "FIXED" : "纱固定";
-                            SizeF sizeF = udm.canvas.Graphics.MeasureString(text, udm.font);
-                            udm.canvas.Graphics.DrawString(text, udm.font, new SolidBrush(udm.uct.Color), rectangleF.X + rectangleF.Width / 2f - sizeF.Width / 2f, rectangleF.Y - sizeF.Height);
+                            SizeF sizeF = owner.canvas.Graphics.MeasureString(text, owner.font);
+                            owner.canvas.Graphics.DrawString(text, owner.font, new SolidBrush(owner.view.Color), rectangleF.X + rectangleF.Width / 2f - sizeF.Width / 2f, rectangleF.Y - sizeF.Height);
                         }
                         // The left edge is passed through MyToScreen twice and has cptr.X added
                         // twice, so these outline points do not match the drawn rectangle unless
                         // the scale is 1 and cptr.X is 0.
-                        udm.points.Add(new PointF(udm.cptr.X + udm.uct.MyToScreen(udm.canvas, udm.cptr.X + udm.uct.MyToScreen(udm.canvas, (float)((double)ls.P1.X - (double)udm.leftX)) + num3), udm.cpt.Y + num2));
-                        udm.points.Add(new PointF(udm.cptr.X + udm.uct.MyToScreen(udm.canvas, udm.cptr.X + udm.uct.MyToScreen(udm.canvas, (float)((double)ls.P1.X - (double)udm.leftX)) + num3) + udm.uct.MyToScreen(udm.canvas, (float)ls.TotalWidth), udm.cpt.Y + num2 + udm.uct.MyToScreen(udm.canvas, 40.0)));
+                        owner.points.Add(new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)((double)ls.P1.X - (double)owner.leftX)) + num3), owner.cpt.Y + num2));
+                        owner.points.Add(new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)((double)ls.P1.X - (double)owner.leftX)) + num3) + owner.view.MyToScreen(owner.canvas, (float)ls.TotalWidth), owner.cpt.Y + num2 + owner.view.MyToScreen(owner.canvas, 40.0)));
                         list.ForEach(delegate(PointF p)
                         {
-                            udm.points.Add(p);
+                            owner.points.Add(p);
                         });
                         if (Program.CurrentUserEntity.Parameters.cc_showTopViewHandle)
                         {
@@ -199,8 +199,8 @@ namespace Canvas.MyDrawTools
                             // The index comes from ScreenLeafs but is used to look up LeafWindows,
                             // so a screen leaf is paired with the glass leaf at the same position
                             // plus one.
-                            udm.uct._CalcLeafAddonIsCollusion(ls, (s.LeafWindows.Count > num10) ? s.LeafWindows[num10] : null);
-                            udm.uct.DrawLeftRightHandleShape(udm.canvas, new UnitPoint(udm.uct.m_p1.X + ls.P1.X - udm.leftX, udm.uct.m_p1.Y - 100.0), ls, udm.unitrect, s.ScreenLeafs.IndexOf(ls));
+                            owner.view._CalcLeafAddonIsCollusion(ls, (s.LeafWindows.Count > num10) ? s.LeafWindows[num10] : null);
+                            owner.view.DrawLeftRightHandleShape(owner.canvas, new UnitPoint(owner.view.m_p1.X + ls.P1.X - owner.leftX, owner.view.m_p1.Y - 100.0), ls, owner.unitrect, s.ScreenLeafs.IndexOf(ls));
                         }
                     });
                 }
@@ -220,14 +220,14 @@ namespace Canvas.MyDrawTools
                 {
                     // Tracks are not mirrored here even when the inside is at the top, unlike the
                     // screen leaves drawn inside DrawSash.
-                    float num = udm.uct.MyToScreen(udm.canvas, (float)(-80.0 + (double)((float)ls.TrackNo * depth)));
-                    RectangleF rectangleF = new RectangleF(udm.cptr.X + udm.uct.MyToScreen(udm.canvas, (float)((double)ls.P1.X - (double)udm.leftX)), udm.cpt.Y + num, udm.uct.MyToScreen(udm.canvas, (float)ls.TotalWidth), udm.uct.MyToScreen(udm.canvas, 40.0));
+                    float num = owner.view.MyToScreen(owner.canvas, (float)(-80.0 + (double)((float)ls.TrackNo * depth)));
+                    RectangleF rectangleF = new RectangleF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)((double)ls.P1.X - (double)owner.leftX)), owner.cpt.Y + num, owner.view.MyToScreen(owner.canvas, (float)ls.TotalWidth), owner.view.MyToScreen(owner.canvas, 40.0));
                     if (!Program.CurrentUserEntity.Parameters.cc_topviewShowSimple)
                     {
-                        udm.canvas.Graphics.DrawRectangles(udm.pen, new RectangleF[1] { rectangleF });
+                        owner.canvas.Graphics.DrawRectangles(owner.pen, new RectangleF[1] { rectangleF });
                     }
                     List<PointF> list = new List<PointF>();
-                    float num2 = udm.uct.MyToScreen(udm.canvas, 80.0);
+                    float num2 = owner.view.MyToScreen(owner.canvas, 80.0);
                     float num3 = rectangleF.X;
                     float y = rectangleF.Y;
                     float height = rectangleF.Height;
@@ -239,31 +239,31 @@ namespace Canvas.MyDrawTools
                     {
                         list.Add(new PointF(num3 + (float)i * num2, (i % 2 == 0) ? y : (y + height)));
                     }
-                    udm.canvas.Graphics.DrawLines(udm.pen, list.ToArray());
+                    owner.canvas.Graphics.DrawLines(owner.pen, list.ToArray());
                     if (ls.LeafOpenWay == LeafOpenWay.固定)
                     {
                         string text = (Program.CurrentUserEntity.Parameters.cc_vipCustomer == 12) ? "FIXED" : "固定";
-                        SizeF sizeF = udm.canvas.Graphics.MeasureString(text, udm.font);
-                        udm.canvas.Graphics.DrawString(text, udm.font, new SolidBrush(udm.uct.Color), rectangleF.X + rectangleF.Width / 2f - sizeF.Width / 2f, rectangleF.Y - sizeF.Height);
+                        SizeF sizeF = owner.canvas.Graphics.MeasureString(text, owner.font);
+                        owner.canvas.Graphics.DrawString(text, owner.font, new SolidBrush(owner.view.Color), rectangleF.X + rectangleF.Width / 2f - sizeF.Width / 2f, rectangleF.Y - sizeF.Height);
                     }
-                    udm.points.Add(new PointF(udm.cptr.X + udm.uct.MyToScreen(udm.canvas, (float)((double)ls.P1.X - (double)udm.leftX)), udm.cpt.Y + num));
-                    udm.points.Add(new PointF(udm.cptr.X + udm.uct.MyToScreen(udm.canvas, (float)((double)ls.P1.X - (double)udm.leftX)) + udm.uct.MyToScreen(udm.canvas, (float)ls.TotalWidth), udm.cpt.Y + num + udm.uct.MyToScreen(udm.canvas, 40.0)));
+                    owner.points.Add(new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)((double)ls.P1.X - (double)owner.leftX)), owner.cpt.Y + num));
+                    owner.points.Add(new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)((double)ls.P1.X - (double)owner.leftX)) + owner.view.MyToScreen(owner.canvas, (float)ls.TotalWidth), owner.cpt.Y + num + owner.view.MyToScreen(owner.canvas, 40.0)));
                     list.ForEach(delegate(PointF p)
                     {
-                        udm.points.Add(p);
+                        owner.points.Add(p);
                     });
                 }
 
                 public void AddPoint(PointF p)
                 {
-                    udm.points.Add(p);
+                    owner.points.Add(p);
                 }
 
                 internal sealed class OpenWayMatcher
                 {
-                    public TopView.bka.bkb sashScope;
+                    public TopView.FrameScope.SashScope sashScope;
 
-                    public TopView.bka owner;
+                    public TopView.FrameScope owner;
 
                     public Leaf lf;
 
@@ -280,9 +280,9 @@ namespace Canvas.MyDrawTools
 
                 internal sealed class SashLeafDrawer
                 {
-                    public TopView.bka.bkb sashScope;
+                    public TopView.FrameScope.SashScope sashScope;
 
-                    public TopView.bka owner;
+                    public TopView.FrameScope owner;
 
                     public int maxTrackNo;
 
@@ -296,45 +296,45 @@ namespace Canvas.MyDrawTools
                     public void DrawLeafWindow(LeafWindow lf)
                     {
                         int trackNo = lf.TrackNo;
-                        if (owner.uct.InsideAtTop)
+                        if (owner.view.InsideAtTop)
                         {
                             trackNo = maxTrackNo - trackNo;
                         }
                         if (Program.CurrentUserEntity.Parameters.cc_topviewShowSimple)
                         {
-                            float offsetY = owner.uct.MyToScreen(owner.canvas, -80.0 + trackNo * depth);
-                            float shift = owner.uct.MyToScreen(owner.canvas, lf.IsLeftOpen ? 0f : 6f);
-                            PointF start = new PointF(owner.cptr.X + owner.uct.MyToScreen(owner.canvas, lf.P1.X - owner.leftX) + shift, owner.cpt.Y + offsetY);
-                            PointF end = new PointF(start.X + owner.uct.MyToScreen(owner.canvas, lf.TotalWidth) + shift, owner.cpt.Y + offsetY);
+                            float offsetY = owner.view.MyToScreen(owner.canvas, -80.0 + trackNo * depth);
+                            float shift = owner.view.MyToScreen(owner.canvas, lf.IsLeftOpen ? 0f : 6f);
+                            PointF start = new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, lf.P1.X - owner.leftX) + shift, owner.cpt.Y + offsetY);
+                            PointF end = new PointF(start.X + owner.view.MyToScreen(owner.canvas, lf.TotalWidth) + shift, owner.cpt.Y + offsetY);
                             owner.canvas.Graphics.DrawLine(owner.pen, start.X, start.Y, end.X, end.Y);
                             if (lf.LeafOpenWay == LeafOpenWay.固定)
                             {
                                 string label = (Program.CurrentUserEntity.Parameters.cc_vipCustomer == 12) ? "FIXED" : "玻固定";
                                 SizeF labelSize = owner.canvas.Graphics.MeasureString(label, owner.font);
-                                owner.canvas.Graphics.DrawString(label, owner.font, new SolidBrush(owner.uct.Color), (start.X + end.X) / 2f - labelSize.Width / 2f, end.Y - labelSize.Height);
+                                owner.canvas.Graphics.DrawString(label, owner.font, new SolidBrush(owner.view.Color), (start.X + end.X) / 2f - labelSize.Width / 2f, end.Y - labelSize.Height);
                             }
                             owner.points.Add(start);
                             owner.points.Add(end);
                         }
                         else
                         {
-                            float offsetY = owner.uct.MyToScreen(owner.canvas, -80.0 + trackNo * 52);
-                            RectangleF leafRect = new RectangleF(owner.cptr.X + owner.uct.MyToScreen(owner.canvas, lf.P1.X - owner.leftX), owner.cpt.Y + offsetY, owner.uct.MyToScreen(owner.canvas, lf.TotalWidth), owner.uct.MyToScreen(owner.canvas, 40.0));
+                            float offsetY = owner.view.MyToScreen(owner.canvas, -80.0 + trackNo * 52);
+                            RectangleF leafRect = new RectangleF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, lf.P1.X - owner.leftX), owner.cpt.Y + offsetY, owner.view.MyToScreen(owner.canvas, lf.TotalWidth), owner.view.MyToScreen(owner.canvas, 40.0));
                             owner.canvas.Graphics.DrawRectangles(owner.pen, new RectangleF[] { leafRect });
                             if (lf.LeafOpenWay == LeafOpenWay.固定)
                             {
                                 string label = (Program.CurrentUserEntity.Parameters.cc_vipCustomer == 12) ? "FIXED" : "玻固定";
                                 SizeF labelSize = owner.canvas.Graphics.MeasureString(label, owner.font);
-                                owner.canvas.Graphics.DrawString(label, owner.font, new SolidBrush(owner.uct.Color), leafRect.X + leafRect.Width / 2f - labelSize.Width / 2f, leafRect.Y - labelSize.Height);
+                                owner.canvas.Graphics.DrawString(label, owner.font, new SolidBrush(owner.view.Color), leafRect.X + leafRect.Width / 2f - labelSize.Width / 2f, leafRect.Y - labelSize.Height);
                             }
-                            owner.points.Add(new PointF(owner.cptr.X + owner.uct.MyToScreen(owner.canvas, lf.P1.X - owner.leftX), owner.cpt.Y + offsetY));
-                            owner.points.Add(new PointF(owner.cptr.X + owner.uct.MyToScreen(owner.canvas, lf.P1.X - owner.leftX + owner.uct.MyToScreen(owner.canvas, lf.TotalWidth)), owner.cpt.Y + offsetY + owner.uct.MyToScreen(owner.canvas, 40.0)));
+                            owner.points.Add(new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, lf.P1.X - owner.leftX), owner.cpt.Y + offsetY));
+                            owner.points.Add(new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, lf.P1.X - owner.leftX + owner.view.MyToScreen(owner.canvas, lf.TotalWidth)), owner.cpt.Y + offsetY + owner.view.MyToScreen(owner.canvas, 40.0)));
                         }
                         if (lf.LeafOpenWay != LeafOpenWay.固定 && Program.CurrentUserEntity.Parameters.cc_showTopViewHandle)
                         {
                             int nextIndex = s.LeafWindows.IndexOf(lf) + 1;
-                            owner.uct._CalcLeafAddonIsCollusion(lf, (s.LeafWindows.Count > nextIndex) ? s.LeafWindows[nextIndex] : null);
-                            owner.uct.DrawLeftRightHandleShape(owner.canvas, new UnitPoint(owner.uct.m_p1.X + lf.P1.X - owner.leftX, owner.uct.m_p1.Y - 100.0), lf, owner.unitrect, s.LeafWindows.IndexOf(lf));
+                            owner.view._CalcLeafAddonIsCollusion(lf, (s.LeafWindows.Count > nextIndex) ? s.LeafWindows[nextIndex] : null);
+                            owner.view.DrawLeftRightHandleShape(owner.canvas, new UnitPoint(owner.view.m_p1.X + lf.P1.X - owner.leftX, owner.view.m_p1.Y - 100.0), lf, owner.unitrect, s.LeafWindows.IndexOf(lf));
                         }
                     }
 
@@ -344,22 +344,22 @@ namespace Canvas.MyDrawTools
                     /// </summary>
                     public void DrawScreenLeaf(ScreenLeaf ls)
                     {
-                        owner.uct.sashInnerPositionHeight = new Dictionary<int, float>();
-                        owner.uct.sashOuterPositionHeight = new Dictionary<int, float>();
+                        owner.view.sashInnerPositionHeight = new Dictionary<int, float>();
+                        owner.view.sashOuterPositionHeight = new Dictionary<int, float>();
                         int trackNo = ls.TrackNo;
-                        if (owner.uct.InsideAtTop)
+                        if (owner.view.InsideAtTop)
                         {
                             trackNo = maxTrackNo - trackNo;
                         }
-                        float offsetY = owner.uct.MyToScreen(owner.canvas, -80.0 + trackNo * depth);
-                        float shift = owner.uct.MyToScreen(owner.canvas, ls.IsLeftOpen ? 0f : 6f);
-                        RectangleF leafRect = new RectangleF(owner.cptr.X + owner.uct.MyToScreen(owner.canvas, ls.P1.X - owner.leftX) + shift, owner.cpt.Y + offsetY, owner.uct.MyToScreen(owner.canvas, ls.TotalWidth), owner.uct.MyToScreen(owner.canvas, 40.0));
+                        float offsetY = owner.view.MyToScreen(owner.canvas, -80.0 + trackNo * depth);
+                        float shift = owner.view.MyToScreen(owner.canvas, ls.IsLeftOpen ? 0f : 6f);
+                        RectangleF leafRect = new RectangleF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, ls.P1.X - owner.leftX) + shift, owner.cpt.Y + offsetY, owner.view.MyToScreen(owner.canvas, ls.TotalWidth), owner.view.MyToScreen(owner.canvas, 40.0));
                         if (!Program.CurrentUserEntity.Parameters.cc_topviewShowSimple)
                         {
                             owner.canvas.Graphics.DrawRectangles(owner.pen, new RectangleF[] { leafRect });
                         }
                         List<PointF> zigzag = new List<PointF>();
-                        float step = owner.uct.MyToScreen(owner.canvas, 80.0);
+                        float step = owner.view.MyToScreen(owner.canvas, 80.0);
                         // A leaf narrower than one step leaves the zigzag with a single point,
                         // which is fewer than DrawLines accepts.
                         float stepCount = leafRect.Width / step;
@@ -376,13 +376,13 @@ namespace Canvas.MyDrawTools
                         {
                             string label = (Program.CurrentUserEntity.Parameters.cc_vipCustomer == 12) ? "FIXED" : "纱固定";
                             SizeF labelSize = owner.canvas.Graphics.MeasureString(label, owner.font);
-                            owner.canvas.Graphics.DrawString(label, owner.font, new SolidBrush(owner.uct.Color), leafRect.X + leafRect.Width / 2f - labelSize.Width / 2f, leafRect.Y - labelSize.Height);
+                            owner.canvas.Graphics.DrawString(label, owner.font, new SolidBrush(owner.view.Color), leafRect.X + leafRect.Width / 2f - labelSize.Width / 2f, leafRect.Y - labelSize.Height);
                         }
                         // Same doubled conversion as in DrawSash; kept as is so both drawing paths
                         // record the same points.
-                        float left = owner.cptr.X + owner.uct.MyToScreen(owner.canvas, owner.cptr.X + owner.uct.MyToScreen(owner.canvas, ls.P1.X - owner.leftX) + shift);
+                        float left = owner.cptr.X + owner.view.MyToScreen(owner.canvas, owner.cptr.X + owner.view.MyToScreen(owner.canvas, ls.P1.X - owner.leftX) + shift);
                         owner.points.Add(new PointF(left, owner.cpt.Y + offsetY));
-                        owner.points.Add(new PointF(left + owner.uct.MyToScreen(owner.canvas, ls.TotalWidth), owner.cpt.Y + offsetY + owner.uct.MyToScreen(owner.canvas, 40.0)));
+                        owner.points.Add(new PointF(left + owner.view.MyToScreen(owner.canvas, ls.TotalWidth), owner.cpt.Y + offsetY + owner.view.MyToScreen(owner.canvas, 40.0)));
                         zigzag.ForEach(delegate(PointF p)
                         {
                             owner.points.Add(p);
@@ -390,8 +390,8 @@ namespace Canvas.MyDrawTools
                         if (Program.CurrentUserEntity.Parameters.cc_showTopViewHandle)
                         {
                             int nextIndex = s.ScreenLeafs.IndexOf(ls) + 1;
-                            owner.uct._CalcLeafAddonIsCollusion(ls, (s.LeafWindows.Count > nextIndex) ? s.LeafWindows[nextIndex] : null);
-                            owner.uct.DrawLeftRightHandleShape(owner.canvas, new UnitPoint(owner.uct.m_p1.X + ls.P1.X - owner.leftX, owner.uct.m_p1.Y - 100.0), ls, owner.unitrect, s.ScreenLeafs.IndexOf(ls));
+                            owner.view._CalcLeafAddonIsCollusion(ls, (s.LeafWindows.Count > nextIndex) ? s.LeafWindows[nextIndex] : null);
+                            owner.view.DrawLeftRightHandleShape(owner.canvas, new UnitPoint(owner.view.m_p1.X + ls.P1.X - owner.leftX, owner.view.m_p1.Y - 100.0), ls, owner.unitrect, s.ScreenLeafs.IndexOf(ls));
                         }
                     }
 
@@ -404,9 +404,9 @@ namespace Canvas.MyDrawTools
 
             internal sealed class CornerFilter
             {
-                public TopView.bka.bkb sashScope;
+                public TopView.FrameScope.SashScope sashScope;
 
-                public TopView.bka owner;
+                public TopView.FrameScope owner;
 
                 public Corner corner;
 
@@ -423,11 +423,11 @@ namespace Canvas.MyDrawTools
                 public FoldLeaf firstFoldLeaf;
             }
 
-            internal sealed partial class bkg
+            internal sealed partial class FoldLeafDrawer
             {
-                public TopView.bka.FoldLeafScope foldScope;
-                public TopView.bka.bkb sashScope;
-                public TopView.bka owner;
+                public TopView.FrameScope.FoldLeafScope foldScope;
+                public TopView.FrameScope.SashScope sashScope;
+                public TopView.FrameScope owner;
                 public bool isDrawToInner;
                 public List<LeafWindow> reverseRightLeafs;
 
@@ -444,40 +444,40 @@ namespace Canvas.MyDrawTools
                     float sin = (float)Math.Sin(num * 3.1415926535897931 / 180.0);
                     // Horizontal run of a tilted leaf: width times cos 60, so a 600-unit leaf
                     // covers 300 units across.
-                    float num4 = owner.uct.MyToScreen(owner.canvas, (float)lf.TotalWidth) * cos;
+                    float num4 = owner.view.MyToScreen(owner.canvas, (float)lf.TotalWidth) * cos;
                     float num5 = num4;
                     // Vertical rise is width times sin 60, about 520 units for a 600-unit leaf; it
                     // is negative when the open-way description contains the inward mark for doors
                     // or the outward mark for windows.
-                    num4 = description.Contains(this.owner.isdoor ? "内" : "外") ? (-(owner.uct.MyToScreen(owner.canvas, (float)lf.TotalWidth) * sin)) : (owner.uct.MyToScreen(owner.canvas, (float)lf.TotalWidth) * sin);
-                    float num8 = owner.uct.MyToScreen(owner.canvas, 40f);
+                    num4 = description.Contains(this.owner.isdoor ? "内" : "外") ? (-(owner.view.MyToScreen(owner.canvas, (float)lf.TotalWidth) * sin)) : (owner.view.MyToScreen(owner.canvas, (float)lf.TotalWidth) * sin);
+                    float num8 = owner.view.MyToScreen(owner.canvas, 40f);
                     float num9 = description.Contains(this.owner.isdoor ? "内" : "外") ? (-num8) : num8;
                     num8 *= 2.0f * cos;
-                    float sourQuatre = owner.uct.MyToScreen(owner.canvas, 40f);
+                    float sourQuatre = owner.view.MyToScreen(owner.canvas, 40f);
                     float num11 = description.Contains(this.owner.isdoor ? "内" : "外") ? sourQuatre : (-sourQuatre);
                     // The panel thickness of 40 units is turned into a sideways offset of 40 / cos
                     // * sin, about 69 units at 60 degrees, which slants the far edge of the panel.
                     sourQuatre = (sourQuatre / cos) * sin;
                     // Leaves folding the other way start 40 units lower so the panel thickness
                     // stays on the same side of the base line.
-                    float leftHeight = description.Contains(this.owner.isdoor ? "内" : "外") ? owner.uct.MyToScreen(owner.canvas, 0f) : owner.uct.MyToScreen(owner.canvas, 40f);
-                    PointF pf = new PointF(owner.cptr.X + owner.uct.MyToScreen(owner.canvas, (float)lf.P1.X), owner.cpt.Y + leftHeight);
+                    float leftHeight = description.Contains(this.owner.isdoor ? "内" : "外") ? owner.view.MyToScreen(owner.canvas, 0f) : owner.view.MyToScreen(owner.canvas, 40f);
+                    PointF pf = new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)lf.P1.X), owner.cpt.Y + leftHeight);
                     PointF mirrorP = new PointF(pf.X + num5, pf.Y + num4);
                     int index = foldScope.firstFoldLeaf.LeftLeafs.IndexOf(lf);
                     // Each leaf starts after the horizontal runs of all leaves before it in
                     // LeftLeafs; a leaf missing from that list gives index -1, and Take(-1) yields
                     // nothing, so its offset is 0.
-                    float OffsetX = foldScope.firstFoldLeaf.LeftLeafs.Take(index).Sum(o => owner.uct.MyToScreen(owner.canvas, (float)o.TotalWidth) * cos);
+                    float OffsetX = foldScope.firstFoldLeaf.LeftLeafs.Take(index).Sum(o => owner.view.MyToScreen(owner.canvas, (float)o.TotalWidth) * cos);
                     if (isDrawToInner)
                     {
-                        pf = new PointF(owner.cptr.X + OffsetX + owner.uct.MyToScreen(owner.canvas, (float)foldScope.firstFoldLeaf.P1.X), owner.cpt.Y + leftHeight);
+                        pf = new PointF(owner.cptr.X + OffsetX + owner.view.MyToScreen(owner.canvas, (float)foldScope.firstFoldLeaf.P1.X), owner.cpt.Y + leftHeight);
                         mirrorP = new PointF(pf.X + num5, pf.Y + num4);
                     }
                     else
                     {
                         // Alternate leaves start at the far end of their run and draw back, so
                         // each leaf meets the previous one at a shared hinge point.
-                        pf = new PointF(owner.cptr.X + OffsetX + num5 + owner.uct.MyToScreen(owner.canvas, (float)foldScope.firstFoldLeaf.P1.X), owner.cpt.Y + leftHeight);
+                        pf = new PointF(owner.cptr.X + OffsetX + num5 + owner.view.MyToScreen(owner.canvas, (float)foldScope.firstFoldLeaf.P1.X), owner.cpt.Y + leftHeight);
                         mirrorP = new PointF(pf.X - num5, pf.Y + num4);
                     }
                     isDrawToInner = !isDrawToInner;
@@ -487,21 +487,21 @@ namespace Canvas.MyDrawTools
                     {
                         // leftX is taken off at drawing time here, while the points kept in
                         // owner.points still include it.
-                        owner.canvas.Graphics.DrawLine(owner.pen, pf.X - owner.uct.MyToScreen(owner.canvas, owner.leftX), pf.Y, mirrorP.X - owner.uct.MyToScreen(owner.canvas, owner.leftX), mirrorP.Y);
+                        owner.canvas.Graphics.DrawLine(owner.pen, pf.X - owner.view.MyToScreen(owner.canvas, owner.leftX), pf.Y, mirrorP.X - owner.view.MyToScreen(owner.canvas, owner.leftX), mirrorP.Y);
                         // The pen's dash style is reset to solid after the simple line so later
                         // drawing does not inherit a dashed style.
                         owner.pen.DashStyle = DashStyle.Solid;
                         return;
                     }
-                    owner.canvas.Graphics.DrawLine(owner.pen, pf.X - owner.uct.MyToScreen(owner.canvas, owner.leftX), pf.Y, mirrorP.X - owner.uct.MyToScreen(owner.canvas, owner.leftX), mirrorP.Y);
+                    owner.canvas.Graphics.DrawLine(owner.pen, pf.X - owner.view.MyToScreen(owner.canvas, owner.leftX), pf.Y, mirrorP.X - owner.view.MyToScreen(owner.canvas, owner.leftX), mirrorP.Y);
                     PointF pointF = new PointF(mirrorP.X, mirrorP.Y);
                     // The remaining three lines close a parallelogram of panel thickness behind
                     // the fold line.
                     PointF pointF2 = new PointF(pointF.X + sourQuatre, pointF.Y + num11);
-                    owner.canvas.Graphics.DrawLine(owner.pen, pointF.X - owner.uct.MyToScreen(owner.canvas, owner.leftX), pointF.Y, pointF2.X - owner.uct.MyToScreen(owner.canvas, owner.leftX), pointF2.Y);
+                    owner.canvas.Graphics.DrawLine(owner.pen, pointF.X - owner.view.MyToScreen(owner.canvas, owner.leftX), pointF.Y, pointF2.X - owner.view.MyToScreen(owner.canvas, owner.leftX), pointF2.Y);
                     PointF pointF3 = new PointF(pf.X + sourQuatre, pf.Y + num11);
-                    owner.canvas.Graphics.DrawLine(owner.pen, pointF2.X - owner.uct.MyToScreen(owner.canvas, owner.leftX), pointF2.Y, pointF3.X - owner.uct.MyToScreen(owner.canvas, owner.leftX), pointF3.Y);
-                    owner.canvas.Graphics.DrawLine(owner.pen, pointF3.X - owner.uct.MyToScreen(owner.canvas, owner.leftX), pointF3.Y, pf.X - owner.uct.MyToScreen(owner.canvas, owner.leftX), pf.Y);
+                    owner.canvas.Graphics.DrawLine(owner.pen, pointF2.X - owner.view.MyToScreen(owner.canvas, owner.leftX), pointF2.Y, pointF3.X - owner.view.MyToScreen(owner.canvas, owner.leftX), pointF3.Y);
+                    owner.canvas.Graphics.DrawLine(owner.pen, pointF3.X - owner.view.MyToScreen(owner.canvas, owner.leftX), pointF3.Y, pf.X - owner.view.MyToScreen(owner.canvas, owner.leftX), pf.Y);
                 }
             }
         }
