@@ -440,8 +440,8 @@ namespace Canvas.MyDrawTools
                 {
                     string description = lf.LeafOpenWay.GetDescription(false);
                     double num = 60f;
-                    float cos = (float)Math.Cos(num * 3.1415926535897931 / 180.0);
-                    float sin = (float)Math.Sin(num * 3.1415926535897931 / 180.0);
+                    float cos = (float)Math.Cos(num * Math.PI / 180.0);
+                    float sin = (float)Math.Sin(num * Math.PI / 180.0);
                     // Horizontal run of a tilted leaf: width times cos 60, so a 600-unit leaf
                     // covers 300 units across.
                     float num4 = owner.view.MyToScreen(owner.canvas, (float)lf.TotalWidth) * cos;
