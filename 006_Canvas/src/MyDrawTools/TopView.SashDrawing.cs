@@ -38,7 +38,7 @@ namespace Canvas.MyDrawTools
                     // The hotspot spans the sash width and all tracks: (MaxTrackNo + 1) tracks of
                     // depth plus 10 units between each pair, e.g. 3 tracks at depth 40 give 3*40 +
                     // 2*10 = 140 units.
-                    RectangleF rect = new RectangleF((float)owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)Math.Abs(s.LeafWindows[0].Left)), (float)owner.cptr.Y - owner.view.MyToScreen(owner.canvas, 80.0), owner.view.MyToScreen(owner.canvas, s.TotalWidth), owner.view.MyToScreen(owner.canvas, (float)((s.MaxTrackNo + 1) * depth + s.MaxTrackNo * 10)));
+                    RectangleF rect = new RectangleF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)Math.Abs(s.LeafWindows[0].Left)), owner.cptr.Y - owner.view.MyToScreen(owner.canvas, 80.0), owner.view.MyToScreen(owner.canvas, s.TotalWidth), owner.view.MyToScreen(owner.canvas, (float)((s.MaxTrackNo + 1) * depth + s.MaxTrackNo * 10)));
                     // The rectangle is the dictionary key, so redrawing the same sash at the same
                     // place keeps the first entry instead of throwing on a duplicate key.
                     if (!owner.view._dimSashHotspots.ContainsKey(rect))
@@ -71,7 +71,7 @@ namespace Canvas.MyDrawTools
                             // Simple mode spaces tracks by depth starting 80 units above the
                             // centre line; the box mode below uses a fixed 52-unit pitch instead,
                             // so the two modes place the same track at different heights.
-                            num2 = owner.view.MyToScreen(owner.canvas, (float)(-80.0 + (double)((float)num * depth)));
+                            num2 = owner.view.MyToScreen(owner.canvas, (float)(-80.0 + num * depth));
                             num3 = 0f;
                             if (lf.IsLeftOpen)
                             {
@@ -84,7 +84,7 @@ namespace Canvas.MyDrawTools
                                 num3 = 6f;
                             }
                             num3 = owner.view.MyToScreen(owner.canvas, num3);
-                            pointF = new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)((double)lf.P1.X - (double)owner.leftX)) + num3, owner.cpt.Y + num2);
+                            pointF = new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)(lf.P1.X - owner.leftX)) + num3, owner.cpt.Y + num2);
                             // The shift is applied to both ends, once through pointF.X and once
                             // more here, so the end point moves by twice the shift while the start
                             // moves by one.
@@ -105,8 +105,8 @@ namespace Canvas.MyDrawTools
                         {
                             // Box mode uses a fixed 52-unit track pitch with a 40-unit box height,
                             // leaving a 12-unit gap between tracks regardless of depth.
-                            num5 = owner.view.MyToScreen(owner.canvas, (float)(-80.0 + (double)((float)num * 52.0)));
-                            rectangleF = new RectangleF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)((double)lf.P1.X - (double)owner.leftX)), owner.cpt.Y + num5, owner.view.MyToScreen(owner.canvas, (float)lf.TotalWidth), owner.view.MyToScreen(owner.canvas, 40.0));
+                            num5 = owner.view.MyToScreen(owner.canvas, (float)(-80.0 + num * 52.0));
+                            rectangleF = new RectangleF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)(lf.P1.X - owner.leftX)), owner.cpt.Y + num5, owner.view.MyToScreen(owner.canvas, (float)lf.TotalWidth), owner.view.MyToScreen(owner.canvas, 40.0));
                             owner.canvas.Graphics.DrawRectangles(owner.pen, new RectangleF[1] { rectangleF });
                             if (lf.LeafOpenWay == LeafOpenWay.固定)
                             {
@@ -115,7 +115,7 @@ namespace Canvas.MyDrawTools
                                 owner.canvas.Graphics.DrawString(text3, owner.font, new SolidBrush(owner.view.Color), rectangleF.X + rectangleF.Width / 2f - sizeF2.Width / 2f, rectangleF.Y - sizeF2.Height);
                             }
                             owner.points.Add(new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)(lf.P1.X - owner.leftX)), owner.cpt.Y + num5));
-                            owner.points.Add(new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)((double)(lf.P1.X - owner.leftX) + (double)owner.view.MyToScreen(owner.canvas, (float)lf.TotalWidth))), owner.cpt.Y + num5 + owner.view.MyToScreen(owner.canvas, 40.0)));
+                            owner.points.Add(new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)(lf.P1.X - owner.leftX + owner.view.MyToScreen(owner.canvas, (float)lf.TotalWidth))), owner.cpt.Y + num5 + owner.view.MyToScreen(owner.canvas, 40.0)));
                         }
                         // Handles are drawn only for opening leaves and only when the handle
                         // option is on.
@@ -141,7 +141,7 @@ namespace Canvas.MyDrawTools
                         {
                             num = maxTrackNo - num;
                         }
-                        float num2 = owner.view.MyToScreen(owner.canvas, (float)(-80.0 + (double)((float)num * depth)));
+                        float num2 = owner.view.MyToScreen(owner.canvas, (float)(-80.0 + num * depth));
                         float num3 = 0f;
                         if (ls.IsLeftOpen)
                         {
@@ -152,7 +152,7 @@ namespace Canvas.MyDrawTools
                             num3 = 6f;
                         }
                         num3 = owner.view.MyToScreen(owner.canvas, num3);
-                        RectangleF rectangleF = new RectangleF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)((double)ls.P1.X - (double)owner.leftX)) + num3, owner.cpt.Y + num2, owner.view.MyToScreen(owner.canvas, (float)ls.TotalWidth), owner.view.MyToScreen(owner.canvas, 40.0));
+                        RectangleF rectangleF = new RectangleF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)(ls.P1.X - owner.leftX)) + num3, owner.cpt.Y + num2, owner.view.MyToScreen(owner.canvas, (float)ls.TotalWidth), owner.view.MyToScreen(owner.canvas, 40.0));
                         if (!Program.CurrentUserEntity.Parameters.cc_topviewShowSimple)
                         {
                             owner.canvas.Graphics.DrawRectangles(owner.pen, new RectangleF[1] { rectangleF });
@@ -173,9 +173,9 @@ namespace Canvas.MyDrawTools
                         // top and bottom edge of the leaf box; with a 400-unit-wide leaf the ratio
                         // is 5, so vertices are added for i = 1..4 and the last segment stops
                         // short of the right edge.
-                        for (int i = 1; (float)i < num9; i++)
+                        for (int i = 1; i < num9; i++)
                         {
-                            list.Add(new PointF(num6 + (float)i * num5 + num3, (i % 2 == 0) ? y : (y + height)));
+                            list.Add(new PointF(num6 + i * num5 + num3, (i % 2 == 0) ? y : (y + height)));
                         }
                         owner.canvas.Graphics.DrawLines(owner.pen, list.ToArray());
                         if (ls.LeafOpenWay == LeafOpenWay.固定)
@@ -187,8 +187,8 @@ namespace Canvas.MyDrawTools
                         // The left edge is passed through MyToScreen twice and has cptr.X added
                         // twice, so these outline points do not match the drawn rectangle unless
                         // the scale is 1 and cptr.X is 0.
-                        owner.points.Add(new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)((double)ls.P1.X - (double)owner.leftX)) + num3), owner.cpt.Y + num2));
-                        owner.points.Add(new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)((double)ls.P1.X - (double)owner.leftX)) + num3) + owner.view.MyToScreen(owner.canvas, (float)ls.TotalWidth), owner.cpt.Y + num2 + owner.view.MyToScreen(owner.canvas, 40.0)));
+                        owner.points.Add(new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)(ls.P1.X - owner.leftX)) + num3), owner.cpt.Y + num2));
+                        owner.points.Add(new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)(ls.P1.X - owner.leftX)) + num3) + owner.view.MyToScreen(owner.canvas, (float)ls.TotalWidth), owner.cpt.Y + num2 + owner.view.MyToScreen(owner.canvas, 40.0)));
                         list.ForEach(delegate(PointF p)
                         {
                             owner.points.Add(p);
@@ -220,8 +220,8 @@ namespace Canvas.MyDrawTools
                 {
                     // Tracks are not mirrored here even when the inside is at the top, unlike the
                     // screen leaves drawn inside DrawSash.
-                    float num = owner.view.MyToScreen(owner.canvas, (float)(-80.0 + (double)((float)ls.TrackNo * depth)));
-                    RectangleF rectangleF = new RectangleF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)((double)ls.P1.X - (double)owner.leftX)), owner.cpt.Y + num, owner.view.MyToScreen(owner.canvas, (float)ls.TotalWidth), owner.view.MyToScreen(owner.canvas, 40.0));
+                    float num = owner.view.MyToScreen(owner.canvas, (float)(-80.0 + ls.TrackNo * depth));
+                    RectangleF rectangleF = new RectangleF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)(ls.P1.X - owner.leftX)), owner.cpt.Y + num, owner.view.MyToScreen(owner.canvas, (float)ls.TotalWidth), owner.view.MyToScreen(owner.canvas, 40.0));
                     if (!Program.CurrentUserEntity.Parameters.cc_topviewShowSimple)
                     {
                         owner.canvas.Graphics.DrawRectangles(owner.pen, new RectangleF[1] { rectangleF });
@@ -235,9 +235,9 @@ namespace Canvas.MyDrawTools
                     // edges, so a 400-unit-wide leaf yields five points in total.
                     float num6 = rectangleF.Width / num2;
                     list.Add(new PointF(num3, y));
-                    for (int i = 1; (float)i < num6; i++)
+                    for (int i = 1; i < num6; i++)
                     {
-                        list.Add(new PointF(num3 + (float)i * num2, (i % 2 == 0) ? y : (y + height)));
+                        list.Add(new PointF(num3 + i * num2, (i % 2 == 0) ? y : (y + height)));
                     }
                     owner.canvas.Graphics.DrawLines(owner.pen, list.ToArray());
                     if (ls.LeafOpenWay == LeafOpenWay.固定)
@@ -246,8 +246,8 @@ namespace Canvas.MyDrawTools
                         SizeF sizeF = owner.canvas.Graphics.MeasureString(text, owner.font);
                         owner.canvas.Graphics.DrawString(text, owner.font, new SolidBrush(owner.view.Color), rectangleF.X + rectangleF.Width / 2f - sizeF.Width / 2f, rectangleF.Y - sizeF.Height);
                     }
-                    owner.points.Add(new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)((double)ls.P1.X - (double)owner.leftX)), owner.cpt.Y + num));
-                    owner.points.Add(new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)((double)ls.P1.X - (double)owner.leftX)) + owner.view.MyToScreen(owner.canvas, (float)ls.TotalWidth), owner.cpt.Y + num + owner.view.MyToScreen(owner.canvas, 40.0)));
+                    owner.points.Add(new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)(ls.P1.X - owner.leftX)), owner.cpt.Y + num));
+                    owner.points.Add(new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)(ls.P1.X - owner.leftX)) + owner.view.MyToScreen(owner.canvas, (float)ls.TotalWidth), owner.cpt.Y + num + owner.view.MyToScreen(owner.canvas, 40.0)));
                     list.ForEach(delegate(PointF p)
                     {
                         owner.points.Add(p);
