@@ -379,8 +379,7 @@ namespace AxEWDRAWLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetEntLength", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            // The control's result is cast explicitly to double before it is returned.
-            return (double) this.ocx.GetEntLength(iD);
+            return this.ocx.GetEntLength(iD);
         }
 
         public virtual double GetEntArea(int iD)
@@ -389,7 +388,7 @@ namespace AxEWDRAWLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetEntArea", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return (double) this.ocx.GetEntArea(iD);
+            return this.ocx.GetEntArea(iD);
         }
 
         public virtual double GetEntVolume(int iD)
@@ -398,7 +397,7 @@ namespace AxEWDRAWLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetEntVolume", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return (double) this.ocx.GetEntVolume(iD);
+            return this.ocx.GetEntVolume(iD);
         }
 
         public virtual bool SetEntTexture(int iD, string aTFileName, double toScaleU, double toScaleV, double toRepeatU, double toRepeatV, double originU, double originV)

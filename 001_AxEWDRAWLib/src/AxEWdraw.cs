@@ -71,9 +71,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("GetDimTxt", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            // The explicit cast fixes this method's return type at double, whatever type the
-            // interop call declares.
-            double b = (double)ocx.GetDimTxt();
+            double b = ocx.GetDimTxt();
             return b;
         }
 
@@ -950,8 +948,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("GetViewZSize", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            // The cast fixes the return type at double, as in GetDimTxt.
-            double b = (double)ocx.GetViewZSize();
+            double b = ocx.GetViewZSize();
             return b;
         }
 

@@ -255,10 +255,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ProjectPointDistance", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            // The control's result is cast explicitly to double before it is returned. If the
-            // control hands back something that cannot convert, the failure is an exception raised
-            // here, not a silent default.
-            double returnValue = ((double)(this.ocx.ProjectPointDistance(pnt1, pnt2, midpt1, midpt2, isWidth)));
+            double returnValue = this.ocx.ProjectPointDistance(pnt1, pnt2, midpt1, midpt2, isWidth);
             return returnValue;
         }
 
@@ -760,9 +757,8 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PointDistance", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            // Same explicit double cast as ProjectPointDistance. The six coordinates pass through
-            // unchanged, with no validation in this wrapper.
-            double returnValue = ((double)(this.ocx.PointDistance(spX, spY, spZ, epX, epY, epZ)));
+            // The six coordinates pass through unchanged, with no validation in this wrapper.
+            double returnValue = this.ocx.PointDistance(spX, spY, spZ, epX, epY, epZ);
             return returnValue;
         }
 

@@ -291,7 +291,7 @@ namespace CydeTo.Report
                 foreach (var de in pinpaiData.CustomerPinPaiData)
                 {
                     NtTreeListNode node = new NtTreeListNode();
-                    node.SetValue(tlcId, (int)de.id);
+                    node.SetValue(tlcId, de.id);
                     node.SetValue(tlcAgencyId, (int)de.agency_id);
                     node.SetValue(tlcName, de.name);
                     node.SetValue(tlcParentId, de.parent_id);

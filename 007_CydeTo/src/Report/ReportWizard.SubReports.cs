@@ -132,7 +132,7 @@ namespace CydeTo.Report
 		/// </summary>
 		private async void LoadReport(ReportData reportObj)
 		{
-            ((BarItem)bbiUpgrade).Visibility = reportObj != null && reportObj.is_designable ? BarItemVisibility.Always : BarItemVisibility.Never;
+            bbiUpgrade.Visibility = reportObj != null && reportObj.is_designable ? BarItemVisibility.Always : BarItemVisibility.Never;
             bbiReportDesigner.Visibility = reportObj != null && reportObj.is_designable && (Program.CurrentUserEntity.PrivilegeActionList.Any(o => o.role_id == Privilege_RoleData.DesignReportRoleId) || Program.CurrentUserEntity.IsAdmin)
                 ? BarItemVisibility.Always : BarItemVisibility.Never;
 

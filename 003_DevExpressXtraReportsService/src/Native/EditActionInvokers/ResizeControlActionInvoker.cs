@@ -13,8 +13,8 @@ namespace DevExpress.XtraReports.Service.Native.EditActionInvokers {
         protected override void ControlInvoke(XRControl control, ResizeControlAction editAction) {
             ReportUnit reportUnit = control.RootReport.ReportUnit;
             RectangleF controlBounds = control.BoundsF;
-            controlBounds.X += ConvertTo((float)(editAction.OffsetX), reportUnit);
-            controlBounds.Y += ConvertTo((float)(editAction.OffsetY), reportUnit);
+            controlBounds.X += ConvertTo(editAction.OffsetX, reportUnit);
+            controlBounds.Y += ConvertTo(editAction.OffsetY, reportUnit);
             controlBounds.Size += ConvertTo(new SizeF(editAction.WidthChange, editAction.HeightChange), reportUnit);
             ControlBoundsSetter.SetBounds(control, controlBounds, null);
         }
