@@ -29,8 +29,7 @@ namespace AxEWDRAWLib
             {
                 throw new AxHost.InvalidActiveXStateException("Prism", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.Prism(ent, high, vec);
-            return num;
+            return this.ocx.Prism(ent, high, vec);
         }
 
         public virtual int Union(int ent1, int ent2)
@@ -84,8 +83,7 @@ namespace AxEWDRAWLib
             {
                 throw new AxHost.InvalidActiveXStateException("Offset", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.Offset(offset, ent, pnt);
-            return num;
+            return this.ocx.Offset(offset, ent, pnt);
         }
 
         public virtual void ClearSelected()
@@ -130,8 +128,7 @@ namespace AxEWDRAWLib
             {
                 throw new AxHost.InvalidActiveXStateException("Wedge", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.Wedge(pnt, vec, dx, dy, dz, xmin, zmin, xmax, zmax);
-            return num;
+            return this.ocx.Wedge(pnt, vec, dx, dy, dz, xmin, zmin, xmax, zmax);
         }
 
         public virtual int Pipe(int spine, int profile)
@@ -171,8 +168,7 @@ namespace AxEWDRAWLib
             {
                 throw new AxHost.InvalidActiveXStateException("ArcOfEllipse", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.ArcOfEllipse(cen, majorradius, minorradius, startAngle, endAngle, vec);
-            return num;
+            return this.ocx.ArcOfEllipse(cen, majorradius, minorradius, startAngle, endAngle, vec);
         }
 
         /// <summary>
@@ -194,8 +190,7 @@ namespace AxEWDRAWLib
             {
                 throw new AxHost.InvalidActiveXStateException("SphereAngle", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.SphereAngle(cen, radius, angle1, angle2, angle3);
-            return num;
+            return this.ocx.SphereAngle(cen, radius, angle1, angle2, angle3);
         }
 
         public virtual int CylinderAngle(object cen, double radius, double height, double angle, object vec)
@@ -204,8 +199,7 @@ namespace AxEWDRAWLib
             {
                 throw new AxHost.InvalidActiveXStateException("CylinderAngle", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.CylinderAngle(cen, radius, height, angle, vec);
-            return num;
+            return this.ocx.CylinderAngle(cen, radius, height, angle, vec);
         }
 
         public virtual int ConeAngle(object cen, double r1, double r2, double height, double angle, object vec)
@@ -214,8 +208,7 @@ namespace AxEWDRAWLib
             {
                 throw new AxHost.InvalidActiveXStateException("ConeAngle", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.ConeAngle(cen, r1, r2, height, angle, vec);
-            return num;
+            return this.ocx.ConeAngle(cen, r1, r2, height, angle, vec);
         }
 
         public virtual int TorusAngle(object cen, double r1, double r2, double angle1, double angle2, double angle, object vec)
@@ -224,8 +217,7 @@ namespace AxEWDRAWLib
             {
                 throw new AxHost.InvalidActiveXStateException("TorusAngle", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.TorusAngle(cen, r1, r2, angle1, angle2, angle, vec);
-            return num;
+            return this.ocx.TorusAngle(cen, r1, r2, angle1, angle2, angle, vec);
         }
 
         /// <summary>

@@ -24,8 +24,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("SaveBMPWithRatio", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            Boolean b = ocx.SaveBMPWithRatio(file, width, cIndex);
-            return b;
+            return ocx.SaveBMPWithRatio(file, width, cIndex);
         }
 
         /// <summary>
@@ -71,8 +70,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("GetDimTxt", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            double b = ocx.GetDimTxt();
-            return b;
+            return ocx.GetDimTxt();
         }
 
         public virtual void SetSolidLineWidth(int width)
@@ -96,8 +94,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("Ax3Trasf", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            Boolean b = ocx.Ax3Trasf(ent, origin1, dir1, origin2, dir2, xdir2);
-            return b;
+            return ocx.Ax3Trasf(ent, origin1, dir1, origin2, dir2, xdir2);
         }
 
         /// <summary>
@@ -111,8 +108,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("Ax3Trasf2", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            Boolean b = ocx.Ax3Trasf2(ent, origin1, dir1, xdir1, origin2, dir2, xdir2);
-            return b;
+            return ocx.Ax3Trasf2(ent, origin1, dir1, xdir1, origin2, dir2, xdir2);
         }
 
         public virtual String GetDimPrePost()
@@ -122,8 +118,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("GetDimPrePost", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            String b = ocx.GetDimPrePost();
-            return b;
+            return ocx.GetDimPrePost();
         }
 
         public virtual String GetDimSufPost()
@@ -133,8 +128,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("GetDimSufPost", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            String b = ocx.GetDimSufPost();
-            return b;
+            return ocx.GetDimSufPost();
         }
 
         /// <summary>
@@ -149,8 +143,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("GetSolidBnd", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            Boolean b = ocx.GetSolidBnd(ent, ref minX, ref minY, ref minZ, ref maxX, ref maxY, ref maxZ);
-            return b;
+            return ocx.GetSolidBnd(ent, ref minX, ref minY, ref minZ, ref maxX, ref maxY, ref maxZ);
         }
 
         /// <summary>
@@ -165,8 +158,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("IsIntersectAABBs", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            Boolean b = ocx.IsIntersectAABBs(minx1, miny1, minz1, maxx1, maxy1, maxz1, minx2, miny2, minz2, maxx2, maxy2, maxz2);
-            return b;
+            return ocx.IsIntersectAABBs(minx1, miny1, minz1, maxx1, maxy1, maxz1, minx2, miny2, minz2, maxx2, maxy2, maxz2);
         }
 
         public virtual Boolean GetVecByPtOfWire(int ent, object pnt, ref double vx, ref double vy, ref double vz)
@@ -176,8 +168,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("GetVecByPtOfWire", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            Boolean b = ocx.GetVecByPtOfWire(ent, pnt, ref vx, ref vy, ref vz);
-            return b;
+            return ocx.GetVecByPtOfWire(ent, pnt, ref vx, ref vy, ref vz);
         }
 
         public virtual void SetISOLineMode(int mode)
@@ -216,8 +207,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("GetTriangleNomAndUV", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            Boolean b = ocx.GetTriangleNomAndUV(index, ref nx1, ref ny1, ref nz1, ref u1, ref v1, ref nx2, ref ny2, ref nz2, ref u2, ref v2, ref nx3, ref ny3, ref nz3, ref u3, ref v3);
-            return b;
+            return ocx.GetTriangleNomAndUV(index, ref nx1, ref ny1, ref nz1, ref u1, ref v1, ref nx2, ref ny2, ref nz2, ref u2, ref v2, ref nx3, ref ny3, ref nz3, ref u3, ref v3);
         }
 
         public virtual void HideExplode(Boolean isOn)
@@ -257,8 +247,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("GetTriangleFaceIndex", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            int b = ocx.GetTriangleFaceIndex(index);
-            return b;
+            return ocx.GetTriangleFaceIndex(index);
         }
 
         public virtual void KeepWorkPlaneDirectionView(Boolean isOn, Boolean isCenter)
@@ -278,8 +267,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("GetShpClassType", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            int b = ocx.GetShpClassType(ent);
-            return b;
+            return ocx.GetShpClassType(ent);
         }
 
         /// <summary>
@@ -293,8 +281,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("ArrayByRecangle", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            int b = ocx.ArrayByRecangle(ent, rows, cols, rdist, cdist);
-            return b;
+            return ocx.ArrayByRecangle(ent, rows, cols, rdist, cdist);
         }
 
         /// <summary>
@@ -308,8 +295,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("ArrayByPolar", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            int b = ocx.ArrayByPolar(ent, cen, num, angle, isRotate);
-            return b;
+            return ocx.ArrayByPolar(ent, cen, num, angle, isRotate);
         }
 
         /// <summary>
@@ -323,8 +309,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("GetWireFirstAndLastPt", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            Boolean b = ocx.GetWireFirstAndLastPt(ent, ref sX, ref sY, ref sz, ref ex, ref ey, ref ez);
-            return b;
+            return ocx.GetWireFirstAndLastPt(ent, ref sX, ref sY, ref sz, ref ex, ref ey, ref ez);
         }
 
         public virtual void EnableClusterLines(Boolean isOn)
@@ -408,8 +393,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("InsertGroupFromFile", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            int b = ocx.InsertGroupFromFile(name, insertpt);
-            return b;
+            return ocx.InsertGroupFromFile(name, insertpt);
         }
 
         public virtual Boolean SetGroupName(int grpid, String name)
@@ -419,8 +403,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("SetGroupName", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            Boolean b = ocx.SetGroupName(grpid, name);
-            return b;
+            return ocx.SetGroupName(grpid, name);
         }
 
         public virtual int MakeGroup(String name, object basept)
@@ -430,8 +413,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("MakeGroup", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            int b = ocx.MakeGroup(name, basept);
-            return b;
+            return ocx.MakeGroup(name, basept);
         }
 
         /// <summary>
@@ -445,8 +427,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("MakeGroupWithPlane", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            int b = ocx.MakeGroupWithPlane(name, basept, pln_org, pln_dir, pln_xdir);
-            return b;
+            return ocx.MakeGroupWithPlane(name, basept, pln_org, pln_dir, pln_xdir);
         }
 
         public virtual Boolean WriteGroup(int grpid, String filename)
@@ -456,8 +437,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("WriteGroup", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            Boolean b = ocx.WriteGroup(grpid, filename);
-            return b;
+            return ocx.WriteGroup(grpid, filename);
         }
 
         public virtual Boolean DeleteGroupDefine(String name)
@@ -467,8 +447,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("DeleteGroupDefine", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            Boolean b = ocx.DeleteGroupDefine(name);
-            return b;
+            return ocx.DeleteGroupDefine(name);
         }
 
         /// <summary>
@@ -491,8 +470,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("GetGroupInsPt", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            Boolean b = ocx.GetGroupInsPt(grpid, ref x, ref y, ref z);
-            return b;
+            return ocx.GetGroupInsPt(grpid, ref x, ref y, ref z);
         }
 
         public virtual String GetGroupName(int grpid)
@@ -502,8 +480,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("GetGroupName", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            String b = ocx.GetGroupName(grpid);
-            return b;
+            return ocx.GetGroupName(grpid);
         }
 
         public virtual Boolean IsGroup(int grpid)
@@ -513,8 +490,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("IsGroup", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            Boolean b = ocx.IsGroup(grpid);
-            return b;
+            return ocx.IsGroup(grpid);
         }
 
         public virtual Boolean SelectLang(int lng)
@@ -524,8 +500,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("SelectLang", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            Boolean b = ocx.SelectLang(lng);
-            return b;
+            return ocx.SelectLang(lng);
         }
 
         public virtual Boolean GetGroupAllIDs(int grpid)
@@ -535,8 +510,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("GetGroupAllIDs", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            Boolean b = ocx.GetGroupAllIDs(grpid);
-            return b;
+            return ocx.GetGroupAllIDs(grpid);
         }
 
         public virtual Boolean SetHotPoint(int ent, object pnt1)
@@ -546,8 +520,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("SetHotPoint", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            Boolean b = ocx.SetHotPoint(ent, pnt1);
-            return b;
+            return ocx.SetHotPoint(ent, pnt1);
         }
 
         public virtual int GetHotPointSize(int ent)
@@ -557,8 +530,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("GetHotPointSize", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            int b = ocx.GetHotPointSize(ent);
-            return b;
+            return ocx.GetHotPointSize(ent);
         }
 
         public virtual Boolean GetHotPoint(int ent, int index, ref double pX, ref double pY, ref double pZ)
@@ -568,8 +540,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("GetHotPoint", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            Boolean b = ocx.GetHotPoint(ent, index, ref pX, ref pY, ref pZ);
-            return b;
+            return ocx.GetHotPoint(ent, index, ref pX, ref pY, ref pZ);
         }
 
         public virtual int GetHotEnt()
@@ -579,8 +550,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("GetHotEnt", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            int b = ocx.GetHotEnt();
-            return b;
+            return ocx.GetHotEnt();
         }
 
         public virtual void EnableHotEntOnNotComm(Boolean isOn)
@@ -623,8 +593,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("IsUCSSameDirAx", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            Boolean b = ocx.IsUCSSameDirAx();
-            return b;
+            return ocx.IsUCSSameDirAx();
         }
 
         public virtual Boolean IsEndCommand()
@@ -634,8 +603,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("IsEndCommand", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            Boolean b = ocx.IsEndCommand();
-            return b;
+            return ocx.IsEndCommand();
         }
 
         /// <summary>
@@ -651,8 +619,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("CreateFlatText", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            int b = ocx.CreateFlatText(str, font, wx, wy, fontsize, tR, tG, tB, width, height, bR, bG, bB, eR, eG, eB, topspace, leftspace, bottomspace, rightspace, thickness);
-            return b;
+            return ocx.CreateFlatText(str, font, wx, wy, fontsize, tR, tG, tB, width, height, bR, bG, bB, eR, eG, eB, topspace, leftspace, bottomspace, rightspace, thickness);
         }
 
         public virtual Boolean SetFlatTextPos(int tID, int wx, int wy)
@@ -662,8 +629,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("SetFlatTextPos", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            Boolean b = ocx.SetFlatTextPos(tID, wx, wy);
-            return b;
+            return ocx.SetFlatTextPos(tID, wx, wy);
         }
 
         public virtual Boolean SetFlatTextWH(int tID, int width, int height)
@@ -673,8 +639,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("SetFlatTextWH", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            Boolean b = ocx.SetFlatTextWH(tID, width, height);
-            return b;
+            return ocx.SetFlatTextWH(tID, width, height);
         }
 
         public virtual Boolean SetFlatTextFont(int tID, String font, int fontsize)
@@ -684,8 +649,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("SetFlatTextFont", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            Boolean b = ocx.SetFlatTextFont(tID, font, fontsize);
-            return b;
+            return ocx.SetFlatTextFont(tID, font, fontsize);
         }
 
         /// <summary>
@@ -698,8 +662,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("SetFlatTextColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            Boolean b = ocx.SetFlatTextColor(tID, tR, tG, tB, bR, bG, bB, eR, eG, eB);
-            return b;
+            return ocx.SetFlatTextColor(tID, tR, tG, tB, bR, bG, bB, eR, eG, eB);
         }
 
         /// <summary>
@@ -713,8 +676,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("SetFlatTextBndSpace", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            Boolean b = ocx.SetFlatTextBndSpace(tID, topspace, leftspace, bottomspace, rightspace);
-            return b;
+            return ocx.SetFlatTextBndSpace(tID, topspace, leftspace, bottomspace, rightspace);
         }
 
         public virtual Boolean SetFlatTextBndThickness(int tID, int thickness)
@@ -724,8 +686,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("SetFlatTextBndThickness", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            Boolean b = ocx.SetFlatTextBndThickness(tID, thickness);
-            return b;
+            return ocx.SetFlatTextBndThickness(tID, thickness);
         }
 
         public virtual Boolean DeleteFlatText(int tID)
@@ -735,8 +696,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("DeleteFlatText", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            Boolean b = ocx.DeleteFlatText(tID);
-            return b;
+            return ocx.DeleteFlatText(tID);
         }
 
         /// <summary>
@@ -750,8 +710,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("CreateFlatLine", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            int b = ocx.CreateFlatLine(wsx, wsy, wex, wey, width, cR, cG, cB);
-            return b;
+            return ocx.CreateFlatLine(wsx, wsy, wex, wey, width, cR, cG, cB);
         }
 
         public virtual Boolean SetFlatLinePos(int tID, int wsx, int wsy, int wex, int wey)
@@ -761,8 +720,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("SetFlatLinePos", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            Boolean b = ocx.SetFlatLinePos(tID, wsx, wsy, wex, wey);
-            return b;
+            return ocx.SetFlatLinePos(tID, wsx, wsy, wex, wey);
         }
 
         public virtual Boolean SetFlatLineColor(int tID, int cR, int cG, int cB)
@@ -772,8 +730,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("SetFlatLineColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            Boolean b = ocx.SetFlatLineColor(tID, cR, cG, cB);
-            return b;
+            return ocx.SetFlatLineColor(tID, cR, cG, cB);
         }
 
         /// <summary>
@@ -787,8 +744,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("SetFlatLineWidth", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            Boolean b = ocx.SetFlatLineWidth(tID, width);
-            return b;
+            return ocx.SetFlatLineWidth(tID, width);
         }
 
         public virtual Boolean DeleteFlatLine(int tID)
@@ -798,8 +754,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("DeleteFlatLine", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            Boolean b = ocx.DeleteFlatLine(tID);
-            return b;
+            return ocx.DeleteFlatLine(tID);
         }
 
         public virtual void SetUpdateFlatImmediate(Boolean isImmediate)
@@ -822,8 +777,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("GetFlatTextWH", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            Boolean b = ocx.GetFlatTextWH(tID, ref width, ref height);
-            return b;
+            return ocx.GetFlatTextWH(tID, ref width, ref height);
         }
 
         /// <summary>
@@ -836,8 +790,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("RadiusDimension", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            int b = ocx.RadiusDimension(ent, isAuto, str, pos);
-            return b;
+            return ocx.RadiusDimension(ent, isAuto, str, pos);
         }
 
         /// <summary>
@@ -890,8 +843,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("DiameterDimension", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            int b = ocx.DiameterDimension(ent, isAuto, str, pos);
-            return b;
+            return ocx.DiameterDimension(ent, isAuto, str, pos);
         }
 
         /// <summary>
@@ -904,8 +856,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("LengthDimension", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            int b = ocx.LengthDimension(p1, p2, dimtype, vec, isAuto, str, pos);
-            return b;
+            return ocx.LengthDimension(p1, p2, dimtype, vec, isAuto, str, pos);
         }
 
         public virtual int AngleDimension(int ent1, int ent2, object pnt1, object pnt2, Boolean isAuto, String str, object pos)
@@ -915,8 +866,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("AngleDimension", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            int b = ocx.AngleDimension(ent1, ent2, pnt1, pnt2, isAuto, str, pos);
-            return b;
+            return ocx.AngleDimension(ent1, ent2, pnt1, pnt2, isAuto, str, pos);
         }
 
         public virtual int PointDimension(int ent, Boolean isAuto, String str, object pos, object vec)
@@ -926,8 +876,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("PointDimension", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            int b = ocx.PointDimension(ent, isAuto, str, pos, vec);
-            return b;
+            return ocx.PointDimension(ent, isAuto, str, pos, vec);
         }
 
         public virtual Boolean SetFlatLineType(int tID, int ltype)
@@ -937,8 +886,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("SetFlatLineType", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            Boolean b = ocx.SetFlatLineType(tID, ltype);
-            return b;
+            return ocx.SetFlatLineType(tID, ltype);
         }
 
         public virtual double GetViewZSize()
@@ -948,8 +896,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("GetViewZSize", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            double b = ocx.GetViewZSize();
-            return b;
+            return ocx.GetViewZSize();
         }
 
         /// <summary>
@@ -977,8 +924,7 @@ namespace AxEWDRAWLib
                 throw new AxHost.InvalidActiveXStateException("LockLayer", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 
-            Boolean b = ocx.LockLayer(layerName, isLock);
-            return b;
+            return ocx.LockLayer(layerName, isLock);
         }
     }
 }

@@ -75,8 +75,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CopyFacesFrom3DSolid", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.CopyFacesFrom3DSolid();
-            return returnValue;
+            return this.ocx.CopyFacesFrom3DSolid();
         }
 
         /// <summary>
@@ -87,16 +86,14 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCopyFaceIDBuffer", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.GetCopyFaceIDBuffer(index);
-            return returnValue;
+            return this.ocx.GetCopyFaceIDBuffer(index);
         }
 
         public virtual bool DeleteFacesFrom3DSolid() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DeleteFacesFrom3DSolid", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.DeleteFacesFrom3DSolid();
-            return returnValue;
+            return this.ocx.DeleteFacesFrom3DSolid();
         }
 
         /// <summary>
@@ -107,32 +104,28 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DraftFacesFrom3DSolid", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.DraftFacesFrom3DSolid(ent, vec, angle);
-            return returnValue;
+            return this.ocx.DraftFacesFrom3DSolid(ent, vec, angle);
         }
 
         public virtual bool ExtrudeFacesFrom3DSolid(int ent, double height, double angle) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ExtrudeFacesFrom3DSolid", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.ExtrudeFacesFrom3DSolid(ent, height, angle);
-            return returnValue;
+            return this.ocx.ExtrudeFacesFrom3DSolid(ent, height, angle);
         }
 
         public virtual bool ExtrudeFacesByPathFrom3DSolid(int ent, int spine) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ExtrudeFacesByPathFrom3DSolid", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.ExtrudeFacesByPathFrom3DSolid(ent, spine);
-            return returnValue;
+            return this.ocx.ExtrudeFacesByPathFrom3DSolid(ent, spine);
         }
 
         public virtual bool Is3DSolidIntersect(int ent1, int ent2) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Is3DSolidIntersect", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.Is3DSolidIntersect(ent1, ent2);
-            return returnValue;
+            return this.ocx.Is3DSolidIntersect(ent1, ent2);
         }
 
         /// <summary>
@@ -143,8 +136,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IMPOBJ", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.IMPOBJ(filename);
-            return returnValue;
+            return this.ocx.IMPOBJ(filename);
         }
 
         /// <summary>
@@ -155,8 +147,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetMeshSectionPlan", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.SetMeshSectionPlan(ent, origin, vec);
-            return returnValue;
+            return this.ocx.SetMeshSectionPlan(ent, origin, vec);
         }
 
         /// <summary>
@@ -190,8 +181,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetSectionIDBufferSize", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.GetSectionIDBufferSize();
-            return returnValue;
+            return this.ocx.GetSectionIDBufferSize();
         }
 
         /// <summary>
@@ -203,16 +193,14 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetSectionIDBuffer", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.GetSectionIDBuffer(index);
-            return returnValue;
+            return this.ocx.GetSectionIDBuffer(index);
         }
 
         public virtual int IMPSTL(string filename) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IMPSTL", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.IMPSTL(filename);
-            return returnValue;
+            return this.ocx.IMPSTL(filename);
         }
 
         /// <summary>
@@ -223,40 +211,35 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("EXPSTL", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.EXPSTL(ent, filename, isBin);
-            return returnValue;
+            return this.ocx.EXPSTL(ent, filename, isBin);
         }
 
         public virtual int IMPDXFMesh(string filename) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IMPDXFMesh", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.IMPDXFMesh(filename);
-            return returnValue;
+            return this.ocx.IMPDXFMesh(filename);
         }
 
         public virtual int EXPDXFMesh(int ent, string filename) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("EXPDXFMesh", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.EXPDXFMesh(ent, filename);
-            return returnValue;
+            return this.ocx.EXPDXFMesh(ent, filename);
         }
 
         public virtual int EXPOBJ(int ent, string filename) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("EXPOBJ", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.EXPOBJ(ent, filename);
-            return returnValue;
+            return this.ocx.EXPOBJ(ent, filename);
         }
 
         public virtual double ProjectPointDistance(object pnt1, object pnt2, object midpt1, object midpt2, bool isWidth) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ProjectPointDistance", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            double returnValue = this.ocx.ProjectPointDistance(pnt1, pnt2, midpt1, midpt2, isWidth);
-            return returnValue;
+            return this.ocx.ProjectPointDistance(pnt1, pnt2, midpt1, midpt2, isWidth);
         }
 
         public virtual void ForcePointToPlan(bool isForce) {
@@ -282,8 +265,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TestFuntion", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.TestFuntion(filename);
-            return returnValue;
+            return this.ocx.TestFuntion(filename);
         }
 
         /// <summary>
@@ -294,8 +276,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddSymbolToLib", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.AddSymbolToLib(ent, symbolName);
-            return returnValue;
+            return this.ocx.AddSymbolToLib(ent, symbolName);
         }
 
         /// <summary>
@@ -313,24 +294,21 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsExistSymbol", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.IsExistSymbol(symbolName);
-            return returnValue;
+            return this.ocx.IsExistSymbol(symbolName);
         }
 
         public virtual bool DeleteSymbol(string symbolName) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DeleteSymbol", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.DeleteSymbol(symbolName);
-            return returnValue;
+            return this.ocx.DeleteSymbol(symbolName);
         }
 
         public virtual int GetSymbolCounts() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetSymbolCounts", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.GetSymbolCounts();
-            return returnValue;
+            return this.ocx.GetSymbolCounts();
         }
 
         /// <summary>
@@ -343,8 +321,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetSymbolName", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.GetSymbolName(index);
-            return returnValue;
+            return this.ocx.GetSymbolName(index);
         }
 
         /// <summary>
@@ -355,8 +332,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetSymbolPreview", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.GetSymbolPreview(symbolName, previewName);
-            return returnValue;
+            return this.ocx.GetSymbolPreview(symbolName, previewName);
         }
 
         public virtual void NewSymbol(bool isTip) {
@@ -370,8 +346,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("EditSymbol", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.EditSymbol(symbolName);
-            return returnValue;
+            return this.ocx.EditSymbol(symbolName);
         }
 
         /// <summary>
@@ -393,24 +368,21 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("MakeUniteEnity", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.MakeUniteEnity();
-            return returnValue;
+            return this.ocx.MakeUniteEnity();
         }
 
         public virtual bool RedisplayEntity(int ent) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("RedisplayEntity", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.RedisplayEntity(ent);
-            return returnValue;
+            return this.ocx.RedisplayEntity(ent);
         }
 
         public virtual int MakeMeshBottom(int ent, double height) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("MakeMeshBottom", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.MakeMeshBottom(ent, height);
-            return returnValue;
+            return this.ocx.MakeMeshBottom(ent, height);
         }
 
         /// <summary>
@@ -420,8 +392,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetEntDisplayMode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.SetEntDisplayMode(ent, mode);
-            return returnValue;
+            return this.ocx.SetEntDisplayMode(ent, mode);
         }
 
         /// <summary>
@@ -431,8 +402,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetMeshHeightColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.SetMeshHeightColor(ent, fromColor, toColor);
-            return returnValue;
+            return this.ocx.SetMeshHeightColor(ent, fromColor, toColor);
         }
 
         public virtual void ClearSectionIDBuffer() {
@@ -450,8 +420,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("MirrorByPlane", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.MirrorByPlane(iD, cen, vec);
-            return returnValue;
+            return this.ocx.MirrorByPlane(iD, cen, vec);
         }
 
         /// <summary>
@@ -462,16 +431,14 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("BoxDirectSense", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.BoxDirectSense(pnt, dx, dy, dz, vec);
-            return returnValue;
+            return this.ocx.BoxDirectSense(pnt, dx, dy, dz, vec);
         }
 
         public virtual string GetEntLayer(int ent) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetEntLayer", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.GetEntLayer(ent);
-            return returnValue;
+            return this.ocx.GetEntLayer(ent);
         }
 
         /// <summary>
@@ -482,16 +449,14 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetPointCoordinate", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.GetPointCoordinate(ent, ref ptX, ref ptY, ref ptZ);
-            return returnValue;
+            return this.ocx.GetPointCoordinate(ent, ref ptX, ref ptY, ref ptZ);
         }
 
         public virtual int IntersectShapeWire(int entShape, int entWire) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IntersectShapeWire", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.IntersectShapeWire(entShape, entWire);
-            return returnValue;
+            return this.ocx.IntersectShapeWire(entShape, entWire);
         }
 
         /// <summary>
@@ -502,24 +467,21 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ExpStep214", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.ExpStep214(filename);
-            return returnValue;
+            return this.ocx.ExpStep214(filename);
         }
 
         public virtual int IMPStep214(string filename) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IMPStep214", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.IMPStep214(filename);
-            return returnValue;
+            return this.ocx.IMPStep214(filename);
         }
 
         public virtual int IMPIges214(string filename) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IMPIges214", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.IMPIges214(filename);
-            return returnValue;
+            return this.ocx.IMPIges214(filename);
         }
 
         /// <summary>
@@ -529,8 +491,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ExpIges214", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.ExpIges214(filename);
-            return returnValue;
+            return this.ocx.ExpIges214(filename);
         }
 
         /// <summary>
@@ -551,8 +512,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Get3DSolidSection", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.Get3DSolidSection(ent, origin, vec);
-            return returnValue;
+            return this.ocx.Get3DSolidSection(ent, origin, vec);
         }
 
         /// <summary>
@@ -563,80 +523,70 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ToDrawCircle", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.ToDrawCircle();
-            return returnValue;
+            return this.ocx.ToDrawCircle();
         }
 
         public virtual int ToDrawBSPline() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ToDrawBSPline", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.ToDrawBSPline();
-            return returnValue;
+            return this.ocx.ToDrawBSPline();
         }
 
         public virtual int ToDrawEllipse() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ToDrawEllipse", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.ToDrawEllipse();
-            return returnValue;
+            return this.ocx.ToDrawEllipse();
         }
 
         public virtual int ToDrawEllipseArc() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ToDrawEllipseArc", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.ToDrawEllipseArc();
-            return returnValue;
+            return this.ocx.ToDrawEllipseArc();
         }
 
         public virtual int ToDrawPoint() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ToDrawPoint", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.ToDrawPoint();
-            return returnValue;
+            return this.ocx.ToDrawPoint();
         }
 
         public virtual int ToDrawBox() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ToDrawBox", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.ToDrawBox();
-            return returnValue;
+            return this.ocx.ToDrawBox();
         }
 
         public virtual int ToDrawCylinder() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ToDrawCylinder", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.ToDrawCylinder();
-            return returnValue;
+            return this.ocx.ToDrawCylinder();
         }
 
         public virtual int ToDrawSphere() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ToDrawSphere", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.ToDrawSphere();
-            return returnValue;
+            return this.ocx.ToDrawSphere();
         }
 
         public virtual int ToDrawCone() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ToDrawCone", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.ToDrawCone();
-            return returnValue;
+            return this.ocx.ToDrawCone();
         }
 
         public virtual int ToDrawTorus() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ToDrawTorus", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.ToDrawTorus();
-            return returnValue;
+            return this.ocx.ToDrawTorus();
         }
 
         /// <summary>
@@ -647,8 +597,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetEntDirection", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.GetEntDirection(ent, ref x, ref y, ref z, ref vx, ref vy, ref vz);
-            return returnValue;
+            return this.ocx.GetEntDirection(ent, ref x, ref y, ref z, ref vx, ref vy, ref vz);
         }
 
         /// <summary>
@@ -658,8 +607,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetEntSel", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.GetEntSel();
-            return returnValue;
+            return this.ocx.GetEntSel();
         }
 
         /// <summary>
@@ -714,8 +662,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetLinePoint", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.GetLinePoint(ent, ref spX, ref spY, ref spZ, ref epX, ref epY, ref epZ, ref vx, ref vy, ref vz);
-            return returnValue;
+            return this.ocx.GetLinePoint(ent, ref spX, ref spY, ref spZ, ref epX, ref epY, ref epZ, ref vx, ref vy, ref vz);
         }
 
         /// <summary>
@@ -728,16 +675,14 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetPolyLineSegment", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.GetPolyLineSegment(ent, index, ref spX, ref spY, ref spZ, ref epX, ref epY, ref epZ, ref vx, ref vy, ref vz, ref isArc);
-            return returnValue;
+            return this.ocx.GetPolyLineSegment(ent, index, ref spX, ref spY, ref spZ, ref epX, ref epY, ref epZ, ref vx, ref vy, ref vz, ref isArc);
         }
 
         public virtual int GetPolyLineSegmentSize(int ent) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetPolyLineSegmentSize", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.GetPolyLineSegmentSize(ent);
-            return returnValue;
+            return this.ocx.GetPolyLineSegmentSize(ent);
         }
 
         /// <summary>
@@ -749,8 +694,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetNearestSegment", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.GetNearestSegment(ent, inX, inY, inZ, ref index);
-            return returnValue;
+            return this.ocx.GetNearestSegment(ent, inX, inY, inZ, ref index);
         }
 
         public virtual double PointDistance(double spX, double spY, double spZ, double epX, double epY, double epZ) {
@@ -758,8 +702,7 @@ namespace AxEWDRAWLib {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PointDistance", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // The six coordinates pass through unchanged, with no validation in this wrapper.
-            double returnValue = this.ocx.PointDistance(spX, spY, spZ, epX, epY, epZ);
-            return returnValue;
+            return this.ocx.PointDistance(spX, spY, spZ, epX, epY, epZ);
         }
 
         /// <summary>
@@ -770,8 +713,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PolarOnPlane", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.PolarOnPlane(pt, angle, length, vecNormalize, ref x, ref y, ref z);
-            return returnValue;
+            return this.ocx.PolarOnPlane(pt, angle, length, vecNormalize, ref x, ref y, ref z);
         }
 
         /// <summary>
@@ -789,8 +731,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ToDrawPrism", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.ToDrawPrism();
-            return returnValue;
+            return this.ocx.ToDrawPrism();
         }
 
         public virtual void ToDrawDelete() {
@@ -804,24 +745,21 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ToDrawPipe", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.ToDrawPipe();
-            return returnValue;
+            return this.ocx.ToDrawPipe();
         }
 
         public virtual int ToDrawMirror() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ToDrawMirror", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.ToDrawMirror();
-            return returnValue;
+            return this.ocx.ToDrawMirror();
         }
 
         public virtual int ToDrawUnion() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ToDrawUnion", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.ToDrawUnion();
-            return returnValue;
+            return this.ocx.ToDrawUnion();
         }
     }
 }

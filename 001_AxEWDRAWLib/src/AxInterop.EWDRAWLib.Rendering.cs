@@ -31,8 +31,7 @@ namespace AxEWDRAWLib {
             // The six bounds are ref, not out, so the caller must assign them before the call and
             // the control writes into the caller's variables. The bool is returned exactly as the
             // control gives it, and nothing here resets the bounds when it is false.
-            bool returnValue = this.ocx.GetFaceOfSolidBnd(ent, pt, ref  minX, ref  minY, ref  minZ, ref  maxX, ref  maxY, ref  maxZ);
-            return returnValue;
+            return this.ocx.GetFaceOfSolidBnd(ent, pt, ref  minX, ref  minY, ref  minZ, ref  maxX, ref  maxY, ref  maxZ);
         }
 
         /// <summary>
@@ -45,8 +44,7 @@ namespace AxEWDRAWLib {
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("MeshScaleByXYZAxis", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.MeshScaleByXYZAxis(ent, axistype, scale);
-            return returnValue;
+            return this.ocx.MeshScaleByXYZAxis(ent, axistype, scale);
         }
 
         /// <summary>
@@ -59,8 +57,7 @@ namespace AxEWDRAWLib {
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetInsideWall", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.SetInsideWall(ent, isInside);
-            return returnValue;
+            return this.ocx.SetInsideWall(ent, isInside);
         }
 
         public virtual void EnableHideWall(bool isOn)
@@ -84,8 +81,7 @@ namespace AxEWDRAWLib {
             }
             // The three points are passed as object. The distance and the three coordinates come
             // back through ref parameters, and the bool is the control's own result.
-            bool returnValue = this.ocx.GetDistPtAndLineSeg(pt, sp, ep, ref dist, ref ox, ref oy, ref oz);
-            return returnValue;
+            return this.ocx.GetDistPtAndLineSeg(pt, sp, ep, ref dist, ref ox, ref oy, ref oz);
         }
 
         public virtual void EnableOrthoHVMode(bool isOn) {
@@ -125,8 +121,7 @@ namespace AxEWDRAWLib {
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetLengthDimPts", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.GetLengthDimPts(ent, ref  spX, ref  spY, ref  spZ, ref  epX, ref  epY, ref  epZ);
-            return returnValue;
+            return this.ocx.GetLengthDimPts(ent, ref  spX, ref  spY, ref  spZ, ref  epX, ref  epY, ref  epZ);
         }
 
         /// <summary>
@@ -138,8 +133,7 @@ namespace AxEWDRAWLib {
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDrawPolyLineSize", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.GetDrawPolyLineSize();
-            return returnValue;
+            return this.ocx.GetDrawPolyLineSize();
         }
 
         public virtual void SetGridOrgPt(double orgX, double orgY) {
@@ -185,8 +179,7 @@ namespace AxEWDRAWLib {
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Rectangle", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.Rectangle(minX, minY, maxX, maxY, z);
-            return returnValue;
+            return this.ocx.Rectangle(minX, minY, maxX, maxY, z);
         }
 
         /// <summary>
@@ -199,8 +192,7 @@ namespace AxEWDRAWLib {
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Sector", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.Sector(cen, radius, startAngle, endAngle);
-            return returnValue;
+            return this.ocx.Sector(cen, radius, startAngle, endAngle);
         }
 
         /// <summary>
@@ -213,8 +205,7 @@ namespace AxEWDRAWLib {
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetGroupAxis", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.GetGroupAxis(grpid, ref  orgX, ref  orgY, ref  orgZ, ref  dirX, ref  dirY, ref  dirZ, ref  xDirX, ref  xDirY, ref  xDirZ);
-            return returnValue;
+            return this.ocx.GetGroupAxis(grpid, ref  orgX, ref  orgY, ref  orgZ, ref  dirX, ref  dirY, ref  dirZ, ref  xDirX, ref  xDirY, ref  xDirZ);
         }
 
         /// <summary>
@@ -228,8 +219,7 @@ namespace AxEWDRAWLib {
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Ax3TrasfWithZAsYAxis", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.Ax3TrasfWithZAsYAxis(ent, origin1, dir1, xdir1, origin2, dir2, xdir2);
-            return returnValue;
+            return this.ocx.Ax3TrasfWithZAsYAxis(ent, origin1, dir1, xdir1, origin2, dir2, xdir2);
         }
 
         public virtual bool SetInsideFloor(int ent, bool isInside)
@@ -238,8 +228,7 @@ namespace AxEWDRAWLib {
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetInsideFloor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.SetInsideFloor(ent, isInside);
-            return returnValue;
+            return this.ocx.SetInsideFloor(ent, isInside);
         }
 
         /// <summary>
@@ -252,8 +241,7 @@ namespace AxEWDRAWLib {
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("MeshScaleByXYZAxis3", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.MeshScaleByXYZAxis3(ent, xscale, yscale, zscale);
-            return returnValue;
+            return this.ocx.MeshScaleByXYZAxis3(ent, xscale, yscale, zscale);
         }
 
         public virtual bool SetInsideCeiling(int ent, bool isCeiling)
@@ -262,8 +250,7 @@ namespace AxEWDRAWLib {
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetInsideCeiling", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.SetInsideCeiling(ent, isCeiling);
-            return returnValue;
+            return this.ocx.SetInsideCeiling(ent, isCeiling);
         }
 
         public virtual bool IsDisplayed(int ent)
@@ -272,8 +259,7 @@ namespace AxEWDRAWLib {
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsDisplayed", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.IsDisplayed(ent);
-            return returnValue;
+            return this.ocx.IsDisplayed(ent);
         }
 
         public virtual bool IsHaveTexture(int ent)
@@ -282,8 +268,7 @@ namespace AxEWDRAWLib {
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsHaveTexture", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.IsHaveTexture(ent);
-            return returnValue;
+            return this.ocx.IsHaveTexture(ent);
         }
 
         public virtual string GetEntTexture(int ent)
@@ -293,8 +278,7 @@ namespace AxEWDRAWLib {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetEntTexture", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // The string comes straight from the control. No fallback is applied here.
-            string returnValue = this.ocx.GetEntTexture(ent);
-            return returnValue;
+            return this.ocx.GetEntTexture(ent);
         }
 
         /// <summary>
@@ -328,8 +312,7 @@ namespace AxEWDRAWLib {
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMouseBoxFace", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.GetMouseBoxFace(minX, minY, minZ, maxX, maxY, maxZ);
-            return returnValue;
+            return this.ocx.GetMouseBoxFace(minX, minY, minZ, maxX, maxY, maxZ);
         }
 
         public virtual void EnableExpDxfOnlyWire(bool isOn)
@@ -351,8 +334,7 @@ namespace AxEWDRAWLib {
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetPlankLWAT", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.GetPlankLWAT(ent, ref  length, ref  width, ref  area, ref  thickness);
-            return returnValue;
+            return this.ocx.GetPlankLWAT(ent, ref  length, ref  width, ref  area, ref  thickness);
         }
 
         public virtual int CornerCut3DSolid(int ent)
@@ -361,8 +343,7 @@ namespace AxEWDRAWLib {
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CornerCut3DSolid", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.CornerCut3DSolid(ent);
-            return returnValue;
+            return this.ocx.CornerCut3DSolid(ent);
         }
 
         /// <summary>
@@ -375,8 +356,7 @@ namespace AxEWDRAWLib {
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CornerCut3DSolidWithBnd", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.CornerCut3DSolidWithBnd(ent, minPt, maxPt);
-            return returnValue;
+            return this.ocx.CornerCut3DSolidWithBnd(ent, minPt, maxPt);
         }
 
         /// <summary>
@@ -388,8 +368,7 @@ namespace AxEWDRAWLib {
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetEntMaterial", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.GetEntMaterial(ent);
-            return returnValue;
+            return this.ocx.GetEntMaterial(ent);
         }
 
         public virtual int CornerSideCut3DSolid(int ent, int side)
@@ -398,8 +377,7 @@ namespace AxEWDRAWLib {
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CornerSideCut3DSolid", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.CornerSideCut3DSolid(ent, side);
-            return returnValue;
+            return this.ocx.CornerSideCut3DSolid(ent, side);
         }
 
         /// <summary>
@@ -412,8 +390,7 @@ namespace AxEWDRAWLib {
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CornerSideCut3DSolidWithBnd", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.CornerSideCut3DSolidWithBnd(ent, side, minPt, maxPt);
-            return returnValue;
+            return this.ocx.CornerSideCut3DSolidWithBnd(ent, side, minPt, maxPt);
         }
 
         /// <summary>
@@ -439,8 +416,7 @@ namespace AxEWDRAWLib {
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CornerSideCut3DSolidWithBndAng", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.CornerSideCut3DSolidWithBndAng(ent, side, isup, minPt, maxPt, angle);
-            return returnValue;
+            return this.ocx.CornerSideCut3DSolidWithBndAng(ent, side, isup, minPt, maxPt, angle);
         }
 
         /// <summary>
@@ -466,8 +442,7 @@ namespace AxEWDRAWLib {
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ChangeTextureFile", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.ChangeTextureFile(ent, filename);
-            return returnValue;
+            return this.ocx.ChangeTextureFile(ent, filename);
         }
 
         /// <summary>
@@ -479,8 +454,7 @@ namespace AxEWDRAWLib {
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("WireUnion", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.WireUnion();
-            return returnValue;
+            return this.ocx.WireUnion();
         }
 
         /// <summary>
@@ -492,8 +466,7 @@ namespace AxEWDRAWLib {
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SlopeWire", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.SlopeWire(ent, ang);
-            return returnValue;
+            return this.ocx.SlopeWire(ent, ang);
         }
 
         public virtual int SlopePrism(int ent1, int ent2)
@@ -502,8 +475,7 @@ namespace AxEWDRAWLib {
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SlopePrism", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.SlopePrism(ent1, ent2);
-            return returnValue;
+            return this.ocx.SlopePrism(ent1, ent2);
         }
 
         /// <summary>
@@ -572,8 +544,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("LoadMaterialLib", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.LoadMaterialLib(libnam);
-            return returnValue;
+            return this.ocx.LoadMaterialLib(libnam);
         }
         
         
@@ -584,8 +555,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddMaterial", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.AddMaterial(material);
-            return returnValue;
+            return this.ocx.AddMaterial(material);
         }
         
         
@@ -596,8 +566,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DeleteMaterial", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.DeleteMaterial(material);
-            return returnValue;
+            return this.ocx.DeleteMaterial(material);
         }
         
         
@@ -609,8 +578,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetDiffuseOfMaterial", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.SetDiffuseOfMaterial(material, diffuseCoef, r, g, b, isOn);
-            return returnValue;
+            return this.ocx.SetDiffuseOfMaterial(material, diffuseCoef, r, g, b, isOn);
         }
         
         
@@ -618,8 +586,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetAmbientOfMaterial", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.SetAmbientOfMaterial(material, ambientCoef, r, g, b, isOn);
-            return returnValue;
+            return this.ocx.SetAmbientOfMaterial(material, ambientCoef, r, g, b, isOn);
         }
         
         
@@ -627,8 +594,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetSpecularOfMaterial", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.SetSpecularOfMaterial(material, specularCoef, r, g, b, isOn);
-            return returnValue;
+            return this.ocx.SetSpecularOfMaterial(material, specularCoef, r, g, b, isOn);
         }
         
         
@@ -636,8 +602,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetEmissiveOfMaterial", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.SetEmissiveOfMaterial(material, emissiveCoef, r, g, b, isOn);
-            return returnValue;
+            return this.ocx.SetEmissiveOfMaterial(material, emissiveCoef, r, g, b, isOn);
         }
         
         
@@ -645,8 +610,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetShininessOfMaterial", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.SetShininessOfMaterial(material, shininessCoef);
-            return returnValue;
+            return this.ocx.SetShininessOfMaterial(material, shininessCoef);
         }
         
         
@@ -654,8 +618,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetEnvReflexionOfMaterial", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.SetEnvReflexionOfMaterial(material, envreflexionCoef);
-            return returnValue;
+            return this.ocx.SetEnvReflexionOfMaterial(material, envreflexionCoef);
         }
         
         
@@ -668,8 +631,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDiffuseOfMaterial", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.GetDiffuseOfMaterial(material, ref  diffuseCoef, ref  r, ref  g, ref  b, ref  isOn);
-            return returnValue;
+            return this.ocx.GetDiffuseOfMaterial(material, ref  diffuseCoef, ref  r, ref  g, ref  b, ref  isOn);
         }
         
         
@@ -677,8 +639,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetAmbientOfMaterial", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.GetAmbientOfMaterial(material, ref  ambientCoef, ref  r, ref  g, ref  b, ref  isOn);
-            return returnValue;
+            return this.ocx.GetAmbientOfMaterial(material, ref  ambientCoef, ref  r, ref  g, ref  b, ref  isOn);
         }
         
         
@@ -686,8 +647,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetSpecularOfMaterial", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.GetSpecularOfMaterial(material, ref  specularCoef, ref  r, ref  g, ref  b, ref  isOn);
-            return returnValue;
+            return this.ocx.GetSpecularOfMaterial(material, ref  specularCoef, ref  r, ref  g, ref  b, ref  isOn);
         }
         
         
@@ -695,8 +655,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetEmissiveOfMaterial", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.GetEmissiveOfMaterial(material, ref  emissiveCoef, ref  r, ref  g, ref  b, ref  isOn);
-            return returnValue;
+            return this.ocx.GetEmissiveOfMaterial(material, ref  emissiveCoef, ref  r, ref  g, ref  b, ref  isOn);
         }
         
         
@@ -704,8 +663,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetShininessOfMaterial", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.GetShininessOfMaterial(material, ref  shininessCoef);
-            return returnValue;
+            return this.ocx.GetShininessOfMaterial(material, ref  shininessCoef);
         }
         
         
@@ -713,8 +671,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetEnvReflexionOfMaterial", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.GetEnvReflexionOfMaterial(material, ref  envreflexionCoef);
-            return returnValue;
+            return this.ocx.GetEnvReflexionOfMaterial(material, ref  envreflexionCoef);
         }
         
         
@@ -726,8 +683,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetMaterialType", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.SetMaterialType(material, type);
-            return returnValue;
+            return this.ocx.SetMaterialType(material, type);
         }
         
         
@@ -738,8 +694,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMaterialType", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.GetMaterialType(material, ref  type);
-            return returnValue;
+            return this.ocx.GetMaterialType(material, ref  type);
         }
         
         
@@ -751,8 +706,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddDirectionalLight", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.AddDirectionalLight(name, r, g, b, dir);
-            return returnValue;
+            return this.ocx.AddDirectionalLight(name, r, g, b, dir);
         }
         
         
@@ -760,8 +714,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetLightOn", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.SetLightOn(name, isOn);
-            return returnValue;
+            return this.ocx.SetLightOn(name, isOn);
         }
         
         
@@ -769,8 +722,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DeleteLight", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.DeleteLight(name);
-            return returnValue;
+            return this.ocx.DeleteLight(name);
         }
         
         
@@ -782,8 +734,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddPositionalLight", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.AddPositionalLight(name, r, g, b, pos, fact1, fact2);
-            return returnValue;
+            return this.ocx.AddPositionalLight(name, r, g, b, pos, fact1, fact2);
         }
         
         
@@ -796,8 +747,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddSpotLight", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.AddSpotLight(name, r, g, b, pos, dir, ang, fact1, fact2, cn);
-            return returnValue;
+            return this.ocx.AddSpotLight(name, r, g, b, pos, dir, ang, fact1, fact2, cn);
         }
         
         
@@ -805,8 +755,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetLightPosition", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.SetLightPosition(name, pos);
-            return returnValue;
+            return this.ocx.SetLightPosition(name, pos);
         }
         
         
@@ -814,8 +763,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetLightDirection", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.SetLightDirection(name, dir);
-            return returnValue;
+            return this.ocx.SetLightDirection(name, dir);
         }
         
         
@@ -827,8 +775,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("EnableRayTrace", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.EnableRayTrace(isOn);
-            return returnValue;
+            return this.ocx.EnableRayTrace(isOn);
         }
         
         
@@ -836,8 +783,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetLightColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.SetLightColor(name, r, g, b);
-            return returnValue;
+            return this.ocx.SetLightColor(name, r, g, b);
         }
         
         
@@ -859,8 +805,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetRayTraceDepth", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.SetRayTraceDepth(depth);
-            return returnValue;
+            return this.ocx.SetRayTraceDepth(depth);
         }
         
         
@@ -872,8 +817,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CopyMaterial", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.CopyMaterial(destination, source);
-            return returnValue;
+            return this.ocx.CopyMaterial(destination, source);
         }
         
         
@@ -884,8 +828,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DeleteBlockDefine", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.DeleteBlockDefine(name);
-            return returnValue;
+            return this.ocx.DeleteBlockDefine(name);
         }
         
         /// <summary>

@@ -545,8 +545,7 @@ namespace AxEWDRAWLib
 			}
 			// The bool result is returned exactly as the control reports it. No retry or fallback
 			// is done here.
-			bool result = ocx.AxTrasf(ent, origin1, dir1, xdir1, origin2, dir2);
-			return result;
+			return ocx.AxTrasf(ent, origin1, dir1, xdir1, origin2, dir2);
 		}
 
 		public virtual bool SetGroupPlaneByBoxFace(int grpid, int faceinx)
@@ -555,8 +554,7 @@ namespace AxEWDRAWLib
 			{
 				throw new InvalidActiveXStateException("SetGroupPlaneByBoxFace", ActiveXInvokeKind.MethodInvoke);
 			}
-			bool result = ocx.SetGroupPlaneByBoxFace(grpid, faceinx);
-			return result;
+			return ocx.SetGroupPlaneByBoxFace(grpid, faceinx);
 		}
 
 		public virtual void ToDrawAbsorb()
@@ -574,8 +572,7 @@ namespace AxEWDRAWLib
 			{
 				throw new InvalidActiveXStateException("SetGroupInsPt", ActiveXInvokeKind.MethodInvoke);
 			}
-			bool result = ocx.SetGroupInsPt(grpid, pt);
-			return result;
+			return ocx.SetGroupInsPt(grpid, pt);
 		}
 
 		public virtual bool SetEntAbsorb(int ent)
@@ -584,8 +581,7 @@ namespace AxEWDRAWLib
 			{
 				throw new InvalidActiveXStateException("SetEntAbsorb", ActiveXInvokeKind.MethodInvoke);
 			}
-			bool result = ocx.SetEntAbsorb(ent);
-			return result;
+			return ocx.SetEntAbsorb(ent);
 		}
 
 		public virtual void EnableAbsorbHigh(bool isOn, double high)
@@ -627,8 +623,7 @@ namespace AxEWDRAWLib
 			}
 			// The caller's variables are handed straight through by reference, so the control
 			// writes into them directly.
-			bool result = ocx.GetGroupBndPt(grpid, inX, ref x, ref y, ref z);
-			return result;
+			return ocx.GetGroupBndPt(grpid, inX, ref x, ref y, ref z);
 		}
 
 		public virtual void EnableGroupBndHaveMesh(bool isHave)
@@ -659,8 +654,7 @@ namespace AxEWDRAWLib
 			{
 				throw new InvalidActiveXStateException("CalVectorAngle", ActiveXInvokeKind.MethodInvoke);
 			}
-			double result = ocx.CalVectorAngle(dir1, dir2, ydir, xDir);
-			return result;
+			return ocx.CalVectorAngle(dir1, dir2, ydir, xDir);
 		}
 
 		public virtual bool IsSetGroupPlane(int grpid)
@@ -669,8 +663,7 @@ namespace AxEWDRAWLib
 			{
 				throw new InvalidActiveXStateException("IsSetGroupPlane", ActiveXInvokeKind.MethodInvoke);
 			}
-			bool result = ocx.IsSetGroupPlane(grpid);
-			return result;
+			return ocx.IsSetGroupPlane(grpid);
 		}
 
 		public virtual void EnableGroupOsnapOnlyBnd(bool isOn)
@@ -710,8 +703,7 @@ namespace AxEWDRAWLib
 			{
 				throw new InvalidActiveXStateException("Imp3DSWithTexture", ActiveXInvokeKind.MethodInvoke);
 			}
-			int result = ocx.Imp3DSWithTexture(filename);
-			return result;
+			return ocx.Imp3DSWithTexture(filename);
 		}
 
 		/// <summary>
@@ -733,8 +725,7 @@ namespace AxEWDRAWLib
 			{
 				throw new InvalidActiveXStateException("ImpObjWithTexture", ActiveXInvokeKind.MethodInvoke);
 			}
-			int result = ocx.ImpObjWithTexture(filename);
-			return result;
+			return ocx.ImpObjWithTexture(filename);
 		}
 
 		/// <summary>
@@ -773,8 +764,7 @@ namespace AxEWDRAWLib
 			{
 				throw new InvalidActiveXStateException("TextureFaceOfSolid", ActiveXInvokeKind.MethodInvoke);
 			}
-			bool result = ocx.TextureFaceOfSolid(ent, pt);
-			return result;
+			return ocx.TextureFaceOfSolid(ent, pt);
 		}
 
 		/// <summary>
@@ -798,8 +788,7 @@ namespace AxEWDRAWLib
 			{
 				throw new InvalidActiveXStateException("VectorAngle", ActiveXInvokeKind.MethodInvoke);
 			}
-			double result = ocx.VectorAngle(dir1, dir2);
-			return result;
+			return ocx.VectorAngle(dir1, dir2);
 		}
 
 		public virtual bool IsPtIn3DSolid(int ent, object pt)
@@ -808,8 +797,7 @@ namespace AxEWDRAWLib
 			{
 				throw new InvalidActiveXStateException("IsPtIn3DSolid", ActiveXInvokeKind.MethodInvoke);
 			}
-			bool result = ocx.IsPtIn3DSolid(ent, pt);
-			return result;
+			return ocx.IsPtIn3DSolid(ent, pt);
 		}
 
 		public virtual void LockPerspectiveMouseWheel(bool isLock)
@@ -871,8 +859,7 @@ namespace AxEWDRAWLib
 			{
 				throw new InvalidActiveXStateException("IsMesh", ActiveXInvokeKind.MethodInvoke);
 			}
-			bool result = ocx.IsMesh(ent);
-			return result;
+			return ocx.IsMesh(ent);
 		}
 
 		/// <summary>
@@ -885,8 +872,7 @@ namespace AxEWDRAWLib
 			{
 				throw new InvalidActiveXStateException("SetRGBColor", ActiveXInvokeKind.MethodInvoke);
 			}
-			bool result = ocx.SetRGBColor(ent, r, g, b);
-			return result;
+			return ocx.SetRGBColor(ent, r, g, b);
 		}
 
 		/// <summary>
@@ -899,8 +885,7 @@ namespace AxEWDRAWLib
 			{
 				throw new InvalidActiveXStateException("IsSupportRayTrace", ActiveXInvokeKind.MethodInvoke);
 			}
-			bool result = ocx.IsSupportRayTrace();
-			return result;
+			return ocx.IsSupportRayTrace();
 		}
 
 		/// <summary>
@@ -912,8 +897,7 @@ namespace AxEWDRAWLib
 			{
 				throw new InvalidActiveXStateException("HideSolid", ActiveXInvokeKind.MethodInvoke);
 			}
-			bool result = ocx.HideSolid(ent, isHide);
-			return result;
+			return ocx.HideSolid(ent, isHide);
 		}
 	}
 }

@@ -25,8 +25,7 @@ namespace AxEWDRAWLib {
             // str and font are both strings, so swapping them still compiles and reaches the
             // control unchecked. lbpt is typed object, so its shape is never checked at compile
             // time.
-            int retVal = this.ocx.Text3D(str, font, lbpt, high, rotate, thickness);
-            return retVal;
+            return this.ocx.Text3D(str, font, lbpt, high, rotate, thickness);
         }
         
         /// <summary>
@@ -37,8 +36,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Draft3DSolid", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.Draft3DSolid(iD, angle, vec);
-            return retVal;
+            return this.ocx.Draft3DSolid(iD, angle, vec);
         }
         
         /// <summary>
@@ -49,8 +47,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetEntType", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.GetEntType(iD);
-            return retVal;
+            return this.ocx.GetEntType(iD);
         }
         
         public virtual void ReDrawView() {
@@ -64,8 +61,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCurLayerName", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.GetCurLayerName();
-            return retVal;
+            return this.ocx.GetCurLayerName();
         }
         
         /// <summary>
@@ -76,8 +72,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetEntSize", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.GetEntSize();
-            return retVal;
+            return this.ocx.GetEntSize();
         }
         
         /// <summary>
@@ -87,8 +82,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetEntID", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.GetEntID(index);
-            return retVal;
+            return this.ocx.GetEntID(index);
         }
         
         public virtual void DeleteEntKind(short enttype) {
@@ -105,16 +99,14 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetHilightColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.SetHilightColor(color);
-            return retVal;
+            return this.ocx.SetHilightColor(color);
         }
         
         public virtual bool SetSelectionColor(short color) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetSelectionColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.SetSelectionColor(color);
-            return retVal;
+            return this.ocx.SetSelectionColor(color);
         }
         
         public virtual void SetDisplayToolBar(bool isDisplay) {
@@ -132,8 +124,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("InitTriangulation", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.InitTriangulation(iD);
-            return retVal;
+            return this.ocx.InitTriangulation(iD);
         }
         
         /// <summary>
@@ -144,8 +135,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetTriangleNum", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.GetTriangleNum();
-            return retVal;
+            return this.ocx.GetTriangleNum();
         }
         
         /// <summary>
@@ -156,8 +146,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetTriangle", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.GetTriangle(index, ref x1, ref y1, ref z1, ref x2, ref y2, ref z2, ref x3, ref y3, ref z3);
-            return retVal;
+            return this.ocx.GetTriangle(index, ref x1, ref y1, ref z1, ref x2, ref y2, ref z2, ref x3, ref y3, ref z3);
         }
         
         /// <summary>
@@ -175,8 +164,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Explode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.Explode(iD);
-            return retVal;
+            return this.ocx.Explode(iD);
         }
         
         /// <summary>
@@ -186,8 +174,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Fillet3DPolyline", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.Fillet3DPolyline(ent, fillet);
-            return retVal;
+            return this.ocx.Fillet3DPolyline(ent, fillet);
         }
         
         /// <summary>
@@ -198,8 +185,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCornerOfFillet", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.GetCornerOfFillet(index, ref p1x, ref p1y, ref p1z, ref p2x, ref p2y, ref p2z, ref p3x, ref p3y, ref p3z);
-            return retVal;
+            return this.ocx.GetCornerOfFillet(index, ref p1x, ref p1y, ref p1z, ref p2x, ref p2y, ref p2z, ref p3x, ref p3y, ref p3z);
         }
         
         /// <summary>
@@ -210,8 +196,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ToDrawPolyLine", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.ToDrawPolyLine();
-            return retVal;
+            return this.ocx.ToDrawPolyLine();
         }
         
         public virtual void ToSetDrawPoint(object pnt) {
@@ -228,8 +213,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCornerDirection", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.GetCornerDirection(index, ref vx, ref vy, ref vz);
-            return retVal;
+            return this.ocx.GetCornerDirection(index, ref vx, ref vy, ref vz);
         }
         
         /// <summary>
@@ -240,8 +224,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCornerSize", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.GetCornerSize();
-            return retVal;
+            return this.ocx.GetCornerSize();
         }
         
         /// <summary>
@@ -251,8 +234,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetEntityUserData", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.SetEntityUserData(iD, data);
-            return retVal;
+            return this.ocx.SetEntityUserData(iD, data);
         }
         
         /// <summary>
@@ -262,8 +244,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetEntityUserData", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.GetEntityUserData(iD);
-            return retVal;
+            return this.ocx.GetEntityUserData(iD);
         }
         
         /// <summary>
@@ -274,8 +255,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetNearestPoint", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.GetNearestPoint(ent, inX, inY, inZ, ref outX, ref outY, ref outZ);
-            return retVal;
+            return this.ocx.GetNearestPoint(ent, inX, inY, inZ, ref outX, ref outY, ref outZ);
         }
         
         /// <summary>
@@ -286,8 +266,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("BreakEntity", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.BreakEntity(ent, pnt1, pnt2, ref outent1, ref outent2);
-            return retVal;
+            return this.ocx.BreakEntity(ent, pnt1, pnt2, ref outent1, ref outent2);
         }
         
         /// <summary>
@@ -298,8 +277,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Extend", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.Extend(boundary, ent, pnt);
-            return retVal;
+            return this.ocx.Extend(boundary, ent, pnt);
         }
         
         /// <summary>
@@ -310,8 +288,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ArcByVec", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.ArcByVec(pnt1, vec, pnt2);
-            return retVal;
+            return this.ocx.ArcByVec(pnt1, vec, pnt2);
         }
         
         /// <summary>
@@ -322,8 +299,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ABCD", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.ABCD(ent1, ent2, pnt1, pnt2);
-            return retVal;
+            return this.ocx.ABCD(ent1, ent2, pnt1, pnt2);
         }
         
         /// <summary>
@@ -334,8 +310,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("fillet", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.fillet(ent1, ent2, pnt1, pnt2, fillet);
-            return retVal;
+            return this.ocx.fillet(ent1, ent2, pnt1, pnt2, fillet);
         }
         
         /// <summary>
@@ -345,8 +320,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Chamfer", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.Chamfer(ent1, ent2, pnt1, pnt2, dist1, dist2);
-            return retVal;
+            return this.ocx.Chamfer(ent1, ent2, pnt1, pnt2, dist1, dist2);
         }
         
         /// <summary>
@@ -356,8 +330,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Stretch", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.Stretch(ent, corner1, corner2, from, to);
-            return retVal;
+            return this.ocx.Stretch(ent, corner1, corner2, from, to);
         }
         
         /// <summary>
@@ -368,8 +341,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("InsertBlockFromFile", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.InsertBlockFromFile(filename, insertpt, xscale, yscale, zscale, angle, axis);
-            return retVal;
+            return this.ocx.InsertBlockFromFile(filename, insertpt, xscale, yscale, zscale, angle, axis);
         }
         
         /// <summary>
@@ -380,8 +352,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("WBlock", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.WBlock(name, basept);
-            return retVal;
+            return this.ocx.WBlock(name, basept);
         }
         
         /// <summary>
@@ -391,8 +362,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddEntToBlockBuffer", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.AddEntToBlockBuffer(ent);
-            return retVal;
+            return this.ocx.AddEntToBlockBuffer(ent);
         }
         
         /// <summary>
@@ -412,8 +382,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetPreviewBMP", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.GetPreviewBMP(filename, imagefile);
-            return retVal;
+            return this.ocx.GetPreviewBMP(filename, imagefile);
         }
         
         /// <summary>
@@ -423,8 +392,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ChangePrinter", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.ChangePrinter();
-            return retVal;
+            return this.ocx.ChangePrinter();
         }
         
         /// <summary>
@@ -435,8 +403,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetPrintScale", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.SetPrintScale(printunit, drawunit, printunittype, isScaletoFit);
-            return retVal;
+            return this.ocx.SetPrintScale(printunit, drawunit, printunittype, isScaletoFit);
         }
         
         /// <summary>
@@ -446,8 +413,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetPrintOffset", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.SetPrintOffset(offX, offY, offsetunittype);
-            return retVal;
+            return this.ocx.SetPrintOffset(offX, offY, offsetunittype);
         }
         
         /// <summary>
@@ -457,16 +423,14 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetBlockEntSize", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.GetBlockEntSize();
-            return retVal;
+            return this.ocx.GetBlockEntSize();
         }
         
         public virtual int GetBlockEntID(int index) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetBlockEntID", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.GetBlockEntID(index);
-            return retVal;
+            return this.ocx.GetBlockEntID(index);
         }
         
         /// <summary>
@@ -476,8 +440,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDefineBlockSize", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.GetDefineBlockSize();
-            return retVal;
+            return this.ocx.GetDefineBlockSize();
         }
         
         public virtual string GetDefineBlockName(int index) {
@@ -485,16 +448,14 @@ namespace AxEWDRAWLib {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDefineBlockName", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // The returned name is passed on without a null check.
-            string retVal = this.ocx.GetDefineBlockName(index);
-            return retVal;
+            return this.ocx.GetDefineBlockName(index);
         }
         
         public virtual string GetBlockEntName(int index) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetBlockEntName", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.GetBlockEntName(index);
-            return retVal;
+            return this.ocx.GetBlockEntName(index);
         }
         
         /// <summary>
@@ -504,8 +465,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetOSNAPMode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.SetOSNAPMode(mode);
-            return retVal;
+            return this.ocx.SetOSNAPMode(mode);
         }
         
         public virtual void SetORTHO(bool isOn) {
@@ -523,8 +483,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetPoint", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.GetPoint(ref x, ref y, ref z);
-            return retVal;
+            return this.ocx.GetPoint(ref x, ref y, ref z);
         }
         
         /// <summary>
@@ -534,8 +493,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ToDrawLine", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.ToDrawLine();
-            return retVal;
+            return this.ocx.ToDrawLine();
         }
         
         public virtual void ToSetDrawDist(double dist) {
@@ -556,16 +514,14 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ToDrawArc", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.ToDrawArc();
-            return retVal;
+            return this.ocx.ToDrawArc();
         }
         
         public virtual int ToDrawRectang() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ToDrawRectang", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.ToDrawRectang();
-            return retVal;
+            return this.ocx.ToDrawRectang();
         }
         
         /// <summary>
@@ -585,8 +541,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddLayer", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.AddLayer(layerName, lineColor, lineWidth, lineType, isCurrent);
-            return retVal;
+            return this.ocx.AddLayer(layerName, lineColor, lineWidth, lineType, isCurrent);
         }
         
         /// <summary>
@@ -597,32 +552,28 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Arc", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.Arc(cen, radius, startAngle, endAngle, vec);
-            return retVal;
+            return this.ocx.Arc(cen, radius, startAngle, endAngle, vec);
         }
         
         public virtual int Arc3P(object pnt1, object pnt2, object pnt3) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Arc3P", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.Arc3P(pnt1, pnt2, pnt3);
-            return retVal;
+            return this.ocx.Arc3P(pnt1, pnt2, pnt3);
         }
         
         public virtual int Circle(object cen, double radius, object vec) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Circle", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.Circle(cen, radius, vec);
-            return retVal;
+            return this.ocx.Circle(cen, radius, vec);
         }
         
         public virtual int Circle3P(object pnt1, object pnt2, object pnt3) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Circle3P", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.Circle3P(pnt1, pnt2, pnt3);
-            return retVal;
+            return this.ocx.Circle3P(pnt1, pnt2, pnt3);
         }
         
         /// <summary>
@@ -633,8 +584,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Ellipse", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.Ellipse(cen, majorradius, minorradius, vec);
-            return retVal;
+            return this.ocx.Ellipse(cen, majorradius, minorradius, vec);
         }
         
         /// <summary>
@@ -644,24 +594,21 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Polygon", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.Polygon(num, cen, radius, vec, type);
-            return retVal;
+            return this.ocx.Polygon(num, cen, radius, vec, type);
         }
         
         public virtual int Line(object pnt1, object pnt2) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Line", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.Line(pnt1, pnt2);
-            return retVal;
+            return this.ocx.Line(pnt1, pnt2);
         }
         
         public virtual int Point(object pnt) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Point", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.Point(pnt);
-            return retVal;
+            return this.ocx.Point(pnt);
         }
         
         /// <summary>
@@ -689,8 +636,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PolyLine2D", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.PolyLine2D(isClose);
-            return retVal;
+            return this.ocx.PolyLine2D(isClose);
         }
         
         /// <summary>
@@ -700,16 +646,14 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PolyLine3D", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.PolyLine3D(isClose);
-            return retVal;
+            return this.ocx.PolyLine3D(isClose);
         }
         
         public virtual int Box(object pnt, double dx, double dy, double dz) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Box", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.Box(pnt, dx, dy, dz);
-            return retVal;
+            return this.ocx.Box(pnt, dx, dy, dz);
         }
         
         /// <summary>
@@ -719,16 +663,14 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Box2P", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.Box2P(pnt1, pnt2);
-            return retVal;
+            return this.ocx.Box2P(pnt1, pnt2);
         }
         
         public virtual int BoxDirect(object pnt, double dx, double dy, double dz, object vec) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("BoxDirect", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.BoxDirect(pnt, dx, dy, dz, vec);
-            return retVal;
+            return this.ocx.BoxDirect(pnt, dx, dy, dz, vec);
         }
         
         /// <summary>
@@ -738,24 +680,21 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Cone", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.Cone(cen, r1, r2, height, vec);
-            return retVal;
+            return this.ocx.Cone(cen, r1, r2, height, vec);
         }
         
         public virtual int Cylinder(object cen, double radius, double height, object vec) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Cylinder", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.Cylinder(cen, radius, height, vec);
-            return retVal;
+            return this.ocx.Cylinder(cen, radius, height, vec);
         }
         
         public virtual int Sphere(object cen, double radius) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Sphere", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.Sphere(cen, radius);
-            return retVal;
+            return this.ocx.Sphere(cen, radius);
         }
         
         /// <summary>
@@ -765,16 +704,14 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Torus", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.Torus(cen, r1, r2, vec);
-            return retVal;
+            return this.ocx.Torus(cen, r1, r2, vec);
         }
         
         public virtual bool SetPointType(short color, short marker, double scale) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetPointType", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.SetPointType(color, marker, scale);
-            return retVal;
+            return this.ocx.SetPointType(color, marker, scale);
         }
         
         /// <summary>
@@ -784,16 +721,14 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("MoveTo", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.MoveTo(iD, from, to);
-            return retVal;
+            return this.ocx.MoveTo(iD, from, to);
         }
         
         public virtual int Copy(int iD, object from, object to) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Copy", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.Copy(iD, from, to);
-            return retVal;
+            return this.ocx.Copy(iD, from, to);
         }
         
         /// <summary>
@@ -804,32 +739,28 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("scale", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.scale(iD, cen, scale);
-            return retVal;
+            return this.ocx.scale(iD, cen, scale);
         }
         
         public virtual int Rotate(int iD, object cen, object vec, double angle) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Rotate", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.Rotate(iD, cen, vec, angle);
-            return retVal;
+            return this.ocx.Rotate(iD, cen, vec, angle);
         }
         
         public virtual int Mirror(int iD, object cen, object vec) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Mirror", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.Mirror(iD, cen, vec);
-            return retVal;
+            return this.ocx.Mirror(iD, cen, vec);
         }
         
         public virtual int Text(string str, string font, object bpt, double high, double rotate) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Text", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.Text(str, font, bpt, high, rotate);
-            return retVal;
+            return this.ocx.Text(str, font, bpt, high, rotate);
         }
         
         /// <summary>
@@ -839,16 +770,14 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IMPDXF", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.IMPDXF(filename);
-            return retVal;
+            return this.ocx.IMPDXF(filename);
         }
         
         public virtual int InsertImage(string filename, object lbp, object rtp) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("InsertImage", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.InsertImage(filename, lbp, rtp);
-            return retVal;
+            return this.ocx.InsertImage(filename, lbp, rtp);
         }
         
         /// <summary>
@@ -858,16 +787,14 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SaveEwd", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.SaveEwd(filename);
-            return retVal;
+            return this.ocx.SaveEwd(filename);
         }
         
         public virtual bool OpenEwd(string filename) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("OpenEwd", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.OpenEwd(filename);
-            return retVal;
+            return this.ocx.OpenEwd(filename);
         }
         
         /// <summary>
@@ -877,8 +804,7 @@ namespace AxEWDRAWLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Revol", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.Revol(ent, axis);
-            return retVal;
+            return this.ocx.Revol(ent, axis);
         }
         
         /// <summary>

@@ -165,11 +165,8 @@ namespace CydeTo.UiTools
 									','
 								}, StringSplitOptions.RemoveEmptyEntries)).ConvertAll<int>((string s) => int.Parse(s));
 							}
-							List<int> list2 = list;
-							DataRow targetRow = dataRow2;
-							string text = o.id.ToString();
 							int num;
-							if (list2 != null && list2.Contains(o.id))
+							if (list != null && list.Contains(o.id))
 							{
 								num = 1;
 							}
@@ -177,7 +174,7 @@ namespace CydeTo.UiTools
 							{
 								num = 0;
 							}
-							targetRow[text] = num;
+							dataRow2[o.id.ToString()] = num;
 						});
 						this.dt.Rows.Add(dataRow2);
 					}

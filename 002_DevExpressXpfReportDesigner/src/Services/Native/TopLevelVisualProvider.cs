@@ -12,8 +12,7 @@ namespace DevExpress.Xpf.ReportDesigner.Services.Native {
             this.child = child;
         }
         public UIElement GetTopLevelVisual() {
-            var result = child.GetTopLevelVisual();
-            return result;
+            return child.GetTopLevelVisual();
         }
     }
 }
