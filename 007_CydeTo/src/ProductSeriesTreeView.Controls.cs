@@ -30,7 +30,7 @@ namespace CydeTo
             treeList.MouseDown += (s, e) => IsClickBlank = treeList.CalcHitInfo(e.Location).Node == null;
             treeList.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right) pmTree.ShowPopup(treeList.PointToScreen(e.Location)); };
             treeList.DragOver += (s, e) => e.Effect = DragDropEffects.Move;
-            treeList.DragDrop += TreeList_MouseUp;
+            treeList.DragDrop += TreeList_DragDrop;
 
             barManager = new BarManager { Form = this };
             pmTree = new PopupMenu { Manager = barManager };

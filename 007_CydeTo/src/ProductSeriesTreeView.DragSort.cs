@@ -25,7 +25,7 @@ namespace CydeTo
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private async void TreeList_MouseUp(object sender, DragEventArgs e)
+        private async void TreeList_DragDrop(object sender, DragEventArgs e)
         {
             // Runs as the drop handler: the dragged node is moved to the drop target's index
             // first, then the new sibling order is sent to the server.

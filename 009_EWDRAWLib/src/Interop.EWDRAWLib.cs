@@ -54,62 +54,62 @@ public sealed class _DAdrawEvents_SinkHelper : _DAdrawEvents
    /// Arguments are passed to the handler unchanged. Their types and order must match both
    /// _DAdrawEvents and the delegate type for forwarding to compile.
    /// </summary>
-   public void MouseMove(short a, short b, int c, int d, double e,
-      double f, double g)
+   public void MouseMove(short Button, short Shift, int xWin, int yWin, double xCoordinate,
+      double yCoordinate, double zCoordinate)
    {
-      if (null != m_MouseMoveDelegate) m_MouseMoveDelegate(a, b, c, d, e,
-         f, g);
+      if (null != m_MouseMoveDelegate) m_MouseMoveDelegate(Button, Shift, xWin, yWin, xCoordinate,
+         yCoordinate, zCoordinate);
    }
 
-   public void MouseDown(short a, short b, int c, int d, double e,
-      double f, double g)
+   public void MouseDown(short Button, short Shift, int xWin, int yWin, double xCoordinate,
+      double yCoordinate, double zCoordinate)
    {
-      if (null != m_MouseDownDelegate) m_MouseDownDelegate(a, b, c, d, e,
-         f, g);
+      if (null != m_MouseDownDelegate) m_MouseDownDelegate(Button, Shift, xWin, yWin, xCoordinate,
+         yCoordinate, zCoordinate);
    }
 
-   public void MouseUp(short a, short b, int c, int d, double e,
-      double f, double g)
+   public void MouseUp(short Button, short Shift, int xWin, int yWin, double xCoordinate,
+      double yCoordinate, double zCoordinate)
    {
-      if (null != m_MouseUpDelegate) m_MouseUpDelegate(a, b, c, d, e,
-         f, g);
+      if (null != m_MouseUpDelegate) m_MouseUpDelegate(Button, Shift, xWin, yWin, xCoordinate,
+         yCoordinate, zCoordinate);
    }
 
-   public void KeyDown(short a, short b, short c)
+   public void KeyDown(short KeyCode, short nRep, short Shift)
    {
-      if (null != m_KeyDownDelegate) m_KeyDownDelegate(a, b, c);
+      if (null != m_KeyDownDelegate) m_KeyDownDelegate(KeyCode, nRep, Shift);
    }
 
-   public void KeyUp(short a, short b, short c)
+   public void KeyUp(short KeyCode, short nRep, short Shift)
    {
-      if (null != m_KeyUpDelegate) m_KeyUpDelegate(a, b, c);
+      if (null != m_KeyUpDelegate) m_KeyUpDelegate(KeyCode, nRep, Shift);
    }
 
-   public void GetProcInfo(string a, bool b, bool c, bool d, bool e)
+   public void GetProcInfo(string info, bool isGetPoint, bool isGetAngle, bool isGetValue, bool isGetEnt)
    {
-      if (null != m_GetProcInfoDelegate) m_GetProcInfoDelegate(a, b, c, d,
-         e);
+      if (null != m_GetProcInfoDelegate) m_GetProcInfoDelegate(info, isGetPoint, isGetAngle, isGetValue,
+         isGetEnt);
    }
 
-   public void ViewMouseMove(short a, short b, int c, int d, double e,
-      double f, double g)
+   public void ViewMouseMove(short Button, short Shift, int xWin, int yWin, double xCoordinate,
+      double yCoordinate, double zCoordinate)
    {
-      if (null != m_ViewMouseMoveDelegate) m_ViewMouseMoveDelegate(a, b, c,
-         d, e, f, g);
+      if (null != m_ViewMouseMoveDelegate) m_ViewMouseMoveDelegate(Button, Shift, xWin,
+         yWin, xCoordinate, yCoordinate, zCoordinate);
    }
 
-   public void ViewMouseDown(short a, short b, int c, int d, double e,
-      double f, double g)
+   public void ViewMouseDown(short Button, short Shift, int xWin, int yWin, double xCoordinate,
+      double yCoordinate, double zCoordinate)
    {
-      if (null != m_ViewMouseDownDelegate) m_ViewMouseDownDelegate(a, b, c,
-         d, e, f, g);
+      if (null != m_ViewMouseDownDelegate) m_ViewMouseDownDelegate(Button, Shift, xWin,
+         yWin, xCoordinate, yCoordinate, zCoordinate);
    }
 
-   public void ViewMouseUp(short a, short b, int c, int d, double e,
-      double f, double g)
+   public void ViewMouseUp(short Button, short Shift, int xWin, int yWin, double xCoordinate,
+      double yCoordinate, double zCoordinate)
    {
-      if (null != m_ViewMouseUpDelegate) m_ViewMouseUpDelegate(a, b, c, d,
-         e, f, g);
+      if (null != m_ViewMouseUpDelegate) m_ViewMouseUpDelegate(Button, Shift, xWin, yWin,
+         xCoordinate, yCoordinate, zCoordinate);
    }
 
    public void AfterInit()
@@ -121,21 +121,21 @@ public sealed class _DAdrawEvents_SinkHelper : _DAdrawEvents
    /// The view key events take uint values, unlike KeyUp and KeyDown, which take short values. The
    /// two kinds cannot share a handler type.
    /// </summary>
-   public void ViewKeyUp(uint a, uint b, uint c)
+   public void ViewKeyUp(uint KeyCode, uint nRep, uint nFlags)
    {
-      if (null != m_ViewKeyUpDelegate) m_ViewKeyUpDelegate(a, b, c);
+      if (null != m_ViewKeyUpDelegate) m_ViewKeyUpDelegate(KeyCode, nRep, nFlags);
    }
 
-   public void ViewKeyDown(uint a, uint b, uint c)
+   public void ViewKeyDown(uint KeyCode, uint nRep, uint nFlags)
    {
-      if (null != m_ViewKeyDownDelegate) m_ViewKeyDownDelegate(a, b, c);
+      if (null != m_ViewKeyDownDelegate) m_ViewKeyDownDelegate(KeyCode, nRep, nFlags);
    }
 
-   public void MouseDownOver(short a, short b, short c, int d, int e,
-      double f, double g, double h)
+   public void MouseDownOver(short iType, short Button, short Shift, int xWin, int yWin,
+      double xCoordinate, double yCoordinate, double zCoordinate)
    {
-      if (null != m_MouseDownOverDelegate) m_MouseDownOverDelegate(a, b, c,
-         d, e, f, g, h);
+      if (null != m_MouseDownOverDelegate) m_MouseDownOverDelegate(iType, Button, Shift,
+         xWin, yWin, xCoordinate, yCoordinate, zCoordinate);
    }
 
    /// <summary>
