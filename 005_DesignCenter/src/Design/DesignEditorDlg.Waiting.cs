@@ -12,13 +12,13 @@ using DevExpress.XtraEditors;
 namespace DesignCenter.Design
 {
     // Left out of the build: the editor's members that nothing calls and that wait for what is out of
-    // the build or nowhere, moved here from their pieces as they stand (SetFrameSashSetting from .3:
-    // Sash.Hooks.cs's hooks and open-way settings; the wall container from .9:
+    // the build or nowhere, moved here from their pieces as they stand (SetFrameSashSetting from
+    // RefreshInfo: Sash.Hooks.cs's hooks and open-way settings; the wall container from OutitemMapper:
     // DesignCanvas.CreateWallContainer, which would have to pick a cover's kind and profile that no
-    // loaded data gives; from .7 the leaf lock update: its buttons, the leaf source kinds 添加/无 and
-    // a frame's install mode, and the light-frame tab with its area check: the light frames'
-    // FrameData list, the script's frame type and the common-setting views; from .3 the glass
-    // solution's apply: the glass-pattern select panel and the gasket calculation; from .6 the
+    // loaded data gives; from Compile the leaf lock update: its buttons, the leaf source kinds 添加/无
+    // and a frame's install mode, and the light-frame tab with its area check: the light frames'
+    // FrameData list, the script's frame type and the common-setting views; from RefreshInfo the glass
+    // solution's apply: the glass-pattern select panel and the gasket calculation; from SaveButtons the
     // money-and-cost compile: the canvas's end-user price rows, GetOutItemMoneyEndUserData; all but
     // the first exist nowhere).
     public partial class DesignEditorDlg
