@@ -411,25 +411,20 @@ namespace DesignCenter.Design
         // are appended rows with no frame.
         private static bool IsAppendedBom(OutitemBomData p) { return !p.IsSystem; }
 
-        private bool etz(OutitemBomData p) { return IsAppendedBom(p); }
+        private bool IsManualBom(OutitemBomData p) { return IsAppendedBom(p) && string.IsNullOrEmpty(p.frame_guid); }
 
-        private bool eua(OutitemBomData p) { return IsAppendedBom(p) && string.IsNullOrEmpty(p.frame_guid); }
+        private bool IsAppendedAddon(OutitemAddonData p) { return !p.IsSystem; }
 
-        private bool eub(OutitemAddonData p) { return !p.IsSystem; }
+        private bool IsManualAddon(OutitemAddonData p) { return !p.IsSystem && string.IsNullOrEmpty(p.frame_guid); }
 
-        private bool euc(OutitemAddonData p) { return !p.IsSystem && string.IsNullOrEmpty(p.frame_guid); }
+        private bool IsAppendedGlass(OutitemGlassData p) { return !p.IsSystem; }
 
-        private bool eud(OutitemGlassData p) { return !p.IsSystem; }
-
-        /// <summary>A changed bill of materials keeps the appended rows, no longer tied to their old ids.</summary>
-        private void eue(OutitemBomData p) { p.id = 0; }
-
-        private void euf(Exception ex)
+        private void OnColorMoneySolutionLoadFailed(Exception ex)
         {
             XtraMessageBox.Show(string.Format(MessageInfo.LoadInfoErrorMsg, "颜色加价方案"), CydeTo.Program.Vendor);
         }
 
-        private void eug()
+        private void OnColorMoneySolutionLoaded()
         {
             _ccColorMoneySolution = CCColorMoneySolutionDataHelper.Data ?? new List<CCColorMoneySolution>();
         }

@@ -82,13 +82,11 @@ namespace DesignCenter.Design
             log.order_code = _currentOrder.cc_code;
         }
 
-        // Rows added by hand to a changed bill of materials are posted as new rows; the rows
-        // added last time leave the list before they are added again.
-        private void fjy(OutitemBomData p) { p.id = 0; }
-
-        private void fjz(OutitemBomData p) { _outitemBomList.Remove(p); }
+        // The rows added by hand last time leave a changed bill of materials before they are added
+        // again.
+        private void RemoveFromBomList(OutitemBomData p) { _outitemBomList.Remove(p); }
 
         /// <summary>The tag whose note and formats the rows added by hand take.</summary>
-        private static bool fka(ScriptTagData t) { return (CalculationType)t.calculation == CalculationType.次公式; }
+        private static bool IsSecondaryFormulaTag(ScriptTagData t) { return (CalculationType)t.calculation == CalculationType.次公式; }
     }
 }

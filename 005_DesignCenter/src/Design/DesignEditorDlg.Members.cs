@@ -207,9 +207,9 @@ namespace DesignCenter.Design
         }
 
         // The tags that count the auxiliary frame's square tubes, and the rows of those tubes.
-        private static bool fkb(ScriptTagData t) { return (CalculationType)t.calculation == CalculationType.AuxFrameSquareBar; }
+        private static bool IsAuxFrameSquareBarTag(ScriptTagData t) { return (CalculationType)t.calculation == CalculationType.AuxFrameSquareBar; }
 
-        private static bool fkc(OutitemBomData p) { return p.bar_usage == BomUsage.AuxBar; }
+        private static bool IsAuxBar(OutitemBomData p) { return p.bar_usage == BomUsage.AuxBar; }
 
         // Rows whose profile or glass is none of the loaded ones are unchecked.
         private bool IsUncheckedBom(OutitemBomData p) { return p.CCProfile == null; }

@@ -31,7 +31,7 @@ namespace DesignCenter.Design
             // this block runs once per change of the flag and then records the new value.
             if (this.IsBomListModify ^ this.IsBomListModifyLatest)
             {
-                this._appendOutitemBomList.ForEach(this.fjy);
+                this._appendOutitemBomList.ForEach(this.ResetBomId);
                 this.IsBomListModifyLatest = this.IsBomListModify;
             }
 
@@ -40,11 +40,11 @@ namespace DesignCenter.Design
             // dropped.
             if (this.IsBomListModify && isBomReadOnly)
             {
-                // Any exception thrown by fjz over the backup list is swallowed, so the steps
-                // below always run.
+                // Any exception thrown by RemoveFromBomList over the backup list is swallowed, so
+                // the steps below always run.
                 try
                 {
-                    this._appendOutitemBomListBackUp.ForEach(this.fjz);
+                    this._appendOutitemBomListBackUp.ForEach(this.RemoveFromBomList);
                 }
                 catch
                 {
@@ -76,18 +76,18 @@ namespace DesignCenter.Design
             if (this._appendOutitemBomList != null && this._appendOutitemBomList.Count > 0)
             {
                 // Tags for the appended rows are added only when the script has a tag that matches
-                // fka.
-                if (scriptInfo.Tags.Any<ScriptTagData>(DesignEditorDlg.fka))
+                // IsSecondaryFormulaTag.
+                if (scriptInfo.Tags.Any<ScriptTagData>(DesignEditorDlg.IsSecondaryFormulaTag))
                 {
                     mapper.OutitemTagList.AddRange(calculator.FillAppendOutitemBomTag(this._appendOutitemBomList, scriptInfo));
                 }
             }
 
-            if (scriptInfo.Tags.Any<ScriptTagData>(DesignEditorDlg.fkb))
+            if (scriptInfo.Tags.Any<ScriptTagData>(DesignEditorDlg.IsAuxFrameSquareBarTag))
             {
                 // This runs whether or not any rows were appended, and uses the filtered combined
                 // BOM list.
-                mapper.OutitemTagList.AddRange(calculator.FillAppendOutitemBomTag2(this._outitemBomList.Where<OutitemBomData>(DesignEditorDlg.fkc).ToList<OutitemBomData>(), scriptInfo));
+                mapper.OutitemTagList.AddRange(calculator.FillAppendOutitemBomTag2(this._outitemBomList.Where<OutitemBomData>(DesignEditorDlg.IsAuxBar).ToList<OutitemBomData>(), scriptInfo));
             }
 
             this._outitemGlassList = mapper.OutitemGlassList;

@@ -119,20 +119,20 @@ namespace DesignCenter.Design
                 // list untouched.
                 _originalOutitemBoms = outitemBoms;
                 _outitemBomList = new List<OutitemBomData>(outitemBoms);
-                _appendOutitemBomList = outitemBoms.Where(etz).ToList();
-                _manualOutitemBomList = outitemBoms.Where(eua).ToList();
+                _appendOutitemBomList = outitemBoms.Where(IsAppendedBom).ToList();
+                _manualOutitemBomList = outitemBoms.Where(IsManualBom).ToList();
                 List<OutitemAddonData> outitemAddons = orderOutitemMapper.OutitemAddonList;
                 _outitemAddonList = outitemAddons;
-                _appendOutitemAddonList = outitemAddons.Where(eub).ToList();
-                _manualOutitemAddonList = outitemAddons.Where(euc).ToList();
+                _appendOutitemAddonList = outitemAddons.Where(IsAppendedAddon).ToList();
+                _manualOutitemAddonList = outitemAddons.Where(IsManualAddon).ToList();
                 _outitemGlassList = orderOutitemMapper.OutitemGlassList;
-                _appendOutitemGlassList = orderOutitemMapper.OutitemGlassList.Where(eud).ToList();
+                _appendOutitemGlassList = orderOutitemMapper.OutitemGlassList.Where(IsAppendedGlass).ToList();
                 // The XOR is true only when IsBomListModify differs from the value seen at the
-                // last load, so eue runs over the append list once per change of the flag, not on
-                // every reload.
+                // last load, so ResetBomId runs over the append list once per change of the flag,
+                // not on every reload.
                 if (IsBomListModify ^ IsBomListModifyLatest)
                 {
-                    _appendOutitemBomList.ForEach(eue);
+                    _appendOutitemBomList.ForEach(ResetBomId);
                 }
                 IsBomListModifyLatest = IsBomListModify;
             }
@@ -153,8 +153,8 @@ namespace DesignCenter.Design
         private async void LoadColorMoneySolutionData()
         {
             CCColorMoneySolutionDataHelper helper = new CCColorMoneySolutionDataHelper();
-            helper.OnErrorOccurred += euf;
-            helper.OnLoadDataCompleted += eug;
+            helper.OnErrorOccurred += OnColorMoneySolutionLoadFailed;
+            helper.OnLoadDataCompleted += OnColorMoneySolutionLoaded;
             await helper.LoadData(false);
         }
     }
