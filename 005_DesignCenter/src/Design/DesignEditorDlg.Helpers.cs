@@ -87,6 +87,6 @@ namespace DesignCenter.Design
         private void RemoveFromBomList(OutitemBomData p) { _outitemBomList.Remove(p); }
 
         /// <summary>The tag whose note and formats the rows added by hand take.</summary>
-        private static bool IsSecondaryFormulaTag(ScriptTagData t) { return (CalculationType)t.calculation == CalculationType.次公式; }
+        private static bool IsSecondaryFormulaTag(ScriptTagData t) { return t.calculation == CalculationType.次公式; }
     }
 }

@@ -207,7 +207,7 @@ namespace DesignCenter.Design
         }
 
         // The tags that count the auxiliary frame's square tubes, and the rows of those tubes.
-        private static bool IsAuxFrameSquareBarTag(ScriptTagData t) { return (CalculationType)t.calculation == CalculationType.AuxFrameSquareBar; }
+        private static bool IsAuxFrameSquareBarTag(ScriptTagData t) { return t.calculation == CalculationType.AuxFrameSquareBar; }
 
         private static bool IsAuxBar(OutitemBomData p) { return p.bar_usage == BomUsage.AuxBar; }
 

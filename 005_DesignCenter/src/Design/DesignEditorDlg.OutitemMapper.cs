@@ -24,7 +24,7 @@ namespace DesignCenter.Design
             LogWriter.LogWrite("FillOuitemMapper2 start");
             var orderInfo = this.OrderInfoData;
             this.ReCommitFrameInfo();
-            ScriptInfoData scriptInfo = await ScriptInfoDataHelper.GetScriptInfoById(new int?(this.OrderInfoData.scriptId), true);
+            ScriptInfoData scriptInfo = await ScriptInfoDataHelper.GetScriptInfoById(this.OrderInfoData.scriptId, true);
             FrameBomCalculator calculator = new FrameBomCalculator(this.OrderInfoData, this.CurrentCustomer, this.orderInfoControl1.Count, this.OrderInfoData.cc_code, scriptInfo, this.GetDefaultAddonSolutionId(), this.OrderInfoData.orderAttrs, this.m_canvas.Model as DesignModel);
             OrderOutitemMapper mapper = await calculator.FillOutItemMapper();
             // The XOR is true only when IsBomListModify differs from IsBomListModifyLatest, so

@@ -278,7 +278,7 @@ namespace DesignCenter.Design
 				// Cost is cleared before the await, so if CompileCost throws, the order keeps a
 				// zero cost rather than a stale one.
 				this.OrderInfoData.cost = 0.0;
-				List<OutitemCostData> ciList = await this._modelData.CompileCost(this.orderInfoControl1.Customer, (long)this.OrderInfoData.scriptId, this.orderInfoControl1.DataSource.orderAttrs, this.orderInfoControl1.Count, this._outitemBomList, this._outitemGlassList, this._outitemAddonList);
+				List<OutitemCostData> ciList = await this._modelData.CompileCost(this.orderInfoControl1.Customer, this.OrderInfoData.scriptId, this.orderInfoControl1.DataSource.orderAttrs, this.orderInfoControl1.Count, this._outitemBomList, this._outitemGlassList, this._outitemAddonList);
 				this.OrderInfoData.cost = ciList.Sum((OutitemCostData oi) => oi.money);
 				LogWriter.LogWrite("CompileCost end");
 				return ciList;

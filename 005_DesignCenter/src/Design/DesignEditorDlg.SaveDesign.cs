@@ -82,7 +82,7 @@ namespace DesignCenter.Design
                     await this.orderInfoControl1.SetProduct(newDesign.script_id, null);            
                 }
                 // A design with no script id is recorded as -1.
-                SetScriptinfodate((int)(newDesign.script_id.HasValue ? newDesign.script_id.Value : -1));//导入后脚本改变 
+                SetScriptinfodate(newDesign.script_id.HasValue ? newDesign.script_id.Value : -1);//导入后脚本改变 
 
                 this.SelectedProfileSolutionData = null;
 
@@ -247,7 +247,7 @@ namespace DesignCenter.Design
                         designData.profile_solution_id = (this.SelectedProfileSolutionData == null) ? -1 : this.SelectedProfileSolutionData.id;
                         designData.addon_solution_id = (this.SelectedAddonSolutionData == null) ? -1 : this.SelectedAddonSolutionData.id;
                         // A user id is only set when DesignMode is 0. Every other mode stores -1.
-                        designData.user_id = (int)this.DesignMode == 0 ? Program.CurrentUserEntity.User.id : -1;
+                        designData.user_id = this.DesignMode == 0 ? Program.CurrentUserEntity.User.id : -1;
                         
                         DesignData req = designData;
                         // A selected catalog or series overrides the values set from
@@ -281,7 +281,7 @@ namespace DesignCenter.Design
                         req.script_id = this.orderInfoControl1.DataSource.scriptId;
                         req.profile_solution_id = (this.SelectedProfileSolutionData == null) ? -1 : this.SelectedProfileSolutionData.id;
                         req.addon_solution_id = (this.SelectedAddonSolutionData == null) ? -1 : this.SelectedAddonSolutionData.id;
-                        req.user_id = (int)this.DesignMode == 0 ? Program.CurrentUserEntity.User.id : -1;
+                        req.user_id = this.DesignMode == 0 ? Program.CurrentUserEntity.User.id : -1;
                         // A catalog id of 0 keeps the stored catalog. The series is never changed
                         // on update.
                         if(this._catelogId != 0){

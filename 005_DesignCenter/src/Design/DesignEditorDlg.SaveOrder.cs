@@ -524,7 +524,7 @@ namespace DesignCenter.Design
                     _currentOrder.weight = MyMath.CalcWeight(_outitemBomList.Sum(o => GetBomProfileWeight(o)))
                         + MyMath.CalcWeight(_outitemBomList.Sum(o => GetBomReinforceWeight(o)))
                         + MyMath.CalcWeight(_outitemAddonList.Sum(o => GetAddonWeight(o)))
-                        + MyMath.CalcWeight((double)_outitemGlassList.Sum(o => GetGlassWeight(o)).Value);
+                        + MyMath.CalcWeight(_outitemGlassList.Sum(o => GetGlassWeight(o)).Value);
                     _currentOrder.rebates_money = _outitemBomList.Sum(o => GetBomRebatesMoney(o))
                         + _outitemGlassList.Sum(o => GetGlassRebatesMoney(o))
                         + _outitemAddonList.Sum(o => GetAddonRebatesMoney(o));
@@ -566,7 +566,7 @@ namespace DesignCenter.Design
                     _currentOrder.weight = MyMath.CalcWeight(_outitemBomList.Sum(o => GetBomProfileWeight(o)))
                         + MyMath.CalcWeight(_outitemBomList.Sum(o => GetBomReinforceWeight(o)))
                         + MyMath.CalcWeight(_outitemAddonList.Sum(o => GetAddonWeight(o)))
-                        + MyMath.CalcWeight((double)_outitemGlassList.Sum(o => GetGlassWeight(o)).Value);
+                        + MyMath.CalcWeight(_outitemGlassList.Sum(o => GetGlassWeight(o)).Value);
                     _currentOrder.rebates_money = _outitemBomList.Sum(o => GetBomRebatesMoney(o))
                         + _outitemGlassList.Sum(o => GetGlassRebatesMoney(o))
                         + _outitemAddonList.Sum(o => GetAddonRebatesMoney(o));

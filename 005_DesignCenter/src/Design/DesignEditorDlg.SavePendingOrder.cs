@@ -137,7 +137,7 @@ namespace DesignCenter.Design
                     };
                     order.profile_solution_id = await GetProfileSolutionId();
                     order.profile_solution_name = SelectedProfileSolutionData == null ? "" : SelectedProfileSolutionData.solution_name;
-                    order.addon_solution_id = SelectedAddonSolutionData == null ? -1 :(int)SelectedAddonSolutionData.id;
+                    order.addon_solution_id = SelectedAddonSolutionData == null ? -1 :SelectedAddonSolutionData.id;
                     order.addon_solution_name = SelectedAddonSolutionData == null ? "" : SelectedAddonSolutionData.solution_name;
                     order.profile_cost = this._outitemBomList.Sum(GetBomCost);
                     order.glass_cost = this._outitemGlassList.Sum(GetGlassCost);

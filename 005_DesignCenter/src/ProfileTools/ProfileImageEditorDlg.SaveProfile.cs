@@ -266,7 +266,7 @@ namespace DesignCenter.ProfileTools
                             await
                             MyHttpClient.PostAsJsonAsync<ProfileSolutionItemData>(
                                 string.Format("api/CCProfile/Postcc_profile?solutionId={0}&X={1}&Y={2}",
-                                              _solutionId, x, y), (ProfileData)profileData);
+                                              _solutionId, x, y), profileData);
                         // In canvas mode the service returns a solution item, and the saved
                         // profile is taken from it rather than returned directly.
                         _currentProfile = _solution.cc_profile;
@@ -276,7 +276,7 @@ namespace DesignCenter.ProfileTools
                     profileData.UploadCadImageToOss("profileCad"); // 上传.dxf
                     _currentProfile =
                         await MyHttpClient.PostAsJsonAsync<ProfileData>("api/CCProfile/Postcc_profile",
-                                                                        (ProfileData) profileData);
+                                                                        profileData);
                     }
                 }
                 else
@@ -284,7 +284,7 @@ namespace DesignCenter.ProfileTools
                     _currentProfile =
                         await
                         MyHttpClient.PutAsJsonAsync<ProfileData>(
-                            string.Format("api/CCProfile/Putcc_profile/{0}", _currentProfile.id), (ProfileData) profileData);
+                            string.Format("api/CCProfile/Putcc_profile/{0}", _currentProfile.id), profileData);
                     // For an update, the CAD upload runs on the profile the service returned,
                     // after the PUT. For a new profile it runs on the local data before the POST.
                     _currentProfile.UploadCadImageToOss("profileCad"); // 上传.dxf
