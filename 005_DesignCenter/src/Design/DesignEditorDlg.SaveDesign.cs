@@ -249,21 +249,20 @@ namespace DesignCenter.Design
                         // A user id is only set when DesignMode is 0. Every other mode stores -1.
                         designData.user_id = this.DesignMode == 0 ? Program.CurrentUserEntity.User.id : -1;
                         
-                        DesignData req = designData;
                         // A selected catalog or series overrides the values set from
                         // AddToMyDesign.
                         if(this.DesignCatelog != null){
-                            req.catelog_id = this.DesignCatelog.id;
+                            designData.catelog_id = this.DesignCatelog.id;
                         }
                         if(this.SelectedSeriesData != null){
-                            req.series_id = this.SelectedSeriesData.id;
+                            designData.series_id = this.SelectedSeriesData.id;
                         }
                         // The image and content are synced before the request, so the request
                         // carries the URLs they produce.
-                        req.UploadDesignImageToOss("design");
-                        req.SyncDesignContentToOss();
+                        designData.UploadDesignImageToOss("design");
+                        designData.SyncDesignContentToOss();
                         
-                        HttpResponseMessage response = await client.PostAsJsonAsync("api/CCDesign/Postcc_design", req);
+                        HttpResponseMessage response = await client.PostAsJsonAsync("api/CCDesign/Postcc_design", designData);
                         response.EnsureSuccessStatusCode();
 
                         DesignData res = await response.Content.ReadAsAsync<DesignData>();

@@ -262,8 +262,7 @@ namespace DesignCenter.Design
                             WaitHelper.StartWaiting(this);
                         }
                     }
-                    var addmount = await CompileCost();
-                    var addComputed = addmount;
+                    var addComputed = await CompileCost();
                     List<OutitemMoneyEndUserData> neMoneysEndUser = orderMoneyMapper.MoneysEndUser.ToList();
                     var OtherNotMatchedMoneysEus = _ccOrderData == null || _ccOrderData.OutitemEndUserMoneys == null ? null : _ccOrderData.OutitemEndUserMoneys.ToList();
                     // End-user prices are compared only when the order already has some stored and

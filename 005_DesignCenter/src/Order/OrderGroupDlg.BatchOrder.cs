@@ -110,10 +110,9 @@ namespace DesignCenter.Order
                     {
                         var group = await MyHttpClient.GetAsyncData<FinanceOrderGroup>($"api/FinanceOrderGroup/Getfinance_order_group/{this.CurrentGroup.id}");
                         //更新当前组
-                        var newCurrentGroup = group;
                         // Only the group code is copied from the reloaded group; the displayed
                         // code and sign date are then read back from the current group.
-                        this.CurrentGroup.group_code = newCurrentGroup.group_code;
+                        this.CurrentGroup.group_code = group.group_code;
                         //显示选中的订单组编号
                         lciFogCode.Visibility = string.IsNullOrEmpty(_currentGroup.GroupCode)
                             ? DevExpress.XtraLayout.Utils.LayoutVisibility.Never

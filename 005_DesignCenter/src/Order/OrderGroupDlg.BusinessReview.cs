@@ -46,11 +46,9 @@ namespace DesignCenter.Order
                     var outList = await response.Content.ReadAsAsync<List<OrderOutitemMapper>>();
 
                     // fill orderdata
-                    var o3 = selectedOrder;
-
                     List<OutitemBomData> outbomList = new List<OutitemBomData>();
 
-                    foreach (var o1 in o3)
+                    foreach (var o1 in selectedOrder)
                     {
                         // The server returns one mapper per order id. Orders with no mapper keep
                         // their current data.

@@ -37,11 +37,9 @@ namespace DesignCenter.Order
                     httpClient.Timeout = TimeSpan.FromMinutes(10);
                     HttpResponseMessage response = await httpClient.GetAsync("api/Export/GetOutitemAddonList?ids=" + ids);
                     response.EnsureSuccessStatusCode();
-                    List<OrderOutitemMapper> data = await response.Content.ReadAsAsync<List<OrderOutitemMapper>>();
-                    List<OrderOutitemMapper> orderOutitems = data;
-                    List<OrderData> orders = selectedOrder;
+                    List<OrderOutitemMapper> orderOutitems = await response.Content.ReadAsAsync<List<OrderOutitemMapper>>();
                     List<OutitemAddonData> outitemAddons = new List<OutitemAddonData>();
-                    foreach (OrderData o2 in orders)
+                    foreach (OrderData o2 in selectedOrder)
                     {
                         // Orders the server returned nothing for are skipped, and their fields
                         // keep their earlier values.
@@ -130,11 +128,9 @@ namespace DesignCenter.Order
                     httpClient.Timeout = TimeSpan.FromMinutes(10);
                     HttpResponseMessage response = await httpClient.GetAsync("api/Export/GetOutitemGlassList?ids=" + ids);
                     response.EnsureSuccessStatusCode();
-                    List<OrderOutitemMapper> data = await response.Content.ReadAsAsync<List<OrderOutitemMapper>>();
-                    List<OrderOutitemMapper> orderOutitems = data;
-                    List<OrderData> orders = selectedOrder;
+                    List<OrderOutitemMapper> orderOutitems = await response.Content.ReadAsAsync<List<OrderOutitemMapper>>();
                     List<OutitemGlassData> outitemGlasss = new List<OutitemGlassData>();
-                    foreach (OrderData o2 in orders)
+                    foreach (OrderData o2 in selectedOrder)
                     {
                         OrderOutitemMapper oom = orderOutitems.FirstOrDefault((OrderOutitemMapper m) => m.OrderId == o2.id);
                         if (oom != null)

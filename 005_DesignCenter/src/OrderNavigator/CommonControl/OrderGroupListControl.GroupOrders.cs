@@ -33,7 +33,7 @@ namespace DesignCenter.OrderNavigator.CommonControl
         {
             List<CCOrderData> list;
             List<CCOrderData> res = new List<CCOrderData>();
-            List<FinanceOrderGroup> fs1 = new List<FinanceOrderGroup>();
+            List<FinanceOrderGroup> fs = new List<FinanceOrderGroup>();
             for (int i = 0; i < this.gvMain.RowCount; i++)
             {
                 if (this.gvMain.IsRowSelected(i))
@@ -41,11 +41,10 @@ namespace DesignCenter.OrderNavigator.CommonControl
                     FinanceOrderGroup r = this.gvMain.GetRow(i) as FinanceOrderGroup;
                     if (r != null)
                     {
-                        fs1.Add(r);
+                        fs.Add(r);
                     }
                 }
             }
-            List<FinanceOrderGroup> fs = fs1;
             if (fs.Count == 0)
             {
                 list = res;
@@ -82,7 +81,7 @@ namespace DesignCenter.OrderNavigator.CommonControl
         {
             List<OrderData> list;
             List<OrderData> res = new List<OrderData>();
-            List<FinanceOrderGroup> fs1 = new List<FinanceOrderGroup>();
+            List<FinanceOrderGroup> fs = new List<FinanceOrderGroup>();
             for (int i = 0; i < this.gvMain.RowCount; i++)
             {
                 // When a group row is expanded its visible detail view decides: only the orders
@@ -108,7 +107,7 @@ namespace DesignCenter.OrderNavigator.CommonControl
                         // groups with no cached orders are fetched from the server.
                         if ((r.Orders == null) || (r.Orders.Count == 0))
                         {
-                            fs1.Add(r);
+                            fs.Add(r);
                         }
                         else
                         {
@@ -122,7 +121,6 @@ namespace DesignCenter.OrderNavigator.CommonControl
                     }
                 }
             }
-            List<FinanceOrderGroup> fs = fs1;
             if (fs.Count == 0)
             {
                 list = res;

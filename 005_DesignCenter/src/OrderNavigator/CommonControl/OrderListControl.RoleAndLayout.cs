@@ -83,8 +83,7 @@ namespace DesignCenter.OrderNavigator.CommonControl
         /// </summary>
         public async void initlistconfig()
         {
-            var list = await OrderViewSettingHelper.GetReallist("OrderListControl", OrderViewSettingHelper.OrderSystemHeader);
-            List<OrderViewSettingData> ordervs = list;
+            List<OrderViewSettingData> ordervs = await OrderViewSettingHelper.GetReallist("OrderListControl", OrderViewSettingHelper.OrderSystemHeader);
 
             List<Privilege_ActionData> privilege = Program.CurrentUserEntity.PrivilegeActionList;
 
