@@ -105,7 +105,7 @@ namespace DesignCenter.ProfileTools
         }
         /// <summary>
         /// This is the same flow as tsbDeleteProfile_Click, but for the wood list, which shows only
-        /// items whose type_key is 41.
+        /// items whose type_key is ProfileItemData.WoodKey.
         /// </summary>
         public async void tsbWoodDelete_Click(object sender, EventArgs e)
         {
@@ -120,7 +120,7 @@ namespace DesignCenter.ProfileTools
                     _profileItemList.RemoveAll(p => item.id == p.id);
                     // The grid gets a new filtered list, so it reflects the item removed from
                     // _profileItemList.
-                    gcWood.DataSource = _profileItemList.Where(p => p.type_key == 41).ToList();
+                    gcWood.DataSource = _profileItemList.Where(p => p.type_key == ProfileItemData.WoodKey).ToList();
                     continue;
                 }
                 ids += string.Format("{0},", item.id);
@@ -144,7 +144,7 @@ namespace DesignCenter.ProfileTools
                     response.EnsureSuccessStatusCode();
                     var idss = itemList.ConvertAll(p => p.id);
                     _profileItemList.RemoveAll(p => idss.Contains(p.id));
-                    gcWood.DataSource = _profileItemList.Where(p => p.type_key == 41).ToList();
+                    gcWood.DataSource = _profileItemList.Where(p => p.type_key == ProfileItemData.WoodKey).ToList();
                     if (ProfileDataHelper.ProfileDatas != null)
                     {
                         var profileData =
