@@ -103,7 +103,7 @@ namespace DesignCenter.Design
 
         private event Action<OrderData> SaveOrderCompleted;
 
-        private event Action eev;
+        private event Action shownCompleted;
 
         public event Action<CCOrderData> OnSavePendingCompleted
         {
@@ -120,8 +120,8 @@ namespace DesignCenter.Design
         /// <summary>Raised when the editor is shown, and again once a loaded drawing stands on the canvas.</summary>
         public event Action OnShownCompleted
         {
-            add { eev += value; }
-            remove { eev -= value; }
+            add { shownCompleted += value; }
+            remove { shownCompleted -= value; }
         }
 
         #endregion
@@ -281,7 +281,7 @@ namespace DesignCenter.Design
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);
-            BeginInvoke(new Action(() => eev?.Invoke()));
+            BeginInvoke(new Action(() => shownCompleted?.Invoke()));
         }
 
         /// <summary>A new production order, drawn from a template when one is given.</summary>

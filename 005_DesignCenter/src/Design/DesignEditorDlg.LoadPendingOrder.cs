@@ -147,9 +147,9 @@ namespace DesignCenter.Design
 
                 //载入意向单产品
                 this.orderInfoControl1.LoadDataSource(ccOrder, this.m_canvas.WindowFrame, true);
-                if(eev!=null)
+                if(shownCompleted!=null)
                 {
-                    eev();
+                    shownCompleted();
                 }
                 WaitHelper.StopWaiting();
             }

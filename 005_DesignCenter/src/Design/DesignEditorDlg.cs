@@ -64,9 +64,9 @@ namespace DesignCenter.Design
                 {
                     orderInfoControl1.LoadNullFrameDataSource(((DrawingLayer)m_canvas.Model.ActiveLayer).OrderAttrs, _designData.script_id ?? -1);
                 }
-                else if (eev != null)
+                else if (shownCompleted != null)
                 {
-                    eev();
+                    shownCompleted();
                 }
             }
             catch (Exception)

@@ -17,12 +17,12 @@ namespace DesignCenter.QuoteTools
         /// <summary>
         /// Hands on an order that is not saved yet, with the prices put on it.
         /// </summary>
-        public Action<OrderData> lma;
+        public Action<OrderData> OnUnsavedOrderPriced;
 
         /// <summary>
         /// Hands on a quote that is not saved yet, with the prices put on it.
         /// </summary>
-        public Action<CCOrderData> lmb;
+        public Action<CCOrderData> OnUnsavedQuotePriced;
 
         public OutitemMoneyListDlg(OrderData order, OrderMoneyMapper mapper)
             : this(mapper)

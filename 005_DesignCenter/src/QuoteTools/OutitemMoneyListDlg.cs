@@ -43,7 +43,8 @@ namespace DesignCenter.QuoteTools
                 }
 
                 // A negative id marks an order not yet saved on the server; prices are copied onto
-                // it locally, the caller is handed it through lma, and nothing is sent.
+                // it locally, the caller is handed it through OnUnsavedOrderPriced, and nothing is
+                // sent.
                 if (_currentOrder != null && _currentOrder.id < 0)
                 {
                     _currentOrder.outitem_money = CurrentMapper.Moneys;
@@ -58,17 +59,17 @@ namespace DesignCenter.QuoteTools
                         _currentOrder.CCOrder.quote_type = this.QuoteType;
                     }
 
-                    if (lma != null)
+                    if (OnUnsavedOrderPriced != null)
                     {
-                        this.lma(_currentOrder);
+                        this.OnUnsavedOrderPriced(_currentOrder);
                     }
 
                     this.DialogResult = System.Windows.Forms.DialogResult.OK;
                     return;
                 }
 
-                // Same local path for an unsaved quote, handed back through lmb. It is checked
-                // after the order, so an unsaved order wins when both are present.
+                // Same local path for an unsaved quote, handed back through OnUnsavedQuotePriced. It
+                // is checked after the order, so an unsaved order wins when both are present.
                 if (_currentCcOrderData != null && _currentCcOrderData.id < 0)
                 {
                     _currentCcOrderData.OutitemMoneys = CurrentMapper.Moneys;
@@ -80,9 +81,9 @@ namespace DesignCenter.QuoteTools
 
                     _currentCcOrderData.quote_type = this.QuoteType;
 
-                    if (lmb != null)
+                    if (OnUnsavedQuotePriced != null)
                     {
-                        this.lmb(_currentCcOrderData);
+                        this.OnUnsavedQuotePriced(_currentCcOrderData);
                     }
 
                     this.DialogResult = System.Windows.Forms.DialogResult.OK;
@@ -165,13 +166,13 @@ namespace DesignCenter.QuoteTools
                 _currentCcOrderData.discount = CurrentMapper.Discount;
                 _currentCcOrderData.discount_note = CurrentMapper.discount_note;
 
-                // Here DialogResult is set before lmb runs, the reverse of SaveCost; the callback
-                // still runs, since setting it only schedules the close.
+                // Here DialogResult is set before OnUnsavedQuotePriced runs, the reverse of SaveCost;
+                // the callback still runs, since setting it only schedules the close.
                 this.DialogResult = System.Windows.Forms.DialogResult.OK;
 
-                if (lmb != null)
+                if (OnUnsavedQuotePriced != null)
                 {
-                    this.lmb(_currentCcOrderData);
+                    this.OnUnsavedQuotePriced(_currentCcOrderData);
                 }
                 return;
             }
@@ -245,9 +246,9 @@ namespace DesignCenter.QuoteTools
                     _currentOrder.CCOrder.cost_type = this.costType;
                 }
 
-                if (lma != null)
+                if (OnUnsavedOrderPriced != null)
                 {
-                    this.lma(_currentOrder);
+                    this.OnUnsavedOrderPriced(_currentOrder);
                 }
 
                 this.DialogResult = System.Windows.Forms.DialogResult.OK;
@@ -267,9 +268,9 @@ namespace DesignCenter.QuoteTools
 
                 this.DialogResult = System.Windows.Forms.DialogResult.OK;
 
-                if (lmb != null)
+                if (OnUnsavedQuotePriced != null)
                 {
-                    this.lmb(_currentCcOrderData);
+                    this.OnUnsavedQuotePriced(_currentCcOrderData);
                 }
                 return;
             }
