@@ -137,7 +137,7 @@ namespace DesignCenter.Design
                     };
                     order.profile_solution_id = await GetProfileSolutionId();
                     order.profile_solution_name = SelectedProfileSolutionData == null ? "" : SelectedProfileSolutionData.solution_name;
-                    order.addon_solution_id = SelectedAddonSolutionData == null ? -1 :(int)SelectedAddonSolutionData.id;
+                    order.addon_solution_id = SelectedAddonSolutionData == null ? -1 :SelectedAddonSolutionData.id;
                     order.addon_solution_name = SelectedAddonSolutionData == null ? "" : SelectedAddonSolutionData.solution_name;
                     order.profile_cost = this._outitemBomList.Sum(GetBomCost);
                     order.glass_cost = this._outitemGlassList.Sum(GetGlassCost);
@@ -262,8 +262,7 @@ namespace DesignCenter.Design
                             WaitHelper.StartWaiting(this);
                         }
                     }
-                    var addmount = await CompileCost();
-                    var addComputed = addmount;
+                    var addComputed = await CompileCost();
                     List<OutitemMoneyEndUserData> neMoneysEndUser = orderMoneyMapper.MoneysEndUser.ToList();
                     var OtherNotMatchedMoneysEus = _ccOrderData == null || _ccOrderData.OutitemEndUserMoneys == null ? null : _ccOrderData.OutitemEndUserMoneys.ToList();
                     // End-user prices are compared only when the order already has some stored and
