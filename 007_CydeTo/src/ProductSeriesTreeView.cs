@@ -250,13 +250,12 @@ namespace CydeTo
                 return;
             }
 
-            List<Action> restoreItems = new List<Action>();
             try
             {
 
-                // ToArray copies only element references, so the edits below change the cached
-                // items of the source solution until the finally block puts them back.
-                ProfileSolutionItemData[] itemDatas = wcs.ProfileSolution.cc_profile_solution_item.ToArray();
+                // The items are copied member by member, so the edits below leave the cached items
+                // of the source solution as they are.
+                ProfileSolutionItemData[] itemDatas = wcs.ProfileSolution.cc_profile_solution_item.ShallowCopyEntityList().ToArray();
 
                 CopySolutionClass copyClass = new CopySolutionClass();
 
@@ -278,9 +277,6 @@ namespace CydeTo
                 // the server call.
                 itemDatas.ToList().ForEach(c =>
                     {
-                        var oldId = c.id;
-                        var oldSolutionId = c.profile_solution_id;
-                        restoreItems.Add(() => { c.id = oldId; c.profile_solution_id = oldSolutionId; });
                         c.profile_solution_id = wcs.ProfileSolution.id;
                         c.id = -1;
                     });
@@ -331,10 +327,6 @@ namespace CydeTo
             {
                 WaitHelper.StopWaiting();
                 XtraMessageBox.Show(MessageInfo.CopySolutionFaildMsg, Program.Vendor);
-            }
-            finally
-            {
-                restoreItems.ForEach(r => r());
             }
         }
     }
