@@ -74,13 +74,14 @@ namespace DevExpress.Xpf.ReportDesigner.Native {
             // Derives the step since the last applied move, because VerticalChange is cumulative
             // from the start of the drag.
             double newMouseVerticalPosDelta = this.previousHeightChange != 0 ? e.VerticalChange - this.previousHeightChange : e.VerticalChange;
-            this.heightChange += newMouseVerticalPosDelta;
+            double newHeightChange = this.heightChange + newMouseVerticalPosDelta;
             // A drag that would shrink past the limit is ignored. previousHeightChange is not
             // updated, so the next delta is still measured from the last applied position.
-            if(this.side == Side.Bottom && -this.heightChange > this.maxHeightChange)
+            if(this.side == Side.Bottom && -newHeightChange > this.maxHeightChange)
                 return;
-            if(this.side == Side.Top && this.heightChange > this.maxHeightChange)
+            if(this.side == Side.Top && newHeightChange > this.maxHeightChange)
                 return;
+            this.heightChange = newHeightChange;
             // Passes only the incremental step, so the service applies each move relative to the
             // one before.
             BandResizeService.Resize(this, newMouseVerticalPosDelta);
