@@ -130,12 +130,12 @@ namespace DevExpress.Xpf.ReportDesigner.Native {
 			DependencyPropertyManager.RegisterAttached(
 				"XRBinding", typeof(string), typeof(DesignProperties), new PropertyMetadata(null));
 		/// <summary>
-		/// The metadata default is null although the property type is bool. GetCanXRBindOnClient
+		/// The metadata default is false, matching the bool property type. GetCanXRBindOnClient
 		/// casts the value straight to bool.
 		/// </summary>
 		public static readonly DependencyProperty CanXRBindOnClientProperty =
 			DependencyPropertyManager.RegisterAttached(
-				"CanXRBindOnClient", typeof(bool), typeof(DesignProperties), new PropertyMetadata(null));
+				"CanXRBindOnClient", typeof(bool), typeof(DesignProperties), new PropertyMetadata(false));
 		public static readonly DependencyProperty TextEditModeProperty =
 			DependencyPropertyManager.RegisterAttached(
 				"TextEditMode", typeof(TextEditMode), typeof(DesignProperties), new PropertyMetadata(TextEditMode.RenderingTextProperties));
