@@ -136,7 +136,7 @@ namespace DevExpress.Xpf.ReportDesigner.Native {
 		}
 
 		void TopLevelVisual_LostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e) {
-			if(IsKeyboardFocusWithin)
+			if(IsKeyboardFocusWithin || editorsPopupService == null)
 				return;
 			editorsPopupService.ClosePopup();
 		}
@@ -145,7 +145,7 @@ namespace DevExpress.Xpf.ReportDesigner.Native {
 		/// between them keeps it open.
 		/// </summary>
 		void OnIsKeyboardFocusWithinChanged(object sender, DependencyPropertyChangedEventArgs e) {
-			if(IsKeyboardFocusWithin)
+			if(IsKeyboardFocusWithin || editorsPopupService == null)
 				return;
 			if(TopLevelVisualElement.IsKeyboardFocusWithin)
 				return;
