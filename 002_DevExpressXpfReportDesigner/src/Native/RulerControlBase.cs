@@ -29,12 +29,12 @@ namespace DevExpress.Xpf.ReportDesigner.Native {
 			SizeChanged += RulerControl_SizeChanged;
 		}
 		/// <summary>
-		/// Width and Height are the set values, not the actual size; if unset they are NaN. The
-		/// clip keeps tick drawing inside the ruler's bounds.
+		/// The clip takes the new actual size (Width and Height are NaN when unset) and keeps
+		/// tick drawing inside the ruler's bounds.
 		/// </summary>
 		void RulerControl_SizeChanged(object sender, SizeChangedEventArgs e) {
 			ScrollContainer.InvalidateScrollInfo();
-			Clip = new RectangleGeometry { Rect = new Rect(0, 0, Width, Height) };
+			Clip = new RectangleGeometry { Rect = new Rect(0, 0, e.NewSize.Width, e.NewSize.Height) };
 		}
 	}
 }
