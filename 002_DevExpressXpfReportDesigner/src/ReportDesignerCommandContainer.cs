@@ -507,7 +507,7 @@ namespace DevExpress.Xpf.ReportDesigner {
             // A band with no inner controls has nothing to style, and a detail report is never
             // text-editable; a band that has inner controls is allowed and the style goes to those
             // controls.
-            if(IsControlSelected(BrickOwnerType.Band) && IsSelectedBandEmpty() ||
+            if(IsControlSelected(BrickOwnerType.Band) && SelectionService.GetRealSelectionControls().Count == 1 && IsSelectedBandEmpty() ||
               IsControlSelected(BrickOwnerType.DetailReport))
                 return false;
 
