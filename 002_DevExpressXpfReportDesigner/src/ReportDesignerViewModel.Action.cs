@@ -329,10 +329,12 @@ namespace DevExpress.Xpf.ReportDesigner {
 		/// </summary>
 		void Client_InvokeReportEditingCompleted(object sender, ScalarOperationCompletedEventArgs<string> e) {
 			IsLoading = false;
-			// A cancelled or failed result keeps the old page, which still has hit testing turned
-			// off.
+			// A cancelled or failed result keeps the old page, so hit testing is turned back on for
+			// it.
 			if(!TryProcessError(e))
 				SetPageContent(e.Result);
+			else
+				PageContent.IsHitTestVisible = true;
 			ignoreInvokeEditActions = false;
 			AfterActions((IEnumerable<IAfterActionInvoker>)e.UserState);
 		}
