@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Windows.Controls;
 using DevExpress.Data.XtraReports.Wizard;
@@ -17,15 +18,15 @@ namespace DevExpress.Xpf.ReportDesigner.ReportWizard.Views {
         }
         
         /// <summary>
-        /// The getter unboxes the editor value as int before widening to float, while the setter
+        /// The getter converts the editor value to float, while the setter
         /// stores the float as given. The other size and pitch properties follow the same pattern.
         /// </summary>
         public float Height {
-            get { return (int)heightEdit.EditValue; }
+            get { return Convert.ToSingle(heightEdit.EditValue); }
             set { heightEdit.EditValue = value; }
         }
         public float HorizontalPitch {
-            get { return (int)horizontalPitchEdit.EditValue; }
+            get { return Convert.ToSingle(horizontalPitchEdit.EditValue); }
             set { horizontalPitchEdit.EditValue = value; }
         }
         /// <summary>
@@ -44,11 +45,11 @@ namespace DevExpress.Xpf.ReportDesigner.ReportWizard.Views {
             set { topMarginEdit.EditValue = value; }
         }
         public float VerticalPitch {
-            get { return (int)verticalPitchEdit.EditValue; }
+            get { return Convert.ToSingle(verticalPitchEdit.EditValue); }
             set { verticalPitchEdit.EditValue = value; }
         }
         public float Width {
-            get { return (int)widthEdit.EditValue; }
+            get { return Convert.ToSingle(widthEdit.EditValue); }
             set { widthEdit.EditValue = value; }
         }
     }
