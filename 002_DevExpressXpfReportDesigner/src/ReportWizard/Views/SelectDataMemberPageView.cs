@@ -40,7 +40,8 @@ namespace DevExpress.Xpf.ReportDesigner.ReportWizard.Views {
 				// The node is matched with TableInfo.Equals, so an equal instance is found, not
 				// only the same reference.
 				TreeViewItem viewItem = FindDataMemberItem(value);
-				viewItem.IsSelected = true;
+				if(viewItem != null)
+					viewItem.IsSelected = true;
 			}
 		}
 		TreeViewItem FindDataMemberItem(TableInfo dataMember) {
