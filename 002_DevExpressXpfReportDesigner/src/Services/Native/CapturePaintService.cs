@@ -38,6 +38,8 @@ namespace DevExpress.Xpf.ReportDesigner.Services.Native
             // The outline is added only once the container is loaded, so the id is not registered
             // until then; Change and Erase made before that find nothing.
             new OnLoadedScheduler().Schedule(() => {
+                if (activeCaptures.ContainsKey(id))
+                    return;
                 FrameworkElement outline = CreateOutlineVisual(size.Width, size.Height);
                 Point pos = relativeTo.TranslatePoint(startPos, drawingContainer);
                 // Rounding the translation to whole pixels keeps the one-unit border sharp.
