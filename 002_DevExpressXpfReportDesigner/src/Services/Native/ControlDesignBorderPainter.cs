@@ -45,6 +45,8 @@ namespace DevExpress.Xpf.ReportDesigner.Services.Native
                 return;
 
             new OnLoadedScheduler().Schedule(() => {
+                if (paintedBorders.ContainsKey(targetControl))
+                    return;
                 Point position = targetControl.TranslatePoint(new Point(), DrawingContainer);
 
                 // Adds the corrected render offset of the target relative to the top-level visual
