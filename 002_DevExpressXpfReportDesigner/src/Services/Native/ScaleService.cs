@@ -43,6 +43,7 @@ namespace DevExpress.Xpf.ReportDesigner.Services.Native {
                     return;
 
                 measureUnit = value;
+                viewInfo.Source.Clear();
                 UpdateTicks();
             }
         }
