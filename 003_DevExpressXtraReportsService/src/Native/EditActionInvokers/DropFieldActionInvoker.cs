@@ -31,7 +31,7 @@ namespace DevExpress.XtraReports.Service.Native.EditActionInvokers {
                     break;
                 case TypeSpecifics.Image:
                 case TypeSpecifics.PictureEdit:
-                    control = new XRCheckBox();
+                    control = new XRPictureBox();
                     break;
                 case TypeSpecifics.UnknownObject:
                     control = new XRPictureBox();
