@@ -59,7 +59,7 @@ namespace DevExpress.XtraReports.Service.Native.EditActionInvokers {
                 CalculateFontSize(editAction.FontSize.Value, oldFont.Unit);
             var fontStyle = editAction.FontStyle == null ?
                 oldFont.Style : (FontStyle)editAction.FontStyle.Value;
-            control.Font = new Font(fontFamilyName, fontSize, fontStyle);
+            control.Font = new Font(fontFamilyName, fontSize, fontStyle, oldFont.Unit);
             control.StylePriority.UseFont = false;
         }
     }
