@@ -138,6 +138,8 @@ namespace DevExpress.XtraReports.Service.Native.Services {
                 ReportDataSourceInfo removedInfo;
                 dataSources.TryRemove(dataSource.DataSourceId, out removedDataSource);
                 infoByDataSourceId.TryRemove(dataSource.DataSourceId, out removedInfo);
+                DataSourceId removedId;
+                idByDataSource.TryRemove(dataSource.DataSource, out removedId);
                 // Sources are disposed here, so none of them may be used after its report is
                 // cleared.
                 if (dataSource.DataSource is IDisposable)
