@@ -11,12 +11,14 @@ using com.zenravan.oauth2.Model;
 namespace com.zenravan.oauth2
 {
     /// <summary>
-    /// Stateless wrapper over the account service's HTTP API; every call builds its own client from
-    /// the config and unwraps the service's code/message/data envelope.
+    /// Wrapper over the account service's HTTP API; every call uses one client, built on first use from
+    /// the config, and unwraps the service's code/message/data envelope.
     /// </summary>
     public class OAuthService : IOAuthService
     {
         private readonly OAuthConfig _config;
+        private readonly object _clientLock = new object();
+        private HttpClient _httpClient;
         private const string authorization_url = "/api/oauth/accessToken";
         private const string current_user_url = "/api/user";
         private const string users_url = "/api/users/";
@@ -32,11 +34,18 @@ namespace com.zenravan.oauth2
 
         private HttpClient GetHttpClient()
         {
-            // A new client per request with a 20 second timeout; relative paths below resolve
+            // One shared client, created on first use with a 20 second timeout; relative paths below resolve
             // against baseUri.
-            var httpClient = new HttpClient { BaseAddress = new Uri(_config.baseUri), Timeout = TimeSpan.FromSeconds(20) };
-            httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-            return httpClient;
+            lock (_clientLock)
+            {
+                if (_httpClient == null)
+                {
+                    var httpClient = new HttpClient { BaseAddress = new Uri(_config.baseUri), Timeout = TimeSpan.FromSeconds(20) };
+                    httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+                    _httpClient = httpClient;
+                }
+                return _httpClient;
+            }
         }
 
         public Task<AccessToken> GetClientCredentials()
@@ -252,7 +261,7 @@ namespace com.zenravan.oauth2
 
         public Task<SetRoleResult> DeleteUserRole(string accessToken, string userId, string roleName, string domainId)
         {
-            return DeleteAsync<SetRoleResult>(current_user_url, GetAccessToken(accessToken).Append("user_id", userId).Append("role_name", roleName).Append("domain_id", domainId));
+            return DeleteAsync<SetRoleResult>("/api/user/role", GetAccessToken(accessToken).Append("user_id", userId).Append("role_name", roleName).Append("domain_id", domainId));
         }
 
         public void SetNewPasswd()
@@ -302,6 +311,7 @@ namespace com.zenravan.oauth2
             // becomes an OAuthException carrying the service's code and message.
             return response.Then(result => result.Content.ReadAsAsync<Response<T>>().Then(data =>
             {
+                result.Dispose();
                 if (data.code != 0)
                 {
                     throw new OAuthException(data.code, data.message);
