@@ -66,15 +66,17 @@ namespace DesignCenter.Design
                     bool isExist = true;
                     bool isValid = true;
                     // A drawing with no profile solution selected makes the user pick one from the
-                    // BOM list. Cancelling aborts the save, and because that early return skips
-                    // StopWaiting, the wait indicator stays shown and the save button stays as it
-                    // was.
+                    // BOM list. Cancelling aborts the save and stops the wait indicator, and the
+                    // save button stays as it was.
                     if (this.m_canvas.GetDrawObjects<IDrawObject>().Count > 0 && this.SelectedProfileSolutionData == null)
                     {
                         Tuple<bool, bool> tuple = await ShowBomListDlg();
                         isValid = tuple.Item2;
                         if (!tuple.Item1)
+                        {
+                            WaitHelper.StopWaiting();
                             return false;
+                        }
 
                         // A solution chosen here turns off the missing-profile check below.
                         isExist = false;
@@ -322,9 +324,10 @@ namespace DesignCenter.Design
                     orderOutitemMapper.ProcessStepPriceList = this.processStepPriceDatas;
                     orderOutitemMapper.OrderAttrs = OrderInfoData.orderAttrs;
                     // Validation logs are collected here and attached to the order info before it
-                    // is sent. A failed validation returns without calling StopWaiting.
+                    // is sent. A failed validation stops the wait indicator and returns.
                     if (!(await ValidateOrder(orderValidationLogs)))
                     {
+                        WaitHelper.StopWaiting();
                         return false;
                     }
                     var result1 = new OrderFullData() { OrderInfo = OrderInfoData, OrderMapper = orderOutitemMapper };
