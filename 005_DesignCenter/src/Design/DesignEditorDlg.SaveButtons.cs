@@ -251,14 +251,14 @@ namespace DesignCenter.Design
                     using (HttpClient client = CydeTo.MyHttpClient.GetHttpClient(""))
                     {
                         HttpResponseMessage response = await client.GetAsync(string.Format("{0}?r=wccApi/finCheck&oids={1}&link=order", vConfig.UrlErpInterface, oid));
-                        // A non-success status raises an exception. That exception is rethrown
-                        // inside an async void method, so no caller can catch it.
+                        // A non-success status raises an exception. That exception is reported
+                        // to the user below.
                         response.EnsureSuccessStatusCode();
                     }
                 }
-                catch (Exception)
+                catch (Exception e)
                 {
-                    throw;
+                    XtraMessageBox.Show(e.Message, Program.Vendor);
                 }
             }
         }
