@@ -34,8 +34,8 @@ namespace DesignCenter.Design
     {
         /// <summary>
         /// Loads the order's annex photos from the server into imageList and the gallery. Does
-        /// nothing when order is null; a failed request or read is swallowed, so the gallery may
-        /// stay empty with no message.
+        /// nothing when order is null; a failed request or read stops the wait indicator and
+        /// shows the error message.
         /// </summary>
         private async Task UpdateAnnexAsync(CCOrderData order)
         {
@@ -94,7 +94,8 @@ namespace DesignCenter.Design
                 }
                 catch (Exception ex)
                 {
-                  
+                    WaitHelper.StopWaiting();
+                    XtraMessageBox.Show(ex.Message);
                 }
             }
         }
