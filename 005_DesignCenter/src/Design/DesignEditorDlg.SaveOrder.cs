@@ -532,6 +532,7 @@ namespace DesignCenter.Design
                     if (_financeOrderGroup != null && _financeOrderGroup.Orders != null && _financeOrderGroup.CCOrders != null && _ccOrderData != null)
                     {
                         _financeOrderGroup.Orders.Add(savedOrder);
+                        _financeOrderGroup.CCOrders.Add(_ccOrderData);
                     }
                     FinCheckProcess(postResult.Order.id);
                 }
