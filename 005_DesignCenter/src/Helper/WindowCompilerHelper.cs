@@ -89,12 +89,12 @@ namespace DesignCenter.Helper
 				sashArea = frames.Sum(frm => {
 					double smallArea = 0;
 					double area = frm.SashList.Sum(x => {
-						// One to three leafs count leaf 0 height × leaf 1 width once; any other
-						// count adds it twice. For example, 1000 × 600 gives 0.6, or 1.2 when
-						// doubled.
-						if (x.Leafs.Count < 4 && x.Leafs.Count > 0)
+						// Two or three leafs count leaf 0 height × leaf 1 width once; four or more
+						// add it twice; fewer than two add nothing. For example, 1000 × 600 gives
+						// 0.6, or 1.2 when doubled.
+						if (x.Leafs.Count < 4 && x.Leafs.Count > 1)
 							sashScreenLeafAreaIfExist += x.Leafs[0].ActualHeight * x.Leafs[1].ActualWidth * 0.000001;
-						else
+						else if (x.Leafs.Count > 1)
 							sashScreenLeafAreaIfExist += x.Leafs[0].ActualHeight * x.Leafs[1].ActualWidth * 0.000001*2;
 						x.Leafs.ForEach(lf => {
 							// Glasses without a named glass type are left out of the per-type sash
