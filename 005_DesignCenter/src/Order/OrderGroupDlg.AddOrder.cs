@@ -156,6 +156,7 @@ namespace DesignCenter.Order
             }
             catch (OperationCanceledException)
             {
+                WaitHelper.StopWaiting();
             }
             catch (Exception ex)
             {
