@@ -336,6 +336,7 @@ namespace DesignCenter.Order
             }
             catch (OperationCanceledException)
             {
+                WaitHelper.StopWaiting();
             }
             catch (Exception)
             {
