@@ -187,7 +187,7 @@ namespace DesignCenter.Order
                 {
                     var cur = sender as GridLookUpEdit;
                     if (cur == null) return;
-                    var curRule = cur.Tag as OrderFormatData;
+                    var curRule = cur.Properties.Tag as OrderFormatData;
                     if (curRule == null) return;
                     if(CurrentOrder==null) return;
                     // Each click runs the colour-count check against the current order first; on
@@ -291,7 +291,7 @@ namespace DesignCenter.Order
                 {
                     var cur = sender as SearchLookUpEdit;
                     if (cur == null) return;
-                    var curRule = cur.Tag as OrderFormatData;
+                    var curRule = cur.Properties.Tag as OrderFormatData;
                     if (curRule == null) return;
                     if (CurrentOrder == null) return;
                     var op = new SetSpecialColorOperator(CurrentOrder.ordercolors);
@@ -331,8 +331,7 @@ namespace DesignCenter.Order
             if (contains!=null)
             {
                 // This replaces the rule stored in Tag with the saved entry, or null when none
-                // matches, so click handlers reading Tag as the rule type will return early for
-                // restored items.
+                // matches; click handlers read the rule from Properties.Tag, which keeps it.
                 layoutControlItem.Control.Tag = Program.LanguageIsUS? contains.FirstOrDefault(c => c.key_english == rule.label):contains.FirstOrDefault(c => c.key == rule.label);
             }
             return layoutControlItem;
