@@ -54,7 +54,11 @@ namespace DesignCenter.Order
             await LoadOrderList(); //加载视图
             // The handler is attached only after the order list has loaded, so filling the
             // customer field during loading does not fire the change logic.
-            slueCustomer.EditValueChanged += slueCustomer_EditValueChanged;
+            if (!Program.CurrentUserEntity.Parameters.cc_useEndUserSelect)
+            {
+                slueCustomer.EditValueChanged -= slueCustomer_EditValueChanged;
+                slueCustomer.EditValueChanged += slueCustomer_EditValueChanged;
+            }
         }
 
         async private void OrderGroupDlg_Shown(object sender, EventArgs eventArgs)
@@ -67,7 +71,7 @@ namespace DesignCenter.Order
                 layoutControlItem11.Visibility = LayoutVisibility.Never;
                 lci_EndUserInput.Visibility = LayoutVisibility.Never;
                 // In end-user mode the normal customer handler is swapped for one that reloads the
-                // end-user list. This relies on ShowModule having attached it first.
+                // end-user list. ShowModule does not attach the normal handler in this mode.
                 slueCustomer.EditValueChanged -= slueCustomer_EditValueChanged;
                 slueCustomer.EditValueChanged += slueCustomer_EditValueChanged_UseEndUser;
                 sule_EndUser.EditValueChanged += sule_EndUser_EditValueChanged;
@@ -180,12 +184,12 @@ namespace DesignCenter.Order
                         // admin case. With neither right the result is empty, and every order is
                         // then filtered through Getsids with an empty type.
                         string showOrderType = Program.CurrentUserEntity.IsAdmin ? "M,C"/*显示门和窗的*/ : (pria.Any(p => p.Name == "订单模块--->查看门的订单") ? "M" : "") + (pria.Any(p => p.Name == "订单模块--->查看窗的订单") ? pria.Any(p => p.Name == "订单模块--->查看门的订单") ? ",C" : "C" : "");
-                        // When group.Orders is null and the user lacks both rights, the Where call
-                        // here runs on null before the null check that guards the area line.
-                        CurrentGroup.Orders = showOrderType == "M,C" ? group.Orders : group.Orders.Where(o => Getsids(showOrderType).Contains(o.script_id)).ToList();
+                        // When group.Orders is null, the filtered list stays null as well, and the
+                        // null check below guards the area line.
+                        CurrentGroup.Orders = showOrderType == "M,C" ? group.Orders : group.Orders?.Where(o => Getsids(showOrderType).Contains(o.script_id)).ToList();
                         // CC orders with no script_id are always kept. Only the ones that carry a
                         // script id are checked against the visible types.
-                        CurrentGroup.CCOrders = showOrderType == "M,C" ? group.CCOrders : group.CCOrders.Where(o => o.script_id.HasValue ? Getsids(showOrderType).Contains(o.script_id ?? -1) : true).ToList();
+                        CurrentGroup.CCOrders = showOrderType == "M,C" ? group.CCOrders : group.CCOrders?.Where(o => o.script_id.HasValue ? Getsids(showOrderType).Contains(o.script_id ?? -1) : true).ToList();
 
                         //原图数据
                         CurrentGroup.OriginalImages = group.OriginalImages;
@@ -219,13 +223,18 @@ namespace DesignCenter.Order
                 using (var http = MyHttpClient.GetHttpClient())
                 {
                     var response = await http.PostAsJsonAsync("api/CCOrder/PostCcOrderIndex", corders);
-                    // A non-success response is expected to surface as ApiException. Any other
-                    // exception type is not caught here, and the wait indicator would stay on.
+                    // A non-success response throws here. ApiException and the other
+                    // exception types are caught below, and the wait indicator is stopped.
                     response.ReadAsAsyncWithEnsureSuccessStatusCode();
                     WaitHelper.StopWaiting();
                 }
             }
             catch (ApiException exp)
+            {
+                WaitHelper.StopWaiting();
+                XtraMessageBox.Show(exp.Message);
+            }
+            catch (Exception exp)
             {
                 WaitHelper.StopWaiting();
                 XtraMessageBox.Show(exp.Message);
