@@ -122,7 +122,7 @@ namespace DesignCenter.Order
                                 dlg.ShowOrderInfo(order);
                             };
                             dlg.OnSaveOrderCompleted += (o) => {
-                                e.Item.Caption = o.product_name;
+                                order_item.Caption = o.product_name;
                             };
                             dlg.ShowDialog();
                         }
