@@ -73,7 +73,8 @@ namespace DesignCenter.Order
                                                        (x.status == OrderStatus.NewOrder.ToString()) ||
                                                        (x.status == OrderStatus.AddDrawing.ToString()) ||
                                                        (x.status == OrderStatus.WaitConfirm.ToString()) ||
-                                                       (x.status == OrderStatus.OrderConfirmed.ToString()))
+                                                       (x.status == OrderStatus.OrderConfirmed.ToString() &&
+                                                        !CydeTo.Program.CurrentUserEntity.Parameters.cc_customer_finance_check))
                     .ToList();
                 if (noncheck.Count > 0)
                     {
