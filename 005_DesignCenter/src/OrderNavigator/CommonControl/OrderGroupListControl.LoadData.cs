@@ -124,9 +124,9 @@ namespace DesignCenter.OrderNavigator.CommonControl
                                 // never duplicates entries.
                                 order.OrderAttrs.Clear();
                             }
-                            // Each order is matched by id against the reply; a non-empty reply is
-                            // expected to contain every requested id.
-                            var rr = res.FirstOrDefault(x => x.id == order.id).OrderAttrs;
+                            // Each order is matched by id against the reply; an id missing from the
+                            // reply leaves that order with no attributes.
+                            var rr = res.FirstOrDefault(x => x.id == order.id)?.OrderAttrs;
                             if (rr != null)
                             {
                                 order.OrderAttrs.AddRange(rr);
