@@ -56,6 +56,8 @@ namespace DesignCenter.OrderNavigator.CommonControl
                 // give "ids=12,15".
                 string q = string.Join<int>(",", ids);
                 WaitHelper.StartWaiting(this);
+                try
+                {
                 using (HttpClient httpClient = MyHttpClient.GetHttpClient(""))
                 {
                     string url = "api/CCOrder/GetCCOrderListByFid?ids=" + q;
@@ -69,9 +71,12 @@ namespace DesignCenter.OrderNavigator.CommonControl
                 {
                     res = res.Where<CCOrderData>(o => this.handleCCOrder(o)).ToList<CCOrderData>();
                 }
-                // StopWaiting is reached only on success; if the request throws, the wait
-                // indicator is not stopped here.
+                }
+                finally
+                {
+                // StopWaiting is reached whether or not the request succeeds.
                 WaitHelper.StopWaiting();
+                }
                 list = res;
             }
             return list;
@@ -123,6 +128,10 @@ namespace DesignCenter.OrderNavigator.CommonControl
             }
             if (fs.Count == 0)
             {
+                if (this.showOrderType != "M,C")
+                {
+                    res = res.Where<OrderData>(new Func<OrderData, bool>(this.handleCCOrder)).ToList<OrderData>();
+                }
                 list = res;
             }
             else
@@ -130,6 +139,8 @@ namespace DesignCenter.OrderNavigator.CommonControl
                 List<int> ids = fs.ConvertAll<int>(f => f.id);
                 string q = string.Join<int>(",", ids);
                 WaitHelper.StartWaiting(this);
+                try
+                {
                 using (HttpClient httpClient = MyHttpClient.GetHttpClient(""))
                 {
                     string url = "api/Orders/GetOrderListByFid?ids=" + q;
@@ -166,14 +177,17 @@ namespace DesignCenter.OrderNavigator.CommonControl
                                     select o).ToList();
                     });
                 }
-                // The handleCCOrder filter runs over cached and fetched orders alike, but only
-                // when at least one group was fetched; if every group came from the cache, the
-                // list is returned unfiltered.
+                // The handleCCOrder filter runs over cached and fetched orders alike; if every
+                // group came from the cache, it is applied in the branch above.
                 if (this.showOrderType != "M,C")
                 {
                     res = res.Where<OrderData>(new Func<OrderData, bool>(this.handleCCOrder)).ToList<OrderData>();
                 }
+                }
+                finally
+                {
                 WaitHelper.StopWaiting();
+                }
                 list = res;
             }
             return list;
@@ -186,6 +200,8 @@ namespace DesignCenter.OrderNavigator.CommonControl
         private async void GetSingleGroupOrders(FinanceOrderGroup fog)
         {
             WaitHelper.StartWaiting(this);
+            try
+            {
             using (HttpClient httpClient = MyHttpClient.GetHttpClient(""))
             {
                 string url = "api/Orders/GetOrderListByFid?ids=" + fog.id;
@@ -218,7 +234,15 @@ namespace DesignCenter.OrderNavigator.CommonControl
                               where this.handleCCOrder(o)
                               select o).ToList<OrderData>();
             }
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message);
+            }
+            finally
+            {
             WaitHelper.StopWaiting();
+            }
         }
 
         /// <summary>
