@@ -50,30 +50,39 @@ namespace DesignCenter.OrderNavigator.CommonControl
             if (CurrentOrderGroup.Orders == null || CurrentOrderGroup.Orders.Count == 0)
             {
 
-                // If the request or EnsureSuccessStatusCode throws, StopWaiting below is skipped
-                // and the exception leaves this async void handler.
+                // If the request or EnsureSuccessStatusCode throws, the error is shown and the
+                // handler returns. StopWaiting always runs.
                 WaitHelper.StartWaiting(this);
 
-                using (var client = MyHttpClient.GetHttpClient())
+                try
                 {
-                    string url = string.Format("api/Orders/GetOrderListByFid?ids={0}", CurrentOrderGroup.id);
-                    HttpResponseMessage response = await client.GetAsync(url);
-                    response.EnsureSuccessStatusCode();
-                    var list = await response.Content.ReadAsAsync<List<OrderData>>();
-
-                    //如果用户是承做工厂要显示转投标单的订单
-                    if (Program.CurrentUserEntity.Parameters.cc_enableAssignOrder && Program.CurrentUserEntity.IsProxyFactory)
+                    using (var client = MyHttpClient.GetHttpClient())
                     {
-                        // Proxy factories keep every order with fid > 0, plus fid == 0 orders only
-                        // when pending_flag is 1. Other fid == 0 orders are dropped before
-                        // caching.
-                        list = list.Where(s => s.fid > 0 || (s.fid == 0 && s.pending_flag == 1)).ToList();
-                    }
+                        string url = string.Format("api/Orders/GetOrderListByFid?ids={0}", CurrentOrderGroup.id);
+                        HttpResponseMessage response = await client.GetAsync(url);
+                        response.EnsureSuccessStatusCode();
+                        var list = await response.Content.ReadAsAsync<List<OrderData>>();
 
-                    // For plated orders plate_color is blanked before the list is cached, so every
-                    // later reader sees it empty.
-                    list.ForEach(s => { if (s.plated == 1) s.plate_color = ""; });
-                    CurrentOrderGroup.Orders = list;
+                        //如果用户是承做工厂要显示转投标单的订单
+                        if (Program.CurrentUserEntity.Parameters.cc_enableAssignOrder && Program.CurrentUserEntity.IsProxyFactory)
+                        {
+                            // Proxy factories keep every order with fid > 0, plus fid == 0 orders only
+                            // when pending_flag is 1. Other fid == 0 orders are dropped before
+                            // caching.
+                            list = list.Where(s => s.fid > 0 || (s.fid == 0 && s.pending_flag == 1)).ToList();
+                        }
+
+                        // For plated orders plate_color is blanked before the list is cached, so every
+                        // later reader sees it empty.
+                        list.ForEach(s => { if (s.plated == 1) s.plate_color = ""; });
+                        CurrentOrderGroup.Orders = list;
+                    }
+                }
+                catch (Exception ex)
+                {
+                    WaitHelper.StopWaiting();
+                    XtraMessageBox.Show(ex.Message, Program.Vendor);
+                    return;
                 }
 
                 WaitHelper.StopWaiting();
@@ -148,10 +157,7 @@ namespace DesignCenter.OrderNavigator.CommonControl
                                     {
                                         ModifiedOrderDetail(f, u);
                                     }
-                                    // The loop stops at the first matched cached order. Any other
-                                    // modified orders in the same save are not applied.
                                     gc_Main.RefreshDataSource();
-                                    break;
                                 }
                             }
                         }
