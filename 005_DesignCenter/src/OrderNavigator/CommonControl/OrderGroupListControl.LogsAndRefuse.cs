@@ -22,6 +22,8 @@ namespace DesignCenter.OrderNavigator.CommonControl
 {
     public partial class OrderGroupListControl : UserControl, ITabContent
     {
+        private readonly Dictionary<Order.OrderForm, OrderData> _editOrders = new Dictionary<Order.OrderForm, OrderData>();
+
         //订单日志
         async void ShowOrderLogs()
         {
@@ -162,8 +164,12 @@ gc_Main.DataSource as List<FinanceOrderGroup> ?? new List<FinanceOrderGroup>();
                     var dlg = tmod.Module as Order.OrderForm;
                     if (dlg != null)
                     {
+                        bool wired = _editOrders.ContainsKey(dlg);
+                        _editOrders[dlg] = order;
+                        if (!wired)
+                        {
                         // SetEdit is deferred until the form is shown.
-                        dlg.Shown += (sender, args) => dlg.SetEdit(order);
+                        dlg.Shown += (sender, args) => dlg.SetEdit(_editOrders[dlg]);
                         // After each save, the same order is fetched again and the form is
                         // reopened through the same path.
                         dlg.OnSaveOrderCompleted += savedOrder => LoadOrderDataByEdit(order);
@@ -171,6 +177,8 @@ gc_Main.DataSource as List<FinanceOrderGroup> ?? new List<FinanceOrderGroup>();
                         {
                             ((BaseModule)_parent).ReLoadCurrentMenuData(); 
                         };
+                        dlg.Disposed += (sender, args) => _editOrders.Remove(dlg);
+                        }
                     }
                 }
             }
