@@ -196,6 +196,7 @@ namespace DesignCenter.OrderNavigator.CommonControl
             if (cts != null)
                 cts.Cancel();
             cts = new System.Threading.CancellationTokenSource();
+            var currentCts = cts;
             //显示正在加载的提示
             WaitHelper.StartWaiting(this);
             try
@@ -253,7 +254,7 @@ namespace DesignCenter.OrderNavigator.CommonControl
 
                 WaitHelper.StopWaiting();
             }
-            catch (OperationCanceledException)
+            catch (OperationCanceledException) when (currentCts.IsCancellationRequested)
             {
                 //重复调用查询会取消之前的调用，这里捕获异常后不做任何处理
                 return;
