@@ -77,7 +77,8 @@ namespace DesignCenter.OrderNavigator.CommonControl
             }
             catch (Exception)
             {
-
+                DevExpress.XtraEditors.XtraMessageBox.Show("业务反审核出错", Program.Vendor);
+                return;
             }
             try
             {
@@ -88,14 +89,13 @@ namespace DesignCenter.OrderNavigator.CommonControl
                 WaitHelper.StartWaiting(this);
                 using (HttpClient client = MyHttpClient.GetHttpClient(""))
                 {
-                    // Ids here is the list returned by the status-log lookup when that call
-                    // succeeded; if the lookup threw, it is still every selected order, so the
-                    // revert is posted for all of them.
+                    // Ids here is the list returned by the status-log lookup; a failed lookup
+                    // returns before this point.
                     HttpResponseMessage response = await client.PostAsJsonAsync(String.Format("api/Orders/Postorder?fId={0}&&orderIds={1}&userId={2}&orderStatus={3}", 0, Ids, Program.CurrentUserEntity.id, OrderStatus.wulicreate468.ToString()), "");
                     response.EnsureSuccessStatusCode();
                     // Local status is updated only after the server accepts the post, so a failed
                     // request leaves the list showing the old states.
-                    order.ForEach(o=>{
+                    order.Where(o => Ids.Split(',').Contains(o.id.ToString())).ToList().ForEach(o=>{
                         o.status=OrderStatus.wulicreate468.ToString();
                         o.status_label=OrderStatus.wulicreate468.GetDescription();
                     });
