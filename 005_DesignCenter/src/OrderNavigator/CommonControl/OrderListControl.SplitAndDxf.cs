@@ -89,6 +89,8 @@ namespace DesignCenter.OrderNavigator.CommonControl
 			// move over the tip cell of an order without an ERP id.
 			if (hitInfo.Column.FieldName == "tip" && string.IsNullOrEmpty(order.erp_order_id))
 			{
+				try
+				{
 				using (var client = MyHttpClient.GetHttpClient())
 				{
 					var response =
@@ -104,6 +106,10 @@ namespace DesignCenter.OrderNavigator.CommonControl
 							(logs.OrderByDescending(o => o.create_time).First()).note
 						}</size><b>";
 					toolTipController1.ShowHint(tip, Control.MousePosition);
+				}
+				}
+				catch (Exception)
+				{
 				}
 			}
 			else if (null != order.statusLog && order.statusLog.Count > 0 && hitInfo.Column.FieldName == "gc_orderStatus")
@@ -141,7 +147,7 @@ namespace DesignCenter.OrderNavigator.CommonControl
 		{
 			var focusRow = gridView.GetFocusedRow() as OrderData;
 			if (null == focusRow) return;
-			if (focusRow.status != OrderStatus.had_confirm.ToString())
+			if (focusRow.status == OrderStatus.had_confirm.ToString())
 			{
 				XAlertControl.Alert(null, "已审核的订单无法再人工拆单！", "", XAlertPos.BottomRight);
 				return;
@@ -161,7 +167,7 @@ namespace DesignCenter.OrderNavigator.CommonControl
 				WaitHelper.StopWaiting();
 				// A two-part color such as "A:red/B:white" adds "red" and "white". The full color
 				// string is then always added as the last choice.
-				var colorsString = focusRow.color.Split(new[] { '/', ' ' }, StringSplitOptions.RemoveEmptyEntries);
+				var colorsString = (focusRow.color ?? string.Empty).Split(new[] { '/', ' ' }, StringSplitOptions.RemoveEmptyEntries);
 				colors = new List<string>();
 				if (colorsString.Length == 2)
 				{
