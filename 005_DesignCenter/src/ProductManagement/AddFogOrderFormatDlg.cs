@@ -192,6 +192,11 @@ namespace DesignCenter.ProductManagement
                 return;
             }
             DataTable dt = this.gridControl1.DataSource as DataTable;
+            if (dt == null)
+            {
+                dt = CreateEmptyDataSource();
+                this.gridControl1.DataSource = dt;
+            }
             // Field indices follow the grid's VisibleIndex order: 1 Value, 2 ValueEnglish, 3
             // Price, 4 image (not read), 5 Condition, 6 Note, and field 0 is never read. A line
             // with fewer than seven fields throws, and sbPaste_Click shows that error in a message
