@@ -98,9 +98,9 @@ namespace DesignCenter.ProfileTools
             }
 
             // An empty big face counts as 0, and the user must confirm before saving with a zero
-            // or negative value. Non-numeric text throws here, before the try block, and is not
-            // caught by this method.
-            var bigface = string.IsNullOrEmpty(teBigFace.Text) ? 0 : double.Parse(teBigFace.Text);
+            // or negative value. Non-numeric text also counts as 0 here.
+            double bigface;
+            double.TryParse(teBigFace.Text, out bigface);
             if (bigface <= 0)
             {
                 if (XtraMessageBox.Show("计算面为0可能会导致计算不正确,是否继续?", Program.Vendor, MessageBoxButtons.YesNo) !=
