@@ -1023,6 +1023,7 @@ namespace Canvas.Design
             this.bbi_FourLeaf_01_10_21_30.Id = 511;
             this.bbi_FourLeaf_01_10_21_30.Name = "bbi_FourLeaf_01_10_21_30";
             this.bbi_FourLeaf_01_10_21_30.Tag = "FourLeaf_01_10_21_30";
+            this.bbi_FourLeaf_01_10_21_30.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.SashOpenWay_ItemClick);
             // 
             // bbi_FourLeaf_02_10_20_32_410_513
             // 
