@@ -173,7 +173,7 @@ namespace Canvas.DrawToolMenu
                 rgComponentType.EditValue = _screenLeaf.ComponentType;
 
                 // 横梃数量
-                rgathwartnum.EditValue = ScreenLeaf.HorizontalBars.Count == 0 ? 0 : ScreenLeaf.HorizontalBars.Count == 1 ? 1 : ScreenLeaf.HorizontalBars.Count == 2 ? 2 : 0;
+                rgathwartnum.EditValue = ScreenLeaf.HorizontalBars.Count == 0 ? 0 : ScreenLeaf.HorizontalBars.Count == 1 ? 1 : ScreenLeaf.HorizontalBars.Count == 2 ? 2 : ScreenLeaf.HorizontalBars.Count == 3 ? 3 : 0;
 
                 // 开启方向
                 var direction = ScreenLeaf.LeafOpenWay == LeafOpenWay.RightOutWindow ? "outter" : "inner";
@@ -286,14 +286,14 @@ namespace Canvas.DrawToolMenu
         {
             if (rgComponentType.SelectedIndex < 0 || _screenLeaf == null) return;
             // Applies to every selected DoubleScreenLeaf, not only the one shown. Matched leaves
-            // copy the shown leaf's component type.
+            // copy their own leaf's new component type.
             var photos = m_canvas.Model.SelectedObjects.OfType<DoubleScreenLeaf>().ToList();
             photos.ForEach(leaf =>
             {
                 // This is parsed from the item's Description (display text), while the other
                 // groups parse the item's Value.
                 leaf.ComponentType = EnumConvertorHelper.GetEnum<ComponentType>(rgComponentType.Properties.Items[rgComponentType.SelectedIndex].Description);
-                leaf.MatchedLeaves.ForEach(x => { x.ComponentType = _screenLeaf.ComponentType; });
+                leaf.MatchedLeaves.ForEach(x => { x.ComponentType = leaf.ComponentType; });
             });
             RaisePropertyChanged();
         }
@@ -377,6 +377,7 @@ namespace Canvas.DrawToolMenu
         private void edtHoleHeight_TextChanged(object sender, EventArgs e)
         {
             _SetCheckItemStatus();
+            if (!double.TryParse(edtHoleHeight.Text.Trim(), out _)) edtHoleHeight.Text = p_edtHoleHeight.ToString("0.##");
             // Editing the hole height shifts the ground height by the same amount, so the gap
             // between them stays fixed. For example, hole 1000 to 1050 moves ground 1900 to 1950.
             // The baselines are then reset to both boxes, so leaving the other box without an edit
@@ -398,6 +399,7 @@ namespace Canvas.DrawToolMenu
         private void teHandleHeight_TextChanged(object sender, EventArgs e)
         {
             _SetCheckItemStatus();
+            if (!double.TryParse(teHandleHeight.Text.Trim(), out _)) teHandleHeight.Text = p_teHandleHeight.ToString("0.##");
             // Same as the hole height handler, with the roles swapped.
             double a = double.Parse(teHandleHeight.Text.Trim()) - p_teHandleHeight;
             edtHoleHeight.Text = (double.Parse(edtHoleHeight.Text.Trim()) + a).ToString("0.##");
