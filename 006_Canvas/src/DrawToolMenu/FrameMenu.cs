@@ -214,6 +214,10 @@ namespace Canvas.DrawToolMenu
                     // Arc frames hide the bottom-bar box.
                     layoutControlItem6.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                 }
+                else
+                {
+                    layoutControlItem6.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
+                }
 
 
                 // Without a series, the glass tree keeps whatever it showed before.
@@ -567,8 +571,16 @@ namespace Canvas.DrawToolMenu
                 return;
             }
 
-            double innerLen = string.IsNullOrEmpty(teInnerLen.Text) ? 0 : double.Parse(teInnerLen.Text);
-            double mullionDis = string.IsNullOrEmpty(teMullionDistance.Text) ? 0 : double.Parse(teMullionDistance.Text);
+            double innerLen = 0;
+            double mullionDis = 0;
+            if (!string.IsNullOrEmpty(teInnerLen.Text) && !double.TryParse(teInnerLen.Text, out innerLen))
+            {
+                return;
+            }
+            if (!string.IsNullOrEmpty(teMullionDistance.Text) && !double.TryParse(teMullionDistance.Text, out mullionDis))
+            {
+                return;
+            }
             int count = Convert.ToInt32(cbeCount.Text);
             frmj.SetInnerArc(innerLen, mullionDis, count).ForEach(o => frmj.Layer.Model.AddObject(frmj.Layer, o));
             frmj.Refresh();
