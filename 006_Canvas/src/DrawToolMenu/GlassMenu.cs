@@ -181,7 +181,7 @@ namespace Canvas.DrawToolMenu
                 this.rgConnectType.EditValue = glass.DockingBead.BarJoinType;
                 this.SettingGlassesUi(new List<Glass> { glass });
             }
-            if ((this._glass.DockingFrame != null) && (this._glass.DockingFrame.Series != null))
+            if ((this._glass != null) && (this._glass.DockingFrame != null) && (this._glass.DockingFrame.Series != null))
             {
                 // For a honeycomb fill, the tree offers only honeycomb items from the frame's
                 // valid glass list.
