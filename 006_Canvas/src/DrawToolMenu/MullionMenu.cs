@@ -84,8 +84,7 @@ namespace Canvas.DrawToolMenu
             if (!hasceBilateralSeal)
             {
                 this.layoutControl1.BeginUpdate();
-                this.layoutControlGroup1.Remove(layoutControlItem3);
-                this.layoutControl1.Controls.Remove(ceBilateralSeal);
+                this.layoutControlItem3.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                 // The backer check box takes the vacated top slot and the seal's tab index.
                 this.ceIsBackerMullion.Location = new System.Drawing.Point(2, 7);
                 this.ceIsBackerMullion.TabIndex = 6;
@@ -158,8 +157,8 @@ namespace Canvas.DrawToolMenu
             // The alignment group is hidden when cc_vipCustomer is 8.
             this.nbgConnectType_yx.Visible = this.navBarControl1.Visible = Program.CurrentUserEntity.Parameters.cc_vipCustomer == 8 ? false : true;
             SetCheckItemStatus();
-            // This runs after the visibility above. Nothing in this class puts the removed item or
-            // control back, so later selections keep the check box removed.
+            // This runs after the visibility above, so it can hide the check box for this
+            // selection; the next SetMenu sets its visibility again.
             this.FrameArcNoceBilateralSeal();
         }
         #region 卷起计算
@@ -219,11 +218,11 @@ namespace Canvas.DrawToolMenu
                         m.P2 = m.P2A = new UnitPoint(m.P2.X, (m.ContainerP2Bar ?? m.DockingFrame.TopBar).TopA);
                     }
                     m.GrowToContainer();
-                    // Both check-box handlers are attached here. If this value changes, it fires
-                    // ceBackerMullionBottom_CheckedChanged, which writes the value to every
-                    // selected mullion. With several mullions selected, the last one's value is
-                    // the one that sticks.
+                    // The bottom handler is detached while this value is shown, so the selected
+                    // mullions' bottom flags are left as they are.
+                    this.ceBackerMullionBottom.CheckStateChanged -= ceBackerMullionBottom_CheckedChanged;
                     this.ceBackerMullionBottom.Checked = m.IsBackerMullionBottom;
+                    this.ceBackerMullionBottom.CheckStateChanged += ceBackerMullionBottom_CheckedChanged;
                 });
                 RaisePropertyChanged();
         }
@@ -239,9 +238,11 @@ namespace Canvas.DrawToolMenu
                 {   //多选处理
                     m.IsBackerMullionBottom = this.ceBackerMullionBottom.Checked;
                     m.GrowToContainer();
-                    // The same coupling runs the other way: a change here runs the seal handler,
-                    // which re-places the endpoints of every selected mullion.
+                    // The seal handler is detached while this value is shown, so seal flags and
+                    // endpoints of the selected mullions are left as they are.
+                    ceBilateralSeal.CheckedChanged -= ceBilateralSeal_CheckedChanged;
                     ceBilateralSeal.Checked = m.IsBilateralSeal;
+                    ceBilateralSeal.CheckedChanged += ceBilateralSeal_CheckedChanged;
                 });
                 RaisePropertyChanged();
         }
