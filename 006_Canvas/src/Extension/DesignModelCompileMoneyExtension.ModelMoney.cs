@@ -163,7 +163,8 @@ namespace Canvas.Extension
                 });
             }
             // Later variants run after the early ones, so their lines are added on top of the
-            // early results; they are not removed beforehand as early ones are.
+            // early results; like early ones, their earlier lines are removed beforehand.
+            laterFrames.ForEach(o=>oitems.RemoveAll(a => a.name == o.Variable));
             if (laterFrames.Count > 0)
             {
                 foreach (Canvas.MyDrawTools.Frame cf in frameSortList)
