@@ -42,11 +42,10 @@ namespace Canvas.Extension
                              scriptInfoData.EndUserScriptMoneys.Count != 0))
                         {
                             // A frame whose script has only Moneys formulas and no end-user
-                            // formulas ends the whole method here. It returns the lines gathered
-                            // so far, and no later frame, couple formula or order-level formula is
-                            // evaluated.
+                            // formulas is skipped here. Later frames, couple formulas and
+                            // order-level formulas are still evaluated.
                             if (scriptInfoData.EndUserScriptMoneys == null || scriptInfoData.EndUserScriptMoneys.Count == 0)
-                                return oitems;
+                                continue;
                             var compiler = new Compiler();
                             compiler.InitCustomerData(customerInfo);
                             compiler.InitOrderAttr(cf.OrderAttrs);
@@ -365,12 +364,11 @@ namespace Canvas.Extension
                             PrepareVarData(designModel, scriptInfoData, compiler1, orderAttrs, outitemBomDatas:
                             outitemBomDatas, outitemGlassDatas: outitemGlassDatas, outitemAddonDatas: outitemAddonDatas);
 
-                            // For agents this selection is not restricted to calc_method 0. Any
-                            // customer or couple-any formula may be evaluated here as an order
-                            // formula.
+                            // For agents this selection takes the order formulas (calc_method 0)
+                            // of this customer.
                             var tmonys = isAgent ? (from i in scriptInfoData.EndUserScriptMoneys
                                                     where
-                            (i.calc_method == ScriptMoneyData.ScriptMoneyDataCalcMethod.COUPLE_ANY || (i.customer_id == customerInfo.id))
+                            i.calc_method == 0 && i.customer_id == customerInfo.id
                                                     orderby i.priority
                                                     select i)
                             : (from i in scriptInfoData.EndUserScriptMoneys where i.calc_method == 0 && !i.customer_id.HasValue orderby i.priority select i);
