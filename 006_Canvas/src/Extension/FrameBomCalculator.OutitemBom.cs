@@ -167,9 +167,10 @@ namespace Canvas.Extension
             var addonSolutionIds = frames.ToList().ConvertAll(f => f.AddonSolutionId).Where(a => a > 0).ToList();
             List<AddonSolutionItemData> addonSolutionItems = null;
             var helper = new AddonSolutionItemHelper();
-            // All work happens in the load-completed handler. Items are filtered from the helper's
-            // static data once loading finishes.
-            helper.OnLoadDataCompleted += async delegate ()
+            // All work happens in the load-completed handler, and the method awaits what the
+            // handler started. Items are filtered from the helper's static data once loading
+            // finishes.
+            Func<System.Threading.Tasks.Task> fillAddons = async delegate ()
             {
                 addonSolutionItems = AddonSolutionItemHelper.AddonSolutionItemDatas.Where(o => addonSolutionIds.Contains(o.addon_solution_id)).ToList();
                 if (addonSolutionItems.Any())
@@ -202,7 +203,11 @@ namespace Canvas.Extension
                     CydeTo.Time.LogWriter.LogWrite("FillOutitemAddonDefault end");
                 }
             };
+            System.Threading.Tasks.Task addonTask = null;
+            helper.OnLoadDataCompleted += () => addonTask = fillAddons();
             await helper.LoadData(false);
+            if (addonTask != null)
+                await addonTask;
         }
         #endregion
     }
