@@ -210,7 +210,7 @@ namespace Canvas.Extension
                 price = area * count * glprice,
                 rebate_money = area * count * glcost * rebate,
                 is_fixed = glass.IsFixed,
-                is_steel = (glass.SteelType == SteelType.非钢 || glass.SteelType != SteelType.钢中空) ? true : false,
+                is_steel = (glass.SteelType != SteelType.非钢) ? true : false,
                 note = (string.IsNullOrEmpty(glass.Note) ? (glass.IsHoneycomb ? Canvas.MyDrawTools.GlassFillType.HoneyComb.GetDescription(false) : (glass.IsFixed ? "固玻" : "扇玻")) : glass.Note),
                 glass_type = glass.GlassData != null ? glass.GlassData.type : (glass.IsHoneycomb ? GlassType.蜂窝铝板 : GlassType.钢化),
                 location = glass.Mark,
@@ -332,7 +332,7 @@ namespace Canvas.Extension
                         {
                             var downglassitem = new OutitemGlassItem
                             {
-                                is_steel = glass.SteelType == SteelType.面钢 || glass.SteelType == SteelType.底钢,
+                                is_steel = glass.SteelType == SteelType.底钢 || glass.SteelType == SteelType.双面钢,
                                 id = -1,
                                 glass_type = glass.GlassInfo.GlassCombination.down_glass,
                                 location = "底玻",
