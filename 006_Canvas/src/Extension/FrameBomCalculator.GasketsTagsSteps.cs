@@ -99,14 +99,13 @@ if (_sealedGasketList == null) {
             
         }
 
-        private async void _FillTag(List<Frame> frames)
+        private async System.Threading.Tasks.Task _FillTag(List<Frame> frames)
         {
             LogWriter.LogWrite("_FillTag start");
             int index = 0;
-            // The lambda is async and ForEach does not await it. The code after the ScriptInfo
-            // await, and the tags it adds, may run after the whole-order and connector tags below,
-            // so the order of _outItemTagDatas is not fixed.
-            frames.ForEach(async frame =>
+            // Each frame's ScriptInfo lookup is awaited in turn, so its tags are added in frame
+            // order, before the whole-order and connector tags below.
+            foreach (var frame in frames)
             {
                 // The counter is incremented before the await, so each frame gets a 1-based suffix
                 // in the "code-index" label in list order.
@@ -130,9 +129,9 @@ if (_sealedGasketList == null) {
                         {
                                 case CalculationType.All:
                                 CompilerFrame(frame, compiler);
-                                // The tag is looked up on the frame's own script, but it is
-                                // compiled against the shared _scriptInfoData.Script.
-                                var outItemTagData = CompileAndOutputTagData(compiler, tag, _scriptInfoData.Script, _count, $"{_cc_code}-{index}", frame.Guid);
+                                // The tag is looked up on the frame's own script and is
+                                // compiled against that script.
+                                var outItemTagData = CompileAndOutputTagData(compiler, tag, scriptInfoData.Script, _count, $"{_cc_code}-{index}", frame.Guid);
                                 if (outItemTagData != null) _outItemTagDatas.Add(outItemTagData);
                                 break;
 
@@ -144,7 +143,7 @@ if (_sealedGasketList == null) {
                                     // current sash.
                                     WindowCompilerHelper.ProduceLeafVar(compiler, lf);
                                     var outItemBigTagData = CompileAndOutputTagData(compiler, tag,
-                                        _scriptInfoData.Script, _count, $"{_cc_code}-{index}", frame.Guid);
+                                        scriptInfoData.Script, _count, $"{_cc_code}-{index}", frame.Guid);
                                     if (outItemBigTagData != null) _outItemTagDatas.Add(outItemBigTagData);
                                 });
                                 break;
@@ -153,14 +152,14 @@ if (_sealedGasketList == null) {
                                 {
                                     WindowCompilerHelper.ProduceLeafVar(compiler, slf);
                                     var outItemBigTagData = CompileAndOutputTagData(compiler, tag,
-                                        _scriptInfoData.Script, _count, $"{_cc_code}-{index}", frame.Guid);
+                                        scriptInfoData.Script, _count, $"{_cc_code}-{index}", frame.Guid);
                                     if (outItemBigTagData != null) _outItemTagDatas.Add(outItemBigTagData);
                                 });
                                 break;
                             }
                     }
                 }
-            });
+            }
             if (_scriptInfoData != null && _scriptInfoData.Tags != null && _scriptInfoData.Script != null)
             {
                 var compiler = GetCompiler(frames);
