@@ -135,7 +135,7 @@ namespace Canvas.Extension
                         {
                             //如果嵌件配置了一个线外嵌件，一个线内嵌件，本来边框是由分离的两种颜色组成。而嵌件本身颜色，会导致两种颜色统一为一种颜色，边框的反面看不到
                             // 所以如果是线外嵌件的话，增加不经过SetColor设置的自身颜色给嵌件。
-                            string color = "";
+                            string color = pi.color ?? "";
                             if (!"doublecolor".Equals(color) && !"inherit".Equals(color) && !"rev_doublecolor".Equals(color) && !"inner".Equals(color))
                             {
                                 if (color.Contains(CydeTo.Consts.AluinumSurfaceNORMAL))
@@ -184,8 +184,6 @@ namespace Canvas.Extension
                             item.rebate_money = itemBom.rebate_money;
                             item.material_type = MaterialType.Color;
                             item.optimizerable = pi.LinkProfileData.optimizerable;
-                            totalCost += item.cost ?? 0;
-                            totalRebate += item.rebate_money ?? 0;
                             item.coating_area = itemBom.coating_area;
 
                             items.Add(item);
@@ -582,9 +580,10 @@ namespace Canvas.Extension
                     }
                     else
                     {
-                        // Other parts record IsInner. A repeated linked id throws here, outside
-                        // the try block.
-                        compenentMainProfileIds.Add(pi.LinkProfileData.id, pi.IsInner);
+                        // Other parts record IsInner. A repeated linked id keeps the first
+                        // recorded value.
+                        if (!compenentMainProfileIds.ContainsKey(pi.LinkProfileData.id))
+                            compenentMainProfileIds.Add(pi.LinkProfileData.id, pi.IsInner);
                     }
                 });
             }
