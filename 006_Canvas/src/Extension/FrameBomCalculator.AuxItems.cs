@@ -71,9 +71,10 @@ namespace Canvas.Extension
                             coating_area = caclValue * 0.001 * pi.coating_length * 0.001 * count
                             
                         };
-                        // Count is multiplied here, after coating_area has already been set from
-                        // the incoming count.
+                        // Count is multiplied here, and coating_area is then set again from the
+                        // full count.
                         outBom.count *= Convert.ToInt32(compiler.ParseValue(pi.count));
+                        outBom.coating_area = caclValue * 0.001 * pi.coating_length * 0.001 * outBom.count;
                         if (Program.CurrentUserEntity.Parameters.cc_useCostMetrePrice)
                         {
                             // Length is in millimetres, so ×0.001 turns it into metres. For
