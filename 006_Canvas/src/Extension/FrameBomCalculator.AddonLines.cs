@@ -487,12 +487,13 @@ namespace Canvas.Extension
                             lockList.AddRange(addonList);
                         }
                     }
-                    // This also runs for groups, so a nested group entry is itself added count
-                    // times after its expansion; in the example above the list ends A, B, A, B, G,
-                    // G.
-                    for (var i = 0; i < count; i++)
+                    // Non-group entries are themselves added count times.
+                    else
                     {
-                        lockList.Add(subAddon);
+                        for (var i = 0; i < count; i++)
+                        {
+                            lockList.Add(subAddon);
+                        }
                     }
                 }
             }
