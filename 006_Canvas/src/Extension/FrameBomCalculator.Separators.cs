@@ -103,6 +103,13 @@ namespace Canvas.Extension
                 }
                 if (strip.stripitems != null && strip.stripitems.Any())
                 {
+                    if (strip.Vars != null && strip.Vars.Any())
+                    {
+                        foreach (var var in strip.Vars)
+                        {
+                            compiler.Produce(var.name, var.value);
+                        }
+                    }
                     #region 输出型材
                     // The bar colour comes from the first order attribute whose trimmed label is
                     // 格条颜色. Without one the colour is empty.
