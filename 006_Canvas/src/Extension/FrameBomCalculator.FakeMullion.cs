@@ -157,6 +157,7 @@ namespace Canvas.Extension
 
                     // Whatever branch ran above, every Unknown-face item always ends with an empty
                     // colour, so the Unknown colouring above never survives this step.
+                    if (fakeMullion.ProfileData.cc_profile_item != null)
                     fakeMullion.ProfileData.cc_profile_item.ForEach(p =>
                     {
                         if (p.face_type == FaceType.Unknown)
