@@ -315,9 +315,11 @@ namespace GridCanvas.MyDrawTools
         public RectangleF CalcBoundingRect(ICanvas canvas)
         {
             RectangleF rect = RectangleF.Empty;
+            bool first = true;
             foreach (IDrawObject obj in m_drawObjects)
             {
-                rect = RectangleF.Union(rect, obj.GetBoundingRect(canvas));
+                rect = first ? obj.GetBoundingRect(canvas) : RectangleF.Union(rect, obj.GetBoundingRect(canvas));
+                first = false;
             }
             return rect;
         }
@@ -431,7 +433,7 @@ namespace GridCanvas.MyDrawTools
         {
             RectangleF rcBound = GetBoundingRect(canvas);
             if (anyPoint)
-                return true;
+                return rect.ToScreen(canvas).IntersectsWith(rcBound);
             return rect.Contains(rcBound);
         }
         public virtual void Draw(ICanvas canvas, RectangleF unitrect)
