@@ -174,8 +174,8 @@ namespace Canvas.GridDesign
                     if (DialogResult.OK == barNormalDlg.ShowDialog())
                     {
                         bar.NormalBarAngle = barNormalDlg.BarAngle;
-                        var barList = MainGridFrame.GetBars();
-                        barList.ForEach(q =>
+                        var barList = MainGridFrame?.GetBars();
+                        barList?.ForEach(q =>
                         {
                             if (q.PointInObject(CanvasWrapper, bar.P1))
                             {
