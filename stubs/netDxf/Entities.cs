@@ -1,4 +1,4 @@
-// Stand-in for netDxf's entities: lines, arcs and aligned dimensions, each writing its own DXF groups.
+// Stand-in for netDxf's entities: lines, circles, arcs and aligned dimensions, each writing its own DXF groups.
 using System;
 using System.Collections.Generic;
 using netDxf.Tables;
@@ -52,6 +52,21 @@ namespace netDxf.Entities
             w.Write(100, "AcDbLine");
             w.WritePoint(10, StartPoint);
             w.WritePoint(11, EndPoint);
+        }
+    }
+
+    public class Circle : EntityObject
+    {
+        public Vector3 Center { get; set; }
+        public double Radius { get; set; } = 1;
+
+        internal override string DxfName => "CIRCLE";
+
+        internal override void WriteData(DxfWriter w)
+        {
+            w.Write(100, "AcDbCircle");
+            w.WritePoint(10, Center);
+            w.Write(40, Radius);
         }
     }
 

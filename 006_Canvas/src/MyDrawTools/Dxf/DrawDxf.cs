@@ -505,7 +505,7 @@ namespace Canvas.MyDrawTools.Dxf
         /// <param name="dxf"></param>
         public static void WriterDxfCircle(Canvas.DrawTools.Circle Circlelist, DxfDocument dxf)
         {
-            Arc LineRBToLB = new Arc {
+            var LineRBToLB = new global::netDxf.Entities.Circle {
                 Center = UnitPointToDxf(new UnitPoint(Circlelist.Center.X, Circlelist.Center.Y)),
                 Radius = (float)Circlelist.Radius
             };
