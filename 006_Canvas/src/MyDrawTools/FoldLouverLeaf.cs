@@ -380,10 +380,10 @@ namespace Canvas.MyDrawTools
             for (int i = 0; i < LeftLeafs.Count; i++)
             {
                 LeftLeafs[i].LeafOpenWay = isinner ? LeafOpenWay.Bt : LeafOpenWay.At;
-                // i/2 == 0 only for i = 0 and 1, so only the two leaves nearest the meeting point
-                // keep a handle. This overwrites the alternation set by SetLouverLeafHandle, so
-                // the two must run in that order.
-                LeftLeafs[i].HideHandle = !(i / 2 == 0);
+                // Only the two leaves nearest the meeting point keep a handle: the last two left
+                // leaves and the first two right leaves. This overwrites the alternation set by
+                // SetLouverLeafHandle, so the two must run in that order.
+                LeftLeafs[i].HideHandle = !((LeftLeafs.Count - 1 - i) / 2 == 0);
             }
             for (int i = RightLeafs.Count - 1; i >= 0; i--)
             {
@@ -586,10 +586,10 @@ namespace Canvas.MyDrawTools
                 overlapLen += Math.Abs(RightLeafs[0].RightBar.ProfileData.OverlapD) * (RightLeafs.Count - 1);
             }
 
-            // The list is indexed in LouverWindows order, left leaves then right. When it is
-            // shorter than the leaf count, every fixed width is dropped and all leaves go back to
+            // The list is indexed in LouverWindows order, left leaves then right. When its length
+            // differs from the leaf count, every fixed width is dropped and all leaves go back to
             // sharing the span.
-            if (_fixedLeafSize == null || _fixedLeafSize.Count == 0 || _fixedLeafSize.Count < LouverWindows.Count)
+            if (_fixedLeafSize == null || _fixedLeafSize.Count == 0 || _fixedLeafSize.Count != LouverWindows.Count)
             {
                 _fixedLeafSize = new List<double>();
                 LouverWindows.ForEach(o => _fixedLeafSize.Add(0));
@@ -758,10 +758,10 @@ namespace Canvas.MyDrawTools
         {
             if (isLeft)
             {
-                // Left leaves are ordered right to left and right leaves left to right. Either way
-                // index 0 is the leaf at the meeting point, and handles then alternate outward
-                // from it.
-                leafs.Sort((l1, l2) => l1.P1.X > l2.P1.X ? -1 : 1);
+                // Both sides are ordered left to right, as the layout places them, so the meeting
+                // point is the last left leaf and the first right leaf. Handles then alternate
+                // outward from it.
+                leafs.Sort((l1, l2) => l1.P1.X < l2.P1.X ? -1 : 1);
             }
             else
             {
@@ -772,7 +772,7 @@ namespace Canvas.MyDrawTools
             for (int i = 0; i < leafs.Count; i++)
             {
                 leafs[i].DimType = leafs[i].DefaultDimType;
-                leafs[i].HideHandle = hide;
+                leafs[i].HideHandle = isLeft ? (leafs.Count - 1 - i) % 2 != 0 : hide;
                 // Only the first right leaf has its handle on its left edge, facing the left side;
                 // every other leaf gets a right-aligned handle.
                 leafs[i].HandleDirection = i == 0 && !isLeft ? HandleAlignment.Align_left : HandleAlignment.Align_right;
@@ -850,7 +850,7 @@ namespace Canvas.MyDrawTools
         public override bool ObjectInRectangle(ICanvas canvas, System.Drawing.RectangleF rect, bool anyPoint)
         {
             // Any overlap counts as a hit when anyPoint is set.
-            if (anyPoint) return true;
+            if (anyPoint) return rect.ToScreen(canvas).IntersectsWith(GetBoundingRect(canvas));
 
             return rect.Contains(GetBoundingRect(canvas));
         }
@@ -1305,7 +1305,7 @@ namespace Canvas.MyDrawTools
             {
                 var y1 = ContainerTopBar.Y;
                 var y2 = ContainerBottomBar.Y;
-                return y2 - y1;
+                return y1 - y2;
             }
         }
 
