@@ -691,10 +691,10 @@ namespace Canvas.MyDrawTools {
                 useActualWidth +=
                     Math.Abs(RightLeafs[0].RightBar.ProfileData.OverlapD) * (RightLeafs.Count - 1);
             }
-            // The stored fixed widths are indexed like ScreenLeafs. When there are fewer entries
-            // than leaves, for example after leaves were added, every fixed width is dropped and
-            // all leaves become flexible again.
-            if (_fixedLeafSize == null || _fixedLeafSize.Count == 0 || _fixedLeafSize.Count < ScreenLeafs.Count) {
+            // The stored fixed widths are indexed like ScreenLeafs. When the entry count differs
+            // from the leaf count, for example after leaves were added or removed, every fixed
+            // width is dropped and all leaves become flexible again.
+            if (_fixedLeafSize == null || _fixedLeafSize.Count == 0 || _fixedLeafSize.Count != ScreenLeafs.Count) {
                 _fixedLeafSize = new List<double>();
                 ScreenLeafs.ForEach(o => _fixedLeafSize.Add(0));
             }
@@ -839,20 +839,20 @@ namespace Canvas.MyDrawTools {
 
                             var sash = string.Empty;
                             if (LeftLeafs.Count > 1) {
-                                // The overlap term is the negated OverlapD per side, multiplied by
-                                // (leaf count - 1), which matches the subtraction in
+                                // The overlap term is the negated absolute OverlapD per side,
+                                // multiplied by (leaf count - 1), which matches the subtraction in
                                 // CalcScreenLeafSize. An OverlapD of -10 with three left leaves
-                                // prints "+10*2".
-                                var remnant = -LeftLeafs[0].RightBar.ProfileData.OverlapD;
+                                // prints "-10*2".
+                                var remnant = -Math.Abs(LeftLeafs[0].RightBar.ProfileData.OverlapD);
                                 sash = remnant.ToString("+0.##;-0.##")+"*"+(LeftLeafs.Count-1);
                             }
                             if (RightLeafs.Count >1) {
-                                sash += (-RightLeafs[0].RightBar.ProfileData.OverlapD).ToString("+0.##;-0.##")+"*"+(RightLeafs.Count-1);
+                                sash += (-Math.Abs(RightLeafs[0].RightBar.ProfileData.OverlapD)).ToString("+0.##;-0.##")+"*"+(RightLeafs.Count-1);
                             }
                             // The horizontal cutting formula has the form
                             // (space-leftWidth-rightWidth±leftInsert±rightInsert±fakeMullion
                             // couples overlaps)/leafCount. Example:
-                            // "(1920-60-60+8+8-40-30*2+10*2)/4". With no fake mullion the zero
+                            // "(1920-60-60+8+8-40-30*2-10*2)/4". With no fake mullion the zero
                             // term still prints as "+0".
                             bar.FormulaString = string.Format("({0}-{1}-{2}{3}{4}{5}{6}{8})/{7}",
                                 space.ToString("0.##"),
@@ -1062,7 +1062,7 @@ namespace Canvas.MyDrawTools {
             get {
                 var top = ContainerTopBar.Y;
                 var bottom = ContainerBottomBar.Y;
-                return bottom - top;
+                return top - bottom;
             }
         }
 
