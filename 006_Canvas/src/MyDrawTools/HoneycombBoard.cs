@@ -198,7 +198,7 @@ namespace Canvas.MyDrawTools
 
         public IDrawObject Clone()
         {
-            var copy = new FlyScreen();
+            var copy = new HoneycombBoard();
             copy.Copy(this);
             return copy;
         }
@@ -218,9 +218,9 @@ namespace Canvas.MyDrawTools
 
         public bool ObjectInRectangle(ICanvas canvas, RectangleF rect, bool anyPoint)
         {
-            // With anyPoint, the panel counts as inside whatever rectangle is given.
+            // With anyPoint, the panel counts as inside when it overlaps the rectangle.
             if (anyPoint)
-                return true;
+                return rect.ToScreen(canvas).IntersectsWith(GetBoundingRect(canvas));
             else
                 return rect.Contains(GetBoundingRect(canvas));
         }
@@ -314,8 +314,7 @@ namespace Canvas.MyDrawTools
             }
             else
             {
-                var gp = _glassPath.ToGraphicsPath(canvas);
-                using (var region = new Region(gp))
+                using (var region = _glassPath != null ? new Region(_glassPath.ToGraphicsPath(canvas)) : new Region(spf))
                 {
                     var missFanRect = ScreenUtils.ToScreen(canvas, DockingFrame.MissingGlassRectangleF);
                     region.Exclude(missFanRect);
@@ -830,10 +829,7 @@ namespace Canvas.MyDrawTools
                     result = -1;
                 else if ((x.P1.Y < x.P2.Y && x.P1.Y >= y.P1.Y) || (x.P1.Y < y.P1.Y && x.P2.Y > y.P1.Y))
                 {
-                    if (x.P2.X <= y.P1.X)
-                        result = -1;
-                    else
-                        result = 1;
+                    result = x.P1.X.CompareTo(y.P1.X);
                 }
                 else
                 {
