@@ -194,7 +194,7 @@ namespace Canvas.MyDrawTools
                         // equal to NaN, so each check lands on the first NaN left. An even slot
                         // becomes an equal share of the width left after the bar profiles. An odd
                         // slot, a pair gap, becomes 0.
-                        _hbarWidth.ForEach(h =>
+                        _hbarWidth.ToList().ForEach(h =>
                         {
                             if (_hbarWidth.IndexOf(h) % 2 == 0)
                             {
@@ -654,12 +654,15 @@ namespace Canvas.MyDrawTools
                 var width = RightBar.RightA - LeftBar.LeftA;
                 // Only values larger than the whole frame width are refused. Zero and negative
                 // values go through to the layout.
-                if (double.Parse(monoVal) > width)
+                double inputVal;
+                if (!double.TryParse(monoVal, out inputVal))
+                    return;
+                if (inputVal > width)
                 {
                     XWidgets.XAlertControl.Alert(null, "设置超出范围，请重新填写！", "", XWidgets.XAlertPos.Middle);
                     return;
                 }
-                var newWidth = double.Parse(monoVal) - dimInfo.Value.Item6;
+                var newWidth = inputVal - dimInfo.Value.Item6;
 
                 var lb = dimInfo.Value.Item4;
                 var rb = dimInfo.Value.Item2;
