@@ -1436,7 +1436,7 @@ namespace Canvas.MyDrawTools
             {
                 var top = ContainerTopBar.Y;
                 var bottom = ContainerBottomBar.Y;
-                return bottom - top;
+                return top - bottom;
             }
         }
 
