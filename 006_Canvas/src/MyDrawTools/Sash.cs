@@ -121,6 +121,7 @@ namespace Canvas.MyDrawTools {
             calcBarIdle(ContainerBottomBar);
             calcBarIdle(ContainerTopBar);
             calcBarIdle(ContainerLeftBar);
+            calcBarIdle(ContainerRightBar);
 
 
             ScreenLeafs.ForEach(sl => {
