@@ -212,6 +212,9 @@ namespace Canvas.MyDrawTools
             base.Copy(acopy);
             Selected = acopy.Selected;
             SashOpenWay = acopy.SashOpenWay;
+            SashLockModels = acopy.SashLockModels == null ? null : new List<SashLockModel>(acopy.SashLockModels);
+            _rectDictForDraw = acopy._rectDictForDraw == null ? null : new Dictionary<int, RectangleF>(acopy._rectDictForDraw);
+            LeafCount = acopy.LeafCount;
         }
 
 
@@ -293,6 +296,10 @@ namespace Canvas.MyDrawTools
             if (string.IsNullOrEmpty(SashOpenWay))
             {
                 return;
+            }
+            if (_rectDictForDraw == null)
+            {
+                GenerateRect();
             }
             //gap between top or bottom rect and word
             int gapWordWithRect = -5;
