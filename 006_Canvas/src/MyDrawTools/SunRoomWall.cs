@@ -135,10 +135,10 @@ namespace Canvas.MyDrawTools
 
         public bool ObjectInRectangle(ICanvas canvas, RectangleF rect, bool anyPoint)
         {
-            if (anyPoint)
-                return true;
-
             RectangleF objectRect = this.GetBoundingRect(canvas);
+
+            if (anyPoint)
+                return rect.ToScreen(canvas).IntersectsWith(objectRect);
 
             return rect.Contains(objectRect);
         }
@@ -360,6 +360,7 @@ namespace Canvas.MyDrawTools
                     // entered width of 3000 give P2.X = 3100.
                     m_p2.X = m_p1.X + w;
                 }
+                return true;
             }
             else if (_heightDimRect.Contains(pd))
             {
