@@ -77,7 +77,7 @@ namespace Canvas.MyDrawTools
                     if (frame.RightCoupleObject == d) break;
                     // The canvas is turned by the corner angle around the frame origin only when
                     // no frame has this frame as its LeftFrame.
-                    if (this.AllFrames.All(f => !f.LeftFrame.Equals(frame)))
+                    if (this.AllFrames.All(f => f.LeftFrame == null || !f.LeftFrame.Equals(frame)))
                     {
                         canvas.Graphics.TranslateTransform(cpt.X, cpt.Y);
                         canvas.Graphics.RotateTransform(-(float)d.CornerAngle);
