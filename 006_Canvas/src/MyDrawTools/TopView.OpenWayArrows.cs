@@ -47,8 +47,8 @@ namespace Canvas.MyDrawTools
                     points.Add(new PointF(cptr.X + MyToScreen(canvas, lf.P1.X - leftX + this.MyToScreen(canvas, lf.TotalWidth)), cpt.Y + offset + this.MyToScreen(canvas, 40d)));
                     //将扇头的这条线头设为带箭头的Cap，其它的扇线就都有箭头了
                     var arrowCap = new AdjustableArrowCap(canvas.ToScreen(40d), canvas.ToScreen(40d), false);
-                    // The arrow end cap stays on the shared pen after this leaf, so later lines
-                    // drawn with the same pen also end in an arrow.
+                    // The arrow end cap is put on the shared pen for this arrow only and taken
+                    // off after it is drawn, so later lines drawn with the pen end flat.
                     pen.CustomEndCap = arrowCap; //完成线头的定制
                     var lines = new GraphicsPath();
                     if (text.Contains("右推"))
@@ -56,6 +56,7 @@ namespace Canvas.MyDrawTools
                     else if (text.Contains("左推"))
                         lines.AddLine(rect.X + rect.Width, rect.Y + -2 * offset, rect.X, rect.Y + -2 * offset);
                     canvas.Graphics.DrawPath(pen, lines);
+                    pen.EndCap = LineCap.Flat;
                     #endregion
                     // This return only ends the lambda for the current leaf, and Each moves on to
                     // the next one. Sliding and fixed leaves get no swing, tilt or label drawing
@@ -284,7 +285,7 @@ namespace Canvas.MyDrawTools
                         PointF p1 = new PointF(cptr.X + MyToScreen(canvas, lf.P1.X + lf.TotalWidth - leftX), cpt.Y + lineHeight);
                         // The tilt depth is half the leaf height. The direction test uses the
                         // opposite word from the swing branches.
-                        float centerH = text.Contains(isdoor ? "外" : "内") ? p1.Y + this.MyToScreen(canvas, totalH / 2) : p1.Y - this.MyToScreen(canvas, totalH / 2);
+                        float centerH = text.Contains(isdoor ? "外" : "内") ? p1.Y + totalH / 2 : p1.Y - totalH / 2;
                         // v3 is pushed 150 model units right of the hinge corner so the tilt
                         // outline reads as a slanted face rather than a rectangle.
                         PointF v3 = new PointF(p1.X + this.MyToScreen(canvas, 150), centerH);
