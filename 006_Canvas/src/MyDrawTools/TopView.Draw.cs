@@ -306,7 +306,7 @@ namespace Canvas.MyDrawTools
             // background.
             var hatchColor = Selected ? Color.FromArgb(235, Color.Magenta) : Color;
             canvas.Graphics.FillPolygon(new HatchBrush(HatchStyle.DiagonalCross, hatchColor, Color.FromArgb(90, Color.White)),
-                new[] { hatchStart, hatchEnd, endOuter, end });
+                new[] { hatchStart, hatchEnd, new PointF(endOuter.X - shiftX, endOuter.Y), new PointF(end.X - shiftX, end.Y) });
         }
 
         /// <summary>
