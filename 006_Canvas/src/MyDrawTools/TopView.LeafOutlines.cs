@@ -279,7 +279,7 @@ namespace Canvas.MyDrawTools
                     float ye = direction.Contains(isdoor ? "外" : "内") ? p0.Y + MyToScreen(canvas, lf.TotalWidth / 2d) : p0.Y - MyToScreen(canvas, lf.TotalWidth / 2d);
                     PointF p1 = new PointF(p0.X + MyToScreen(canvas, 150), ye);
                     PointF p2 = new PointF(p1.X - MyToScreen(canvas, lf.TotalWidth), p1.Y);
-                    PointF p3 = new PointF(cptr.X + MyToScreen(canvas, lf.P1.X), cpt.Y + yo0);
+                    PointF p3 = new PointF(cptr.X + MyToScreen(canvas, lf.P1.X - leftX), cpt.Y + yo0);
 
                     // With ES auxiliary lines the marker starts from the dropped line. Otherwise
                     // it starts from the hinge line.
