@@ -333,8 +333,8 @@ namespace Canvas.MyDrawTools
                 ScreenLeaf here = ScreenLeafs[ii];
                 ScreenLeaf prev = ScreenLeafs[ii - 1];
 
-                // Only a leaf on a different track from its predecessor is placed here. A leaf on
-                // the same track as the one before keeps whatever position it already had.
+                // A leaf on a different track from its predecessor overlaps it. A leaf on the
+                // same track as the one before is placed above it, one fake-mullion width higher.
                 if (prev.TrackNo != here.TrackNo) //Only check TrackNo at Point
                 {
                     ContainerBottomBar.QueryInsertLengthByTrackNo(here.BottomBar.ProfileData, here.TrackNo);
@@ -344,6 +344,14 @@ namespace Canvas.MyDrawTools
                     here.P1 = new UnitPoint(P1.X, prev.P2.Y - OverLap);
                     here.P2 = new UnitPoint(prev.P2.X, here.P1.Y + leafHeight);
                     here.P1A = new UnitPoint(P1.X, prev.P2.Y - OverLap);
+                    here.P2A = new UnitPoint(prev.P2.X, here.P1.Y + leafHeightA);
+                    here.ReCorrectSelfBars();
+                }
+                else
+                {
+                    here.P1 = new UnitPoint(P1.X, prev.P2.Y + barWidth);
+                    here.P2 = new UnitPoint(prev.P2.X, here.P1.Y + leafHeight);
+                    here.P1A = new UnitPoint(P1.X, prev.P2.Y + barWidth);
                     here.P2A = new UnitPoint(prev.P2.X, here.P1.Y + leafHeightA);
                     here.ReCorrectSelfBars();
                 }
@@ -493,7 +501,7 @@ namespace Canvas.MyDrawTools
         {
             if (anyPoint)
             {
-                return true;
+                return rect.ToScreen(canvas).IntersectsWith(GetBoundingRect(canvas));
             }
             return rect.Contains(GetBoundingRect(canvas));
         }
