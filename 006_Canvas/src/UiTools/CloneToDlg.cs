@@ -317,9 +317,8 @@ namespace Canvas.UiTools
                 addonSolitionHelper.OnErrorOccurred += (ex) => { DevExpress.XtraEditors.XtraMessageBox.Show(String.Format(MessageInfo.LoadErrorMsg, CommonWords.AddonSolution) + ex, Program.Vendor); return; };
                 addonSolitionHelper.OnLoadDataCompleted += () =>
                 {
-                    // Unlike the profile branch, this one reads dictIdsSeries without checking it
-                    // first. An add-on solution that belongs to the hidden source series would
-                    // throw KeyNotFoundException here.
+                    // Like the profile branch, solutions whose series is not in the tree are left
+                    // out, for example the hidden source series.
                     foreach (var solution in AddonSolutionHelper.AddonSolutionDatas.OrderBy(a => a.priority))
                     {
                         var series = ProductSeriesHelper.ProductSeries.Where(p => p.id == solution.series_id).SingleOrDefault();
@@ -329,6 +328,7 @@ namespace Canvas.UiTools
                             {
                                 continue;
                             }
+                            if (!dictIdsSeries.ContainsKey(solution.series_id)) continue;
                             // Skips adding a node when a node with the current counter value
                             // already exists. num only grows, so that check only matters if
                             // produtSeriesTree already holds higher ids.
@@ -762,6 +762,7 @@ namespace Canvas.UiTools
                         // Every add-on must have a name before anything is sent.
                         if (_addonDataItemDatas.Any(o => string.IsNullOrEmpty(o.name)))
                         {
+                            CydeTo.WaitHelper.StopWaiting();
                             XtraMessageBox.Show(String.Format(MessageInfo.NotNullText, CommonWords.AddonName), Program.Vendor);
                             return;
                         }
@@ -787,6 +788,10 @@ namespace Canvas.UiTools
                         this.DialogResult = DialogResult.OK;
                         this.Close();
                         XWidgets.XAlertControl.Alert(this, string.Format(MessageInfo.SuccessInfo, CommonWords.Clone), "", XWidgets.XAlertPos.Center);
+                    }
+                    else
+                    {
+                        CydeTo.WaitHelper.StopWaiting();
                     }
                 }
             }
