@@ -33,7 +33,7 @@ namespace Canvas.UiTools
             CurrentFrame = frame;
             if (CurrentFrame != null)
             {
-                if (CurrentFrame.OrderAttrs == null||CurrentFrame.OrderAttrs.Count==0)
+                if ((CurrentFrame.OrderAttrs == null||CurrentFrame.OrderAttrs.Count==0) && order.OrderAttrs != null)
                 {
                     // The copy happens only when the frame has no attributes; existing frame
                     // attributes are kept. ToList gives the frame its own list, so the edits below
@@ -66,7 +66,7 @@ namespace Canvas.UiTools
             CurrentFrame = frame;
             if (CurrentFrame != null)
             {
-                if (CurrentFrame.OrderAttrs == null || CurrentFrame.OrderAttrs.Count <= 0)
+                if ((CurrentFrame.OrderAttrs == null || CurrentFrame.OrderAttrs.Count <= 0) && order.OrderAttrs != null)
                 {
                     CurrentFrame.OrderAttrs = order.OrderAttrs.ToList();
                 }
