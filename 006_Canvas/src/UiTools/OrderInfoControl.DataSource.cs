@@ -140,7 +140,7 @@ namespace Canvas.UiTools
 
                     //部分情况下例如模型导出 由于只有布局的外部对象 没有布局对象 而加载产品的时候有可能出现 _ccOrderData.script_id 没有被赋值的情况 强制赋值为二维图的产品
                     if (_ccOrderData.script_id == -1 && _ccOrderData.script_id != null)
-                        cpId = (int)_ccOrderData.script_id;
+                        _ccOrderData.script_id = cpId;
 
                     tlleProduct.EditValue = cpId;
                     //重新添加绑定事件
