@@ -377,11 +377,9 @@ namespace Canvas.UiTools
             if (orderAttrDatas != null)
             {
                 // This replaces the Tag set on the searchable editor, so that editor keeps the
-                // rule in Tag only when there is no attribute data. Under English the match is
-                // key_english against rule.key, while the prefill lookup above compares key.
-                lci.Control.Tag = (Program.LanguageIsUS
-                    ? orderAttrDatas.FirstOrDefault((OrderAttrData o) => o.key_english == rule.key)
-                    : orderAttrDatas.FirstOrDefault((OrderAttrData o) => o.key == rule.key));
+                // rule in Tag only when there is no attribute data. In both languages the match is
+                // key against rule.key, as in the prefill lookup above.
+                lci.Control.Tag = orderAttrDatas.FirstOrDefault((OrderAttrData o) => o.key == rule.key);
             }
 
             if (lci.AppearanceItemCaption != null)
