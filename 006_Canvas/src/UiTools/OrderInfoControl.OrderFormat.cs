@@ -247,13 +247,14 @@ namespace Canvas.UiTools
             // This overwrites the list stored on the rule itself, not a copy.
             oformat.combox_list = oformat.combox_list.ToDBC();
 
-            List<string> validComboxList = (isEng ? oformat.combox_english : oformat.combox_list).Split(new char[] { ';' }).ToList();
+            List<string> validComboxList = (isEng ? (oformat.combox_english ?? oformat.combox_list) : oformat.combox_list).Split(new char[] { ';' }).ToList();
 
 
             // A current value missing from the options is appended, so it stays selectable. It
             // takes whatever price, note and image sit at its index.
-            if (!string.IsNullOrEmpty(editor_value) 
-                && !validComboxList.ToList().Contains(editor_value))
+            bool editorValueAppended = !string.IsNullOrEmpty(editor_value) 
+                && !validComboxList.ToList().Contains(editor_value);
+            if (editorValueAppended)
             {
                 validComboxList.Add(editor_value);
             }
@@ -286,8 +287,7 @@ namespace Canvas.UiTools
                 items.Add(item);
             }
 
-            if (!string.IsNullOrEmpty(editor_value)
-               && !validComboxList.ToList().Contains(editor_value))
+            if (editorValueAppended)
             {
                 // Each format keeps a list of the values that had to be appended to its options.
                 if (_conditionOrderFormatItem.ContainsKey(oformat))
