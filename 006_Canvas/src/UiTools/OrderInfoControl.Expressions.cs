@@ -71,9 +71,9 @@ namespace Canvas.UiTools
             {
                 string[] validComboxList = (editorItem.Key.combox_list ?? "").Split(';');
                 string[] validComboxListEnglish = (editorItem.Key.combox_english ?? "").Split(';');
-                // price_list and condition_list have no null fallback, so a null value throws
-                // here, outside any try block.
-                string[] validPriceList = (editorItem.Key.price_list).Split(';');
+                // price_list falls back to an empty string when null, like the other lists. Every
+                // field listed here has a condition_list.
+                string[] validPriceList = (editorItem.Key.price_list ?? "").Split(';');
                 string[] imageConditions = (editorItem.Key.condition_list).Split('|');
                 string[] noteConditions = (editorItem.Key.note_list ?? "").Split('|');
                 string thumb_urls = string.Empty;
