@@ -111,7 +111,7 @@ using CydeTo.DataTools;
              {
                  s.OrderFormats.ForEach((sc) =>
                      {
-                         var scnew = new OrderFormatData() { auto_value = sc.auto_value, auto_value_english = sc.auto_value_english, label = sc.label, name = sc.name, combox_list = sc.combox_list, combox_english = sc.combox_english, editable = sc.editable };
+                         var scnew = new OrderFormatData() { auto_value = sc.auto_value, auto_value_english = sc.auto_value_english, label = sc.label, name = sc.name, combox_list = sc.combox_list, combox_english = sc.combox_english, editable = sc.editable, english = sc.english, priority = sc.priority, Required = sc.Required };
                          newOrderFormats.Add(scnew);
 
                      });//得到一份新的副本，这样不冲突
