@@ -123,10 +123,17 @@ namespace Canvas.UiTools
             // price. A result that is not a number becomes 0. An empty quantity becomes 1.
             if (e.Column.FieldName == "tip")
             {
-                string value = e.Value.ToString();
-                NCalc.Expression ne = new NCalc.Expression(value);
-                var res = ne.Evaluate();                
-                row.price = Util.ToDouble(res.ToString(), 0);
+                string value = e.Value == null ? "" : e.Value.ToString();
+                try
+                {
+                    NCalc.Expression ne = new NCalc.Expression(value);
+                    var res = ne.Evaluate();
+                    row.price = Util.ToDouble(res.ToString(), 0);
+                }
+                catch
+                {
+                    row.price = 0;
+                }
                 if (row.quantity == null) row.quantity = 1;
                 row.money = DiscountExtension.CalcMoney(row.price, row.quantity, row.discount);
                 gridControl.RefreshDataSource();
@@ -517,7 +524,7 @@ namespace Canvas.UiTools
                 double totalArea = 0;
                 x.LeafWindows.ForEach(leaf =>
                 {
-                    double area = (double)x.ActualWidth * (double)x.ActualHeight * 0.001 * 0.001;
+                    double area = (double)leaf.ActualWidth * (double)leaf.ActualHeight * 0.001 * 0.001;
                     totalArea += area >= leafWindowMinArea ? area : leafWindowMinArea;
                 });
 
@@ -528,7 +535,7 @@ namespace Canvas.UiTools
                 double totalArea = 0;
                 x.ScreenLeafs.ForEach(leaf =>
                 {
-                    double area = (double)x.ActualWidth * (double)x.ActualHeight * 0.001 * 0.001;
+                    double area = (double)leaf.ActualWidth * (double)leaf.ActualHeight * 0.001 * 0.001;
                     totalArea += area >= screenLeafMinArea ? area : screenLeafMinArea;
                 });
 
