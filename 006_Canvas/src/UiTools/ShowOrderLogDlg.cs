@@ -152,7 +152,7 @@ namespace Canvas.UiTools
                 // The sort is lazy and runs again for each enumeration. The dictionary fill and
                 // the grid binding both see the same time order, so row N in the grid matches key
                 // N.
-                var datasource = OrderLogList.OrderBy(o => Convert.ToDateTime(o.create_time));
+                var datasource = OrderLogList.OrderBy(o => string.IsNullOrEmpty(o.create_time) ? DateTime.MinValue : Convert.ToDateTime(o.create_time));
                 //自动增加的rowId 另外存储存储地图
                 int RowId = 0;
                 datasource.ForEach(o =>
