@@ -66,7 +66,7 @@ namespace Canvas
         /// </summary>
         private static double BottomProfileLength(Frame frame)
         {
-            return frame.VerticalMullions.Sum(o => o.ActualLength);
+            return frame.HorizontalMullions.Sum(o => o.ActualLength);
         }
 
         /// <summary>
