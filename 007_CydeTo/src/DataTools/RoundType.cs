@@ -8,13 +8,13 @@ namespace CydeTo.DataTools
     public enum RoundType
     {
         /// <summary>
-        /// 向上取整
-        /// </summary>
-        [Description("向上取整")] RoundDown,
-        /// <summary>
         /// 向下取整
         /// </summary>
-        [Description("向下取整")] RoundUp,
+        [Description("向下取整")] RoundDown,
+        /// <summary>
+        /// 向上取整
+        /// </summary>
+        [Description("向上取整")] RoundUp,
         /// <summary>
         /// 四舍五入
         /// </summary>
