@@ -80,7 +80,7 @@ namespace CydeTo.Extensions
             
             if (discount == null)
             {
-                return 1;
+                return DefaultDiscount;
             }
             else
             {
