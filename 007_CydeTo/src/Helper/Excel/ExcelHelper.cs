@@ -219,10 +219,9 @@ namespace CydeTo.Helper.Excel
             int startRow = 0;
             try
             {
-                // The workbook is read from a copy named copy.xlsx in the source folder, whatever
-                // the source's format; an older copy is deleted first.
-                var dir = Path.GetDirectoryName(filePath);
-                var newPath = Path.Combine(dir, "copy.xlsx");
+                // The workbook is read from a uniquely named copy in the temp folder, whatever
+                // the source's format; a file already at that path is deleted first.
+                var newPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
                 if (File.Exists(newPath))
                 {
                     File.Delete(newPath);
@@ -262,22 +261,16 @@ namespace CydeTo.Helper.Excel
                                     // A non-text header cell makes StringCellValue throw, and a
                                     // repeated header name makes Columns.Add throw. Either way the
                                     // catch returns null.
-                                    for (int i = firstRow.FirstCellNum; i < cellCount; ++i)
+                                    for (int i = 0; i < cellCount; ++i)
                                     {
                                         cell = firstRow.GetCell(i);
-                                        if (cell != null)
-                                        {
-                                            if (cell.StringCellValue != null)
-                                            {
-                                                column = new DataColumn(cell.StringCellValue);
-                                                dataTable.Columns.Add(column);
-                                            }
-                                        }
+                                        column = new DataColumn(cell != null && cell.StringCellValue != null ? cell.StringCellValue : "");
+                                        dataTable.Columns.Add(column);
                                     }
                                 }
                                 else
                                 {
-                                    for (int i = firstRow.FirstCellNum; i < cellCount; ++i)
+                                    for (int i = 0; i < cellCount; ++i)
                                     {
                                         // Names follow the cell index plus one, so a row starting
                                         // at cell 0 gives column1, column2 and so on.
@@ -337,8 +330,7 @@ namespace CydeTo.Helper.Excel
                     }
                 }
 
-                // On failure the copy is left behind; the next call deletes it before copying
-                // again.
+                // On failure the copy is left behind in the temp folder.
                 File.Delete(newPath);
                 return dataTable;
             }
@@ -413,14 +405,13 @@ namespace CydeTo.Helper.Excel
                     continue;
                 }
                 var dataRow = table.NewRow();
-                // Data cell i feeds table column i. Values line up only when every header cell
-                // from the left maps to a property.
+                // Each table column reads the sheet cell at the index stored for its header.
                 for (var i = 0; i < table.Columns.Count; ++i)
                 {
                     try
                     {
                         var type = table.Columns[i].DataType;
-                        dataRow[i] = GetCellData(row.GetCell(i), type) ?? DBNull.Value;
+                        dataRow[i] = GetCellData(row.GetCell((int)table.Columns[i].ExtendedProperties["CellIndex"]), type) ?? DBNull.Value;
                     }
                     catch (Exception)
                     {
@@ -458,9 +449,8 @@ namespace CydeTo.Helper.Excel
                         continue;
 
                     var type = dic[colName];
-                    // A repeated header, or a Nullable<> property type that DataColumn rejects,
-                    // throws here and ends in a null table.
-                    dt.Columns.Add(cell.StringCellValue, type);
+                    // A repeated header throws here and ends in a null table.
+                    dt.Columns.Add(cell.StringCellValue, Nullable.GetUnderlyingType(type) ?? type).ExtendedProperties["CellIndex"] = cell.ColumnIndex;
                 }
                 return dt;
             }
