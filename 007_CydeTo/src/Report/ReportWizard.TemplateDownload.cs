@@ -155,6 +155,7 @@ namespace CydeTo.Report
             {
 
                 WaitHelper.StopWaiting();
+                MessageBox.Show(string.Format(MessageInfo.SaveInfoError + ex.Message));
             }
         }
 
