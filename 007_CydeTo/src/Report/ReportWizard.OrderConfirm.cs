@@ -96,7 +96,10 @@ namespace CydeTo.Report
                     }
                     ReportDataHelper.Reports.Remove(report);
                     _currentReportSource?.Remove(report);
-                    nbgReports.ItemLinks.Remove(MouseClickItem);
+                    if (MouseClickItem != null)
+                        nbgReports.ItemLinks.Remove(MouseClickItem);
+                    else
+                        nbgReports.ItemLinks.Remove(_lastSelectedBarItem);
                 }
                 WaitHelper.StopWaiting();
             }
@@ -202,7 +205,7 @@ namespace CydeTo.Report
                             // under the Check action.
                             var newStatus = flow != null ? (int)flow.Flow(CCOrderData.CheckType.Check) : (int)CCOrderStatus.DrawingHadConfirmed;
                             var response = await client.PutAsJsonAsync(string.Format("api/CCOrder/Putcc_orderbystatus?ids={0}&oldtype={1}&type={2}&userId={3}&note={4}", 
-                                ids, (int)CCOrderStatus.DrawingHadCreated, newStatus, Program.CurrentUserEntity.id, "确认订单"), orders);
+                                ids, (int)CCOrderStatus.DrawingHadChecked, newStatus, Program.CurrentUserEntity.id, "确认订单"), orders);
                             response.EnsureSuccessStatusCode();
                             orders = await response.Content.ReadAsAsync<List<CCOrderData>>();
                         }
@@ -216,7 +219,7 @@ namespace CydeTo.Report
                             var flow = PendingOrderProcessHelper.PendingOrderProcesses.FirstOrDefault(x => x.Status == CCOrderStatus.QuotationHadChecked);
                             var newStatus = flow != null ? (int)flow.Flow(CCOrderData.CheckType.Check) : (int)CCOrderStatus.QuotationHadConfirmed;
                             var response = await client.PutAsJsonAsync(string.Format("api/CCOrder/Putcc_orderbystatus?ids={0}&oldtype={1}&type={2}&userId={3}&note={4}", 
-                                ids, (int)CCOrderStatus.QuotationHadCreated, newStatus, Program.CurrentUserEntity.id, "确认报价"), orders);
+                                ids, (int)CCOrderStatus.QuotationHadChecked, newStatus, Program.CurrentUserEntity.id, "确认报价"), orders);
                             response.EnsureSuccessStatusCode();
                             orders = await response.Content.ReadAsAsync<List<CCOrderData>>();
                         }
