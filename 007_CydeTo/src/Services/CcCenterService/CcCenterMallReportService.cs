@@ -93,12 +93,12 @@ namespace CydeTo.Services.CcCenterService
                 #region [拼接参数]
                 // Example: name "tea" with tags {"a","a","b"} and nothing else set gives
                 // "?ProductName=tea&TagArray=a&TagArray=b&Status=3".
-                StringBuilder sb = new StringBuilder("?ProductName=" + objSearchPro.ProductName);
+                StringBuilder sb = new StringBuilder("?ProductName=" + Uri.EscapeDataString("" + objSearchPro.ProductName));
                 // Distinct sends each tag once. A null TagArray throws here, and the method
                 // returns null.
                 foreach (var tag in objSearchPro.TagArray.Distinct())
                 {
-                    sb.Append("&TagArray=" + tag);
+                    sb.Append("&TagArray=" + Uri.EscapeDataString("" + tag));
                 }
 
                 // Both bounds at zero means no price filter. If only one is set, the other is
@@ -110,7 +110,7 @@ namespace CydeTo.Services.CcCenterService
                 }
                 if (!string.IsNullOrEmpty(objSearchPro.Sorting))
                 {
-                    sb.Append("&Sorting=" + objSearchPro.Sorting);
+                    sb.Append("&Sorting=" + Uri.EscapeDataString(objSearchPro.Sorting));
                 }
                 // Zero or negative paging values are left out of the query.
                 if (objSearchPro.SkipCount > 0)
