@@ -46,7 +46,7 @@ namespace CydeTo.Services.CcCenterService
                 // parameter.
                 if (filter != null)
                 {
-                    sb.Append("&Filter=").Append(filter);
+                    sb.Append("&Filter=").Append(Uri.EscapeDataString(filter));
                 }
                 // ProductStatus is always sent, even for the enum's default value.
                 sb.Append("&ProductStatus=").Append((int)productStatus);
