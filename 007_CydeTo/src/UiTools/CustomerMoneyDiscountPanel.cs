@@ -366,20 +366,21 @@ namespace CydeTo.UiTools
 
             List<DiscountInfo> discounts = JsonConvert.DeserializeObject<List<DiscountInfo>>(discountJson ??"") ;
 
-            if (discounts != null)
+            // Categories absent from the JSON, or all of them when it yields no list, are reset to
+            // DefaultDiscount as in ProductDataBinding.
+            ScriptMoneyTypes.ForEach(o =>
             {
-                // Only categories present in the JSON are overwritten; the other cells keep what
-                // they show.
-                ScriptMoneyTypes.ForEach(o =>
-                {
-                    DiscountInfo di = discounts.FirstOrDefault(d => d.typename == o.type_name);
+                DiscountInfo di = discounts == null ? null : discounts.FirstOrDefault(d => d.typename == o.type_name);
 
-                    if (di != null)
-                    {
-                        row.Row[o.id.ToString()] = Program.CurrentUserEntity.Parameters.cc_useDiscOff ? di.discount : di.discount * 10;
-                    }
-                });
-            }
+                double discount = DiscountExtension.DefaultDiscount;
+
+                if (di != null)
+                {
+                    discount = Program.CurrentUserEntity.Parameters.cc_useDiscOff ? di.discount : di.discount * 10;
+                }
+
+                row.Row[o.id.ToString()] = discount;
+            });
         }
 
         /// <summary>
