@@ -28,7 +28,7 @@ namespace DXFReader
 		{
 			float o = 0;
 			// Same rule: any failure returns 0.
-			float.TryParse(value, out o);
+			float.TryParse(value, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out o);
 			return o;
 		}
 
