@@ -1206,10 +1206,34 @@ namespace EWDRAWLib
             }
         }
 
+        private void ReleaseSinks()
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
+                    {
+                        _DAdrawEvents_SinkHelper helper = (_DAdrawEvents_SinkHelper) this.m_aEventSinkHelpers[i];
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+        }
+
         public void Dispose()
         {
-            // Runs the class's Finalize cleanup directly.
-            this.Finalize();
+            // Unadvises every sink and releases the connection point.
+            this.ReleaseSinks();
             // Keeps the garbage collector from running that cleanup a second time for this
             // instance.
             GC.SuppressFinalize(this);
