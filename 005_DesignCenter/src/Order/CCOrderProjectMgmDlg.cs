@@ -163,7 +163,7 @@ namespace DesignCenter.Order
                         dlg.SetRequestOrders(orderList);
                 }
             }
-            catch (OperationCanceledException) { }
+            catch (OperationCanceledException) { WaitHelper.StopWaiting(); }
             catch (Exception)
             {
                 WaitHelper.StopWaiting();

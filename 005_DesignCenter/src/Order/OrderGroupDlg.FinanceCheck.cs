@@ -198,6 +198,7 @@ namespace DesignCenter.Order
                 }
             catch (OperationCanceledException)
                 {
+                WaitHelper.StopWaiting();
                 }
             catch (Exception ex)
                 {
@@ -232,6 +233,7 @@ namespace DesignCenter.Order
                 }
             catch (OperationCanceledException)
                 {
+                WaitHelper.StopWaiting();
                 }
             catch (Exception ex)
                 {

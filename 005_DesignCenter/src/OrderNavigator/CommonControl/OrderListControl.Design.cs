@@ -260,7 +260,7 @@ namespace DesignCenter.OrderNavigator.CommonControl
                     } 
                 }
             }
-            catch (OperationCanceledException) { }
+            catch (OperationCanceledException) { WaitHelper.StopWaiting(); }
             catch (Exception exception)
             {
                 WaitHelper.StopWaiting();

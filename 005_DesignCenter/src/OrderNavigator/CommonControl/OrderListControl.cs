@@ -137,7 +137,7 @@ namespace DesignCenter.OrderNavigator.CommonControl
                 } 
                
             }
-            catch (OperationCanceledException) { }
+            catch (OperationCanceledException) { WaitHelper.StopWaiting(); }
             catch (Exception exception)
             {
                 WaitHelper.StopWaiting();
