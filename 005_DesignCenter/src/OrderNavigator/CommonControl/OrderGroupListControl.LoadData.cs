@@ -45,6 +45,7 @@ namespace DesignCenter.OrderNavigator.CommonControl
                 cts.Cancel();
             }
             cts = new CancellationTokenSource();
+            var currentCts = cts;
             WaitHelper.StartWaiting(this);
             try
             {
@@ -81,7 +82,7 @@ namespace DesignCenter.OrderNavigator.CommonControl
                 }
                 WaitHelper.StopWaiting();
             }
-            catch (OperationCanceledException)
+            catch (OperationCanceledException) when (currentCts.IsCancellationRequested)
             { 
                 // A cancelled load leaves the wait indicator running and skips the custom-column
                 // reload, because the newer load that cancelled it owns both.

@@ -38,6 +38,7 @@ namespace DesignCenter.OrderNavigator.CommonControl
         {
             if (cts != null) cts.Cancel();
             cts = new CancellationTokenSource();
+            var currentCts = cts;
             bool isNeedReloadOrder = false;
             WaitHelper.StartWaiting(this);
             try
@@ -117,7 +118,7 @@ namespace DesignCenter.OrderNavigator.CommonControl
                 WaitHelper.StopWaiting();
 
             }
-            catch(OperationCanceledException ex)
+            catch(OperationCanceledException ex) when (currentCts.IsCancellationRequested)
             {
                 // A cancelled load returns without stopping the wait indicator or loading custom
                 // columns, because the newer load that cancelled it handles both.
