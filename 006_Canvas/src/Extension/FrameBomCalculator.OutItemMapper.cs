@@ -88,7 +88,7 @@ namespace Canvas.Extension
                     });
                 }
 
-                _FillTag(_designModel.WindowFrames);
+                await _FillTag(_designModel.WindowFrames);
                 _FillProcessStepPrice(_designModel.WindowFrames);
                 _FillSeparator();
                 await FillOutitemAddonDefault(_designModel.WindowFrames);
