@@ -6,14 +6,15 @@ namespace com.zenravan.oauth2
     public static class OAuthServiceFactory
     {
         private static IOAuthService _defaultInstance;
+        private static IOAuthService _zenravanParkInstance;
         private static IOAuthUserService _userInstance;
 
         /// <summary>
-        /// A new instance on every read; OAuthService keeps no state, so that is harmless.
+        /// Created on first read and then shared, so its HTTP client and connections are reused.
         /// </summary>
-        public static IOAuthService Default { get { return new OAuthService(OAuthConfig.CCProd()); } }
+        public static IOAuthService Default { get { return _defaultInstance ?? (_defaultInstance = new OAuthService(OAuthConfig.CCProd())); } }
 
-        public static IOAuthService ZenravanPark { get { return new OAuthService(OAuthConfig.ZenravanPark()); } }
+        public static IOAuthService ZenravanPark { get { return _zenravanParkInstance ?? (_zenravanParkInstance = new OAuthService(OAuthConfig.ZenravanPark())); } }
 
         /// <summary>
         /// Lazily created and then shared, so every caller sees the same signed-in session. The
