@@ -40,7 +40,7 @@ namespace DXFReader
 		public static double ToDouble(this string value)
 		{
 			double o = 0;
-			double.TryParse(value, out o);
+			double.TryParse(value, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out o);
 			return o;
 		}
 	}
