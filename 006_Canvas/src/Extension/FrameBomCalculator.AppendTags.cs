@@ -75,12 +75,13 @@ namespace Canvas.Extension
                             rtn.AddRange(sub_list);
                         }
                     }
-
-                    // A group is added itself after its expanded contents, so with count 2 and a
-                    // group expanding to A,B the result is A,B,A,B,G,G.
-                    for (int i = 0; i < count; i++)
+                    // Other entries are themselves added count times.
+                    else
                     {
-                        rtn.Add(sub);
+                        for (int i = 0; i < count; i++)
+                        {
+                            rtn.Add(sub);
+                        }
                     }
                 }
                 catch (Exception ex)
