@@ -507,16 +507,16 @@ namespace Canvas.MyDrawTools
                             string overlapStr = string.Empty;
                             if (LeftLeafs.Count > 1)
                             {
-                                var overlapD = -LeftLeafs[0].RightBar.ProfileData.OverlapD;
+                                var overlapD = -Math.Abs(LeftLeafs[0].RightBar.ProfileData.OverlapD);
                                 overlapStr = overlapD.ToString("+0.##;-0.##") + "*" + (LeftLeafs.Count - 1);
                             }
                             if (RightLeafs.Count > 1)
                             {
-                                var overlapD = -RightLeafs[0].RightBar.ProfileData.OverlapD;
+                                var overlapD = -Math.Abs(RightLeafs[0].RightBar.ProfileData.OverlapD);
                                 overlapStr = overlapStr + overlapD.ToString("+0.##;-0.##") + "*" + (RightLeafs.Count - 1);
                             }
                             // Top and bottom bars share one formula: (span - left - right +
-                            // inserts - fake mullion - couples + overlaps)/leaf count. The overlap
+                            // inserts - fake mullion - couples - overlaps)/leaf count. The overlap
                             // term {8} comes before the divisor {7}. Example:
                             // "(2100-50-50+10+10-50-40*2-20*2)/4" for 3 left and 1 right leaf. The
                             // sign format puts + or - on each term, so they can be joined with no
