@@ -599,7 +599,7 @@ namespace Canvas.MyDrawTools
         {
             if (anyPoint)
             {
-                return true;
+                return rect.ToScreen(canvas).IntersectsWith(GetBoundingRect(canvas));
             }
             return rect.Contains(GetBoundingRect(canvas));
         }

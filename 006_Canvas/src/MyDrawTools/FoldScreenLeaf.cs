@@ -340,7 +340,7 @@ namespace Canvas.MyDrawTools {
 
         public override bool ObjectInRectangle(ICanvas canvas, RectangleF rect, bool anyPoint) {
             if (anyPoint) {
-                return true;
+                return rect.ToScreen(canvas).IntersectsWith(GetBoundingRect(canvas));
             }
             return rect.Contains(GetBoundingRect(canvas));
         }

@@ -987,7 +987,7 @@ namespace Canvas.MyDrawTools
         {
             if (anyPoint)
             {
-                return true;
+                return rect.ToScreen(canvas).IntersectsWith(GetBoundingRect(canvas));
             }
             else
             {
