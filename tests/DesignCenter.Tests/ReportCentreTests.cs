@@ -117,10 +117,26 @@ public class ReportCentreTests
             Tool(wizard, "确认订单");
             await Until(() => wizard.IsDisposed);
             Assert.Equal(CCOrderStatus.QuotationHadConfirmed, (await MyHttpClient.GetAsyncData2<CCOrderData>("api/CCOrder/Getcc_order/9")).status);
+            // It moved from the checked status that it stood in.
+            var moved = (await MyHttpClient.GetAsyncData2<List<Newtonsoft.Json.Linq.JObject>>("api/CCOrder/GetStatusLogByCcOrderId?orderId=9")).Last();
+            Assert.Equal((int)CCOrderStatus.QuotationHadChecked, (int)moved["old_status"]);
             var log = (await MyHttpClient.GetAsyncData2<List<CCOrderConfirmLog>>("api/CCOrderConfirmLog/Get")).Single(l => l.CCOrderId == 9);
             Assert.Equal(ReportType.QuoteBill, log.ReportType);
             // The other pending order goes again, so that HT-003's project holds only the seed's.
             await MyHttpClient.DeleteAsync("api/CCOrder/Deletecc_order/" + other.id);
+        });
+    }
+
+    [Fact]
+    public void TheReportThatTheReportCentreShowsFirstIsDeletedFromItsList()
+    {
+        InOrderList("DD-001", async (window, list) =>
+        {
+            var first = await MyHttpClient.PostAsJsonAsync("api/CCReport/Postcc_report", new ReportData { name = "送货单", tag = "order", reset_count_mode = "m", group_name = "" }, true);
+            var wizard = await Printed(window, list);
+            await Until(() => ((ReportData)Links(wizard).First().Item.Tag).id == first.id && ScreenTests.Field<NavBarItem>(wizard, "_lastSelectedBarItem") == Links(wizard).First().Item);
+            Tool(wizard, "删除");
+            await Until(() => Links(wizard).All(l => ((ReportData)l.Item.Tag).id != first.id));
         });
     }
 
