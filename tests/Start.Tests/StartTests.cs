@@ -44,6 +44,17 @@ public class StartTests
             var table = typeof(CydeTo.UiTools.CustomerMoneyDiscountPanel).GetField("dt", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
             Pump(() => table.GetValue(discounts) != null);
             Assert.NotEmpty(((System.Data.DataTable)table.GetValue(discounts)).Rows);
+            // A discount changed and then cancelled gives way to the customer's stored one again.
+            var rows = ((System.Data.DataTable)table.GetValue(discounts)).Rows;
+            var grid = StartAsAUser.Field<DevExpress.XtraGrid.Views.Grid.GridView>(discounts, "gv_customer");
+            Action<string> click = field => typeof(CydeTo.UiTools.CustomerMoneyDiscountPanel).GetMethod("gv_customer_RowCellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(discounts, new object[] { grid, new DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), 0, grid.Columns[field], rows[0][field]) });
+            grid.FocusedRowHandle = 0;
+            object stored = rows[0][4];
+            click("gcedit");
+            rows[0][4] = 0.8;
+            click("gccale");
+            Assert.Equal(stored, rows[0][4]);
             // So does the open-way panel, with its cards.
             menu.Single(i => i.Text == "Sash open ways").PerformClick();
             var openWays = window.MdiChildren.SelectMany(f => f.Controls.OfType<DesignCenter.LockSolution.SashLockOpenWayPanel>()).Single();
