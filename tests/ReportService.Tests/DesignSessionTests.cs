@@ -76,5 +76,31 @@ namespace ReportService.Tests {
 
             Assert.Equal(new[] { "Customer:String", "Total:Float" }, fields.Select(f => f.Name + ":" + f.Specifics));
         }
+
+        [Fact]
+        public void DroppedImageFieldBecomesAPictureBox() {
+            HostReportService service = new HostReportService { Report = CreateInvoice() };
+            ReportSessionId session = service.StartDesign(new ReportNameIdentity("Invoice"), XamlCompatibility.WPF).ReportSessionId;
+            service.InvokeReportEditing(session, new EditActionBase[] {
+                new DropFieldAction { ParentName = "detail", Left = 0, Top = 48, FieldInfo = new FieldInfo { Specifics = TypeSpecifics.Image } } });
+
+            XRControl dropped = service.Report.FindControl("detail", false).Controls.Single(c => c.Name != "total");
+            Assert.IsType<XRPictureBox>(dropped);
+        }
+
+        [Fact]
+        public void DecreasedHorizontalSpacingKeepsACloseControlRightOfItsNeighbour() {
+            XtraReport report = CreateInvoice();
+            XRControl total = report.FindControl("total", false);
+            XRLabel tax = new XRLabel { Name = "tax", LocationF = new PointF(15, 20), SizeF = new SizeF(100, 23) };
+            total.Parent.Controls.Add(tax);
+            HostReportService service = new HostReportService { Report = report };
+            ReportSessionId session = service.StartDesign(new ReportNameIdentity("Invoice"), XamlCompatibility.WPF).ReportSessionId;
+
+            service.InvokeReportEditing(session, new EditActionBase[] {
+                new DecreaseHorizontalSpacingCommandAction { ControlName = "total", ControlNames = new[] { "tax" } } });
+
+            Assert.True(tax.LocationF.X >= total.LocationF.X, "tax moved to " + tax.LocationF.X);
+        }
     }
 }
