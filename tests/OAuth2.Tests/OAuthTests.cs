@@ -38,6 +38,8 @@ public class OAuthTests : IDisposable
                 reply = request.QueryString["access_token"] == "t-1"
                     ? "{\"code\":0,\"data\":{\"user_id\":7,\"username\":\"alice\",\"phone\":\"13800000000\"}}"
                     : "{\"code\":40100,\"message\":\"invalid token\"}";
+            else if (request.HttpMethod == "DELETE" && request.Url.AbsolutePath == "/api/user/role")
+                reply = "{\"code\":0,\"data\":{\"user_id\":" + form["user_id"] + ",\"domain_id\":\"" + form["domain_id"] + "\"}}";
             else
                 reply = "{\"code\":404,\"message\":\"no such call\"}";
             var bytes = Encoding.UTF8.GetBytes(reply);
@@ -67,6 +69,14 @@ public class OAuthTests : IDisposable
         var user = Service().GetUser(token.access_token).Result;
         Assert.Equal(7, user.user_id);
         Assert.Equal("alice", user.username);
+    }
+
+    [Fact]
+    public void DeletingAUsersRoleGoesToTheRolePath()
+    {
+        var result = Service().DeleteUserRole("t-1", "7", "sales", "3").Result;
+        Assert.Equal(7, result.user_id);
+        Assert.Equal("3", result.domain_id);
     }
 
     [Fact]
