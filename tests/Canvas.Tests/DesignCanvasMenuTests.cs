@@ -119,6 +119,36 @@ namespace Canvas.Tests
             canvas.Dispose();
         }
 
+        [Fact]
+        public void AFoldLouverLeafGivenOneLeafMoreKeepsItsLeavesInOrderAndTheHandleWhereTheSidesMeet()
+        {
+            CydeTo.Program.CurrentUserEntity = new CydeTo.UserEntity { Parameters = new CydeTo.DataTools.ParameterData() };
+            var canvas = ClickDesignCanvas.WindowWith(FoldLouverLeaf.ObjectType, 750, 600);
+            var fold = canvas.WindowFrames.Single().FoldLouverList.Single();
+            var left = fold.LeftLeafs.ToList();
+            // The leaf's menu opens its properties, where the left side is given a fourth leaf.
+            var answer = new Timer { Interval = 100 };
+            answer.Tick += (s, e) =>
+            {
+                var editor = Application.OpenForms.OfType<Canvas.UiTools.FrameUi.FoldLeafPropertyEditor>().FirstOrDefault();
+                if (editor == null) return;
+                answer.Stop();
+                ((Control)editor.GetType().GetField("teLeftCount", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor)).Text = "4";
+                editor.Confirm();
+            };
+            answer.Start();
+            canvas.Click(750, 600, MouseButtons.Right);
+            var strip = (ContextMenuStrip)typeof(PopupMenuBase).GetField("shown", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(canvas.Field<PopupMenu>("pmFoldLouverMenu"));
+            Items(strip.Items).Single(i => i.Tag == canvas.Field<BarItem>("bbiFoldLouverProperties")).PerformClick();
+            answer.Dispose();
+
+            // The three leaves keep their order, left to right, and the leaf where the two sides meet keeps the handle.
+            Assert.Equal(4, fold.LeftLeafs.Count);
+            Assert.Equal(left, fold.LeftLeafs.OrderBy(l => l.P1.X).Where(left.Contains));
+            Assert.False(fold.LeftLeafs.OrderBy(l => l.P1.X).Last().HideHandle);
+            canvas.Dispose();
+        }
+
         // Opens the sash's setting from its menu, where a click across the grille designer draws a bar (at the angle
         // asked, 0); then, the dialog still open, whileOpen runs and OK keeps what it holds.
         private static void DrawAGrilleBarInTheSashSetting(ClickDesignCanvas canvas, System.Action<Canvas.UiTools.SashApplyDlg> whileOpen)

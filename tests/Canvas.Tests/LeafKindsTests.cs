@@ -32,6 +32,24 @@ namespace Canvas.Tests
             Assert.Equal(fold.LouverWindows.Select(l => l.P1.X), again.LouverWindows.Select(l => l.P1.X));
         }
 
+        [Fact]
+        public void ACrossingSelectionTakesAFoldLouverLeafOnlyWhereItMeetsIt()
+        {
+            Program.CurrentUserEntity = new UserEntity { Parameters = new ParameterData() };
+            var model = new DesignModel();
+            var canvas = new ClickCanvas(model);
+            canvas.Draw(Frame.ObjectType, 0, 0, 1500, 1200);
+            canvas.Draw(FoldLouverLeaf.ObjectType, 750, 600);
+            var fold = canvas.WindowFrames.Single().FoldLouverList.Single();
+            model.ClearSelectedObjects();
+
+            // Dragged leftwards right of the window, the rectangle crosses nothing; dragged across the leaves' foot, it takes them.
+            canvas.Drag(1750, 1400, 1600, 1300);
+            Assert.Empty(model.SelectedObjects);
+            canvas.Drag(1600, 120, 1400, 70);
+            Assert.Contains(fold, model.SelectedObjects);
+        }
+
         private static int InkedPixels(System.Drawing.Bitmap image)
         {
             int count = 0;
