@@ -124,6 +124,8 @@ namespace Canvas.Tests
             // (275 x 980); a gasket is ([玻璃宽]+[玻璃高])*2; two corner pieces a frame bar.
             var glass = bom.OutitemGlassList.Select(g => string.Format("{0} {1} {2} {3:0.##}", g.location, g.width, g.height, g.price)).OrderBy(g => g);
             Assert.Equal(new[] { "FF1 600 1080 64.8", "LF1 275 980 26.95", "LF2 275 980 26.95" }, glass);
+            // No pane was given a steel type, so none is marked steel.
+            Assert.DoesNotContain(bom.OutitemGlassList, g => g.is_steel);
             Assert.Equal(8, bom.OutitemAddonList.Where(a => a.name == "角码").Sum(a => a.quantity));
         }
 

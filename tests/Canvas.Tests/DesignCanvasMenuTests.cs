@@ -85,6 +85,12 @@ namespace Canvas.Tests
 
             Assert.Equal("ThreeLeaf_00_11_20", sash.SashOpenWay);
             Assert.Equal(new[] { 0, 1, 0 }, sash.LeafWindows.Select(l => l.TrackNo));
+
+            var fourLeaves = canvas.Field<BarItem>("bbi_FourLeaf_01_10_21_30");
+            ClickSashMenu(canvas, i => i.Tag == fourLeaves);
+
+            Assert.Equal("FourLeaf_01_10_21_30", sash.SashOpenWay);
+            Assert.Equal(4, sash.LeafWindows.Count);
             canvas.Dispose();
         }
 

@@ -130,6 +130,20 @@ namespace Canvas.Tests
         }
 
         [Fact]
+        public async Task AFrameWithoutEndUserLinesLeavesTheOrdersLinesForTheEndUser()
+        {
+            LoadScript();
+            var model = Design();
+            model.WindowFrames.Single().ScriptId = 7;
+
+            var lines = await model.CompileMoneyEndUser(new CustomerData(), 7, new List<OrderAttrData>(), 1, false);
+
+            // The script has no end-user lines, so the frame gives none, and the order takes its own line 安装费.
+            Assert.Equal(new[] { "安装费" }, lines.Select(l => l.name));
+            Assert.Equal(30, lines.Single().money);
+        }
+
+        [Fact]
         public async Task AnOrderFailingAnErrorCheckOfItsScriptMayNotBeSaved()
         {
             LoadScript(s => s.Validations = new List<ScriptValidationData>

@@ -27,6 +27,12 @@ namespace Canvas.Tests
             frame.AddMullion(mullion, new UnitPoint(700, 500));
             model.AddSelectedObject(mullion);
             Assert.Equal(60, mullion.P1.Y);
+            // A second selected mullion is reinforced to the bottom; setting the seal leaves each its own.
+            var reinforced = new Mullion();
+            reinforced.InitializeFromModel(canvas.CanvasWrapper, new UnitPoint(1100, 500), model.ActiveLayer, null);
+            frame.AddMullion(reinforced, new UnitPoint(1100, 500));
+            reinforced.IsBackerMullionBottom = true;
+            model.AddSelectedObject(reinforced);
 
             var changed = 0;
             using (var menu = new MullionMenu())
@@ -36,6 +42,7 @@ namespace Canvas.Tests
                 menu.Controls.Find("ceBilateralSeal", true).OfType<DevExpress.XtraEditors.CheckEdit>().Single().Checked = true;
             }
             Assert.True(mullion.IsBilateralSeal);
+            Assert.False(mullion.IsBackerMullionBottom);
             // A sealed mullion runs through the frame bars to the outer edges.
             Assert.Equal(0, mullion.P1.Y);
             Assert.Equal(1200, mullion.P2.Y);
