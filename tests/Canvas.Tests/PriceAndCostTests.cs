@@ -112,6 +112,18 @@ namespace Canvas.Tests
         }
 
         [Fact]
+        public async Task TheBottomProfilesAreTheHorizontalMullionsNotTheVerticalOne()
+        {
+            LoadScript(s => s.Moneys.Add(new ScriptMoneyData { id = 6, name = "底铝", price = "1", quantity = "[底铝总长]",
+                calc_method = ScriptMoneyData.ScriptMoneyDataCalcMethod.Frame, priority = 6 }));
+
+            var lines = await Money(Design());
+
+            // The window's one mullion stands upright, so it gives no bottom profile length.
+            Assert.Equal(0, lines.Where(l => l.name == "底铝").Sum(l => l.money ?? 0));
+        }
+
+        [Fact]
         public async Task EndUserLinesGiveTheEndUsersPrices()
         {
             LoadScript(s => s.EndUserScriptMoneys.AddRange(new[]
