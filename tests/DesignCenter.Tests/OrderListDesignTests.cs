@@ -120,6 +120,20 @@ public class OrderListDesignTests
         }));
     }
 
+    [Fact]
+    public void TheOrderListsHandSplitOpensOnAnOrderNotYetConfirmedThatHasNoColour()
+    {
+        ScreenTests.OnMessageLoop(() => InOrderList("DD-001", async (window, list, view) =>
+        {
+            ScreenTests.Field<ContextMenuStrip>(list, "orderMenu").Items.Cast<ToolStripItem>().Single(i => i.Text == "手工拆料").PerformClick();
+            for (int i = 0; i < 50 && !Application.OpenForms.OfType<DesignCenter.Design.OutitemBomManual>().Any(); i++)
+                await Task.Delay(100);
+            var split = Application.OpenForms.OfType<DesignCenter.Design.OutitemBomManual>().SingleOrDefault();
+            Assert.NotNull(split);
+            split.Close();
+        }));
+    }
+
     // The editor's canvas under the mouse at a point of the drawing.
     private static void Mouse(Canvas.Design.DesignCanvas canvas, string handler, double x, double y)
     {
