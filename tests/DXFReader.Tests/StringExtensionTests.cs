@@ -1,3 +1,5 @@
+using System.Globalization;
+using System.Threading;
 using DXFReader;
 using Xunit;
 
@@ -9,6 +11,22 @@ public class StringExtensionTests
         Assert.Equal(42, "42".ToInt());
         Assert.Equal(1.5f, "1.5".ToFloat());
         Assert.Equal(-2.25, "-2.25".ToDouble());
+    }
+
+    [Fact]
+    public void NumbersWithADecimalPointReadAlikeUnderACommaCulture()
+    {
+        var culture = Thread.CurrentThread.CurrentCulture;
+        Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            Assert.Equal(1.5f, "1.5".ToFloat());
+            Assert.Equal(-2.25, "-2.25".ToDouble());
+        }
+        finally
+        {
+            Thread.CurrentThread.CurrentCulture = culture;
+        }
     }
 
     [Fact]
