@@ -112,6 +112,18 @@ namespace Canvas.Tests
         }
 
         [Fact]
+        public async Task TheBottomProfilesAreTheHorizontalMullionsNotTheVerticalOne()
+        {
+            LoadScript(s => s.Moneys.Add(new ScriptMoneyData { id = 6, name = "底铝", price = "1", quantity = "[底铝总长]",
+                calc_method = ScriptMoneyData.ScriptMoneyDataCalcMethod.Frame, priority = 6 }));
+
+            var lines = await Money(Design());
+
+            // The window's one mullion stands upright, so it gives no bottom profile length.
+            Assert.Equal(0, lines.Where(l => l.name == "底铝").Sum(l => l.money ?? 0));
+        }
+
+        [Fact]
         public async Task EndUserLinesGiveTheEndUsersPrices()
         {
             LoadScript(s => s.EndUserScriptMoneys.AddRange(new[]
@@ -127,6 +139,20 @@ namespace Canvas.Tests
             // 窗款 by the frame (1.8 m² at 500), 安装费 by the order.
             Assert.Equal(new[] { "窗款", "安装费" }, lines.Select(l => l.name));
             Assert.Equal(new double?[] { 900, 40 }, lines.Select(l => l.money));
+        }
+
+        [Fact]
+        public async Task AFrameWithoutEndUserLinesLeavesTheOrdersLinesForTheEndUser()
+        {
+            LoadScript();
+            var model = Design();
+            model.WindowFrames.Single().ScriptId = 7;
+
+            var lines = await model.CompileMoneyEndUser(new CustomerData(), 7, new List<OrderAttrData>(), 1, false);
+
+            // The script has no end-user lines, so the frame gives none, and the order takes its own line 安装费.
+            Assert.Equal(new[] { "安装费" }, lines.Select(l => l.name));
+            Assert.Equal(30, lines.Single().money);
         }
 
         [Fact]

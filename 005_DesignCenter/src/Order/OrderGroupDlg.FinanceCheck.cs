@@ -73,7 +73,8 @@ namespace DesignCenter.Order
                                                        (x.status == OrderStatus.NewOrder.ToString()) ||
                                                        (x.status == OrderStatus.AddDrawing.ToString()) ||
                                                        (x.status == OrderStatus.WaitConfirm.ToString()) ||
-                                                       (x.status == OrderStatus.OrderConfirmed.ToString()))
+                                                       (x.status == OrderStatus.OrderConfirmed.ToString() &&
+                                                        !CydeTo.Program.CurrentUserEntity.Parameters.cc_customer_finance_check))
                     .ToList();
                 if (noncheck.Count > 0)
                     {
@@ -197,6 +198,7 @@ namespace DesignCenter.Order
                 }
             catch (OperationCanceledException)
                 {
+                WaitHelper.StopWaiting();
                 }
             catch (Exception ex)
                 {
@@ -231,6 +233,7 @@ namespace DesignCenter.Order
                 }
             catch (OperationCanceledException)
                 {
+                WaitHelper.StopWaiting();
                 }
             catch (Exception ex)
                 {

@@ -987,7 +987,7 @@ namespace Canvas.MyDrawTools
         {
             if (anyPoint)
             {
-                return true;
+                return rect.ToScreen(canvas).IntersectsWith(GetBoundingRect(canvas));
             }
             else
             {
@@ -1436,7 +1436,7 @@ namespace Canvas.MyDrawTools
             {
                 var top = ContainerTopBar.Y;
                 var bottom = ContainerBottomBar.Y;
-                return bottom - top;
+                return top - bottom;
             }
         }
 

@@ -45,6 +45,7 @@ namespace DesignCenter.OrderNavigator.CommonControl
                 cts.Cancel();
             }
             cts = new CancellationTokenSource();
+            var currentCts = cts;
             WaitHelper.StartWaiting(this);
             try
             {
@@ -81,7 +82,7 @@ namespace DesignCenter.OrderNavigator.CommonControl
                 }
                 WaitHelper.StopWaiting();
             }
-            catch (OperationCanceledException)
+            catch (OperationCanceledException) when (currentCts.IsCancellationRequested)
             { 
                 // A cancelled load leaves the wait indicator running and skips the custom-column
                 // reload, because the newer load that cancelled it owns both.
@@ -124,9 +125,9 @@ namespace DesignCenter.OrderNavigator.CommonControl
                                 // never duplicates entries.
                                 order.OrderAttrs.Clear();
                             }
-                            // Each order is matched by id against the reply; a non-empty reply is
-                            // expected to contain every requested id.
-                            var rr = res.FirstOrDefault(x => x.id == order.id).OrderAttrs;
+                            // Each order is matched by id against the reply; an id missing from the
+                            // reply leaves that order with no attributes.
+                            var rr = res.FirstOrDefault(x => x.id == order.id)?.OrderAttrs;
                             if (rr != null)
                             {
                                 order.OrderAttrs.AddRange(rr);
