@@ -208,8 +208,7 @@ namespace CydeTo.DataTools
                 {
                     if (string.IsNullOrWhiteSpace(this.param))
                         return null;
-                    var cc = JSON.parse<CCBarParameter>(this.param);
-                    return cc;
+                    return JSON.parse<CCBarParameter>(this.param);
                 }
                 catch(Exception e)
                 {
