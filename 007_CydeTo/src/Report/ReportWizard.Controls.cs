@@ -69,7 +69,7 @@ namespace CydeTo.Report
 
             toolStrip1 = new ToolStrip();
             AddTool("刷新报表", (s, e) => ScanLocalReports());
-            AddTool("更新模板", async (s, e) => await downListReport2());
+            AddTool("更新模板", async (s, e) => await downloadListReports());
             AddTool("打印", async (s, e) => { (documentViewer.DocumentSource as XtraReport)?.Print(); await PostPrintLog("打印"); });
             AddTool("确认订单", (s, e) => OrderConfirm());
             AddTool("数据", dataSource_Click);

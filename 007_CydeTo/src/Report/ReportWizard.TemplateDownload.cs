@@ -242,7 +242,7 @@ namespace CydeTo.Report
             }
         }
 
-        private async Task downListReport2()
+        private async Task downloadListReports()
         {
             var reportDataHelper = new ReportDataHelper();
             // Version data is reloaded before the null check, so it is loaded even when there is
