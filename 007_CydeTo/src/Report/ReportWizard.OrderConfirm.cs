@@ -179,7 +179,7 @@ namespace CydeTo.Report
                         {
                             // The server returns the saved logs with their ids. These ids are
                             // written back to the group's orders.
-                            var response = await client.PostAsJsonAsync(string.Format("api/CCOrderConfirmLog/PostCCOrderConfirmLogs"), logs);
+                            var response = await client.PostAsJsonAsync("api/CCOrderConfirmLog/PostCCOrderConfirmLogs", logs);
                             response.EnsureSuccessStatusCode();
                             var newLogs = await response.Content.ReadAsAsync<List<CCOrderConfirmLog>>();
                             group.CCOrders.ForEach(o =>

@@ -331,7 +331,7 @@ namespace CydeTo.Report
 
             });
 
-            string url = string.Format("api/Customer/GetcustomerPinPai");
+            string url = "api/Customer/GetcustomerPinPai";
             // Users bound to an agency only load that agency's brands; otherwise the unfiltered
             // list is requested.
             if (Program.CurrentUserEntity.Agency != null)

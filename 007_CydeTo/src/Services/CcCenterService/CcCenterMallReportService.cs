@@ -37,7 +37,7 @@ namespace CydeTo.Services.CcCenterService
                 using (var client = MyHttpClient.GetHttpClient(await GetUrl()))
                 {
                     client.Timeout = TimeSpan.FromSeconds(5); // 设置超时时间5秒
-                    var result = await client.GetAsync(string.Format("api/services/app/MallReportForProduct/GetSearchData?Status=3"));
+                    var result = await client.GetAsync("api/services/app/MallReportForProduct/GetSearchData?Status=3");
                     result.ReadAsAsyncWithEnsureSuccessStatusCode();
                     CydeTo.Services.CcCenterService.DTO.ABPAjaxResponseBase<PagedResultDto<CcCenterMallReportServiceDto>> output = await result.Content.ReadAsAsync<CydeTo.Services.CcCenterService.DTO.ABPAjaxResponseBase<PagedResultDto<CcCenterMallReportServiceDto>>>();
                     if (output == null || !output.success) return null;
@@ -68,7 +68,7 @@ namespace CydeTo.Services.CcCenterService
                     clent.Timeout = TimeSpan.FromMilliseconds(10000); // 设置超时时间10秒
                     // Only one page of at most 500 tags is requested, so tags beyond that are not
                     // fetched.
-                    var res = await clent.GetAsync(string.Format("api/services/app/MallReportForTag/GetAll?MaxResultCount=500"));
+                    var res = await clent.GetAsync("api/services/app/MallReportForTag/GetAll?MaxResultCount=500");
                     res.ReadAsAsyncWithEnsureSuccessStatusCode();
                     CydeTo.Services.CcCenterService.DTO.ABPAjaxResponseBase<PagedResultDto<MallTagDto>> output = await res.Content.ReadAsAsync<CydeTo.Services.CcCenterService.DTO.ABPAjaxResponseBase<PagedResultDto<MallTagDto>>>();
                     if (output == null || !output.success) return null;
@@ -128,7 +128,7 @@ namespace CydeTo.Services.CcCenterService
                 using (var clent = MyHttpClient.GetHttpClient(await GetUrl()))
                 {
                     clent.Timeout = TimeSpan.FromMilliseconds(10000); // 设置超时时间10秒
-                    var res = await clent.GetAsync(string.Format("api/services/app/MallReportForProduct/GetSearchData" + args));
+                    var res = await clent.GetAsync("api/services/app/MallReportForProduct/GetSearchData" + args);
                     res.ReadAsAsyncWithEnsureSuccessStatusCode();
                     CydeTo.Services.CcCenterService.DTO.ABPAjaxResponseBase<PagedResultDto<CcCenterMallReportServiceDto>> output = await res.Content.ReadAsAsync<CydeTo.Services.CcCenterService.DTO.ABPAjaxResponseBase<PagedResultDto<CcCenterMallReportServiceDto>>>();
                     if (output == null || !output.success) return null;
