@@ -48,74 +48,74 @@ namespace Canvas.MyDrawTools
                     s.LeafWindows.ForEach(delegate(LeafWindow lf)
                     {
                         // Only the local copy is mirrored; lf.TrackNo itself is left unchanged.
-                        int num = lf.TrackNo;
+                        int trackNo = lf.TrackNo;
                         if (owner.view.InsideAtTop)
                         {
                             // When the inside faces the top of the view, track numbers are
                             // mirrored so that track 0 is drawn at the far side; with maxTrackNo
                             // 2, track 0 becomes 2 and track 2 becomes 0.
-                            num = maxTrackNo - num;
+                            trackNo = maxTrackNo - trackNo;
                         }
-                        float num2;
-                        float num3;
-                        PointF pointF;
-                        PointF pointF2;
-                        string text;
-                        SizeF sizeF;
-                        float num5;
-                        RectangleF rectangleF;
-                        string text3;
-                        SizeF sizeF2;
+                        float lineOffsetY;
+                        float shift;
+                        PointF start;
+                        PointF end;
+                        string lineLabel;
+                        SizeF lineLabelSize;
+                        float boxOffsetY;
+                        RectangleF leafRect;
+                        string boxLabel;
+                        SizeF boxLabelSize;
                         if (Program.CurrentUserEntity.Parameters.cc_topviewShowSimple)
                         {
                             // Simple mode spaces tracks by depth starting 80 units above the
                             // centre line; the box mode below uses a fixed 52-unit pitch instead,
                             // so the two modes place the same track at different heights.
-                            num2 = owner.view.MyToScreen(owner.canvas, (float)(-80.0 + num * depth));
-                            num3 = 0f;
+                            lineOffsetY = owner.view.MyToScreen(owner.canvas, (float)(-80.0 + trackNo * depth));
+                            shift = 0f;
                             if (lf.IsLeftOpen)
                             {
-                                num3 = 0f;
+                                shift = 0f;
                             }
                             else
                             {
                                 // Leaves that do not open to the left are nudged 6 units right so
                                 // overlapping leaves on adjacent tracks can be told apart.
-                                num3 = 6f;
+                                shift = 6f;
                             }
-                            num3 = owner.view.MyToScreen(owner.canvas, num3);
-                            pointF = new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)(lf.P1.X - owner.leftX)) + num3, owner.cpt.Y + num2);
-                            // The shift is applied to both ends, once through pointF.X and once
+                            shift = owner.view.MyToScreen(owner.canvas, shift);
+                            start = new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)(lf.P1.X - owner.leftX)) + shift, owner.cpt.Y + lineOffsetY);
+                            // The shift is applied to both ends, once through start.X and once
                             // more here, so the end point moves by twice the shift while the start
                             // moves by one.
-                            pointF2 = new PointF(pointF.X + owner.view.MyToScreen(owner.canvas, (float)lf.TotalWidth) + num3, owner.cpt.Y + num2);
-                            owner.canvas.Graphics.DrawLine(owner.pen, pointF.X, pointF.Y, pointF2.X, pointF2.Y);
+                            end = new PointF(start.X + owner.view.MyToScreen(owner.canvas, (float)lf.TotalWidth) + shift, owner.cpt.Y + lineOffsetY);
+                            owner.canvas.Graphics.DrawLine(owner.pen, start.X, start.Y, end.X, end.Y);
                             // Fixed leaves get a text label centred above the leaf; customer
                             // setting 12 gets the English label.
                             if (lf.LeafOpenWay == LeafOpenWay.固定)
                             {
-                                text = ((Program.CurrentUserEntity.Parameters.cc_vipCustomer == 12) ? "FIXED" : "玻固定");
-                                sizeF = owner.canvas.Graphics.MeasureString(text, owner.font);
-                                owner.canvas.Graphics.DrawString(text, owner.font, new SolidBrush(owner.view.Color), (pointF.X + pointF2.X) / 2f - sizeF.Width / 2f, pointF2.Y - sizeF.Height);
+                                lineLabel = ((Program.CurrentUserEntity.Parameters.cc_vipCustomer == 12) ? "FIXED" : "玻固定");
+                                lineLabelSize = owner.canvas.Graphics.MeasureString(lineLabel, owner.font);
+                                owner.canvas.Graphics.DrawString(lineLabel, owner.font, new SolidBrush(owner.view.Color), (start.X + end.X) / 2f - lineLabelSize.Width / 2f, end.Y - lineLabelSize.Height);
                             }
-                            owner.points.Add(pointF);
-                            owner.points.Add(pointF2);
+                            owner.points.Add(start);
+                            owner.points.Add(end);
                         }
                         else
                         {
                             // Box mode uses a fixed 52-unit track pitch with a 40-unit box height,
                             // leaving a 12-unit gap between tracks regardless of depth.
-                            num5 = owner.view.MyToScreen(owner.canvas, (float)(-80.0 + num * 52.0));
-                            rectangleF = new RectangleF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)(lf.P1.X - owner.leftX)), owner.cpt.Y + num5, owner.view.MyToScreen(owner.canvas, (float)lf.TotalWidth), owner.view.MyToScreen(owner.canvas, 40.0));
-                            owner.canvas.Graphics.DrawRectangles(owner.pen, new RectangleF[1] { rectangleF });
+                            boxOffsetY = owner.view.MyToScreen(owner.canvas, (float)(-80.0 + trackNo * 52.0));
+                            leafRect = new RectangleF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)(lf.P1.X - owner.leftX)), owner.cpt.Y + boxOffsetY, owner.view.MyToScreen(owner.canvas, (float)lf.TotalWidth), owner.view.MyToScreen(owner.canvas, 40.0));
+                            owner.canvas.Graphics.DrawRectangles(owner.pen, new RectangleF[1] { leafRect });
                             if (lf.LeafOpenWay == LeafOpenWay.固定)
                             {
-                                text3 = ((Program.CurrentUserEntity.Parameters.cc_vipCustomer == 12) ? "FIXED" : "玻固定");
-                                sizeF2 = owner.canvas.Graphics.MeasureString(text3, owner.font);
-                                owner.canvas.Graphics.DrawString(text3, owner.font, new SolidBrush(owner.view.Color), rectangleF.X + rectangleF.Width / 2f - sizeF2.Width / 2f, rectangleF.Y - sizeF2.Height);
+                                boxLabel = ((Program.CurrentUserEntity.Parameters.cc_vipCustomer == 12) ? "FIXED" : "玻固定");
+                                boxLabelSize = owner.canvas.Graphics.MeasureString(boxLabel, owner.font);
+                                owner.canvas.Graphics.DrawString(boxLabel, owner.font, new SolidBrush(owner.view.Color), leafRect.X + leafRect.Width / 2f - boxLabelSize.Width / 2f, leafRect.Y - boxLabelSize.Height);
                             }
-                            owner.points.Add(new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)(lf.P1.X - owner.leftX)), owner.cpt.Y + num5));
-                            owner.points.Add(new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)(lf.P1.X - owner.leftX + owner.view.MyToScreen(owner.canvas, (float)lf.TotalWidth))), owner.cpt.Y + num5 + owner.view.MyToScreen(owner.canvas, 40.0)));
+                            owner.points.Add(new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)(lf.P1.X - owner.leftX)), owner.cpt.Y + boxOffsetY));
+                            owner.points.Add(new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)(lf.P1.X - owner.leftX + owner.view.MyToScreen(owner.canvas, (float)lf.TotalWidth))), owner.cpt.Y + boxOffsetY + owner.view.MyToScreen(owner.canvas, 40.0)));
                         }
                         // Handles are drawn only for opening leaves and only when the handle
                         // option is on.
@@ -123,8 +123,8 @@ namespace Canvas.MyDrawTools
                         {
                             // The collision check compares the leaf with the one after it in list
                             // order; the last leaf is paired with null.
-                            int num6 = s.LeafWindows.IndexOf(lf) + 1;
-                            owner.view._CalcLeafAddonIsCollusion(lf, (s.LeafWindows.Count > num6) ? s.LeafWindows[num6] : null);
+                            int nextIndex = s.LeafWindows.IndexOf(lf) + 1;
+                            owner.view._CalcLeafAddonIsCollusion(lf, (s.LeafWindows.Count > nextIndex) ? s.LeafWindows[nextIndex] : null);
                             // Handles are placed 100 units above the model origin in model units,
                             // not in the screen coordinates used for the leaf itself.
                             owner.view.DrawLeftRightHandleShape(owner.canvas, new UnitPoint(owner.view.m_p1.X + lf.P1.X - owner.leftX, owner.view.m_p1.Y - 100.0), lf, owner.unitrect, s.LeafWindows.IndexOf(lf));
@@ -136,70 +136,70 @@ namespace Canvas.MyDrawTools
                         // the entries from the current screen leaf survive past this loop.
                         owner.view.sashInnerPositionHeight = new Dictionary<int, float>();
                         owner.view.sashOuterPositionHeight = new Dictionary<int, float>();
-                        int num = ls.TrackNo;
+                        int trackNo = ls.TrackNo;
                         if (owner.view.InsideAtTop)
                         {
-                            num = maxTrackNo - num;
+                            trackNo = maxTrackNo - trackNo;
                         }
-                        float num2 = owner.view.MyToScreen(owner.canvas, (float)(-80.0 + num * depth));
-                        float num3 = 0f;
+                        float offsetY = owner.view.MyToScreen(owner.canvas, (float)(-80.0 + trackNo * depth));
+                        float shift = 0f;
                         if (ls.IsLeftOpen)
                         {
-                            num3 = 0f;
+                            shift = 0f;
                         }
                         else
                         {
-                            num3 = 6f;
+                            shift = 6f;
                         }
-                        num3 = owner.view.MyToScreen(owner.canvas, num3);
-                        RectangleF rectangleF = new RectangleF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)(ls.P1.X - owner.leftX)) + num3, owner.cpt.Y + num2, owner.view.MyToScreen(owner.canvas, (float)ls.TotalWidth), owner.view.MyToScreen(owner.canvas, 40.0));
+                        shift = owner.view.MyToScreen(owner.canvas, shift);
+                        RectangleF leafRect = new RectangleF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)(ls.P1.X - owner.leftX)) + shift, owner.cpt.Y + offsetY, owner.view.MyToScreen(owner.canvas, (float)ls.TotalWidth), owner.view.MyToScreen(owner.canvas, 40.0));
                         if (!Program.CurrentUserEntity.Parameters.cc_topviewShowSimple)
                         {
-                            owner.canvas.Graphics.DrawRectangles(owner.pen, new RectangleF[1] { rectangleF });
+                            owner.canvas.Graphics.DrawRectangles(owner.pen, new RectangleF[1] { leafRect });
                         }
-                        List<PointF> list = new List<PointF>();
-                        float num5 = owner.view.MyToScreen(owner.canvas, 80.0);
-                        float num6 = rectangleF.X;
-                        float y = rectangleF.Y;
-                        float height = rectangleF.Height;
+                        List<PointF> zigzag = new List<PointF>();
+                        float step = owner.view.MyToScreen(owner.canvas, 80.0);
+                        float zigzagLeft = leafRect.X;
+                        float y = leafRect.Y;
+                        float height = leafRect.Height;
                         // The step count is fractional, so the loop below compares against it as a
                         // float; a leaf narrower than one step gets only the start point, and
                         // DrawLines needs at least two points.
-                        float num9 = rectangleF.Width / num5;
-                        // num3 is already part of rectangleF.X, so the zigzag is offset by it a
+                        float stepCount = leafRect.Width / step;
+                        // shift is already part of leafRect.X, so the zigzag is offset by it a
                         // second time relative to the drawn box.
-                        list.Add(new PointF(num6 + num3, y));
+                        zigzag.Add(new PointF(zigzagLeft + shift, y));
                         // Each zigzag vertex is one 80-unit step apart and alternates between the
                         // top and bottom edge of the leaf box; with a 400-unit-wide leaf the ratio
                         // is 5, so vertices are added for i = 1..4 and the last segment stops
                         // short of the right edge.
-                        for (int i = 1; i < num9; i++)
+                        for (int i = 1; i < stepCount; i++)
                         {
-                            list.Add(new PointF(num6 + i * num5 + num3, (i % 2 == 0) ? y : (y + height)));
+                            zigzag.Add(new PointF(zigzagLeft + i * step + shift, (i % 2 == 0) ? y : (y + height)));
                         }
-                        owner.canvas.Graphics.DrawLines(owner.pen, list.ToArray());
+                        owner.canvas.Graphics.DrawLines(owner.pen, zigzag.ToArray());
                         if (ls.LeafOpenWay == LeafOpenWay.固定)
                         {
-                            string text = (Program.CurrentUserEntity.Parameters.cc_vipCustomer == 12) ? "FIXED" : "纱固定";
-                            SizeF sizeF = owner.canvas.Graphics.MeasureString(text, owner.font);
-                            owner.canvas.Graphics.DrawString(text, owner.font, new SolidBrush(owner.view.Color), rectangleF.X + rectangleF.Width / 2f - sizeF.Width / 2f, rectangleF.Y - sizeF.Height);
+                            string label = (Program.CurrentUserEntity.Parameters.cc_vipCustomer == 12) ? "FIXED" : "纱固定";
+                            SizeF labelSize = owner.canvas.Graphics.MeasureString(label, owner.font);
+                            owner.canvas.Graphics.DrawString(label, owner.font, new SolidBrush(owner.view.Color), leafRect.X + leafRect.Width / 2f - labelSize.Width / 2f, leafRect.Y - labelSize.Height);
                         }
                         // The left edge is passed through MyToScreen twice and has cptr.X added
                         // twice, so these outline points do not match the drawn rectangle unless
                         // the scale is 1 and cptr.X is 0.
-                        owner.points.Add(new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)(ls.P1.X - owner.leftX)) + num3), owner.cpt.Y + num2));
-                        owner.points.Add(new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)(ls.P1.X - owner.leftX)) + num3) + owner.view.MyToScreen(owner.canvas, (float)ls.TotalWidth), owner.cpt.Y + num2 + owner.view.MyToScreen(owner.canvas, 40.0)));
-                        list.ForEach(delegate(PointF p)
+                        owner.points.Add(new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)(ls.P1.X - owner.leftX)) + shift), owner.cpt.Y + offsetY));
+                        owner.points.Add(new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)(ls.P1.X - owner.leftX)) + shift) + owner.view.MyToScreen(owner.canvas, (float)ls.TotalWidth), owner.cpt.Y + offsetY + owner.view.MyToScreen(owner.canvas, 40.0)));
+                        zigzag.ForEach(delegate(PointF p)
                         {
                             owner.points.Add(p);
                         });
                         if (Program.CurrentUserEntity.Parameters.cc_showTopViewHandle)
                         {
-                            int num10 = s.ScreenLeafs.IndexOf(ls) + 1;
+                            int nextIndex = s.ScreenLeafs.IndexOf(ls) + 1;
                             // The index comes from ScreenLeafs but is used to look up LeafWindows,
                             // so a screen leaf is paired with the glass leaf at the same position
                             // plus one.
-                            owner.view._CalcLeafAddonIsCollusion(ls, (s.LeafWindows.Count > num10) ? s.LeafWindows[num10] : null);
+                            owner.view._CalcLeafAddonIsCollusion(ls, (s.LeafWindows.Count > nextIndex) ? s.LeafWindows[nextIndex] : null);
                             owner.view.DrawLeftRightHandleShape(owner.canvas, new UnitPoint(owner.view.m_p1.X + ls.P1.X - owner.leftX, owner.view.m_p1.Y - 100.0), ls, owner.unitrect, s.ScreenLeafs.IndexOf(ls));
                         }
                     });
@@ -220,35 +220,35 @@ namespace Canvas.MyDrawTools
                 {
                     // Tracks are not mirrored here even when the inside is at the top, unlike the
                     // screen leaves drawn inside DrawSash.
-                    float num = owner.view.MyToScreen(owner.canvas, (float)(-80.0 + ls.TrackNo * depth));
-                    RectangleF rectangleF = new RectangleF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)(ls.P1.X - owner.leftX)), owner.cpt.Y + num, owner.view.MyToScreen(owner.canvas, (float)ls.TotalWidth), owner.view.MyToScreen(owner.canvas, 40.0));
+                    float offsetY = owner.view.MyToScreen(owner.canvas, (float)(-80.0 + ls.TrackNo * depth));
+                    RectangleF leafRect = new RectangleF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)(ls.P1.X - owner.leftX)), owner.cpt.Y + offsetY, owner.view.MyToScreen(owner.canvas, (float)ls.TotalWidth), owner.view.MyToScreen(owner.canvas, 40.0));
                     if (!Program.CurrentUserEntity.Parameters.cc_topviewShowSimple)
                     {
-                        owner.canvas.Graphics.DrawRectangles(owner.pen, new RectangleF[1] { rectangleF });
+                        owner.canvas.Graphics.DrawRectangles(owner.pen, new RectangleF[1] { leafRect });
                     }
-                    List<PointF> list = new List<PointF>();
-                    float num2 = owner.view.MyToScreen(owner.canvas, 80.0);
-                    float num3 = rectangleF.X;
-                    float y = rectangleF.Y;
-                    float height = rectangleF.Height;
+                    List<PointF> zigzag = new List<PointF>();
+                    float step = owner.view.MyToScreen(owner.canvas, 80.0);
+                    float zigzagLeft = leafRect.X;
+                    float y = leafRect.Y;
+                    float height = leafRect.Height;
                     // Same zigzag rule as in DrawSash: one vertex per 80-unit step, alternating
                     // edges, so a 400-unit-wide leaf yields five points in total.
-                    float num6 = rectangleF.Width / num2;
-                    list.Add(new PointF(num3, y));
-                    for (int i = 1; i < num6; i++)
+                    float stepCount = leafRect.Width / step;
+                    zigzag.Add(new PointF(zigzagLeft, y));
+                    for (int i = 1; i < stepCount; i++)
                     {
-                        list.Add(new PointF(num3 + i * num2, (i % 2 == 0) ? y : (y + height)));
+                        zigzag.Add(new PointF(zigzagLeft + i * step, (i % 2 == 0) ? y : (y + height)));
                     }
-                    owner.canvas.Graphics.DrawLines(owner.pen, list.ToArray());
+                    owner.canvas.Graphics.DrawLines(owner.pen, zigzag.ToArray());
                     if (ls.LeafOpenWay == LeafOpenWay.固定)
                     {
-                        string text = (Program.CurrentUserEntity.Parameters.cc_vipCustomer == 12) ? "FIXED" : "固定";
-                        SizeF sizeF = owner.canvas.Graphics.MeasureString(text, owner.font);
-                        owner.canvas.Graphics.DrawString(text, owner.font, new SolidBrush(owner.view.Color), rectangleF.X + rectangleF.Width / 2f - sizeF.Width / 2f, rectangleF.Y - sizeF.Height);
+                        string label = (Program.CurrentUserEntity.Parameters.cc_vipCustomer == 12) ? "FIXED" : "固定";
+                        SizeF labelSize = owner.canvas.Graphics.MeasureString(label, owner.font);
+                        owner.canvas.Graphics.DrawString(label, owner.font, new SolidBrush(owner.view.Color), leafRect.X + leafRect.Width / 2f - labelSize.Width / 2f, leafRect.Y - labelSize.Height);
                     }
-                    owner.points.Add(new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)(ls.P1.X - owner.leftX)), owner.cpt.Y + num));
-                    owner.points.Add(new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)(ls.P1.X - owner.leftX)) + owner.view.MyToScreen(owner.canvas, (float)ls.TotalWidth), owner.cpt.Y + num + owner.view.MyToScreen(owner.canvas, 40.0)));
-                    list.ForEach(delegate(PointF p)
+                    owner.points.Add(new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)(ls.P1.X - owner.leftX)), owner.cpt.Y + offsetY));
+                    owner.points.Add(new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)(ls.P1.X - owner.leftX)) + owner.view.MyToScreen(owner.canvas, (float)ls.TotalWidth), owner.cpt.Y + offsetY + owner.view.MyToScreen(owner.canvas, 40.0)));
+                    zigzag.ForEach(delegate(PointF p)
                     {
                         owner.points.Add(p);
                     });
