@@ -439,69 +439,64 @@ namespace Canvas.MyDrawTools
                 public void DrawFoldLeaf(LeafWindow lf)
                 {
                     string description = lf.LeafOpenWay.GetDescription(false);
-                    double num = 60f;
-                    float cos = (float)Math.Cos(num * Math.PI / 180.0);
-                    float sin = (float)Math.Sin(num * Math.PI / 180.0);
+                    double angle = 60f;
+                    float cos = (float)Math.Cos(angle * Math.PI / 180.0);
+                    float sin = (float)Math.Sin(angle * Math.PI / 180.0);
                     // Horizontal run of a tilted leaf: width times cos 60, so a 600-unit leaf
                     // covers 300 units across.
-                    float num4 = owner.view.MyToScreen(owner.canvas, (float)lf.TotalWidth) * cos;
-                    float num5 = num4;
+                    float run = owner.view.MyToScreen(owner.canvas, (float)lf.TotalWidth) * cos;
                     // Vertical rise is width times sin 60, about 520 units for a 600-unit leaf; it
                     // is negative when the open-way description contains the inward mark for doors
                     // or the outward mark for windows.
-                    num4 = description.Contains(this.owner.isdoor ? "内" : "外") ? (-(owner.view.MyToScreen(owner.canvas, (float)lf.TotalWidth) * sin)) : (owner.view.MyToScreen(owner.canvas, (float)lf.TotalWidth) * sin);
-                    float num8 = owner.view.MyToScreen(owner.canvas, 40f);
-                    float num9 = description.Contains(this.owner.isdoor ? "内" : "外") ? (-num8) : num8;
-                    num8 *= 2.0f * cos;
-                    float sourQuatre = owner.view.MyToScreen(owner.canvas, 40f);
-                    float num11 = description.Contains(this.owner.isdoor ? "内" : "外") ? sourQuatre : (-sourQuatre);
+                    float rise = description.Contains(this.owner.isdoor ? "内" : "外") ? (-(owner.view.MyToScreen(owner.canvas, (float)lf.TotalWidth) * sin)) : (owner.view.MyToScreen(owner.canvas, (float)lf.TotalWidth) * sin);
+                    float thickness = owner.view.MyToScreen(owner.canvas, 40f);
+                    float thicknessY = description.Contains(this.owner.isdoor ? "内" : "外") ? thickness : (-thickness);
                     // The panel thickness of 40 units is turned into a sideways offset of 40 / cos
                     // * sin, about 69 units at 60 degrees, which slants the far edge of the panel.
-                    sourQuatre = (sourQuatre / cos) * sin;
+                    float thicknessX = (thickness / cos) * sin;
                     // Leaves folding the other way start 40 units lower so the panel thickness
                     // stays on the same side of the base line.
-                    float leftHeight = description.Contains(this.owner.isdoor ? "内" : "外") ? owner.view.MyToScreen(owner.canvas, 0f) : owner.view.MyToScreen(owner.canvas, 40f);
-                    PointF pf = new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)lf.P1.X), owner.cpt.Y + leftHeight);
-                    PointF mirrorP = new PointF(pf.X + num5, pf.Y + num4);
+                    float startY = description.Contains(this.owner.isdoor ? "内" : "外") ? owner.view.MyToScreen(owner.canvas, 0f) : owner.view.MyToScreen(owner.canvas, 40f);
+                    PointF start = new PointF(owner.cptr.X + owner.view.MyToScreen(owner.canvas, (float)lf.P1.X), owner.cpt.Y + startY);
+                    PointF end = new PointF(start.X + run, start.Y + rise);
                     int index = foldScope.firstFoldLeaf.LeftLeafs.IndexOf(lf);
                     // Each leaf starts after the horizontal runs of all leaves before it in
                     // LeftLeafs; a leaf missing from that list gives index -1, and Take(-1) yields
                     // nothing, so its offset is 0.
-                    float OffsetX = foldScope.firstFoldLeaf.LeftLeafs.Take(index).Sum(o => owner.view.MyToScreen(owner.canvas, (float)o.TotalWidth) * cos);
+                    float passedWidth = foldScope.firstFoldLeaf.LeftLeafs.Take(index).Sum(o => owner.view.MyToScreen(owner.canvas, (float)o.TotalWidth) * cos);
                     if (isDrawToInner)
                     {
-                        pf = new PointF(owner.cptr.X + OffsetX + owner.view.MyToScreen(owner.canvas, (float)foldScope.firstFoldLeaf.P1.X), owner.cpt.Y + leftHeight);
-                        mirrorP = new PointF(pf.X + num5, pf.Y + num4);
+                        start = new PointF(owner.cptr.X + passedWidth + owner.view.MyToScreen(owner.canvas, (float)foldScope.firstFoldLeaf.P1.X), owner.cpt.Y + startY);
+                        end = new PointF(start.X + run, start.Y + rise);
                     }
                     else
                     {
                         // Alternate leaves start at the far end of their run and draw back, so
                         // each leaf meets the previous one at a shared hinge point.
-                        pf = new PointF(owner.cptr.X + OffsetX + num5 + owner.view.MyToScreen(owner.canvas, (float)foldScope.firstFoldLeaf.P1.X), owner.cpt.Y + leftHeight);
-                        mirrorP = new PointF(pf.X - num5, pf.Y + num4);
+                        start = new PointF(owner.cptr.X + passedWidth + run + owner.view.MyToScreen(owner.canvas, (float)foldScope.firstFoldLeaf.P1.X), owner.cpt.Y + startY);
+                        end = new PointF(start.X - run, start.Y + rise);
                     }
                     isDrawToInner = !isDrawToInner;
                     // Only the far end of the fold line is recorded as an outline point.
-                    owner.points.Add(mirrorP);
+                    owner.points.Add(end);
                     if (Program.CurrentUserEntity.Parameters.cc_topviewShowSimple)
                     {
                         // leftX is taken off at drawing time here, while the points kept in
                         // owner.points still include it.
-                        owner.canvas.Graphics.DrawLine(owner.pen, pf.X - owner.view.MyToScreen(owner.canvas, owner.leftX), pf.Y, mirrorP.X - owner.view.MyToScreen(owner.canvas, owner.leftX), mirrorP.Y);
+                        owner.canvas.Graphics.DrawLine(owner.pen, start.X - owner.view.MyToScreen(owner.canvas, owner.leftX), start.Y, end.X - owner.view.MyToScreen(owner.canvas, owner.leftX), end.Y);
                         // The pen's dash style is reset to solid after the simple line so later
                         // drawing does not inherit a dashed style.
                         owner.pen.DashStyle = DashStyle.Solid;
                         return;
                     }
-                    owner.canvas.Graphics.DrawLine(owner.pen, pf.X - owner.view.MyToScreen(owner.canvas, owner.leftX), pf.Y, mirrorP.X - owner.view.MyToScreen(owner.canvas, owner.leftX), mirrorP.Y);
-                    PointF pointF = new PointF(mirrorP.X, mirrorP.Y);
+                    owner.canvas.Graphics.DrawLine(owner.pen, start.X - owner.view.MyToScreen(owner.canvas, owner.leftX), start.Y, end.X - owner.view.MyToScreen(owner.canvas, owner.leftX), end.Y);
                     // The remaining three lines close a parallelogram of panel thickness behind
                     // the fold line.
-                    PointF pointF2 = new PointF(pointF.X + sourQuatre, pointF.Y + num11);
-                    owner.canvas.Graphics.DrawLine(owner.pen, pointF.X - owner.view.MyToScreen(owner.canvas, owner.leftX), pointF.Y, pointF2.X - owner.view.MyToScreen(owner.canvas, owner.leftX), pointF2.Y);
-                    PointF pointF3 = new PointF(pf.X + sourQuatre, pf.Y + num11);
-                    owner.canvas.Graphics.DrawLine(owner.pen, pointF2.X - owner.view.MyToScreen(owner.canvas, owner.leftX), pointF2.Y, pointF3.X - owner.view.MyToScreen(owner.canvas, owner.leftX), pointF3.Y);
-                    owner.canvas.Graphics.DrawLine(owner.pen, pointF3.X - owner.view.MyToScreen(owner.canvas, owner.leftX), pointF3.Y, pf.X - owner.view.MyToScreen(owner.canvas, owner.leftX), pf.Y);
+                    PointF endOuter = new PointF(end.X + thicknessX, end.Y + thicknessY);
+                    owner.canvas.Graphics.DrawLine(owner.pen, end.X - owner.view.MyToScreen(owner.canvas, owner.leftX), end.Y, endOuter.X - owner.view.MyToScreen(owner.canvas, owner.leftX), endOuter.Y);
+                    PointF startOuter = new PointF(start.X + thicknessX, start.Y + thicknessY);
+                    owner.canvas.Graphics.DrawLine(owner.pen, endOuter.X - owner.view.MyToScreen(owner.canvas, owner.leftX), endOuter.Y, startOuter.X - owner.view.MyToScreen(owner.canvas, owner.leftX), startOuter.Y);
+                    owner.canvas.Graphics.DrawLine(owner.pen, startOuter.X - owner.view.MyToScreen(owner.canvas, owner.leftX), startOuter.Y, start.X - owner.view.MyToScreen(owner.canvas, owner.leftX), start.Y);
                 }
             }
         }
