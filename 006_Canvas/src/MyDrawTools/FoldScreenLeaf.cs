@@ -593,18 +593,17 @@ namespace Canvas.MyDrawTools {
         }
 
         private void SetScreenLeafOpenWay(string openway) {
-            // Despite its name, the flag is true for "内开". That text gives inner-opening leaves,
-            // and any other text gives outer-opening leaves.
-            var isOutterOpen = openway == "内开";
+            // "内开" gives inner-opening leaves, and any other text gives outer-opening leaves.
+            var isInnerOpen = openway == "内开";
             for (var i = 0; i < LeftLeafs.Count; i++) {
-                LeftLeafs[i].LeafOpenWay = isOutterOpen ? LeafOpenWay.左内开 : LeafOpenWay.左外开;
+                LeftLeafs[i].LeafOpenWay = isInnerOpen ? LeafOpenWay.左内开 : LeafOpenWay.左外开;
                 // This rule runs after CalcScreenLeafCount's alternating rule and replaces it:
                 // leaves 0 and 1 on each side keep their handle and index 2 and up hide it.
                 // Example: with 4 leaves, indexes 2 and 3 are hidden.
                 LeftLeafs[i].HideHandle = i / 2 != 0;
             }
             for (var j = RightLeafs.Count - 1; j >= 0; j--) {
-                RightLeafs[j].LeafOpenWay = isOutterOpen ? LeafOpenWay.右内开 : LeafOpenWay.右外开;
+                RightLeafs[j].LeafOpenWay = isInnerOpen ? LeafOpenWay.右内开 : LeafOpenWay.右外开;
                 RightLeafs[j].HideHandle = j / 2 != 0;
             }
         }
