@@ -81,8 +81,8 @@ namespace Canvas.DrawToolMenu
             this.rgInstallType.SelectedIndexChanged -= new EventHandler(this.rgInstallType_SelectedIndexChanged);
             this.txtBarH.TextChanged -= new EventHandler(this.txtBarH_TextChanged);
             this.txtBarS.TextChanged -= new EventHandler(this.txtBarS_TextChanged);
-            this.edtWidth.LostFocus -= new EventHandler(this.edtHoleHeight_TextChanged);
-            this.teHeight.LostFocus -= new EventHandler(this.teHandleHeight_TextChanged);
+            this.edtWidth.LostFocus -= new EventHandler(this.edtWidth_LostFocus);
+            this.teHeight.LostFocus -= new EventHandler(this.teHeight_LostFocus);
             this.rgConnectType.SelectedIndexChanged -= new EventHandler(this.rgConnectType_SelectedIndexChanged);
             this.rgIsSteel.SelectedIndexChanged -= new EventHandler(this.rgIsSteel_SelectedIndexChanged);
         }
@@ -97,8 +97,8 @@ namespace Canvas.DrawToolMenu
             this.rgInstallType.SelectedIndexChanged += new EventHandler(this.rgInstallType_SelectedIndexChanged);
             this.txtBarH.TextChanged += new EventHandler(this.txtBarH_TextChanged);
             this.txtBarS.TextChanged += new EventHandler(this.txtBarS_TextChanged);
-            this.edtWidth.LostFocus += new EventHandler(this.edtHoleHeight_TextChanged);
-            this.teHeight.LostFocus += new EventHandler(this.teHandleHeight_TextChanged);
+            this.edtWidth.LostFocus += new EventHandler(this.edtWidth_LostFocus);
+            this.teHeight.LostFocus += new EventHandler(this.teHeight_LostFocus);
             this.rgConnectType.SelectedIndexChanged += new EventHandler(this.rgConnectType_SelectedIndexChanged);
             this.rgIsSteel.SelectedIndexChanged += new EventHandler(this.rgIsSteel_SelectedIndexChanged);
         }
@@ -290,7 +290,7 @@ namespace Canvas.DrawToolMenu
             }
         }
 
-        private void edtHoleHeight_TextChanged(object sender, EventArgs e)
+        private void edtWidth_LostFocus(object sender, EventArgs e)
         {
             this.SetSizeValue();
         }
@@ -467,7 +467,7 @@ namespace Canvas.DrawToolMenu
             this.layoutGlassSettings.Items.AddRange(source.ToArray<LayoutControlItem>());
         }
 
-        private void teHandleHeight_TextChanged(object sender, EventArgs e)
+        private void teHeight_LostFocus(object sender, EventArgs e)
         {
             this.SetSizeValue();
         }
