@@ -27,32 +27,22 @@ namespace Canvas.DrawToolMenu
 
         public GlassMenu()
         {
-            Action<KeyValuePair<Enum, string>> action = null;
-            Action<KeyValuePair<Enum, string>> action2 = null;
             this.InitializeComponent();
-            List<KeyValuePair<Enum, string>> list = EnumConvertorHelper.ToList(typeof(InstallMode));
-            if (action == null)
-            {
-                action = delegate(KeyValuePair<Enum, string> l) {
-                    this.rgInstallType.Properties.Items.Add(new RadioGroupItem(l.Key, l.Value));
-                };
-            }
-            list.ForEach(action);
+            List<KeyValuePair<Enum, string>> installModes = EnumConvertorHelper.ToList(typeof(InstallMode));
+            installModes.ForEach(delegate(KeyValuePair<Enum, string> l) {
+                this.rgInstallType.Properties.Items.Add(new RadioGroupItem(l.Key, l.Value));
+            });
             // Join types are sorted by the enum value of their display text, so the radio items
             // appear in enum order rather than list order.
-            List<KeyValuePair<Enum, string>> list2 = (from b in EnumConvertorHelper.ToList(typeof(BarJoinType)) orderby EnumConvertorHelper.GetEnum<BarJoinType>(b.Value, false) select b).ToList<KeyValuePair<Enum, string>>();
-            if (action2 == null)
-            {
-                action2 = delegate(KeyValuePair<Enum, string> l) {
-                    // These two join types are left out by their display text and cannot be chosen
-                    // here. A glass that already has one of them shows no matching item.
-                    if ((l.Value != "勾企竖通") && (l.Value != "右勾企竖通"))
-                    {
-                        this.rgConnectType.Properties.Items.Add(new RadioGroupItem(l.Key, l.Value));
-                    }
-                };
-            }
-            list2.ForEach(action2);
+            List<KeyValuePair<Enum, string>> joinTypes = (from b in EnumConvertorHelper.ToList(typeof(BarJoinType)) orderby EnumConvertorHelper.GetEnum<BarJoinType>(b.Value, false) select b).ToList<KeyValuePair<Enum, string>>();
+            joinTypes.ForEach(delegate(KeyValuePair<Enum, string> l) {
+                // These two join types are left out by their display text and cannot be chosen
+                // here. A glass that already has one of them shows no matching item.
+                if ((l.Value != "勾企竖通") && (l.Value != "右勾企竖通"))
+                {
+                    this.rgConnectType.Properties.Items.Add(new RadioGroupItem(l.Key, l.Value));
+                }
+            });
             // For this customer type the strip library button's layout item is hidden.
             if (CydeTo.Program.CurrentUserEntity.Parameters.cc_vipCustomer == 2)
             {
@@ -372,12 +362,11 @@ namespace Canvas.DrawToolMenu
             EventHandler flipChanged = null;
             this.layoutGlassSettings.Clear();
             List<LayoutControlItem> source = new List<LayoutControlItem>();
-            LayoutControlItem item = new LayoutControlItem();
-            item.Location = new Point(0, 0);
-            item.AllowHtmlStringInCaption = true;
-            item.CustomizationFormText="玻璃备注";
-            item.Text="玻璃备注";
-            LayoutControlItem itemNote = item;
+            LayoutControlItem itemNote = new LayoutControlItem();
+            itemNote.Location = new Point(0, 0);
+            itemNote.AllowHtmlStringInCaption = true;
+            itemNote.CustomizationFormText="玻璃备注";
+            itemNote.Text="玻璃备注";
             TextEdit editNote = new TextEdit();
             editNote.Text = (glasses.Count > 0) ? glasses[0].Note : "";
             editNote.TextChanged += delegate (object sender, EventArgs args) {
@@ -395,11 +384,10 @@ namespace Canvas.DrawToolMenu
             source.Add(itemNote);
             if (glasses.Any<Glass>())
             {
-                LayoutControlItem item2 = new LayoutControlItem();
-                item2.Location = new Point(0, 0x1a);
-                item2.AllowHtmlStringInCaption = true;
-                item2.TextVisible = false;
-                LayoutControlItem itemMode = item2;
+                LayoutControlItem itemMode = new LayoutControlItem();
+                itemMode.Location = new Point(0, 0x1a);
+                itemMode.AllowHtmlStringInCaption = true;
+                itemMode.TextVisible = false;
                 RadioGroup radionGroup = new RadioGroup();
                 radionGroup.Properties.Items.AddRange(new RadioGroupItem[] { new RadioGroupItem("Whole", "整版"), new RadioGroupItem("Join", "(竖)扣板拼接"), new RadioGroupItem("JoinT", "(横)扣板拼接") });
                 // EditValue is the enum name as a string. The item values "Whole", "Join" and
@@ -420,11 +408,10 @@ namespace Canvas.DrawToolMenu
             // to smallest.
             foreach (Glass glass in from g in glasses orderby g.P1.X descending select g)
             {
-                LayoutControlItem item3 = new LayoutControlItem();
-                item3.AllowHtmlStringInCaption = true;
-                item3.CustomizationFormText = glass.Mark;
-                item3.Text = glass.Mark;
-                LayoutControlItem itemRadio = item3;
+                LayoutControlItem itemRadio = new LayoutControlItem();
+                itemRadio.AllowHtmlStringInCaption = true;
+                itemRadio.CustomizationFormText = glass.Mark;
+                itemRadio.Text = glass.Mark;
                 RadioGroup radionGroup = new RadioGroup();
                 radionGroup.Properties.AllowMouseWheel = false;
                 radionGroup.Properties.Items.AddRange(EnumConvertorHelper.ToList(typeof(GlassFillType)).Select(x => new RadioGroupItem(x.Key, x.Value)).ToArray<RadioGroupItem>());
@@ -443,11 +430,10 @@ namespace Canvas.DrawToolMenu
                 radionGroup.EditValueChanged += fillTypeChanged;
                 itemRadio.Control = radionGroup;
                 source.Add(itemRadio);
-                LayoutControlItem item4 = new LayoutControlItem();
-                item4.AllowHtmlStringInCaption = true;
-                item4.CustomizationFormText = glass.Mark;
-                item4.Text = glass.Mark;
-                LayoutControlItem itemCheck = item4;
+                LayoutControlItem itemCheck = new LayoutControlItem();
+                itemCheck.AllowHtmlStringInCaption = true;
+                itemCheck.CustomizationFormText = glass.Mark;
+                itemCheck.Text = glass.Mark;
                 CheckEdit check = new CheckEdit();
                 check.Text = "花边";
                 check.Tag = glass;
