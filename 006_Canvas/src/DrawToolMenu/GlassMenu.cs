@@ -194,14 +194,14 @@ namespace Canvas.DrawToolMenu
         /// </summary>
         private void CalculateHeight()
         {
-            int num = 0;
-            num += this._getNavBarGroupHeight(this.nbgBarSet);
-            num += this._getNavBarGroupHeight(this.nbgConnectType);
-            num += this._getNavBarGroupHeight(this.nbgSizeSet);
-            num += this._getNavBarGroupHeight(this.nbgInstall);
-            num += this.ceGlassLouvre.Height;
-            num += this.ckHasBead.Height;
-            base.Height = num + this.cehy.Height;
+            int height = 0;
+            height += this._getNavBarGroupHeight(this.nbgBarSet);
+            height += this._getNavBarGroupHeight(this.nbgConnectType);
+            height += this._getNavBarGroupHeight(this.nbgSizeSet);
+            height += this._getNavBarGroupHeight(this.nbgInstall);
+            height += this.ceGlassLouvre.Height;
+            height += this.ckHasBead.Height;
+            base.Height = height + this.cehy.Height;
         }
 
         private void ceGlassLouvre_CheckedChanged(object sender, EventArgs e)
