@@ -287,8 +287,8 @@ namespace Canvas.DrawToolMenu
             if (rgComponentType.SelectedIndex < 0 || _screenLeaf == null) return;
             // Applies to every selected DoubleScreenLeaf, not only the one shown. Matched leaves
             // copy their own leaf's new component type.
-            var photos = m_canvas.Model.SelectedObjects.OfType<DoubleScreenLeaf>().ToList();
-            photos.ForEach(leaf =>
+            var leaves = m_canvas.Model.SelectedObjects.OfType<DoubleScreenLeaf>().ToList();
+            leaves.ForEach(leaf =>
             {
                 // This is parsed from the item's Description (display text), while the other
                 // groups parse the item's Value.
@@ -635,8 +635,8 @@ namespace Canvas.DrawToolMenu
         private void ckHasOuterFrame_CheckedChanged(object sender, EventArgs e)
         {
             if (_screenLeaf == null) return;
-            var photos = m_canvas.Model.SelectedObjects.OfType<DoubleScreenLeaf>().ToList();
-            photos.ForEach(leaf =>
+            var leaves = m_canvas.Model.SelectedObjects.OfType<DoubleScreenLeaf>().ToList();
+            leaves.ForEach(leaf =>
             {
                 leaf.HasOuterFrameManual = ckHasOuterFrame.Checked;
                 // Resized after the frame flag changes so the leaf fits its container again.
