@@ -327,9 +327,9 @@ namespace Canvas.Extension
                             var cmonys = (from m in tmonys orderby m.priority select m.ToScriptMoneyData()).ToList();
                             // Only formulas of the COUPLE kind are applied to joined units. They
                             // are taken again in priority order.
-                            var item1 = (from mon in cmonys where mon.calc_method == ScriptMoneyData.ScriptMoneyDataCalcMethod.COUPLE select mon).OrderBy(m => m.priority).ToList();
+                            var coupleMoneys = (from mon in cmonys where mon.calc_method == ScriptMoneyData.ScriptMoneyDataCalcMethod.COUPLE select mon).OrderBy(m => m.priority).ToList();
                             var frame = designModel.WindowFrames.FirstOrDefault();
-                            for (var i = 0; i < item1.Count; i++)
+                            for (var i = 0; i < coupleMoneys.Count; i++)
                             {
                                 // Couple charges need at least one couple object and at least one
                                 // frame. The first frame of the design is used for all couples.
@@ -338,7 +338,7 @@ namespace Canvas.Extension
                                     {
                                         // Lines from AddCoupleMoney are not added to oitems in
                                         // this method.
-                                        AddCoupleMoney(couple, frame, item1[i], customerInfo, count);
+                                        AddCoupleMoney(couple, frame, coupleMoneys[i], customerInfo, count);
                                     });
                             }
                         }
