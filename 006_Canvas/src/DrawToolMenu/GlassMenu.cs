@@ -34,7 +34,7 @@ namespace Canvas.DrawToolMenu
             });
             // Join types are sorted by the enum value of their display text, so the radio items
             // appear in enum order rather than list order.
-            List<KeyValuePair<Enum, string>> joinTypes = (from b in EnumConvertorHelper.ToList(typeof(BarJoinType)) orderby EnumConvertorHelper.GetEnum<BarJoinType>(b.Value, false) select b).ToList<KeyValuePair<Enum, string>>();
+            List<KeyValuePair<Enum, string>> joinTypes = (from b in EnumConvertorHelper.ToList(typeof(BarJoinType)) orderby EnumConvertorHelper.GetEnum<BarJoinType>(b.Value, false) select b).ToList();
             joinTypes.ForEach(delegate(KeyValuePair<Enum, string> l) {
                 // These two join types are left out by their display text and cannot be chosen
                 // here. A glass that already has one of them shows no matching item.
@@ -175,7 +175,7 @@ namespace Canvas.DrawToolMenu
             {
                 // For a honeycomb fill, the tree offers only honeycomb items from the frame's
                 // valid glass list.
-                this.glassTreeView1.SetDataSource(this._glass.DockingFrame.Series.id, (this._glass.Type == GlassFillType.HoneyComb) ? this._glass.DockingFrame.GetValidGlassItem(glass).Where<CCGlassSolutionItem>(o => (o.cc_glass != null) && (o.cc_glass.type == GlassType.Honeycomb)).ToList<CCGlassSolutionItem>() : this._glass.DockingFrame.GetValidGlassItem(glass));
+                this.glassTreeView1.SetDataSource(this._glass.DockingFrame.Series.id, (this._glass.Type == GlassFillType.HoneyComb) ? this._glass.DockingFrame.GetValidGlassItem(glass).Where(o => (o.cc_glass != null) && (o.cc_glass.type == GlassType.Honeycomb)).ToList() : this._glass.DockingFrame.GetValidGlassItem(glass));
             }
             this.SetCheckItemStatus();
         }
@@ -382,7 +382,7 @@ namespace Canvas.DrawToolMenu
                 itemNote.Visibility = LayoutVisibility.OnlyInCustomization;
             }
             source.Add(itemNote);
-            if (glasses.Any<Glass>())
+            if (glasses.Any())
             {
                 LayoutControlItem itemMode = new LayoutControlItem();
                 itemMode.Location = new Point(0, 0x1a);
@@ -393,7 +393,7 @@ namespace Canvas.DrawToolMenu
                 // EditValue is the enum name as a string. The item values "Whole", "Join" and
                 // "JoinT" must match the PlateCombinationMode names for the current mode to show
                 // as selected.
-                radionGroup.EditValue = glasses.First<Glass>().PlateCombinationMode.ToString();
+                radionGroup.EditValue = glasses.First().PlateCombinationMode.ToString();
                 radionGroup.SelectedIndexChanged += delegate (object sender, EventArgs args) {
                     glasses.ForEach(g => {
                         PlateCombinationMode enumByName = EnumConvertorHelper.GetEnumByName<PlateCombinationMode>(radionGroup.Properties.Items[radionGroup.SelectedIndex].Value.ToString());
@@ -414,7 +414,7 @@ namespace Canvas.DrawToolMenu
                 itemRadio.Text = glass.Mark;
                 RadioGroup radionGroup = new RadioGroup();
                 radionGroup.Properties.AllowMouseWheel = false;
-                radionGroup.Properties.Items.AddRange(EnumConvertorHelper.ToList(typeof(GlassFillType)).Select(x => new RadioGroupItem(x.Key, x.Value)).ToArray<RadioGroupItem>());
+                radionGroup.Properties.Items.AddRange(EnumConvertorHelper.ToList(typeof(GlassFillType)).Select(x => new RadioGroupItem(x.Key, x.Value)).ToArray());
                 radionGroup.Tag = glass;
                 radionGroup.EditValue = glass.Type;
                 // One handler instance is shared by all rows. It finds its glass through the
@@ -450,7 +450,7 @@ namespace Canvas.DrawToolMenu
                 itemCheck.Control = check;
                 source.Add(itemCheck);
             }
-            this.layoutGlassSettings.Items.AddRange(source.ToArray<LayoutControlItem>());
+            this.layoutGlassSettings.Items.AddRange(source.ToArray());
         }
 
         private void teHeight_LostFocus(object sender, EventArgs e)
@@ -532,11 +532,11 @@ namespace Canvas.DrawToolMenu
                 switch (obj.cc_glass.type)
                 {
                     case GlassType.Plate:
-                        list.Where<Glass>(g => !g.IsHoneycomb).ForEach(g => g.GlassData = obj.cc_glass);
+                        list.Where(g => !g.IsHoneycomb).ForEach(g => g.GlassData = obj.cc_glass);
                         break;
 
                     case GlassType.Honeycomb:
-                        list.Where<Glass>(g => g.IsHoneycomb).ForEach(g => g.GlassData = obj.cc_glass);
+                        list.Where(g => g.IsHoneycomb).ForEach(g => g.GlassData = obj.cc_glass);
                         break;
                 }
                 this.RaisePropertyChanged();
