@@ -180,22 +180,22 @@ namespace Canvas.Extension
             var calc_method_validations = Validations.Where(v => v.calc_method == calc_method)
                 .OrderBy(v => v.priority).ToLookup(v => v.condition);
 
-            foreach (var ss in calc_method_validations)
+            foreach (var conditionGroup in calc_method_validations)
             {
                 try
                 {
                     // A true condition means the rule is hit, so a warning is shown. The first
                     // prompt of the group goes along only as context for parse errors.
-                    if (compiler.ParseCondition(ss.Key, "订单审查", new[] {scriptInfoData.Script.name, ss.First().prompt_msg}))
+                    if (compiler.ParseCondition(conditionGroup.Key, "订单审查", new[] {scriptInfoData.Script.name, conditionGroup.First().prompt_msg}))
                     {
                         // Hides the wait indicator so it does not cover the modal message box.
                         WaitHelper.StopWaiting();
 
-                        string promptMessageDetail = compiler.ParseName(String.Join("\n", ss.Select(v => String.Format("<nbsp><nbsp><nbsp>{0}<br>", v.prompt_msg))));
+                        string promptMessageDetail = compiler.ParseName(String.Join("\n", conditionGroup.Select(v => String.Format("<nbsp><nbsp><nbsp>{0}<br>", v.prompt_msg))));
 
                         // If any rule in the group is an error, the whole group blocks the save,
                         // and no log entry is written for it.
-                        if (ss.Any(v => v.is_error))
+                        if (conditionGroup.Any(v => v.is_error))
                         {
 
                             string promptMessage = String.Format(
@@ -214,7 +214,7 @@ namespace Canvas.Extension
                                  promptMessageDetail);
                             // This is a comma-joined, unformatted form of the prompts, used only
                             // as the log note. The HTML form above is only for display.
-                            var promptMessageDetailMinimal = compiler.ParseName(String.Join(@",", ss.Select(v => String.Format(@"{0}", v.prompt_msg))));
+                            var promptMessageDetailMinimal = compiler.ParseName(String.Join(@",", conditionGroup.Select(v => String.Format(@"{0}", v.prompt_msg))));
                             // Button2, Cancel, is the default, so pressing Enter does not save
                             // past the warning. OK records the choice and moves on to the next
                             // group.
