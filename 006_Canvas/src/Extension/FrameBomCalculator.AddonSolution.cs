@@ -385,7 +385,7 @@ namespace Canvas.Extension
 
             if (addons.Count > 0)
             {
-                var tempList = new List<Tuple<AddonData, AddonRelationData>>();
+                var enabledAddons = new List<Tuple<AddonData, AddonRelationData>>();
                 foreach (var addon in addons)
                 {
                     var zuhe = addonDataLoader.Items.FirstOrDefault(t => addon.Item2.link_id == t.id);
@@ -393,7 +393,7 @@ namespace Canvas.Extension
                     {
                         if (compiler.ParseCondition(addon.Item2.enable_condition, "配件组辅料", string.Format("{0}/{1}",addon.Item1.name, addon.Item1.code), string.Format("{0}/{1}",zuhe == null ? "" : zuhe.name, zuhe == null ? "" : zuhe.code)))
                         {
-                            tempList.Add(new Tuple<AddonData, AddonRelationData>(addon.Item1, addon.Item2));
+                            enabledAddons.Add(new Tuple<AddonData, AddonRelationData>(addon.Item1, addon.Item2));
                         }
                     }
                     catch (Exception ex)
@@ -406,7 +406,7 @@ namespace Canvas.Extension
                 // adding count times its own formula. With a group count of 2 and relation counts
                 // 1 and 3 the line quantity is 2*1 + 2*3 = 8. The first relation of a group
                 // supplies is_factory_install, and formula errors here are not caught locally.
-                foreach (var v in from p in tempList
+                foreach (var v in from p in enabledAddons
                                   group p by p.Item1.id into new_group
                                   let total = new_group.Sum(t => count*Convert.ToDouble(compiler.ParseValue(t.Item2.count, true)))
                                   let value = new_group.First()
