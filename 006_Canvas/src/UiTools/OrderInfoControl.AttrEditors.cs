@@ -28,7 +28,7 @@ namespace Canvas.UiTools
             if (previousControl != null)
             {
                 previousControl.Visible = false;
-                previousControl.Parent = (Control)null;
+                previousControl.Parent = null;
             }
 
             // Only rules with an enable condition are tracked. The entry is keyed by rule, so a
@@ -38,38 +38,33 @@ namespace Canvas.UiTools
                 _conditionOrderFormats[rule] = lci;
             }
 
-            string[] array;
+            string[] rawOptions;
             if (!Program.LanguageIsUS)
             {
-                array = (rule.combox_list ?? "").Split(';');
+                rawOptions = (rule.combox_list ?? "").Split(';');
             }
             else
             {
-                array = (rule.combox_english ?? "").Split(';');
+                rawOptions = (rule.combox_english ?? "").Split(';');
             }
 
-            string[] array2 = array.Select(Util.ToDBC).ToArray();
-            char[] array3 = new char[]
-            {
-                '|'
-            };
+            string[] options = rawOptions.Select(Util.ToDBC).ToArray();
             // Conditions are separated by '|', while options are separated by ';'.
-            string[] array4 = (rule.condition_list ?? "").Split(array3);
-            string text;
+            string[] conditions = (rule.condition_list ?? "").Split('|');
+            string fieldValue;
             if (!Program.LanguageIsUS)
             {
-                text = (rule.auto_value ?? "");
+                fieldValue = (rule.auto_value ?? "");
             }
             else
             {
-                text = (rule.auto_value_english ?? "");
+                fieldValue = (rule.auto_value_english ?? "");
             }
 
-            string text2 = text;
             // The label is always compared in Chinese, whatever the display language.
             if (_currentOrder != null && rule.label == "终端电话" && !string.IsNullOrEmpty(_currentOrder.buyer_phone))
             {
-                text2 = _currentOrder.buyer_phone;
+                fieldValue = _currentOrder.buyer_phone;
             }
 
             ICollection<OrderAttrData> orderAttrDatas;
@@ -120,19 +115,19 @@ namespace Canvas.UiTools
                     // The stored value is kept only when the rule has no option list, is editable,
                     // or the value is one of the options. Otherwise the default comes back, which
                     // may be null and is turned into "" further down.
-                    text2 = orderAttrData == null ? rule.auto_value_english :
+                    fieldValue = orderAttrData == null ? rule.auto_value_english :
                         string.IsNullOrEmpty(rule.combox_english) || rule.editable == 1 ||
-                        array2.Contains(orderAttrData.value_english) ?
+                        options.Contains(orderAttrData.value_english) ?
                         orderAttrData.value_english : rule.auto_value_english;
                 }
                 else
                 {
-                    OrderAttrData orderAttrData2 = orderAttrDatas.FirstOrDefault(
+                    OrderAttrData orderAttrData = orderAttrDatas.FirstOrDefault(
                         (OrderAttrData o) => o.key == rule.key);
-                    text2 = orderAttrData2 == null ? rule.auto_value :
+                    fieldValue = orderAttrData == null ? rule.auto_value :
                         string.IsNullOrEmpty(rule.combox_list) || rule.editable == 1 ||
-                        array2.Contains(orderAttrData2.value) ?
-                        orderAttrData2.value : rule.auto_value;
+                        options.Contains(orderAttrData.value) ?
+                        orderAttrData.value : rule.auto_value;
                 }
             }
 
@@ -141,32 +136,23 @@ namespace Canvas.UiTools
             // default, the phone number and the stored attribute.
             if (lci.Control != null && lci.Control.Text != "")
             {
-                text2 = lci.Control.Text;
+                fieldValue = lci.Control.Text;
             }
 
-            string text3 = text2;
-            if (text3 == null)
-            {
-                text3 = "";
-            }
-
-            text2 = Util.ToDBC(text3);
+            fieldValue = Util.ToDBC(fieldValue ?? "");
             // Counts come from the raw split, so empty entries count too. An empty list splits
             // into [""], with length 1 and nothing non-empty, so it falls through to a plain text
             // box. "a;b;" gives 3 entries. From 1 to 9 entries you get a grid dropdown, and 10 or
             // more give a searchable one.
-            if (array2.Length > 0 && array2.Length < 10 && array2.Any(x => !string.IsNullOrEmpty(x)))
+            if (options.Length > 0 && options.Length < 10 && options.Any(x => !string.IsNullOrEmpty(x)))
             {
                 GridLookUpEdit editor = new GridLookUpEdit();
                 editor.EnterMoveNextControl = true;
                 editor.Properties.NullText = "";
                 editor.Properties.AllowMouseWheel = false;
-                int? editable = rule.editable;
-                int? num = editable;
-                int num2 = 1;
                 // Typing is allowed only when editable equals 1. A null or any other value makes
                 // the field pick-only.
-                if (num.GetValueOrDefault() == num2 && num != null)
+                if (rule.editable == 1)
                 {
                     editor.Properties.AutoComplete = false;
                     editor.Properties.TextEditStyle = TextEditStyles.Standard;
@@ -179,34 +165,34 @@ namespace Canvas.UiTools
 
                 // While this await runs, lci still holds the old hidden control. The new editor is
                 // attached only after the items are parsed.
-                List<OrderFormatItem> list = await ParseOrderFormat(rule, Program.LanguageIsUS, text2);
+                List<OrderFormatItem> list = await ParseOrderFormat(rule, Program.LanguageIsUS, fieldValue);
                 GridView gridView = new GridView();
-                GridColumn gridColumn = new GridColumn();
-                GridColumn gridColumn2 = new GridColumn();
-                GridColumn gridColumn3 = new GridColumn();
-                GridColumn gridColumn4 = new GridColumn();
-                gridColumn.Caption = "名称";
-                gridColumn.Visible = true;
-                gridColumn.FieldName = "Key";
-                gridColumn2.Caption = "单价";
-                gridColumn2.Visible = true;
-                gridColumn2.Width = 30;
-                gridColumn2.FieldName = "Value";
-                gridColumn3.Caption = "图片";
+                GridColumn nameColumn = new GridColumn();
+                GridColumn priceColumn = new GridColumn();
+                GridColumn imageColumn = new GridColumn();
+                GridColumn noteColumn = new GridColumn();
+                nameColumn.Caption = "名称";
+                nameColumn.Visible = true;
+                nameColumn.FieldName = "Key";
+                priceColumn.Caption = "单价";
+                priceColumn.Visible = true;
+                priceColumn.Width = 30;
+                priceColumn.FieldName = "Value";
+                imageColumn.Caption = "图片";
                 // The picture column appears only if at least one item has image bytes.
-                gridColumn3.Visible = (list != null && list.Count != 0
+                imageColumn.Visible = (list != null && list.Count != 0
                                        && list.Any<OrderFormatItem>(
                                            (OrderFormatItem o) => o.image != null && o.image.Length > 0));
-                gridColumn3.FieldName = "image";
-                gridColumn4.Caption = "备注";
-                gridColumn4.Visible = true;
-                gridColumn4.FieldName = "Note";
+                imageColumn.FieldName = "image";
+                noteColumn.Caption = "备注";
+                noteColumn.Visible = true;
+                noteColumn.FieldName = "Note";
                 gridView.Columns.AddRange(new GridColumn[]
                 {
-                    gridColumn,
-                    gridColumn2,
-                    gridColumn3,
-                    gridColumn4
+                    nameColumn,
+                    priceColumn,
+                    imageColumn,
+                    noteColumn
                 });
                 editor.Properties.View = gridView;
                 RepositoryItemPictureEdit repositoryItemPictureEdit = new RepositoryItemPictureEdit();
@@ -216,16 +202,16 @@ namespace Canvas.UiTools
                 });
                 repositoryItemPictureEdit.NullText = "[无图片]";
                 repositoryItemPictureEdit.SizeMode = PictureSizeMode.Zoom;
-                gridColumn3.ColumnEdit = repositoryItemPictureEdit;
+                imageColumn.ColumnEdit = repositoryItemPictureEdit;
                 editor.Properties.View.OptionsView.RowAutoHeight = true;
                 editor.Properties.DataSource = list;
                 editor.Properties.ValueMember = "Key";
                 editor.Properties.DisplayMember = "Key";
                 // The value matches an item's Key. When editable, text that isn't in the list goes
                 // through ProcessNewValue.
-                editor.EditValue = text2;
+                editor.EditValue = fieldValue;
                 editor.Properties.NullText = string.Empty;
-                editor.Text = text2;
+                editor.Text = fieldValue;
                 editor.Font = new Font(new FontFamily("Microsoft YaHei"), 9.5f);
                 editor.Properties.Tag = rule;
                 lci.Control = editor;
@@ -256,7 +242,7 @@ namespace Canvas.UiTools
 
                 // Only editors whose rule has a non-empty condition are registered. A rebuild
                 // replaces the earlier editor for the same rule.
-                if (array4.Any((string c) => !string.IsNullOrEmpty(c)))
+                if (conditions.Any((string c) => !string.IsNullOrEmpty(c)))
                 {
                     if (_conditionOrderFormatValuesForLookupEdit.ContainsKey(rule))
                     {
@@ -268,62 +254,59 @@ namespace Canvas.UiTools
                     }
                 }
             }
-            else if (array2.Length >= 10 && array2.Any((string x) => !string.IsNullOrEmpty(x)))
+            else if (options.Length >= 10 && options.Any((string x) => !string.IsNullOrEmpty(x)))
             {
-                SearchLookUpEdit editor2 = new SearchLookUpEdit();
-                editor2.EnterMoveNextControl = true;
-                editor2.Properties.NullText = "";
-                int? editable = rule.editable;
-                int? num = editable;
-                int num2 = 1;
-                if (num.GetValueOrDefault() == num2 && num != null)
+                SearchLookUpEdit searchEditor = new SearchLookUpEdit();
+                searchEditor.EnterMoveNextControl = true;
+                searchEditor.Properties.NullText = "";
+                if (rule.editable == 1)
                 {
-                    editor2.Properties.TextEditStyle = TextEditStyles.Standard;
-                    editor2.Properties.ValidateOnEnterKey = true;
-                    editor2.Popup += this.Properties_Popup;
+                    searchEditor.Properties.TextEditStyle = TextEditStyles.Standard;
+                    searchEditor.Properties.ValidateOnEnterKey = true;
+                    searchEditor.Popup += this.Properties_Popup;
                 }
                 else
                 {
-                    editor2.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
-                    editor2.Popup += this.Properties_PopupNoTextEdit;
+                    searchEditor.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+                    searchEditor.Popup += this.Properties_PopupNoTextEdit;
                 }
 
-                GridView gridView2 = new GridView();
-                GridColumn gridColumn6 = new GridColumn();
-                GridColumn gridColumn7 = new GridColumn();
-                GridColumn gridColumn8 = new GridColumn();
-                gridColumn6.Caption = "名称";
-                gridColumn6.Visible = true;
-                gridColumn6.FieldName = "Key";
-                gridColumn7.Caption = "单价";
-                gridColumn7.Visible = true;
-                gridColumn7.FieldName = "Value";
-                gridColumn8.Caption = "备注";
-                gridColumn8.Visible = true;
-                gridColumn8.FieldName = "Note";
-                gridView2.Columns.AddRange(new GridColumn[]
+                GridView searchView = new GridView();
+                GridColumn nameColumn = new GridColumn();
+                GridColumn priceColumn = new GridColumn();
+                GridColumn noteColumn = new GridColumn();
+                nameColumn.Caption = "名称";
+                nameColumn.Visible = true;
+                nameColumn.FieldName = "Key";
+                priceColumn.Caption = "单价";
+                priceColumn.Visible = true;
+                priceColumn.FieldName = "Value";
+                noteColumn.Caption = "备注";
+                noteColumn.Visible = true;
+                noteColumn.FieldName = "Note";
+                searchView.Columns.AddRange(new GridColumn[]
                 {
-                    gridColumn6,
-                    gridColumn7,
-                    gridColumn8
+                    nameColumn,
+                    priceColumn,
+                    noteColumn
                 });
-                editor2.Properties.View = gridView2;
-                RepositoryItemSearchLookUpEdit properties = editor2.Properties;
-                List<OrderFormatItem> list = await ParseOrderFormat(rule, Program.LanguageIsUS, text2);
+                searchEditor.Properties.View = searchView;
+                RepositoryItemSearchLookUpEdit properties = searchEditor.Properties;
+                List<OrderFormatItem> list = await ParseOrderFormat(rule, Program.LanguageIsUS, fieldValue);
                 properties.DataSource = list;
-                editor2.Properties.ValueMember = "Key";
-                editor2.Properties.DisplayMember = "Key";
-                editor2.Properties.BestFitMode = BestFitMode.BestFitResizePopup;
-                editor2.EditValue = text2;
-                editor2.Properties.AllowMouseWheel = false;
-                editor2.Properties.NullText = string.Empty;
-                editor2.Text = text2;
-                editor2.Font = new Font(new FontFamily("Microsoft YaHei"), 9.5f);
-                lci.Control = editor2;
-                editor2.Tag = rule;
-                editor2.Click += delegate(object sender, EventArgs args)
+                searchEditor.Properties.ValueMember = "Key";
+                searchEditor.Properties.DisplayMember = "Key";
+                searchEditor.Properties.BestFitMode = BestFitMode.BestFitResizePopup;
+                searchEditor.EditValue = fieldValue;
+                searchEditor.Properties.AllowMouseWheel = false;
+                searchEditor.Properties.NullText = string.Empty;
+                searchEditor.Text = fieldValue;
+                searchEditor.Font = new Font(new FontFamily("Microsoft YaHei"), 9.5f);
+                lci.Control = searchEditor;
+                searchEditor.Tag = rule;
+                searchEditor.Click += delegate(object sender, EventArgs args)
                 {
-                    if (editor2.Properties.ReadOnly)
+                    if (searchEditor.Properties.ReadOnly)
                     {
                         return;
                     }
@@ -334,32 +317,32 @@ namespace Canvas.UiTools
                         searchLookUpEdit.ShowPopup();
                     }
                 };
-                editor2.ProcessNewValue += this.SearchlookUpEdit1_ProcessNewValue;
+                searchEditor.ProcessNewValue += this.SearchlookUpEdit1_ProcessNewValue;
                 if (isColor)
                 {
-                    editor2.EditValueChanged += this.ColorEditorOnEditValueChanged;
+                    searchEditor.EditValueChanged += this.ColorEditorOnEditValueChanged;
                 }
                 else
                 {
-                    editor2.EditValueChanged += this.EditorOnEditValueChanged;
+                    searchEditor.EditValueChanged += this.EditorOnEditValueChanged;
                 }
 
-                if (array4.Any((string c) => !string.IsNullOrEmpty(c)))
+                if (conditions.Any((string c) => !string.IsNullOrEmpty(c)))
                 {
                     if (_conditionOrderFormatValuesForLookupEdit.ContainsKey(rule))
                     {
-                        _conditionOrderFormatValuesForLookupEdit[rule] = editor2;
+                        _conditionOrderFormatValuesForLookupEdit[rule] = searchEditor;
                     }
                     else
                     {
-                        _conditionOrderFormatValuesForLookupEdit.Add(rule, editor2);
+                        _conditionOrderFormatValuesForLookupEdit.Add(rule, searchEditor);
                     }
                 }
             }
             else
             {
                 TextEdit textEdit = new DevExpress.XtraEditors.TextEdit();
-                textEdit.Text = text2;
+                textEdit.Text = fieldValue;
                 textEdit.EnterMoveNextControl = true;
                 textEdit.KeyPress -= this.Text_KeyPress;
                 // The extra key filter is attached only for digital fields.
