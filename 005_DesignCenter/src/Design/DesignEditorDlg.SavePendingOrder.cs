@@ -330,14 +330,14 @@ namespace DesignCenter.Design
                         WaitHelper.StopWaiting();
                         return false;
                     }
-                    var result1 = new OrderFullData() { OrderInfo = OrderInfoData, OrderMapper = orderOutitemMapper };
+                    var fullData = new OrderFullData() { OrderInfo = OrderInfoData, OrderMapper = orderOutitemMapper };
                     CCOrderData ccOrder = this._ccOrderData;
                     // Numbering only runs when the order is in a finance group and has no code
                     // yet, so re-saving an already numbered order keeps its code.
-                    if (this._financeOrderGroup != null && result1.OrderInfo != null && result1.OrderMapper != null && string.IsNullOrWhiteSpace(result1.OrderInfo.cc_code))
+                    if (this._financeOrderGroup != null && fullData.OrderInfo != null && fullData.OrderMapper != null && string.IsNullOrWhiteSpace(fullData.OrderInfo.cc_code))
                     {
                         int nownum = 0;
-                        Action<string> action1 = (orderNo) =>
+                        Action<string> takePendingOrderNumber = (orderNo) =>
                         {
                             var tmpno = orderNo.Substring(orderNo.IndexOf("-") + 1);
                             var no = Convert.ToInt32(tmpno);
@@ -346,7 +346,7 @@ namespace DesignCenter.Design
                                 nownum = no;
                             }
                         };
-                        Action<string> action2 = (orderNo) =>
+                        Action<string> takeOrderNumber = (orderNo) =>
                         {
                             // Order locations are numbered from the fourth character on, e.g.
                             // "ABC007" gives 7. A location shorter than three characters throws
@@ -360,27 +360,27 @@ namespace DesignCenter.Design
                         };
                         if (this._financeOrderGroup.CCOrders != null)
                         {
-                            this._financeOrderGroup.CCOrders.ConvertAll(p => p.location).ForEach(action1);
+                            this._financeOrderGroup.CCOrders.ConvertAll(p => p.location).ForEach(takePendingOrderNumber);
                         }
                         if (this._financeOrderGroup.Orders != null)
                         {
-                            this._financeOrderGroup.Orders.ConvertAll(p => p.location).ForEach(action2);
+                            this._financeOrderGroup.Orders.ConvertAll(p => p.location).ForEach(takeOrderNumber);
                         }
                         // The next code is one above the highest number found across both lists,
                         // padded to at least three digits: highest 12 gives "013", none gives
                         // "001", 1234 gives "1235".
-                        var tmp = string.Format("{0:D3}", nownum + 1);
-                        result1.OrderInfo.cc_code = tmp;
+                        var newCode = string.Format("{0:D3}", nownum + 1);
+                        fullData.OrderInfo.cc_code = newCode;
                         // The same number is written into the "advertisingNumber" attribute on
                         // both the order info and the mapper, since each carries its own attribute
                         // list to the server.
-                        if (result1.OrderInfo.orderAttrs != null && result1.OrderInfo.orderAttrs.FirstOrDefault(p => p.key == "advertisingNumber") != null)
+                        if (fullData.OrderInfo.orderAttrs != null && fullData.OrderInfo.orderAttrs.FirstOrDefault(p => p.key == "advertisingNumber") != null)
                         {
-                            result1.OrderInfo.orderAttrs.FirstOrDefault(p => p.key == "advertisingNumber").value = tmp;
+                            fullData.OrderInfo.orderAttrs.FirstOrDefault(p => p.key == "advertisingNumber").value = newCode;
                         }
-                        if (result1.OrderMapper.OrderAttrs != null && result1.OrderMapper.OrderAttrs.FirstOrDefault(p => p.key == "advertisingNumber") != null)
+                        if (fullData.OrderMapper.OrderAttrs != null && fullData.OrderMapper.OrderAttrs.FirstOrDefault(p => p.key == "advertisingNumber") != null)
                         {
-                            result1.OrderMapper.OrderAttrs.FirstOrDefault(p => p.key == "advertisingNumber").value = tmp;
+                            fullData.OrderMapper.OrderAttrs.FirstOrDefault(p => p.key == "advertisingNumber").value = newCode;
                         }
                     }
 
@@ -397,7 +397,7 @@ namespace DesignCenter.Design
                     this._outitemGlassList.UploadGlassImageToOss("glass");
                     await order.SetDrawingAttr(OrderInfoData.cc_code);
 
-                    result1.OrderInfo.order_validation_logs = orderValidationLogs;
+                    fullData.OrderInfo.order_validation_logs = orderValidationLogs;
                     HttpResponseMessage response;
                     // Having no id, or an id of 0 or less, means a new order: it is POSTed with a
                     // starting status chosen by whether the user belongs to an agency. An existing
@@ -406,22 +406,22 @@ namespace DesignCenter.Design
                     {
                         if (CydeTo.Program.CurrentUserEntity.Agency != null)
                         {
-                            result1.OrderMapper.CadOrder.status = CCOrderStatus.DrawingHadCreated;
-                            result1.OrderMapper.CadOrder.agent_status = CydeTo.Program.CurrentUserEntity.Parameters.cc_enableEndUserOrderMode
+                            fullData.OrderMapper.CadOrder.status = CCOrderStatus.DrawingHadCreated;
+                            fullData.OrderMapper.CadOrder.agent_status = CydeTo.Program.CurrentUserEntity.Parameters.cc_enableEndUserOrderMode
                               ? AgentOrderStatus.已保存
                               : AgentOrderStatus.已生成;
-                            result1.OrderMapper.CadOrder.order_status = OrderStatus.Saved.ToString();
-                            result1.OrderMapper.CadOrder.source = CCOrderSource.订单;
+                            fullData.OrderMapper.CadOrder.order_status = OrderStatus.Saved.ToString();
+                            fullData.OrderMapper.CadOrder.source = CCOrderSource.订单;
                         }
                         else
                         {
-                            result1.OrderMapper.CadOrder.status = CCOrderStatus.QuotationHadCreated;
-                            result1.OrderMapper.CadOrder.agent_status = AgentOrderStatus.无;
-                            result1.OrderMapper.CadOrder.order_status = OrderStatus.Saved.ToString();
-                            result1.OrderMapper.CadOrder.source = CCOrderSource.估价;
+                            fullData.OrderMapper.CadOrder.status = CCOrderStatus.QuotationHadCreated;
+                            fullData.OrderMapper.CadOrder.agent_status = AgentOrderStatus.无;
+                            fullData.OrderMapper.CadOrder.order_status = OrderStatus.Saved.ToString();
+                            fullData.OrderMapper.CadOrder.source = CCOrderSource.估价;
                         }
 
-                        response = await httpClient.PostAsJsonAsync("api/OrderGroup/PostFullOrder", result1);
+                        response = await httpClient.PostAsJsonAsync("api/OrderGroup/PostFullOrder", fullData);
                         response.EnsureSuccessStatusCode();
                         var orderOutitemMapper1 = await response.Content.ReadAsAsync<OrderOutitemMapper>();
                         ccOrder = orderOutitemMapper1.CadOrder;
@@ -438,13 +438,13 @@ namespace DesignCenter.Design
                     else
                     {
                         // 订单详情界面修改模式，为了保留CCOrderData中和前端交互需要的字段，必须在修改时候设置后台ignore的字段值，否则判断不是订单的误判
-                        result1.OrderMapper.CadOrder.status = _ccOrderData.status;
-                        result1.OrderMapper.CadOrder.agent_status = _ccOrderData.agent_status;
-                        result1.OrderMapper.CadOrder.order_status = string.IsNullOrEmpty(_ccOrderData.order_status) ? OrderStatus.Saved.ToString() : _ccOrderData.order_status;
-                        result1.OrderMapper.CadOrder.source = _ccOrderData.source;
+                        fullData.OrderMapper.CadOrder.status = _ccOrderData.status;
+                        fullData.OrderMapper.CadOrder.agent_status = _ccOrderData.agent_status;
+                        fullData.OrderMapper.CadOrder.order_status = string.IsNullOrEmpty(_ccOrderData.order_status) ? OrderStatus.Saved.ToString() : _ccOrderData.order_status;
+                        fullData.OrderMapper.CadOrder.source = _ccOrderData.source;
 
                         string url = string.Format("api/OrderGroup/PutFullOrder/{0}", order.id);
-                        response = await httpClient.PutAsJsonAsync(url, result1);
+                        response = await httpClient.PutAsJsonAsync(url, fullData);
                         response.EnsureSuccessStatusCode();
                         var orderOutitemMapper1 = await response.Content.ReadAsAsync<OrderOutitemMapper>();
                         _ccOrderData = orderOutitemMapper1.CadOrder;
