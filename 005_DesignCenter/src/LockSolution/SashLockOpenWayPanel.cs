@@ -161,12 +161,12 @@ namespace DesignCenter.LockSolution
 		private List<CCSashSettingData> GetDatas(GridControl gc)
 		{
 			List<CCSashSettingData> list = new List<CCSashSettingData>();
-			List<SashLockOpenWayPanel.GroupItem> list2 = gc.DataSource as List<SashLockOpenWayPanel.GroupItem>;
-			if (list2 == null)
+			List<SashLockOpenWayPanel.GroupItem> items = gc.DataSource as List<SashLockOpenWayPanel.GroupItem>;
+			if (items == null)
 			{
 				return list;
 			}
-			list2.ForEach(delegate(SashLockOpenWayPanel.GroupItem g)
+			items.ForEach(delegate(SashLockOpenWayPanel.GroupItem g)
 			{
 				if (g.IsChecked)
 				{

@@ -38,30 +38,30 @@ namespace Canvas.UiTools
         {
             // If the expression fails, the width stays at the current one, so with a fixed width
             // no change is reported.
-            double num1 = this.currentScreenLeafWindow.ActualWidth;
+            double enteredWidth = this.currentScreenLeafWindow.ActualWidth;
             try
             {
                 // DataTable.Compute evaluates the text as an arithmetic expression, which is why
                 // the mask allows + - * / . ( ). For example, "600/2+10" gives 310. Empty text
                 // counts as 0.
-                num1 = string.IsNullOrEmpty(this.teWidth.Text) ? 0.0 : double.Parse(Convert.ToString(this.dt.Compute(this.teWidth.Text, string.Empty)));
+                enteredWidth = string.IsNullOrEmpty(this.teWidth.Text) ? 0.0 : double.Parse(Convert.ToString(this.dt.Compute(this.teWidth.Text, string.Empty)));
             }
             catch (Exception)
             {
                 XtraMessageBox.Show("参数有误，请重新输入！");
             }
             // Automatic width is reported to listeners as 0.
-            double num2 = !this.isFixed ? 0.0 : num1;
+            double reportedWidth = !this.isFixed ? 0.0 : enteredWidth;
             // Widths are compared rounded to two decimals, so 300.001 against 300 counts as
             // unchanged and listeners are not called.
-            if (this.currentScreenLeafWindow.ActualWidth.ToString("0.##") == num2.ToString("0.##"))
+            if (this.currentScreenLeafWindow.ActualWidth.ToString("0.##") == reportedWidth.ToString("0.##"))
             {
                 this.Close();
             }
             else
             {
                 if (this._onFixedWidthDetermined != null)
-                    this._onFixedWidthDetermined(num2);
+                    this._onFixedWidthDetermined(reportedWidth);
                 this.Close();
             }
         }
