@@ -178,8 +178,8 @@ namespace DesignCenter.Design
             // Frame info is committed again before validation so the checks see the current canvas
             // state.
             ReCommitFrameInfo();
-            bool flag = await ValidateOrder(this.orderValidationLogs);
-            if (!flag)
+            bool isValid = await ValidateOrder(this.orderValidationLogs);
+            if (!isValid)
             {
                 this.bbiSave.Enabled = true;
                 return;

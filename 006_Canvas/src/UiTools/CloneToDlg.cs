@@ -192,7 +192,7 @@ namespace Canvas.UiTools
 
             treeList1.FocusedNode =  treeList1.Nodes.FirstOrDefault();
 
-            int num = 1;
+            int nodeId = 1;
 
             //加载型材产品类型
             #region productTypeHelper
@@ -216,7 +216,7 @@ namespace Canvas.UiTools
                 }
                 produtSeriesTree.Add(new ProductSerisesTreeObject()
                 {
-                    id = num,
+                    id = nodeId,
                     parent_id = dictIdsTypes.ContainsKey(prodType.pid) ? dictIdsTypes[prodType.pid] : 0,
                     name = prodType.name,
                     english=prodType.english,
@@ -228,9 +228,9 @@ namespace Canvas.UiTools
                 // first tree id for it is kept, and later children point to that one.
                 if (!dictIdsTypes.ContainsKey(prodType.id))
                 {
-                    dictIdsTypes.Add(prodType.id, num);
+                    dictIdsTypes.Add(prodType.id, nodeId);
                 }
-                num++; //同一级次的目录不能有重复值
+                nodeId++; //同一级次的目录不能有重复值
             });
             #endregion
 
@@ -253,7 +253,7 @@ namespace Canvas.UiTools
                         // of its series to be library series.
                         produtSeriesTree.Add(new ProductSerisesTreeObject()
                         {
-                            id = num,
+                            id = nodeId,
                             parent_id = dictIdsTypes[ptype.id],
                             name = series.is_library ? series.name + "(型材库)" : series.name,
                             english = series.is_library ? series.english + "(Profile Library)" : series.english,
@@ -263,9 +263,9 @@ namespace Canvas.UiTools
                         });
                         if (!dictIdsSeries.ContainsKey(series.id))
                         {
-                            dictIdsSeries.Add(series.id, num);
+                            dictIdsSeries.Add(series.id, nodeId);
                         }
-                        num++; //同一级次的目录不能有重复值
+                        nodeId++; //同一级次的目录不能有重复值
                     }
                    
                 }
@@ -291,7 +291,7 @@ namespace Canvas.UiTools
                                 if (string.IsNullOrEmpty(solution.solution_name)) continue;
                                 produtSeriesTree.Add(new ProductSerisesTreeObject()
                                 {
-                                    id = num,
+                                    id = nodeId,
                                     parent_id = dictIdsSeries[solution.series_id ?? 0],
                                     name = solution.solution_name,
                                     priority = 0,
@@ -299,7 +299,7 @@ namespace Canvas.UiTools
                                     Series = series,
                                     ProfileSolution = solution,
                                 });
-                                num++;
+                                nodeId++;
                             }
 
                         }
@@ -330,13 +330,13 @@ namespace Canvas.UiTools
                             }
                             if (!dictIdsSeries.ContainsKey(solution.series_id)) continue;
                             // Skips adding a node when a node with the current counter value
-                            // already exists. num only grows, so that check only matters if
+                            // already exists. nodeId only grows, so that check only matters if
                             // produtSeriesTree already holds higher ids.
-                            var node = produtSeriesTree.Any(p => p.id == num);
-                            if (node) continue;
+                            var nodeExists = produtSeriesTree.Any(p => p.id == nodeId);
+                            if (nodeExists) continue;
                             produtSeriesTree.Add(new ProductSerisesTreeObject()
                             {
-                                id = num,
+                                id = nodeId,
                                 parent_id = dictIdsSeries[solution.series_id],
                                 name = solution.solution_name,
                                 priority = 0,
@@ -345,7 +345,7 @@ namespace Canvas.UiTools
                                 ProfileSolution = null,
                                 AddonSolution = solution
                             });
-                            num++;
+                            nodeId++;
                         }
                     }
                     treeList1.DataSource = produtSeriesTree;

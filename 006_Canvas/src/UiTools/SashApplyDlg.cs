@@ -119,19 +119,19 @@ namespace Canvas.UiTools
         private void ReLoadSashData()
         {
             this._width = 0;
-            int num = 0;
+            int sashNumber = 0;
             LayoutControlGroup group = this.layoutControlGroup2.AddGroup();
             foreach (LeafWindow window in this.currentLeafWindows)
             {
-                num++;
+                sashNumber++;
                 // Sash 1 uses the first group. Each following sash goes in a new group to the
                 // right of the previous one, except every 8th, which starts a group at the default
                 // position. For example, sashes 1 to 7 share a row and sash 8 begins another.
-                if (((num % 8) != 0) && (num != 1))
+                if (((sashNumber % 8) != 0) && (sashNumber != 1))
                 {
                     group = this.layoutControlGroup2.AddGroup(group, InsertType.Right);
                 }
-                else if (num > 1)
+                else if (sashNumber > 1)
                 {
                     group = this.layoutControlGroup2.AddGroup();
                 }
@@ -140,7 +140,7 @@ namespace Canvas.UiTools
                 group.Text = group.CustomizationFormText = "位置：" + string.Join(",", window.Glasses.ConvertAll<string>(g => g.Mark)) + "[" + window.TotalWidth + "*" + window.TotalHeight + "]";
                 group.Tag = window;
                 ComboBoxEdit editItem = new ComboBoxEdit {
-                    Name = $"leaf{num}",
+                    Name = $"leaf{sashNumber}",
                     Size = new Size(300, 20),
                     StyleController = this.layoutControl1,
                     Tag = window,
@@ -152,10 +152,10 @@ namespace Canvas.UiTools
                 LayoutControlItem comboLayoutItem = group.AddItem();
                 comboLayoutItem.Control = editItem;
                 comboLayoutItem.Size = new Size(0x182, 0x18);
-                comboLayoutItem.Text = $"第{num}个扇";
+                comboLayoutItem.Text = $"第{sashNumber}个扇";
                 comboLayoutItem.TextSize = new Size(0x4f, 14);
                 CheckEdit edit = new CheckEdit {
-                    Name = $"leafck{num}",
+                    Name = $"leafck{sashNumber}",
                     Size = new Size(20, 20),
                     StyleController = this.layoutControl1,
                     Tag = window,
