@@ -488,14 +488,14 @@ namespace Canvas.UiTools
             compiler.Produce("框数量", frames.Count);
             // Sizes are in millimetres, and 0.001 * 0.001 turns the product into square metres.
             // For example, a 1200 × 1500 frame gives 1.8.
-            compiler.Produce("框面积", frames.Sum(x => (double)x.ActualWidth * (double)x.ActualHeight * 0.001 * 0.001));
+            compiler.Produce("框面积", frames.Sum(x => x.ActualWidth * x.ActualHeight * 0.001 * 0.001));
             List<ScreenLeaf> screenLeafs = model.ActiveLayer.Objects.OfType<ScreenLeaf>().ToList();
             compiler.Produce("玻扇数量", frames.Sum(o => o.LeafWindowList.Count));
             compiler.Produce("纱扇数量", frames.Sum(o => o.LeafScreenList.Count));
 
             double val = model.ActiveLayer.Objects.OfType<LeafWindow>().Sum(x =>
                 {
-                    double area = (double)x.ActualWidth * (double)x.ActualHeight * 0.001 * 0.001;
+                    double area = x.ActualWidth * x.ActualHeight * 0.001 * 0.001;
                     // Each glass leaf counts at least leafWindowMinArea. For example, a 0.3 m²
                     // leaf with a minimum of 0.5 counts as 0.5.
                     return area >= leafWindowMinArea ? area : leafWindowMinArea;
@@ -509,13 +509,13 @@ namespace Canvas.UiTools
                     {
                         return 0;
                     }
-                    double area = (double)sl.InnerWindow.ActualWidth * (double)sl.InnerWindow.ActualHeight * 0.001 * 0.001;
+                    double area = sl.InnerWindow.ActualWidth * sl.InnerWindow.ActualHeight * 0.001 * 0.001;
                     return area >= screenLeafMinArea ? area : screenLeafMinArea;
                 });
             compiler.Produce("玻扇面积", val);
             compiler.Produce("纱扇面积", model.ActiveLayer.Objects.OfType<ScreenLeaf>().Sum(x =>
             {
-                double area = (double)x.ActualWidth * (double)x.ActualHeight * 0.001 * 0.001;
+                double area = x.ActualWidth * x.ActualHeight * 0.001 * 0.001;
                 return area >= screenLeafMinArea ? area : screenLeafMinArea;
             }));
             compiler.Produce("对开玻扇面积", model.ActiveLayer.Objects.OfType<DoubleLeaf>().Sum(x =>
@@ -524,7 +524,7 @@ namespace Canvas.UiTools
                 double totalArea = 0;
                 x.LeafWindows.ForEach(leaf =>
                 {
-                    double area = (double)leaf.ActualWidth * (double)leaf.ActualHeight * 0.001 * 0.001;
+                    double area = leaf.ActualWidth * leaf.ActualHeight * 0.001 * 0.001;
                     totalArea += area >= leafWindowMinArea ? area : leafWindowMinArea;
                 });
 
@@ -535,7 +535,7 @@ namespace Canvas.UiTools
                 double totalArea = 0;
                 x.ScreenLeafs.ForEach(leaf =>
                 {
-                    double area = (double)leaf.ActualWidth * (double)leaf.ActualHeight * 0.001 * 0.001;
+                    double area = leaf.ActualWidth * leaf.ActualHeight * 0.001 * 0.001;
                     totalArea += area >= screenLeafMinArea ? area : screenLeafMinArea;
                 });
 
@@ -543,22 +543,22 @@ namespace Canvas.UiTools
             }));
             compiler.Produce("推拉窗面积", model.ActiveLayer.Objects.OfType<Sash>().Sum(x =>
             {
-                return (double)x.ActualWidth * (double)x.ActualHeight * 0.001 * 0.001;
+                return x.ActualWidth * x.ActualHeight * 0.001 * 0.001;
             }));
 
             compiler.Produce("固玻面积", model.ActiveLayer.Objects.OfType<Glass>().Sum(x =>
             {
-                double area = (double)x.ActualWidth * (double)x.ActualHeight * 0.001 * 0.001;
+                double area = x.ActualWidth * x.ActualHeight * 0.001 * 0.001;
                 return area >= fixedGlassMinArea ? area : fixedGlassMinArea;
             }));
             compiler.Produce("金钢网面积", model.ActiveLayer.Objects.OfType<FlyScreen>().Sum(x =>
             {
-                return (double)x.ActualWidth * (double)x.ActualHeight * 0.001 * 0.001;
+                return x.ActualWidth * x.ActualHeight * 0.001 * 0.001;
             }));
             // Both spellings get the same value, so a script expression can use either name.
             compiler.Produce("金刚网面积", model.ActiveLayer.Objects.OfType<FlyScreen>().Sum(x =>
             {
-                return (double)x.ActualWidth * (double)x.ActualHeight * 0.001 * 0.001;
+                return x.ActualWidth * x.ActualHeight * 0.001 * 0.001;
             }));
             double flipLength = model.ActiveLayer.Objects.OfType<Flip>().Sum(fp => fp.Bars.Sum(b => b.ActualLength));
             compiler.Produce("转换框长度", flipLength);
