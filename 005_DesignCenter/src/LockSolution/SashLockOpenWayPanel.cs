@@ -180,7 +180,7 @@ namespace DesignCenter.LockSolution
 					};
 					if (this.selectedProductSeriesData != null)
 					{
-						g.SashSettingData.category_id = new int?(this.selectedProductSeriesData.id);
+						g.SashSettingData.category_id = this.selectedProductSeriesData.id;
 					}
 					list.Add(g.SashSettingData);
 				}

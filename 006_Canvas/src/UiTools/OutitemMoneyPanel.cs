@@ -230,7 +230,7 @@ namespace Canvas.UiTools
                 {
                     m_allMoneys = m_allMoneys.Where(m => m.money != 0).ToList();
                 }
-                return (object)m_allMoneys;
+                return m_allMoneys;
             }
         }
         public async void LoadOutitemMoney(IEnumerable<OutitemMoneyData> moneyList)

@@ -239,7 +239,7 @@ namespace Canvas.UiTools
                         leaf.Active = true;
                         // The new sash gets the next number after the highest in use, with null
                         // counted as 0. With active 1 and 2 the new one gets 3.
-                        leaf.ActiveNumber = new int?(this.currentLeafWindows.Max<LeafWindow>(o => o.ActiveNumber ?? 0) + 1);
+                        leaf.ActiveNumber = this.currentLeafWindows.Max<LeafWindow>(o => o.ActiveNumber ?? 0) + 1;
                     }
                     else
                     {
