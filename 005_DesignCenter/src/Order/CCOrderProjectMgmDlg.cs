@@ -144,21 +144,21 @@ namespace DesignCenter.Order
                 // same tab key and pass the same order list.
                 if (CydeTo.Program.CurrentUserEntity.Parameters.cc_useNewOptimizer)
                 {
-                    string reqquestCode = string.Join(",", orderList.ConvertAll(o => o.id));
+                    string requestCode = string.Join(",", orderList.ConvertAll(o => o.id));
                     // The tab key is built from the joined order ids, for example "opt_12,15".
                     // Requesting the same set again gives the same key as the earlier tab.
-                    ModuleTagObject o_3 = new ModuleTagObject(string.Format("opt_{0}", reqquestCode), typeof(DesignCenter.OptimizerNew.OptimizeBomDlg));
-                    Program.MainWindow.ModulesNavigator.OpenModule(o_3, "");
-                    DesignCenter.OptimizerNew.OptimizeBomDlg dlg = o_3.Module as DesignCenter.OptimizerNew.OptimizeBomDlg;
+                    ModuleTagObject moduleTag = new ModuleTagObject(string.Format("opt_{0}", requestCode), typeof(DesignCenter.OptimizerNew.OptimizeBomDlg));
+                    Program.MainWindow.ModulesNavigator.OpenModule(moduleTag, "");
+                    DesignCenter.OptimizerNew.OptimizeBomDlg dlg = moduleTag.Module as DesignCenter.OptimizerNew.OptimizeBomDlg;
                     if (dlg != null)
                         dlg.SetRequestOrders(orderList);
                 }
                 else
                 {
-                    string reqquestCode = string.Join(",", orderList.ConvertAll(o => o.id));
-                    ModuleTagObject o_3 = new ModuleTagObject(string.Format("opt_{0}", reqquestCode), typeof(DesignCenter.Optimizer.OptimizeBomDlg));
-                    Program.MainWindow.ModulesNavigator.OpenModule(o_3, "");
-                    DesignCenter.Optimizer.OptimizeBomDlg dlg = o_3.Module as DesignCenter.Optimizer.OptimizeBomDlg;
+                    string requestCode = string.Join(",", orderList.ConvertAll(o => o.id));
+                    ModuleTagObject moduleTag = new ModuleTagObject(string.Format("opt_{0}", requestCode), typeof(DesignCenter.Optimizer.OptimizeBomDlg));
+                    Program.MainWindow.ModulesNavigator.OpenModule(moduleTag, "");
+                    DesignCenter.Optimizer.OptimizeBomDlg dlg = moduleTag.Module as DesignCenter.Optimizer.OptimizeBomDlg;
                     if (dlg != null)
                         dlg.SetRequestOrders(orderList);
                 }

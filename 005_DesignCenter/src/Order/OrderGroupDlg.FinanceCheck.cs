@@ -190,9 +190,9 @@ namespace DesignCenter.Order
                 var subCode = string.Join(",", orderIDs);
                 // The module key contains the comma-joined ids, so printing the same set of orders
                 // again uses the same key.
-                var mtag1 = new ModuleTagObject(string.Format("print_order_{0}", subCode), typeof (ReportWizard));
-                Program.MainWindow.ModulesNavigator.OpenModule(mtag1, "");
-                var wizard = mtag1.Module as ReportWizard;
+                var moduleTag = new ModuleTagObject(string.Format("print_order_{0}", subCode), typeof (ReportWizard));
+                Program.MainWindow.ModulesNavigator.OpenModule(moduleTag, "");
+                var wizard = moduleTag.Module as ReportWizard;
                 // Report data is set only when the opened module really is a ReportWizard.
                 if (wizard != null) wizard.SetReportData(list, "order", false, ReportType.Order);
                 }
@@ -226,9 +226,9 @@ namespace DesignCenter.Order
                 WaitHelper.StopWaiting();
                 var orderIDs = list.ConvertAll(o => o.id);
                 var subCode = string.Join(",", orderIDs);
-                var mtag1 = new ModuleTagObject(string.Format("print_order_{0}", subCode), typeof (ReportWizard));
-                Program.MainWindow.ModulesNavigator.OpenModule(mtag1, "");
-                var wizard = mtag1.Module as ReportWizard;
+                var moduleTag = new ModuleTagObject(string.Format("print_order_{0}", subCode), typeof (ReportWizard));
+                Program.MainWindow.ModulesNavigator.OpenModule(moduleTag, "");
+                var wizard = moduleTag.Module as ReportWizard;
                 if (wizard != null) wizard.SetReportData(list, "order", false, ReportType.Order);
                 }
             catch (OperationCanceledException)

@@ -25,11 +25,11 @@ namespace DesignCenter.OrderNavigator.CommonControl
 
         bool Select_CanBeginConfirm(DataTools.OrderData o)
         {
-            var b1 = !IfOrderSetProfileSolution(o);
+            var noSolution = !IfOrderSetProfileSolution(o);
             // An order passes this check when either dimension is non-zero; only when both are 0
             // does it fail.
-            var b2 = o.Width != 0 || o.Height != 0;
-            return b1 && b2 ;
+            var hasSize = o.Width != 0 || o.Height != 0;
+            return noSolution && hasSize ;
         }
 
         /// <summary>
