@@ -121,7 +121,7 @@ namespace DesignCenter.OrderNavigator.CommonControl
 
         private Task<List<OrderData>> GetSelectedOrders()
         {
-            return GetOrdersDataNewNew();
+            return GetSelectedGroupOrders();
         }
 
         private Task<bool> LoadOrdersAndMoneies(FinanceOrderGroup fog)

@@ -29,7 +29,7 @@ namespace DesignCenter.OrderNavigator.CommonControl
         /// Fetches the CC orders of every selected finance group in one request. With no group
         /// selected it returns an empty list without calling the server.
         /// </summary>
-        private async Task<List<CCOrderData>> GetOrdersDataNew()
+        private async Task<List<CCOrderData>> GetSelectedGroupCCOrders()
         {
             List<CCOrderData> list;
             List<CCOrderData> res = new List<CCOrderData>();
@@ -82,7 +82,7 @@ namespace DesignCenter.OrderNavigator.CommonControl
             return list;
         }
 
-        private async Task<List<OrderData>> GetOrdersDataNewNew()
+        private async Task<List<OrderData>> GetSelectedGroupOrders()
         {
             List<OrderData> list;
             List<OrderData> res = new List<OrderData>();
@@ -96,10 +96,10 @@ namespace DesignCenter.OrderNavigator.CommonControl
                     GridView gvOrder = (GridView) this.gvMain.GetVisibleDetailView(i);
                     for (int j = 0; j < gvOrder.RowCount; j++)
                     {
-                        OrderData data1 = gvOrder.GetRow(j) as OrderData;
-                        if ((data1 != null) && data1.isSelected)
+                        OrderData order = gvOrder.GetRow(j) as OrderData;
+                        if ((order != null) && order.isSelected)
                         {
-                            res.Add(data1);
+                            res.Add(order);
                         }
                     }
                 }
@@ -146,20 +146,20 @@ namespace DesignCenter.OrderNavigator.CommonControl
                     string url = "api/Orders/GetOrderListByFid?ids=" + q;
                     HttpResponseMessage response = await httpClient.GetAsync(url);
                     response.EnsureSuccessStatusCode();
-                    List<OrderData> res2 = await response.Content.ReadAsAsync<List<OrderData>>();
+                    List<OrderData> fetched = await response.Content.ReadAsAsync<List<OrderData>>();
                     if (Program.CurrentUserEntity.Parameters.cc_enableAssignOrder && Program.CurrentUserEntity.IsProxyFactory)
                     {
                         // For a proxy factory with order assignment enabled, orders whose
                         // order_style contains this marker are hidden.
-                        res2 = res2.Where<OrderData>(o => !o.order_style.Contains("准工厂")).ToList<OrderData>();
+                        fetched = fetched.Where<OrderData>(o => !o.order_style.Contains("准工厂")).ToList<OrderData>();
                     }
                     if (this.usecase == UsingCase.Productionmgmt)
                     {
                         // In production management, orders with check_status "no_pass" are
                         // dropped.
-                        res2 = res2.Where<OrderData>(o => o.check_status != "no_pass").ToList<OrderData>();
+                        fetched = fetched.Where<OrderData>(o => o.check_status != "no_pass").ToList<OrderData>();
                     }
-                    res2.ForEach(o => {
+                    fetched.ForEach(o => {
                         // Freshly fetched orders start out selected, unlike cached ones, which
                         // keep their own isSelected state.
                         o.isSelected = true;
@@ -167,12 +167,12 @@ namespace DesignCenter.OrderNavigator.CommonControl
                         // matches no requested group gets a null group.
                         o.FinanceOrderGroup = fs.FirstOrDefault<FinanceOrderGroup>(fg => (fg.id == o.finance_group_id));
                     });
-                    res.AddRange(res2);
+                    res.AddRange(fetched);
                     // Caches the fetched orders on each group, so a later call takes them from the
                     // cache instead of the server. A group that gets no orders back keeps an empty
                     // list and is fetched again next time.
                     fs.ForEach((n) => {
-                        n.Orders = (from o in res2
+                        n.Orders = (from o in fetched
                                     where o.finance_group_id == n.id
                                     select o).ToList();
                     });
@@ -207,24 +207,24 @@ namespace DesignCenter.OrderNavigator.CommonControl
                 string url = "api/Orders/GetOrderListByFid?ids=" + fog.id;
                 HttpResponseMessage res = await httpClient.GetAsync(url);
                 res.EnsureSuccessStatusCode();
-                List<OrderData> res2 = await res.Content.ReadAsAsync<List<OrderData>>();
+                List<OrderData> fetched = await res.Content.ReadAsAsync<List<OrderData>>();
                 if (Program.CurrentUserEntity.Parameters.cc_enableAssignOrder && Program.CurrentUserEntity.IsProxyFactory)
                 {
-                    res2 = (from o in res2
+                    fetched = (from o in fetched
                             where !o.order_style.Contains("准工厂")
                             select o).ToList<OrderData>();
                 }
                 if (this.usecase == UsingCase.Productionmgmt)
                 {
-                    res2 = (from o in res2
+                    fetched = (from o in fetched
                             where o.check_status != "no_pass"
                             select o).ToList<OrderData>();
                 }
-                res2.ForEach(o => {
+                fetched.ForEach(o => {
                     o.isSelected = true;
                     o.FinanceOrderGroup = fog;
                 });
-                fog.Orders = res2;
+                fog.Orders = fetched;
             }
             // Runs after the using block, so it filters the list that was just stored in
             // fog.Orders.
@@ -278,9 +278,9 @@ namespace DesignCenter.OrderNavigator.CommonControl
                 string url = "api/Orders/GetOrderListByFid?ids=" + q;
                 HttpResponseMessage res = await httpClient.GetAsync(url);
                 res.EnsureSuccessStatusCode();
-                List<OrderData> res2 = await res.Content.ReadAsAsync<List<OrderData>>();
+                List<OrderData> fetched = await res.Content.ReadAsAsync<List<OrderData>>();
                 groups.ForEach(delegate (FinanceOrderGroup group) {
-                    group.Orders = (from o in res2
+                    group.Orders = (from o in fetched
                                     where o.finance_group_id == new int?(@group.id)
                                     select o).ToList<OrderData>();
                 });
