@@ -117,7 +117,7 @@ namespace DesignCenter.Order
                 };
                 // Each time a pending order is saved in the editor, it is added to this dialog's
                 // pending gallery.
-                dlg.OnSavePendingCompleted += new Action<CCOrderData>(OnPendingSaved);
+                dlg.OnSavePendingCompleted += OnPendingSaved;
             }
         }
         async void OnPendingSaved(CCOrderData o)

@@ -233,7 +233,7 @@ namespace DesignCenter.Order
             {
                 // Each chosen design is passed to ImportDesign. The handler lives only as long as
                 // the dialog, which is disposed on return.
-                dlg.OnDesignImported += new Action<DesignData>(this.ImportDesign);
+                dlg.OnDesignImported += this.ImportDesign;
                 dlg.ShowDialog();
             }
         }

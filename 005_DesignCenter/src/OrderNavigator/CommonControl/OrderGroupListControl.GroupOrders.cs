@@ -130,7 +130,7 @@ namespace DesignCenter.OrderNavigator.CommonControl
             {
                 if (this.showOrderType != "M,C")
                 {
-                    res = res.Where<OrderData>(new Func<OrderData, bool>(this.handleCCOrder)).ToList<OrderData>();
+                    res = res.Where<OrderData>(this.handleCCOrder).ToList<OrderData>();
                 }
                 list = res;
             }
@@ -181,7 +181,7 @@ namespace DesignCenter.OrderNavigator.CommonControl
                 // group came from the cache, it is applied in the branch above.
                 if (this.showOrderType != "M,C")
                 {
-                    res = res.Where<OrderData>(new Func<OrderData, bool>(this.handleCCOrder)).ToList<OrderData>();
+                    res = res.Where<OrderData>(this.handleCCOrder).ToList<OrderData>();
                 }
                 }
                 finally
