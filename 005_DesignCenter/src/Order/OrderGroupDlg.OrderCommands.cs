@@ -196,8 +196,8 @@ namespace DesignCenter.Order
             {
                 // When nothing is checked, every pending order in the first group is printed
                 // instead.
-                GalleryItemCollection apo_items = this.gallery_pending.Gallery.Groups[0].Items;
-                orders_list = apo_items.Where(x => x.Tag is CydeTo.DataTools.CCOrderData).Select(x => x.Tag as CydeTo.DataTools.CCOrderData).ToList();
+                GalleryItemCollection pendingItems = this.gallery_pending.Gallery.Groups[0].Items;
+                orders_list = pendingItems.Where(x => x.Tag is CydeTo.DataTools.CCOrderData).Select(x => x.Tag as CydeTo.DataTools.CCOrderData).ToList();
             }
             if (orders_list.Count == 0)
             { return; }

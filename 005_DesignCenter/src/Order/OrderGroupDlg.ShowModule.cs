@@ -165,8 +165,8 @@ namespace DesignCenter.Order
                 {
                     using (var http = CydeTo.MyHttpClient.GetHttpClient())
                     {
-                        var costraint = "api/Orders/GetFogInfoById/" + CurrentGroup.id;
-                        var response = await http.GetAsync(costraint);
+                        var url = "api/Orders/GetFogInfoById/" + CurrentGroup.id;
+                        var response = await http.GetAsync(url);
                         response.EnsureSuccessStatusCode(); // Throw if not a success code.
                         var group = await response.Content.ReadAsAsync<CydeTo.DataTools.FinanceOrderGroup>();
 
