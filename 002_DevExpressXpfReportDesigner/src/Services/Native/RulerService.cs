@@ -176,8 +176,9 @@ namespace DevExpress.Xpf.ReportDesigner.Services.Native {
         }
 
         /// <summary>
-        /// Right and bottom are stored as distances from the left and top edges rather than margin
-        /// widths. The value is also saved as the baseline for margin dragging.
+        /// Right and bottom are stored as margin widths, the page's size less the margin lines'
+        /// offsets from the left and top edges. The value is also saved as the baseline for margin
+        /// dragging.
         /// </summary>
         void UpdateMargins() {
             double left = DesignProperties.GetLeftMarginOffset(PageContent);
