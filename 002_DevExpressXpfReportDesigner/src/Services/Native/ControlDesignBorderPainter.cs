@@ -76,7 +76,7 @@ namespace DevExpress.Xpf.ReportDesigner.Services.Native
                 };
 
                 // A high z-index keeps borders above the other children of the container.
-                Panel.SetZIndex(borderControl, 99);
+                Panel.SetZIndex(borderControl, PageContentProvider.DesignBorderControlZIndex);
                 DrawingContainer.Children.Add(borderControl);
                 paintedBorders.Add(targetControl, borderControl);
 

@@ -86,7 +86,7 @@ namespace DevExpress.Xpf.ReportDesigner.Services.Native {
                     RenderTransform = new TranslateTransform { X = position.X - 2, Y = position.Y - 2 }
                 };
                 // Z-index 100 keeps frames above the report controls in the same container.
-                Panel.SetZIndex(selectionControl, 100);
+                Panel.SetZIndex(selectionControl, PageContentProvider.SelectionControlZIndex);
                 drawingContainer.Children.Add(selectionControl);
                 activeSelections.Add(target, selectionControl);
             }, drawingContainer);

@@ -112,7 +112,7 @@ namespace DevExpress.Xpf.ReportDesigner.Services.Native {
             smartTagControl.SmartTagPressed += SmartTagPressed;
             drawingContainer.Children.Add(smartTagControl);
             // The high Z index keeps the tag above the report controls drawn on the same canvas.
-            smartTagControl.SetValue(Panel.ZIndexProperty, 101);
+            smartTagControl.SetValue(Panel.ZIndexProperty, PageContentProvider.SmartTagControlZIndex);
         }
 
         /// <summary>
