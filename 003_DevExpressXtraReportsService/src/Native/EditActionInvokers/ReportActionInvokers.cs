@@ -47,8 +47,8 @@ namespace DevExpress.XtraReports.Service.Native.EditActionInvokers {
 
     class ChangeFontActionInvoker : EditActionBaseInvoker<ChangeFontAction> {
         static float CalculateFontSize(float specifiedFontSize, GraphicsUnit unit) {
-            float sizeInHundrethsOfInch = GraphicsUnitConverter.Convert(specifiedFontSize, 96f, 300f);
-            return GraphicsUnitConverter.Convert(sizeInHundrethsOfInch, GraphicsUnit.Document, unit);
+            float sizeInDocumentUnits = GraphicsUnitConverter.Convert(specifiedFontSize, FromDpi, 300f);
+            return GraphicsUnitConverter.Convert(sizeInDocumentUnits, GraphicsUnit.Document, unit);
         }
 
         protected override void ControlInvoke(XRControl control, ChangeFontAction editAction) {
