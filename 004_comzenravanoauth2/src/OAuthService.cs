@@ -144,8 +144,7 @@ namespace com.zenravan.oauth2
             {
                 app.Append("domain_id", domainId);
             }
-            var qs = app;
-            return GetAsync<DomainUserRole>("/api/user/role", qs);
+            return GetAsync<DomainUserRole>("/api/user/role", app);
         }
 
         public Task<DomainUserPermission> GetDomainUserPermissions(string accessToken, string domainId = null)
@@ -155,8 +154,7 @@ namespace com.zenravan.oauth2
             {
                 app.Append("domain_id", domainId);
             }
-            var qs = app;
-            return GetAsync<DomainUserPermission>("/api/user/permission", qs);
+            return GetAsync<DomainUserPermission>("/api/user/permission", app);
         }
 
         public Task<DomainUserRole> GetDomainUserRoles(string accessToken, string domainId = null)
@@ -166,8 +164,7 @@ namespace com.zenravan.oauth2
             {
                 app.Append("domain_id", domainId);
             }
-            var qs = app;
-            return GetAsync<DomainUserRole>("/api/user/rolePermission", qs);
+            return GetAsync<DomainUserRole>("/api/user/rolePermission", app);
         }
 
         public Task<SetRoleResult> SetUserRole(string accessToken, string userId, string roleName, string domainId = null)
