@@ -137,34 +137,34 @@ namespace com.zenravan.oauth2
 
         public Task<DomainUserRole> GetDomainUserRole(string accessToken, string domainId)
         {
-            var app = GetAccessToken(accessToken);
+            var param = GetAccessToken(accessToken);
             // With no domain id the service is asked without one, leaving the choice of domain to
             // it.
             if (!string.IsNullOrEmpty(domainId))
             {
-                app.Append("domain_id", domainId);
+                param.Append("domain_id", domainId);
             }
-            return GetAsync<DomainUserRole>("/api/user/role", app);
+            return GetAsync<DomainUserRole>("/api/user/role", param);
         }
 
         public Task<DomainUserPermission> GetDomainUserPermissions(string accessToken, string domainId = null)
         {
-            var app = GetAccessToken(accessToken);
+            var param = GetAccessToken(accessToken);
             if (!string.IsNullOrEmpty(domainId))
             {
-                app.Append("domain_id", domainId);
+                param.Append("domain_id", domainId);
             }
-            return GetAsync<DomainUserPermission>("/api/user/permission", app);
+            return GetAsync<DomainUserPermission>("/api/user/permission", param);
         }
 
         public Task<DomainUserRole> GetDomainUserRoles(string accessToken, string domainId = null)
         {
-            var app = GetAccessToken(accessToken);
+            var param = GetAccessToken(accessToken);
             if (!string.IsNullOrEmpty(domainId))
             {
-                app.Append("domain_id", domainId);
+                param.Append("domain_id", domainId);
             }
-            return GetAsync<DomainUserRole>("/api/user/rolePermission", app);
+            return GetAsync<DomainUserRole>("/api/user/rolePermission", param);
         }
 
         public Task<SetRoleResult> SetUserRole(string accessToken, string userId, string roleName, string domainId = null)
@@ -179,14 +179,14 @@ namespace com.zenravan.oauth2
                 throw new ArgumentNullException("roleName");
             }
 
-            var app = GetAccessToken(accessToken);
-            app.Append("user_id", userId);
-            app.Append("role_name", roleName);
+            var param = GetAccessToken(accessToken);
+            param.Append("user_id", userId);
+            param.Append("role_name", roleName);
             if (!string.IsNullOrEmpty(domainId))
             {
-                app.Append("domain_id", domainId);
+                param.Append("domain_id", domainId);
             }
-            return PostAsync<SetRoleResult>("/api/user/role", app);
+            return PostAsync<SetRoleResult>("/api/user/role", param);
         }
 
         public Task<User> RegisterUser(string accessToken, string phone, string password)
