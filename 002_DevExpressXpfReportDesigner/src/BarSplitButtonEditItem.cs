@@ -17,7 +17,7 @@ namespace DevExpress.Xpf.ReportDesigner {
 
 		[TypeConverter(typeof(ObjectConverter))]
 		public object EditValue {
-			get { return (object)GetValue(EditValueProperty); }
+			get { return GetValue(EditValueProperty); }
 			set { SetValue(EditValueProperty, value); }
 		}
 		static BarSplitButtonEditItem() {

@@ -43,7 +43,7 @@ namespace DevExpress.Xpf.ReportDesigner.Services.Native
 		public void StartResizing(MarginsResizer marginsResizer) {
 			resizeXChange = 0d;
 			marginChange = 0d;
-			var topLeft = (Point)marginsResizer.TranslatePoint(
+			var topLeft = marginsResizer.TranslatePoint(
 				new Point(Math.Floor(marginsResizer.Width/2), 0d), TopLevelVisual);
 			resizeXStart = topLeft.X;
 			y = topLeft.Y;
