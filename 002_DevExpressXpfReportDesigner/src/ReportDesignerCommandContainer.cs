@@ -707,8 +707,7 @@ namespace DevExpress.Xpf.ReportDesigner {
             var pageData = new PageData(pageMargins, viewModel.PageSettings.PaperKind, PageContent.GetLandscape());
             XpfWatermark watermark = new XpfWatermark();
             watermark.CopyFrom(viewModel.Watermark);
-            Window parentWindow = null;
-            parentWindow = DesignServices.Resolve<IDialogService>().GetParentWindow();
+            Window parentWindow = DesignServices.Resolve<IDialogService>().GetParentWindow();
             DesignServices.Resolve<IWatermarkService>().Edit(parentWindow, viewModel.PageSettings, viewModel.PageCount, watermark);
         }
         protected virtual bool CanEditWatermark(object parameter) {
