@@ -47,7 +47,7 @@ namespace EWDRAWLib
         public void add_Click(_DAdrawEvents_ClickEventHandler handler)
         {
             _DAdrawEvents_SinkHelper helper;
-            int num;
+            int cookie;
             // Locks on the provider instance so that adds and removes on different threads never
             // see the list and the connection point out of step.
             Monitor.Enter(this);
@@ -60,12 +60,12 @@ namespace EWDRAWLib
                 // A new helper per handler, even for the same event, ties each cookie to exactly
                 // one delegate, so a remove can unadvise just that one.
                 helper = new _DAdrawEvents_SinkHelper();
-                num = 0;
+                cookie = 0;
                 // If Advise throws, the helper never reaches the list, so there is nothing left to
                 // unadvise.
-                this.m_ConnectionPoint.Advise(helper, out num);
+                this.m_ConnectionPoint.Advise(helper, out cookie);
                 // The cookie returned by Advise is the only way to detach this sink again.
-                helper.m_dwCookie = num;
+                helper.m_dwCookie = cookie;
                 helper.m_ClickDelegate = handler;
                 // A helper is added only after a successful Advise, so every helper in the list
                 // holds a cookie from this connection point.
@@ -86,7 +86,7 @@ namespace EWDRAWLib
         public void add_DblClick(_DAdrawEvents_DblClickEventHandler handler)
         {
             _DAdrawEvents_SinkHelper helper;
-            int num;
+            int cookie;
             Monitor.Enter(this);
             try
             {
@@ -95,9 +95,9 @@ namespace EWDRAWLib
                     this.Init();
                 }
                 helper = new _DAdrawEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_DblClickDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -114,7 +114,7 @@ namespace EWDRAWLib
         public void add_MouseMove(_DAdrawEvents_MouseMoveEventHandler handler)
         {
             _DAdrawEvents_SinkHelper helper;
-            int num;
+            int cookie;
             Monitor.Enter(this);
             try
             {
@@ -123,9 +123,9 @@ namespace EWDRAWLib
                     this.Init();
                 }
                 helper = new _DAdrawEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_MouseMoveDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -142,7 +142,7 @@ namespace EWDRAWLib
         public void add_MouseDown(_DAdrawEvents_MouseDownEventHandler handler)
         {
             _DAdrawEvents_SinkHelper helper;
-            int num;
+            int cookie;
             Monitor.Enter(this);
             try
             {
@@ -151,9 +151,9 @@ namespace EWDRAWLib
                     this.Init();
                 }
                 helper = new _DAdrawEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_MouseDownDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -169,7 +169,7 @@ namespace EWDRAWLib
         public void add_MouseUp(_DAdrawEvents_MouseUpEventHandler handler)
         {
             _DAdrawEvents_SinkHelper helper;
-            int num;
+            int cookie;
             Monitor.Enter(this);
             try
             {
@@ -178,9 +178,9 @@ namespace EWDRAWLib
                     this.Init();
                 }
                 helper = new _DAdrawEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_MouseUpDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -196,7 +196,7 @@ namespace EWDRAWLib
         public void add_KeyDown(_DAdrawEvents_KeyDownEventHandler handler)
         {
             _DAdrawEvents_SinkHelper helper;
-            int num;
+            int cookie;
             Monitor.Enter(this);
             try
             {
@@ -205,9 +205,9 @@ namespace EWDRAWLib
                     this.Init();
                 }
                 helper = new _DAdrawEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_KeyDownDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -223,7 +223,7 @@ namespace EWDRAWLib
         public void add_KeyUp(_DAdrawEvents_KeyUpEventHandler handler)
         {
             _DAdrawEvents_SinkHelper helper;
-            int num;
+            int cookie;
             Monitor.Enter(this);
             try
             {
@@ -232,9 +232,9 @@ namespace EWDRAWLib
                     this.Init();
                 }
                 helper = new _DAdrawEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_KeyUpDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -251,7 +251,7 @@ namespace EWDRAWLib
         public void add_GetProcInfo(_DAdrawEvents_GetProcInfoEventHandler handler)
         {
             _DAdrawEvents_SinkHelper helper;
-            int num;
+            int cookie;
             Monitor.Enter(this);
             try
             {
@@ -260,9 +260,9 @@ namespace EWDRAWLib
                     this.Init();
                 }
                 helper = new _DAdrawEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_GetProcInfoDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -279,7 +279,7 @@ namespace EWDRAWLib
         public void add_ViewMouseMove(_DAdrawEvents_ViewMouseMoveEventHandler handler)
         {
             _DAdrawEvents_SinkHelper helper;
-            int num;
+            int cookie;
             Monitor.Enter(this);
             try
             {
@@ -288,9 +288,9 @@ namespace EWDRAWLib
                     this.Init();
                 }
                 helper = new _DAdrawEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_ViewMouseMoveDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -307,7 +307,7 @@ namespace EWDRAWLib
         public void add_ViewMouseDown(_DAdrawEvents_ViewMouseDownEventHandler handler)
         {
             _DAdrawEvents_SinkHelper helper;
-            int num;
+            int cookie;
             Monitor.Enter(this);
             try
             {
@@ -316,9 +316,9 @@ namespace EWDRAWLib
                     this.Init();
                 }
                 helper = new _DAdrawEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_ViewMouseDownDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -335,7 +335,7 @@ namespace EWDRAWLib
         public void add_ViewMouseUp(_DAdrawEvents_ViewMouseUpEventHandler handler)
         {
             _DAdrawEvents_SinkHelper helper;
-            int num;
+            int cookie;
             Monitor.Enter(this);
             try
             {
@@ -344,9 +344,9 @@ namespace EWDRAWLib
                     this.Init();
                 }
                 helper = new _DAdrawEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_ViewMouseUpDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -363,7 +363,7 @@ namespace EWDRAWLib
         public void add_AfterInit(_DAdrawEvents_AfterInitEventHandler handler)
         {
             _DAdrawEvents_SinkHelper helper;
-            int num;
+            int cookie;
             Monitor.Enter(this);
             try
             {
@@ -372,9 +372,9 @@ namespace EWDRAWLib
                     this.Init();
                 }
                 helper = new _DAdrawEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_AfterInitDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -391,7 +391,7 @@ namespace EWDRAWLib
         public void add_ViewKeyUp(_DAdrawEvents_ViewKeyUpEventHandler handler)
         {
             _DAdrawEvents_SinkHelper helper;
-            int num;
+            int cookie;
             Monitor.Enter(this);
             try
             {
@@ -400,9 +400,9 @@ namespace EWDRAWLib
                     this.Init();
                 }
                 helper = new _DAdrawEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_ViewKeyUpDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -419,7 +419,7 @@ namespace EWDRAWLib
         public void add_ViewKeyDown(_DAdrawEvents_ViewKeyDownEventHandler handler)
         {
             _DAdrawEvents_SinkHelper helper;
-            int num;
+            int cookie;
             Monitor.Enter(this);
             try
             {
@@ -428,9 +428,9 @@ namespace EWDRAWLib
                     this.Init();
                 }
                 helper = new _DAdrawEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_ViewKeyDownDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -447,7 +447,7 @@ namespace EWDRAWLib
         public void add_MouseDownOver(_DAdrawEvents_MouseDownOverEventHandler handler)
         {
             _DAdrawEvents_SinkHelper helper;
-            int num;
+            int cookie;
             Monitor.Enter(this);
             try
             {
@@ -456,9 +456,9 @@ namespace EWDRAWLib
                     this.Init();
                 }
                 helper = new _DAdrawEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_MouseDownOverDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -486,8 +486,8 @@ namespace EWDRAWLib
         /// </summary>
         public void remove_Click(_DAdrawEvents_ClickEventHandler handler)
         {
-            int num;
-            int num2;
+            int count;
+            int index;
             _DAdrawEvents_SinkHelper helper;
             Monitor.Enter(this);
             try
@@ -496,23 +496,23 @@ namespace EWDRAWLib
                 // removed.
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    // num is the count before removal. It is reused below to tell whether this was
+                    // count is the size before removal. It is reused below to tell whether this was
                     // the last helper.
-                    num = this.m_aEventSinkHelpers.Count;
-                    num2 = 0;
-                    if (num2 < num)
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (index < count)
                     {
                         while (true)
                         {
-                            helper = (_DAdrawEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            helper = (_DAdrawEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                             // Delegate equality compares target and method, so a separately
                             // created delegate for the same method and target also matches.
                             if ((helper.m_ClickDelegate != null) && helper.m_ClickDelegate.Equals(handler))
                             {
                                 break;
                             }
-                            num2++;
-                            if (num2 >= num)
+                            index++;
+                            if (index >= count)
                             {
                                 // With no match, the list and the connection point are left
                                 // untouched.
@@ -521,13 +521,13 @@ namespace EWDRAWLib
                         }
                         // Only the first match is removed, so a handler added twice needs two
                         // removes.
-                        this.m_aEventSinkHelpers.RemoveAt(num2);
+                        this.m_aEventSinkHelpers.RemoveAt(index);
                         // Uses the stored cookie to tell the component to stop calling this sink.
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                        // For example, with num 1 the list is now empty and the connection point
-                        // is released. With num 3, two helpers remain and the connection point
+                        // For example, with count 1 the list is now empty and the connection point
+                        // is released. With count 3, two helpers remain and the connection point
                         // stays held.
-                        if (num <= 1)
+                        if (count <= 1)
                         {
                             // Drops the runtime's reference to the connection point so the
                             // component can let it go.
@@ -553,34 +553,34 @@ namespace EWDRAWLib
         /// </summary>
         public void remove_DblClick(_DAdrawEvents_DblClickEventHandler handler)
         {
-            int num;
-            int num2;
+            int count;
+            int index;
             _DAdrawEvents_SinkHelper helper;
             Monitor.Enter(this);
             try
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    num = this.m_aEventSinkHelpers.Count;
-                    num2 = 0;
-                    if (num2 < num)
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (index < count)
                     {
                         while (true)
                         {
-                            helper = (_DAdrawEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            helper = (_DAdrawEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                             if ((helper.m_DblClickDelegate != null) && helper.m_DblClickDelegate.Equals(handler))
                             {
                                 break;
                             }
-                            num2++;
-                            if (num2 >= num)
+                            index++;
+                            if (index >= count)
                             {
                                 return;
                             }
                         }
-                        this.m_aEventSinkHelpers.RemoveAt(num2);
+                        this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                        if (num <= 1)
+                        if (count <= 1)
                         {
                             Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
@@ -600,34 +600,34 @@ namespace EWDRAWLib
         /// </summary>
         public void remove_MouseMove(_DAdrawEvents_MouseMoveEventHandler handler)
         {
-            int num;
-            int num2;
+            int count;
+            int index;
             _DAdrawEvents_SinkHelper helper;
             Monitor.Enter(this);
             try
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    num = this.m_aEventSinkHelpers.Count;
-                    num2 = 0;
-                    if (num2 < num)
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (index < count)
                     {
                         while (true)
                         {
-                            helper = (_DAdrawEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            helper = (_DAdrawEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                             if ((helper.m_MouseMoveDelegate != null) && helper.m_MouseMoveDelegate.Equals(handler))
                             {
                                 break;
                             }
-                            num2++;
-                            if (num2 >= num)
+                            index++;
+                            if (index >= count)
                             {
                                 return;
                             }
                         }
-                        this.m_aEventSinkHelpers.RemoveAt(num2);
+                        this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                        if (num <= 1)
+                        if (count <= 1)
                         {
                             Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
@@ -647,34 +647,34 @@ namespace EWDRAWLib
         /// </summary>
         public void remove_MouseDown(_DAdrawEvents_MouseDownEventHandler handler)
         {
-            int num;
-            int num2;
+            int count;
+            int index;
             _DAdrawEvents_SinkHelper helper;
             Monitor.Enter(this);
             try
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    num = this.m_aEventSinkHelpers.Count;
-                    num2 = 0;
-                    if (num2 < num)
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (index < count)
                     {
                         while (true)
                         {
-                            helper = (_DAdrawEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            helper = (_DAdrawEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                             if ((helper.m_MouseDownDelegate != null) && helper.m_MouseDownDelegate.Equals(handler))
                             {
                                 break;
                             }
-                            num2++;
-                            if (num2 >= num)
+                            index++;
+                            if (index >= count)
                             {
                                 return;
                             }
                         }
-                        this.m_aEventSinkHelpers.RemoveAt(num2);
+                        this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                        if (num <= 1)
+                        if (count <= 1)
                         {
                             Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
@@ -694,34 +694,34 @@ namespace EWDRAWLib
         /// </summary>
         public void remove_MouseUp(_DAdrawEvents_MouseUpEventHandler handler)
         {
-            int num;
-            int num2;
+            int count;
+            int index;
             _DAdrawEvents_SinkHelper helper;
             Monitor.Enter(this);
             try
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    num = this.m_aEventSinkHelpers.Count;
-                    num2 = 0;
-                    if (num2 < num)
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (index < count)
                     {
                         while (true)
                         {
-                            helper = (_DAdrawEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            helper = (_DAdrawEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                             if ((helper.m_MouseUpDelegate != null) && helper.m_MouseUpDelegate.Equals(handler))
                             {
                                 break;
                             }
-                            num2++;
-                            if (num2 >= num)
+                            index++;
+                            if (index >= count)
                             {
                                 return;
                             }
                         }
-                        this.m_aEventSinkHelpers.RemoveAt(num2);
+                        this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                        if (num <= 1)
+                        if (count <= 1)
                         {
                             Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
@@ -741,34 +741,34 @@ namespace EWDRAWLib
         /// </summary>
         public void remove_KeyDown(_DAdrawEvents_KeyDownEventHandler handler)
         {
-            int num;
-            int num2;
+            int count;
+            int index;
             _DAdrawEvents_SinkHelper helper;
             Monitor.Enter(this);
             try
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    num = this.m_aEventSinkHelpers.Count;
-                    num2 = 0;
-                    if (num2 < num)
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (index < count)
                     {
                         while (true)
                         {
-                            helper = (_DAdrawEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            helper = (_DAdrawEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                             if ((helper.m_KeyDownDelegate != null) && helper.m_KeyDownDelegate.Equals(handler))
                             {
                                 break;
                             }
-                            num2++;
-                            if (num2 >= num)
+                            index++;
+                            if (index >= count)
                             {
                                 return;
                             }
                         }
-                        this.m_aEventSinkHelpers.RemoveAt(num2);
+                        this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                        if (num <= 1)
+                        if (count <= 1)
                         {
                             Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
@@ -788,34 +788,34 @@ namespace EWDRAWLib
         /// </summary>
         public void remove_KeyUp(_DAdrawEvents_KeyUpEventHandler handler)
         {
-            int num;
-            int num2;
+            int count;
+            int index;
             _DAdrawEvents_SinkHelper helper;
             Monitor.Enter(this);
             try
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    num = this.m_aEventSinkHelpers.Count;
-                    num2 = 0;
-                    if (num2 < num)
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (index < count)
                     {
                         while (true)
                         {
-                            helper = (_DAdrawEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            helper = (_DAdrawEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                             if ((helper.m_KeyUpDelegate != null) && helper.m_KeyUpDelegate.Equals(handler))
                             {
                                 break;
                             }
-                            num2++;
-                            if (num2 >= num)
+                            index++;
+                            if (index >= count)
                             {
                                 return;
                             }
                         }
-                        this.m_aEventSinkHelpers.RemoveAt(num2);
+                        this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                        if (num <= 1)
+                        if (count <= 1)
                         {
                             Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
@@ -835,34 +835,34 @@ namespace EWDRAWLib
         /// </summary>
         public void remove_GetProcInfo(_DAdrawEvents_GetProcInfoEventHandler handler)
         {
-            int num;
-            int num2;
+            int count;
+            int index;
             _DAdrawEvents_SinkHelper helper;
             Monitor.Enter(this);
             try
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    num = this.m_aEventSinkHelpers.Count;
-                    num2 = 0;
-                    if (num2 < num)
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (index < count)
                     {
                         while (true)
                         {
-                            helper = (_DAdrawEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            helper = (_DAdrawEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                             if ((helper.m_GetProcInfoDelegate != null) && helper.m_GetProcInfoDelegate.Equals(handler))
                             {
                                 break;
                             }
-                            num2++;
-                            if (num2 >= num)
+                            index++;
+                            if (index >= count)
                             {
                                 return;
                             }
                         }
-                        this.m_aEventSinkHelpers.RemoveAt(num2);
+                        this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                        if (num <= 1)
+                        if (count <= 1)
                         {
                             Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
@@ -882,34 +882,34 @@ namespace EWDRAWLib
         /// </summary>
         public void remove_ViewMouseMove(_DAdrawEvents_ViewMouseMoveEventHandler handler)
         {
-            int num;
-            int num2;
+            int count;
+            int index;
             _DAdrawEvents_SinkHelper helper;
             Monitor.Enter(this);
             try
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    num = this.m_aEventSinkHelpers.Count;
-                    num2 = 0;
-                    if (num2 < num)
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (index < count)
                     {
                         while (true)
                         {
-                            helper = (_DAdrawEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            helper = (_DAdrawEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                             if ((helper.m_ViewMouseMoveDelegate != null) && helper.m_ViewMouseMoveDelegate.Equals(handler))
                             {
                                 break;
                             }
-                            num2++;
-                            if (num2 >= num)
+                            index++;
+                            if (index >= count)
                             {
                                 return;
                             }
                         }
-                        this.m_aEventSinkHelpers.RemoveAt(num2);
+                        this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                        if (num <= 1)
+                        if (count <= 1)
                         {
                             Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
@@ -929,34 +929,34 @@ namespace EWDRAWLib
         /// </summary>
         public void remove_ViewMouseDown(_DAdrawEvents_ViewMouseDownEventHandler handler)
         {
-            int num;
-            int num2;
+            int count;
+            int index;
             _DAdrawEvents_SinkHelper helper;
             Monitor.Enter(this);
             try
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    num = this.m_aEventSinkHelpers.Count;
-                    num2 = 0;
-                    if (num2 < num)
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (index < count)
                     {
                         while (true)
                         {
-                            helper = (_DAdrawEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            helper = (_DAdrawEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                             if ((helper.m_ViewMouseDownDelegate != null) && helper.m_ViewMouseDownDelegate.Equals(handler))
                             {
                                 break;
                             }
-                            num2++;
-                            if (num2 >= num)
+                            index++;
+                            if (index >= count)
                             {
                                 return;
                             }
                         }
-                        this.m_aEventSinkHelpers.RemoveAt(num2);
+                        this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                        if (num <= 1)
+                        if (count <= 1)
                         {
                             Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
@@ -976,34 +976,34 @@ namespace EWDRAWLib
         /// </summary>
         public void remove_ViewMouseUp(_DAdrawEvents_ViewMouseUpEventHandler handler)
         {
-            int num;
-            int num2;
+            int count;
+            int index;
             _DAdrawEvents_SinkHelper helper;
             Monitor.Enter(this);
             try
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    num = this.m_aEventSinkHelpers.Count;
-                    num2 = 0;
-                    if (num2 < num)
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (index < count)
                     {
                         while (true)
                         {
-                            helper = (_DAdrawEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            helper = (_DAdrawEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                             if ((helper.m_ViewMouseUpDelegate != null) && helper.m_ViewMouseUpDelegate.Equals(handler))
                             {
                                 break;
                             }
-                            num2++;
-                            if (num2 >= num)
+                            index++;
+                            if (index >= count)
                             {
                                 return;
                             }
                         }
-                        this.m_aEventSinkHelpers.RemoveAt(num2);
+                        this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                        if (num <= 1)
+                        if (count <= 1)
                         {
                             Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
@@ -1023,34 +1023,34 @@ namespace EWDRAWLib
         /// </summary>
         public void remove_AfterInit(_DAdrawEvents_AfterInitEventHandler handler)
         {
-            int num;
-            int num2;
+            int count;
+            int index;
             _DAdrawEvents_SinkHelper helper;
             Monitor.Enter(this);
             try
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    num = this.m_aEventSinkHelpers.Count;
-                    num2 = 0;
-                    if (num2 < num)
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (index < count)
                     {
                         while (true)
                         {
-                            helper = (_DAdrawEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            helper = (_DAdrawEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                             if ((helper.m_AfterInitDelegate != null) && helper.m_AfterInitDelegate.Equals(handler))
                             {
                                 break;
                             }
-                            num2++;
-                            if (num2 >= num)
+                            index++;
+                            if (index >= count)
                             {
                                 return;
                             }
                         }
-                        this.m_aEventSinkHelpers.RemoveAt(num2);
+                        this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                        if (num <= 1)
+                        if (count <= 1)
                         {
                             Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
@@ -1070,34 +1070,34 @@ namespace EWDRAWLib
         /// </summary>
         public void remove_ViewKeyUp(_DAdrawEvents_ViewKeyUpEventHandler handler)
         {
-            int num;
-            int num2;
+            int count;
+            int index;
             _DAdrawEvents_SinkHelper helper;
             Monitor.Enter(this);
             try
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    num = this.m_aEventSinkHelpers.Count;
-                    num2 = 0;
-                    if (num2 < num)
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (index < count)
                     {
                         while (true)
                         {
-                            helper = (_DAdrawEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            helper = (_DAdrawEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                             if ((helper.m_ViewKeyUpDelegate != null) && helper.m_ViewKeyUpDelegate.Equals(handler))
                             {
                                 break;
                             }
-                            num2++;
-                            if (num2 >= num)
+                            index++;
+                            if (index >= count)
                             {
                                 return;
                             }
                         }
-                        this.m_aEventSinkHelpers.RemoveAt(num2);
+                        this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                        if (num <= 1)
+                        if (count <= 1)
                         {
                             Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
@@ -1117,34 +1117,34 @@ namespace EWDRAWLib
         /// </summary>
         public void remove_ViewKeyDown(_DAdrawEvents_ViewKeyDownEventHandler handler)
         {
-            int num;
-            int num2;
+            int count;
+            int index;
             _DAdrawEvents_SinkHelper helper;
             Monitor.Enter(this);
             try
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    num = this.m_aEventSinkHelpers.Count;
-                    num2 = 0;
-                    if (num2 < num)
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (index < count)
                     {
                         while (true)
                         {
-                            helper = (_DAdrawEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            helper = (_DAdrawEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                             if ((helper.m_ViewKeyDownDelegate != null) && helper.m_ViewKeyDownDelegate.Equals(handler))
                             {
                                 break;
                             }
-                            num2++;
-                            if (num2 >= num)
+                            index++;
+                            if (index >= count)
                             {
                                 return;
                             }
                         }
-                        this.m_aEventSinkHelpers.RemoveAt(num2);
+                        this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                        if (num <= 1)
+                        if (count <= 1)
                         {
                             Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
@@ -1164,34 +1164,34 @@ namespace EWDRAWLib
         /// </summary>
         public void remove_MouseDownOver(_DAdrawEvents_MouseDownOverEventHandler handler)
         {
-            int num;
-            int num2;
+            int count;
+            int index;
             _DAdrawEvents_SinkHelper helper;
             Monitor.Enter(this);
             try
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    num = this.m_aEventSinkHelpers.Count;
-                    num2 = 0;
-                    if (num2 < num)
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (index < count)
                     {
                         while (true)
                         {
-                            helper = (_DAdrawEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            helper = (_DAdrawEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                             if ((helper.m_MouseDownOverDelegate != null) && helper.m_MouseDownOverDelegate.Equals(handler))
                             {
                                 break;
                             }
-                            num2++;
-                            if (num2 >= num)
+                            index++;
+                            if (index >= count)
                             {
                                 return;
                             }
                         }
-                        this.m_aEventSinkHelpers.RemoveAt(num2);
+                        this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                        if (num <= 1)
+                        if (count <= 1)
                         {
                             Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
