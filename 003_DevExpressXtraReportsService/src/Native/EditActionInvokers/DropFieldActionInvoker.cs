@@ -81,39 +81,36 @@ namespace DevExpress.XtraReports.Service.Native.EditActionInvokers {
             control.HeightF = DefaultControlSize.Height;
             control.Name = ReportServiceHelper.MakeUniqueName(typeof(XRTable), report);
             control.LocationF = ConvertTo(new PointF(0f, dropFieldAction.Top), report.ReportUnit);
-            XRTable labeledTable = control;
 
             XRTableRow row = new XRTableRow();
             // The row and each cell are given names that are unique against the report and also
             // against the controls built so far. Those controls are not in the report yet, so
             // without this two new parts could get the same name.
-            row.Name = ReportServiceHelper.MakeUniqueName(typeof(XRTableRow), report, new XRControl[] { labeledTable });
-            XRTableRow labeledTableRow = row;
+            row.Name = ReportServiceHelper.MakeUniqueName(typeof(XRTableRow), report, new XRControl[] { control });
 
-            labeledTable.Rows.Add(labeledTableRow);
+            control.Rows.Add(row);
 
-            List<XRControl> dropControls = new List<XRControl>() { labeledTable, labeledTableRow };
+            List<XRControl> dropControls = new List<XRControl>() { control, row };
 
             List<XRTableCell> controlSettingsEditors = new List<XRTableCell>();
             foreach(FieldInfo cellFieldInfo in dropFieldAction.CellFieldInfos) {
                 SizeF cellSize = new SizeF(width / dropFieldAction.CellFieldInfos.Length, DefaultControlSize.Height);
                 XRTableCell cell = new XRTableCell();
                 cell.Name = ReportServiceHelper.MakeUniqueName(typeof(XRTableCell), report, dropControls.ToArray());
-                XRTableCell labeledTableCell = cell;
-                labeledTableCell.Text = labeledTableCell.Name;
-                labeledTableCell.SizeF = cellSize;
-                dropControls.Add(labeledTableCell);
+                cell.Text = cell.Name;
+                cell.SizeF = cellSize;
+                dropControls.Add(cell);
 
                 if(CanBindCellTo(cellFieldInfo.Specifics))
-                    ApplyBinding(labeledTableCell, cellFieldInfo.Binding, report, dataSourceFieldListService);
-                else labeledTableCell.Text = "Incompatible field type";
-                controlSettingsEditors.Add(labeledTableCell);
+                    ApplyBinding(cell, cellFieldInfo.Binding, report, dataSourceFieldListService);
+                else cell.Text = "Incompatible field type";
+                controlSettingsEditors.Add(cell);
             }
             // The cells are added together once all of them are built. The table is attached to
             // the parent only at the very end.
-            labeledTableRow.Cells.AddRange(controlSettingsEditors.ToArray());
-            labeledTable.Parent = parent;
-            labeledTable.BringToFront();
+            row.Cells.AddRange(controlSettingsEditors.ToArray());
+            control.Parent = parent;
+            control.BringToFront();
         }
         XRControl DropSimpleControl(XtraReport report, XRControl parent, PointF location, SizeF size, FieldInfo fieldInfo) {
             XRControl control = CreateSimpleControl(fieldInfo.Specifics);
