@@ -92,7 +92,7 @@ namespace DevExpress.XtraReports.Service.Native.EditActionInvokers {
 
             List<XRControl> dropControls = new List<XRControl>() { control, row };
 
-            List<XRTableCell> controlSettingsEditors = new List<XRTableCell>();
+            List<XRTableCell> cells = new List<XRTableCell>();
             foreach(FieldInfo cellFieldInfo in dropFieldAction.CellFieldInfos) {
                 SizeF cellSize = new SizeF(width / dropFieldAction.CellFieldInfos.Length, DefaultControlSize.Height);
                 XRTableCell cell = new XRTableCell();
@@ -104,11 +104,11 @@ namespace DevExpress.XtraReports.Service.Native.EditActionInvokers {
                 if(CanBindCellTo(cellFieldInfo.Specifics))
                     ApplyBinding(cell, cellFieldInfo.Binding, report, dataSourceFieldListService);
                 else cell.Text = "Incompatible field type";
-                controlSettingsEditors.Add(cell);
+                cells.Add(cell);
             }
             // The cells are added together once all of them are built. The table is attached to
             // the parent only at the very end.
-            row.Cells.AddRange(controlSettingsEditors.ToArray());
+            row.Cells.AddRange(cells.ToArray());
             control.Parent = parent;
             control.BringToFront();
         }
