@@ -251,18 +251,17 @@ namespace DevExpress.Xpf.ReportDesigner {
 			if(TextEditService.IsEditing) return getPropertyInEditingMode();
 			// A copy of the selection, so it can be cleared and refilled when a band is selected.
 			var controls = new List<NameDetailPathPair>(SelectionService.GetRealSelectionControls());
-			var selectedControls = controls;
 			var finder = DesignServices.Resolve<IFindControlService>();
 			// A single selected band is treated as the selection of all controls inside it, so
 			// font and colour values apply to its contents.
 			if(controls.Count == 1) {
 				var selectedControl = finder.Find(controls.First().Name, controls.First().DetailPath);
 				if(selectedControl != null && DesignProperties.GetBrickOwnerType(selectedControl) == BrickOwnerType.Band) {
-					selectedControls.Clear();
-					selectedControls.AddRange(finder.FindAllBandInnerControlInfo(selectedControl));
+					controls.Clear();
+					controls.AddRange(finder.FindAllBandInnerControlInfo(selectedControl));
 				}
 			}
-			foreach(var info in selectedControls) {
+			foreach(var info in controls) {
 				var control = finder.Find(info.Name, info.DetailPath);
 				if(control != null) {
 					if(!shouldIgnoreUnavailableTextEditing || DesignProperties.GetTextEditMode(control) != TextEditMode.Ignore)
@@ -282,16 +281,15 @@ namespace DevExpress.Xpf.ReportDesigner {
 				return;
 			}
 			var controls = new List<NameDetailPathPair>(SelectionService.GetRealSelectionControls());
-			var selectedControls = controls;
 			var finder = DesignServices.Resolve<IFindControlService>();
 			if(controls.Count == 1) {
 				var selectedControl = finder.Find(controls.First().Name, controls.First().DetailPath);
 				if(selectedControl != null && DesignProperties.GetBrickOwnerType(selectedControl) == BrickOwnerType.Band) {
-					selectedControls.Clear();
-					selectedControls.AddRange(finder.FindAllBandInnerControlInfo(selectedControl));
+					controls.Clear();
+					controls.AddRange(finder.FindAllBandInnerControlInfo(selectedControl));
 				}
 			}
-			foreach(var info in selectedControls) {
+			foreach(var info in controls) {
 				var control = finder.Find(info.Name, info.DetailPath);
 				if(control != null) {
 					setPropertyByControl(info, control);

@@ -40,8 +40,7 @@ namespace DevExpress.Xpf.ReportDesigner.Services.Native {
             // ActualWidth/ActualHeight only hold real values after layout.
             new OnLoadedScheduler().Schedule(() => {
                 var elements = new List<FrameworkElement>();
-                LayoutHelper.ForEachElement(pageContent, x => {
-                    var frameworkElement = x;
+                LayoutHelper.ForEachElement(pageContent, frameworkElement => {
                     if(frameworkElement != null && DesignProperties.GetAllowDesign(frameworkElement))
                         elements.Add(frameworkElement);
                 });
