@@ -50,7 +50,7 @@ namespace com.zenravan.oauth2
 
         public Task<AccessToken> GetClientCredentials()
         {
-            var queryString = new Dictionary<string, string> 
+            var param = new Dictionary<string, string> 
             {
                 {"client_id",_config.client_id},
                 {"client_secret",_config.client_secret},
@@ -58,12 +58,12 @@ namespace com.zenravan.oauth2
             };
 
             // Client credentials grant: only the app's id and secret are sent, no user.
-            return PostAsync<AccessToken>(authorization_url, queryString);
+            return PostAsync<AccessToken>(authorization_url, param);
         }
 
         public Task<AccessToken> AuthorizationCode(string code)
         {
-            var queryString = new Dictionary<string, string> 
+            var param = new Dictionary<string, string> 
             {
                 {"client_id",_config.client_id},
                 {"client_secret",_config.client_secret},
@@ -71,12 +71,12 @@ namespace com.zenravan.oauth2
                 {"redirect_uri",""},
                 {"code",code}
             };
-            return PostAsync<AccessToken>(authorization_url, queryString);
+            return PostAsync<AccessToken>(authorization_url, param);
         }
 
         public Task<AccessToken> Authorization(string username, string password)
         {
-            var queryString = new Dictionary<string, string> 
+            var param = new Dictionary<string, string> 
             {
                 {"client_id",_config.client_id},
                 {"client_secret",_config.client_secret},
@@ -84,7 +84,7 @@ namespace com.zenravan.oauth2
                 {"username",username},
                 {"password",password}
             };
-            return PostAsync<AccessToken>(authorization_url, queryString);
+            return PostAsync<AccessToken>(authorization_url, param);
         }
 
         public Task<AccessToken> AuthorizationByAdmin()
@@ -95,7 +95,7 @@ namespace com.zenravan.oauth2
 
         public Task<AccessToken> RefreshToken(string refreshToken)
         {
-            var queryString = new Dictionary<string, string> 
+            var param = new Dictionary<string, string> 
             {
                 {"client_id",_config.client_id},
                 {"client_secret",_config.client_secret},
@@ -103,7 +103,7 @@ namespace com.zenravan.oauth2
                 {"refresh_token",refreshToken}
             };
 
-            return PostAsync<AccessToken>(authorization_url, queryString);
+            return PostAsync<AccessToken>(authorization_url, param);
         }
 
         public Task<User> GetUser(string accessToken)
