@@ -235,9 +235,8 @@ namespace DevExpress.Xpf.ReportDesigner.Services.Native {
                     newLeftMargin += e.NewValue;
                     break;
                 case Side.Right:
-                    // The right value is an edge position measured from the left, so dragging
-                    // right (a positive value) must be subtracted to keep it consistent with
-                    // UpdateMargins.
+                    // The right value is the margin's width from the right edge, so dragging
+                    // right (a positive value) shrinks it and is subtracted, as in UpdateMargins.
                     newRightMargin -= e.NewValue;
                     break;
                 default:
