@@ -148,14 +148,14 @@ namespace CydeTo.Report
                 {
 
                     WaitHelper.StopWaiting();
-                    MessageBox.Show(string.Format(MessageInfo.SaveInfoError + ex.Message));
+                    MessageBox.Show(MessageInfo.SaveInfoError + ex.Message);
                 }
             }
             catch (Exception ex)
             {
 
                 WaitHelper.StopWaiting();
-                MessageBox.Show(string.Format(MessageInfo.SaveInfoError + ex.Message));
+                MessageBox.Show(MessageInfo.SaveInfoError + ex.Message);
             }
         }
 
