@@ -2,6 +2,7 @@ namespace DevExpress.XtraReports.Service.Native.Services.Domain {
     using System;
     using System.Collections.Concurrent;
     using System.Linq;
+    using System.ServiceModel;
     using DevExpress.DocumentServices.ServiceModel.DataContracts;
     using DevExpress.Utils;
     using DevExpress.XtraReports.UI;
@@ -22,7 +23,7 @@ namespace DevExpress.XtraReports.Service.Native.Services.Domain {
         }
         /// <summary>
         /// The action runs under the session's lock, so work on one session is serialized. An
-        /// unknown id still calls the action, with null.
+        /// unknown id raises a fault and the action does not run.
         /// </summary>
         public virtual T ProcessReport<T>(ReportSessionId reportId, Func<ReportDesignerSession, T> action) {
             ReportDesignerSession session = null;
@@ -31,7 +32,7 @@ namespace DevExpress.XtraReports.Service.Native.Services.Domain {
                     return action(session);
                 }
             } else {
-                return action(null);
+                throw new FaultException(ReportServiceMessages.NoReport);
             }
         }
         public virtual void Remove(ReportSessionId reportId) {
@@ -61,7 +62,7 @@ namespace DevExpress.XtraReports.Service.Native.Services.Domain {
     }
     public static class IReportSessionContainerServiceExtensions {
         /// <summary>
-        /// Wrapper for actions with no result; the action also receives null for an unknown id.
+        /// Wrapper for actions with no result; an unknown id raises the same fault.
         /// </summary>
         public static void ProcessReport(this IReportSessionContainerService service, ReportSessionId reportId, Action<ReportDesignerSession> action) {
             service.ProcessReport<object>(reportId, report => { action(report); return null; });
