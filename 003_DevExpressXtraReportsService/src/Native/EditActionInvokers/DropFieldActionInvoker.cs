@@ -62,9 +62,11 @@ namespace DevExpress.XtraReports.Service.Native.EditActionInvokers {
 
         protected override void ControlInvoke(XtraReport report, DropFieldAction editAction) {
             XRControl parent = report.FindControl(editAction.ParentName, false);
-            // A table drop needs a non-null parent, because DropTable reads the parent's bounds.
+            // A table drop reads the parent's bounds, so a parent name that matches no control
+            // drops nothing, as for the simple controls.
             if(editAction.FieldInfo.Specifics == TypeSpecifics.Table) {
-                DropTable(report, parent, editAction);
+                if(parent != null)
+                    DropTable(report, parent, editAction);
                 return;
             }
             DropSimpleControl(report, parent, new PointF(editAction.Left, editAction.Top), DefaultControlSize, editAction.FieldInfo);
