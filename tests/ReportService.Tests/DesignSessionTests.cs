@@ -1,11 +1,14 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.ServiceModel;
 using DevExpress.Data.Browsing.Design;
 using DevExpress.DocumentServices.ServiceModel.DataContracts;
 using DevExpress.DocumentServices.ServiceModel.DataContracts.Xpf.Designer;
 using DevExpress.XtraPrinting.XamlExport;
 using DevExpress.XtraReports.Service;
+using DevExpress.XtraReports.Service.Native.ServiceContainer;
+using DevExpress.XtraReports.Service.Native.Services.Domain;
 using DevExpress.XtraReports.UI;
 using Xunit;
 
@@ -86,6 +89,17 @@ namespace ReportService.Tests {
 
             XRControl dropped = service.Report.FindControl("detail", false).Controls.Single(c => c.Name != "total");
             Assert.IsType<XRPictureBox>(dropped);
+
+            // A table dropped on a parent name that matches no control drops nothing.
+            service.InvokeReportEditing(session, new EditActionBase[] { new DropFieldAction { ParentName = "none", FieldInfo = new FieldInfo { Specifics = TypeSpecifics.Table }, CellFieldInfos = new FieldInfo[0] } });
+            Assert.Equal(2, service.Report.FindControl("detail", false).Controls.Count);
+        }
+
+        [Fact]
+        public void AnUnknownSessionRaisesAFaultWithoutRunningTheAction() {
+            IReportSessionContainerService sessions = (IReportSessionContainerService)XRBootstrapper.CreateInitializedContainer().GetService(typeof(IReportSessionContainerService));
+
+            Assert.Throws<FaultException>(() => sessions.ProcessReport(new ReportSessionId("none"), session => session.ReportName));
         }
 
         [Fact]
