@@ -220,7 +220,7 @@ namespace DesignCenter.Order
 
             // The group status is compared with the enum's description text, not its name, because
             // order_status holds the description.
-            if (this.CurrentGroup.order_status == CydeTo.Extensions.EnumConvertorHelper.GetDescription(OrderStatus.DepartmentApprove, false))
+            if (this.CurrentGroup.order_status == CydeTo.Extensions.EnumConvertorHelper.GetDescription(OrderStatus.FinanceCheck, false))
             {
                 XtraMessageBox.Show("合同状态是财务审核，无法添加订单！", Program.Vendor);
                 return;
