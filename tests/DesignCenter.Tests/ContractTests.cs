@@ -267,6 +267,33 @@ public class ContractTests
     }
 
     [Fact]
+    public void AContractUnderFinanceReviewTakesNoDesignFromTheLibrary()
+    {
+        InMainWindow(async window =>
+        {
+            var created = await NewContract(window, 2);
+            Assert.True(await (Task<bool>)created.GetType().GetMethod("SaveFog", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(created, new object[] { false }));
+            // The server has put the contract under finance review: opened from the list, 图库下单 is refused.
+            await MyHttpClient.PutAsJsonAsync("api/FinanceOrderGroup/Putfinance_order_group/" + created.CurrentGroup.id, new { order_status = "财务审核" });
+            await OpenContract(window, created.CurrentGroup.GroupCode);
+            var contract = await Until(() => window.MdiChildren.OfType<OrderGroupDlg>().SingleOrDefault(c => c != created));
+            StartAsAUser.ClickToolBarItem(contract, "图库下单");
+            bool refused = false, library = false;
+            for (int i = 0; i < 100 && !refused && !library; i++)
+            {
+                await Task.Delay(100);
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is DesignLibraryDlg || f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    library |= f is DesignLibraryDlg;
+                    refused |= f.GetType().Name == "MessageBoxForm";
+                    f.BeginInvoke(new Action(f.Close));
+                }
+            }
+            Assert.True(refused && !library);
+        });
+    }
+
+    [Fact]
     public void AnOrderDeletedFromTheOrderListLeavesTheServerAndTheListKeepsTheOthers()
     {
         InMainWindow(async window =>
