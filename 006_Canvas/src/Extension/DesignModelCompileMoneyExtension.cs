@@ -42,7 +42,6 @@ namespace Canvas.Extension
 				compiler.Produce("连接件名称", "");
 				compiler.Produce("连接件编码", "");
 			}
-			compiler.Produce("连接件长度", lengths);
 			return CompileAndOutputMoneyData(compiler, mon, customerInfo, count, 0, frame.Guid, isEndUser);
 		}
 
