@@ -85,7 +85,8 @@ namespace Canvas.Extension
                     {
                         var color = fakeMullion.ProfileData.surface_color.GetDescription();
                         fakeMullion.ProfileData.color = color;
-                        fakeMullion.ProfileData.cc_profile_item.ForEach(p => p.color = color);
+                        if (fakeMullion.ProfileData.cc_profile_item != null)
+                            fakeMullion.ProfileData.cc_profile_item.ForEach(p => p.color = color);
                     }
                     else if (setting.ColorPosition == ApplyColorPosition.Inner)
                     {
