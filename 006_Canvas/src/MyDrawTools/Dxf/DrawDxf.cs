@@ -492,8 +492,11 @@ namespace Canvas.MyDrawTools.Dxf
         /// <param name="dxf"></param>
         public static void WriterDxfArc(FrameArc Arclist, DxfDocument dxf)
         {
-            // The centre goes through UnitPointToDxf, so it takes the same offset as the lines.
-            Arc LineRBToLB = new Arc { Center = UnitPointToDxf(new UnitPoint(Arclist.Center.X, Arclist.Center.Y)) };
+            // The centre goes through UnitPointToDxf, so it takes the same offset as the lines. The arc runs
+            // counter-clockwise from the top right corner to the top left one, as the frame draws it.
+            double start = Math.Atan2(Arclist.P2.Y - Arclist.Center.Y, Arclist.P2.X - Arclist.Center.X) * 180 / Math.PI;
+            Arc LineRBToLB = new Arc { Center = UnitPointToDxf(new UnitPoint(Arclist.Center.X, Arclist.Center.Y)),
+                Radius = Arclist.Radius, StartAngle = start, EndAngle = 180 - start };
 
             dxf.AddEntity(LineRBToLB);
         }
