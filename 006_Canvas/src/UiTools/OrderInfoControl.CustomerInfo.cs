@@ -66,7 +66,7 @@ namespace Canvas.UiTools
 								this.slue_customerName.Properties.DataSource = endUsers;
 								if (selected != null)
 								{
-									this.slue_customerName.EditValue = endUsers.FirstOrDefault((CCCustomerEndUser s) => s == selected);
+									this.slue_customerName.EditValue = endUsers.FirstOrDefault((CCCustomerEndUser s) => s.id == selected.id);
 								}
 							}
 						}
