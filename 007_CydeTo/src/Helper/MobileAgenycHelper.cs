@@ -35,8 +35,8 @@ namespace CydeTo.Helper
         public async Task<ResultJson<Token>> Authorization()
         {
             var param = new Dictionary<string, string>();
-            param["phone"] = "13800000000";
-            param["password"] = "YOUR_PASSWORD";
+            param["phone"] = Config.Config.Setting("opApiPhone", "13800000000");
+            param["password"] = Config.Config.Setting("opApiPassword", "YOUR_PASSWORD");
             var result = await PostAsync<ResultJson<Token>>(LoginURL, param);
             if (result != null && result.data != null)
             {
