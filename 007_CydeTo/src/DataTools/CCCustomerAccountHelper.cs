@@ -54,7 +54,7 @@ namespace CydeTo.DataTools
                 {
                     using (var httpClient = MyHttpClient.GetHttpClient(""))
                     {
-                        var httpRequest = "api/CCAddonCatelog/Getcc_addon_catelog";
+                        var httpRequest = "api/CCCustomerAccount/Getcc_customer_account";
                         var httpresponse = await httpClient.GetAsync(httpRequest);
                         httpresponse.EnsureSuccessStatusCode();
 
