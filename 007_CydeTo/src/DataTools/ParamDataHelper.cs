@@ -15,7 +15,7 @@ namespace CydeTo.DataTools
 
         /// <summary>
         /// Returns at once, raising OnLoadDataCompleted, when ParamData is non-null and no reload
-        /// is forced; otherwise awaits the ParamData loader.
+        /// is forced; otherwise awaits the ParamData loader, then raises it.
         /// </summary>
         public async Task LoadData(bool forceLoad = false)
         {
@@ -27,6 +27,7 @@ namespace CydeTo.DataTools
             }
 
             await DataLoaderFactory.Instance.GetLoader<ParamData>().Load(forceLoad);
+            if (this.OnLoadDataCompleted != null) { this.OnLoadDataCompleted(); }
         }
     }
 }
