@@ -38,9 +38,9 @@ namespace CydeTo.DataTools
             try
             {
                 var loader = DataLoaderFactory.Instance.GetLoader<ProfileSolutionItemRelationData>();
+                await loader.Load(forceLoad);
                 if (OnLoadDataCompleted != null)
                     OnLoadDataCompleted();
-                await loader.Load(forceLoad);
             }
             catch (Exception ex)
             {
