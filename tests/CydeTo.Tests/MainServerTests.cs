@@ -80,7 +80,11 @@ public class MainServerTests : IDisposable
         Answer("/api/CCProfileSolutionItem/Getcc_profile_solution_item", "[{\"id\":11,\"profile_solution_id\":1},{\"id\":12,\"profile_solution_id\":1}]");
         Answer("/" + ProfileSolutionItemRelationDataEP.ListApiUrl, "[{\"id\":5,\"base_item_id\":11,\"link_item_id\":12,\"offset_z\":\"12.5,3\"}]");
         await DataLoaderFactory.Instance.GetLoader<ProfileSolutionItemData>().Load(true);
-        await DataLoaderFactory.Instance.GetLoader<ProfileSolutionItemRelationData>().Load(true);
+        var manager = new ProfileSolutionItemRelationManager();
+        List<ProfileSolutionItemRelationData> loaded = null;
+        manager.OnLoadDataCompleted += () => loaded = ProfileSolutionItemRelationManager.ProfileSolutionItemRelations;
+        await manager.LoadData(true);
+        Assert.Same(ProfileSolutionItemRelationManager.ProfileSolutionItemRelations, loaded);
 
         var items = ProfileSolutionItemHelper.ProfileSolutionItemDatas;
         Assert.Equal(2, items.Count);
@@ -88,6 +92,21 @@ public class MainServerTests : IDisposable
         var existing = relations.Single(r => r.id == 5);
         Assert.Same(items[1], existing.cc_profile_solution_item_link);
         Assert.Equal(12.5, ProfileSolutionItemRelationManager.OffsetZ(new ProfileData { profile_solution_id = 11 }, new ProfileData { profile_solution_id = 12 }));
+    }
+
+    [Fact]
+    public async Task AccountsAndParametersLoadTheirOwnListsAndTellWhenTheyAreIn()
+    {
+        Answer("/api/CCCustomerAccount/Getcc_customer_account", "[{\"id\":1,\"customer_id\":3,\"balance\":50.0}]");
+        await new CCCustomerAccountHelper().LoadData(true);
+        Assert.Equal(50.0, CCCustomerAccountHelper.CCCustomerAccounts.Single().balance);
+
+        Answer("/api/Param/Getparam", "[{\"item\":\"1\"}]");
+        var parameters = new ParamDataHelper();
+        string item = null;
+        parameters.OnLoadDataCompleted += () => item = parameters.ParamData.Single().item;
+        await parameters.LoadData(true);
+        Assert.Equal("1", item);
     }
 
     [Fact]
