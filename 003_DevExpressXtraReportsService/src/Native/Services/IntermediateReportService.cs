@@ -124,11 +124,7 @@ namespace DevExpress.XtraReports.Service.Native.Services {
             return new CustomizeXamlElementsPropertiesWrapper(functionality, extensionsFactory).CustomizeXamlElementsPropertiesMethod;
         }
         T ProcessSession<T>(ReportSessionId reportId, System.Func<ReportDesignerSession, T> action) {
-            return sessionContainer.ProcessReport(reportId, session => {
-                if(session == null)
-                    throw new FaultException(ReportServiceMessages.NoReport);
-                return action(session);
-            });
+            return sessionContainer.ProcessReport(reportId, action);
         }
         #endregion
         #region design
