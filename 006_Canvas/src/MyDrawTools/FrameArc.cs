@@ -43,6 +43,14 @@ namespace Canvas.MyDrawTools
         }
 
         /// <summary>
+        /// 弧起点（右上角）相对圆心的角度，单位度；弧逆时针画到左上角（180 - StartAngle）
+        /// </summary>
+        public double StartAngle
+        {
+            get { var c = Center; return Math.Atan2(m_p2.Y - c.Y, m_p2.X - c.X) * 180 / Math.PI; }
+        }
+
+        /// <summary>
         /// 弧所在圆的圆心，在框的竖中线上
         /// </summary>
         public new UnitPoint Center
@@ -87,7 +95,7 @@ namespace Canvas.MyDrawTools
             // The arc springs from the two top corners; its outer and inner edges are a bar width apart.
             double r = Radius;
             var c = Center;
-            float start = (float)(Math.Atan2(m_p2.Y - c.Y, m_p2.X - c.X) * 180 / Math.PI);
+            float start = (float)StartAngle;
             float sweep = 180 - 2 * start;
             using (var pen = Selected ? (Pen)DrawUtils.SelectedPen.Clone() : canvas.CreatePen(Color, (float)Width))
             {

@@ -494,7 +494,7 @@ namespace Canvas.MyDrawTools.Dxf
         {
             // The centre goes through UnitPointToDxf, so it takes the same offset as the lines. The arc runs
             // counter-clockwise from the top right corner to the top left one, as the frame draws it.
-            double start = Math.Atan2(Arclist.P2.Y - Arclist.Center.Y, Arclist.P2.X - Arclist.Center.X) * 180 / Math.PI;
+            double start = Arclist.StartAngle;
             Arc LineRBToLB = new Arc { Center = UnitPointToDxf(new UnitPoint(Arclist.Center.X, Arclist.Center.Y)),
                 Radius = Arclist.Radius, StartAngle = start, EndAngle = 180 - start };
 
