@@ -137,8 +137,8 @@ namespace CydeTo.Report
                 ? BarItemVisibility.Always : BarItemVisibility.Never;
 
             // Reports that cannot be designed are shown at once, without the file and sub-report
-            // download steps below.
-            if (!reportObj.is_designable)
+            // download steps below; with no report, nothing is shown.
+            if (reportObj == null || !reportObj.is_designable)
             {
                 this.ShowReport(reportObj);
                 return;
