@@ -22,9 +22,9 @@ namespace CydeTo.Services.RalmeRelService
         /// </summary>
         public async Task<Result> GetLockWarehouseData(int page,string search)
         {
-            // Only the page number goes into the query; the search argument is never used, and
-            // ucenter_id and cid are fixed values.
-            var url = string.Format("{0}api/public/getMyColorCards?ucenter_id=1000&cid=2&page={1}", _baseUrl,page);
+            // The cards are the current user's, by page; the search argument is never used, and
+            // cid is a fixed value.
+            var url = string.Format("{0}api/public/getMyColorCards?ucenter_id={2}&cid=2&page={1}", _baseUrl,page, Program.CurrentUserEntity.User.ucenter_id);
             string response = GetResponse(url);
 
             // GetResponse returns an empty string on a non-success status, and Json.NET gives null
