@@ -32,7 +32,7 @@ public class StandInTests
         this.standIns = standIns;
         CydeTo.Program.CurrentUserEntity = new UserEntity
         {
-            User = new UserData { id = 1, username = "admin", password = "admin", ucenter_phone = "13800000001" },
+            User = new UserData { id = 1, username = "admin", password = "admin", ucenter_phone = "13800000001", ucenter_id = 1000 },
             Parameters = new ParameterData(),
         };
         Config.Instance.registerId = 7;
@@ -150,12 +150,15 @@ public class StandInTests
     }
 
     [Fact]
-    public async Task ColourCardsAreAskedByPage()
+    public async Task ColourCardsAreTheUsersAskedByPage()
     {
         var page = await new ThinkerLockService().GetLockWarehouseData(2, "");
         Assert.Equal("GET /api/public/getMyColorCards?ucenter_id=1000&cid=2&page=2", Sent("colorCards", "/api/public/getMyColorCards").ToString());
         Assert.Equal(2, page.data.page);
         Assert.Equal(new[] { "Golden oak" }, page.data.data.Select(c => c.name));
+        // Another user gets their own cards.
+        CydeTo.Program.CurrentUserEntity.User.ucenter_id = 1001;
+        Assert.Equal(new[] { "Walnut" }, (await new ThinkerLockService().GetLockWarehouseData(1, "")).data.data.Select(c => c.name));
     }
 
     [Fact]
