@@ -114,7 +114,7 @@ namespace CydeTo.Helper
         /// <param name="agency_name"></param>
         /// <param name="is_stoped"></param>
         /// <param name="agency_role_id"></param>
-        public async void BindAgency(int account_id, int agency_id, string agency_name, bool is_stoped, int agency_role_id)
+        public async Task<AccountRegister> BindAgency(int account_id, int agency_id, string agency_name, bool is_stoped, int agency_role_id)
         {
             try
             {
@@ -128,9 +128,10 @@ namespace CydeTo.Helper
                         agency_role_id = agency_role_id
                     });
                     var ret = await res.Content.ReadAsAsync<AccountRegister>();
+                    return ret;
                 }
             }
-            catch { }
+            catch (Exception ex) { return new AccountRegister { code = 1, message = ex.Message }; }
         }
 
         /// <summary>
