@@ -134,6 +134,8 @@ public class StandInTests
         var registers = await helper.GetAgencyRegister();
         Assert.Equal("GET /api/account-agency-registers?register_id=7&with_paginate=0", Sent("opApi", "/api/account-agency-registers").ToString());
         Assert.Equal("dealer", registers.data.Single().account.name);
+        // A binding that fails tells its caller so.
+        Assert.Equal("no such register", (await helper.BindAgency(99, 1, "Dealer One", false, 1)).message);
     }
 
     [Fact]
