@@ -635,9 +635,9 @@ namespace MainServer
 // The main server's calls of the glass editor and the contract screens that the generic REST store
 // of Program.Rest doesn't do, each on the stored records: a glass's rules, items and add-ons are held
 // in its record and deleted from it by comma lists of ids; a contract is read with its orders, pending
-// orders and original images; orders are moved to a review status (logged), locked, made from pending
-// orders (in their contract or a new one) and read with their material lists; a moved order's
-// status label is its status's description.
+// orders (in the order last saved) and original images; orders are moved to a review status
+// (logged), locked, made from pending orders (in their contract or a new one) and read with their
+// material lists; a moved order's status label is its status's description.
 namespace MainServer
 {
     public partial class Program
@@ -665,6 +665,13 @@ namespace MainServer
             Calls["PUT orders/PutLockOrder"] = (data, call, id) => Set(Find(Records(data, "Orders"), call.Query["id"]), "lock_order", int.Parse(call.Query["lockorder"]));
             Calls["POST CCOrder/BatchOrder"] = (data, call, id) => BatchOrder(data, call.Json, null);
             Calls["POST CCOrder/BatchOrderWithNewGroup"] = (data, call, id) => BatchOrder(data, call.Json, new JObject());
+            Calls["POST CCOrder/PostCcOrderIndex"] = (data, call, id) =>
+            {
+                var records = Records(data, "CCOrder");
+                var held = call.Json.Select(o => Find(records, (string)o["id"])).Where(r => r != null).ToList();
+                held.ForEach(r => { r.Remove(); records.Add(r); });
+                return new JArray(held);
+            };
             Calls["DELETE OrderGroup/DeleteOrders"] = (data, call, id) => new JArray(Records(data, "CCOrder").OfType<JObject>().Where(r => Ids(call.Query["ids"]).Contains((string)r["id"])).ToList().Select(r => { r.Remove(); return r; }));
             Calls["GET Export/GetOutitemBomList"] = (data, call, id) => Mappers(data, call.Query["ids"]);
             Calls["GET Export/GetOutitemAddonList"] = (data, call, id) => Mappers(data, call.Query["ids"]);
