@@ -119,6 +119,19 @@ public class ContractTests
             var orders = Field<GalleryControl>(contract, "gallery_order").Gallery.Groups[0].Items;
             await Until(() => orders.Count == 2 ? orders : null);
             Assert.Equal(new[] { "DD-001", "DD-002" }, orders.Select(i => ((OrderData)i.Tag).order_code).OrderBy(c => c));
+            // 保存顺序 that the server refuses: the failure is shown, the wait over the contract ended.
+            server.Refused = "/api/CCOrder/PostCcOrderIndex";
+            try
+            {
+                StartAsAUser.ClickToolBarItem(contract, "保存顺序");
+                var failure = await Until(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm"));
+                failure.BeginInvoke(new Action(failure.Close));
+                Assert.DoesNotContain(contract.Controls.OfType<Label>(), l => l.Text == "请稍候...");
+            }
+            finally
+            {
+                server.Refused = null;
+            }
             Choose(window, "Pending-order project");
             var project = window.MdiChildren.OfType<CCOrderProjectMgmDlg>().Single();
             var pending = Field<GalleryControl>(project, "gallery_pending").Gallery.Groups[0].Items;

@@ -15,8 +15,9 @@ using Xunit;
 /// Runs the stand-in servers of stubs/ with their seed data behind a recorder: the tests' settings
 /// (App.config) name the ports of the main server and of the outside hosts they call; each call made
 /// there is kept as the stand-in receives it (Received) and handed on to the stand-in, which answers
-/// from 127.0.0.1:18881 (or the port given) on, one port a host. For the tests of the collection
-/// "main server". The stand-in ends with the test host, were it to crash.
+/// from 127.0.0.1:18881 (or the port given) on, one port a host, but for a call that a test refuses,
+/// which fails as a server's error. For the tests of the collection "main server". The stand-in ends
+/// with the test host, were it to crash.
 /// </summary>
 public class MainServerFixture : IDisposable
 {
@@ -33,6 +34,11 @@ public class MainServerFixture : IDisposable
 
     private readonly Process server;
     private readonly int standIn;
+
+    /// <summary>
+    /// The start of the path of the calls that fail with a server's error, not handed on (null: none).
+    /// </summary>
+    public string Refused;
 
     public MainServerFixture() : this(18881)
     {
@@ -104,6 +110,8 @@ public class MainServerFixture : IDisposable
         {
             await request.InputStream.CopyToAsync(body);
             kept.Body = Encoding.UTF8.GetString(body.ToArray());
+            if (Refused != null && kept.Path.StartsWith(Refused))
+                throw new HttpRequestException(Refused);
             var call = new HttpRequestMessage(new HttpMethod(request.HttpMethod), string.Format("http://127.0.0.1:{0}{1}", standIn + host, request.Url.PathAndQuery));
             if (request.HasEntityBody)
                 call.Content = new ByteArrayContent(body.ToArray());
