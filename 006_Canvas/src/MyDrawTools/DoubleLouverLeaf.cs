@@ -409,16 +409,18 @@ namespace Canvas.MyDrawTools
                             var right = ContainerRightBar.QueryInsertLength(rightLeaf.RightBar.ProfileData);
 
 
+                            // The stored width is the other, fixed leaf's, so its prefix comes off,
+                            // as in LeafCountCalc2.
                             var more = fixedWidth;
                             if (Program.CurrentUserEntity.Parameters.cc_doubleLeafContainBarWidth)
                             {
                                 if (LouverWindows.IndexOf(leaf) == 0)
                                 {
-                                    more = fixedWidth - LeftPrefix;
+                                    more = fixedWidth - RightPrefix;
                                 }
                                 else if (LouverWindows.IndexOf(leaf) == 1)
                                 {
-                                    more = fixedWidth - RightPrefix;
+                                    more = fixedWidth - LeftPrefix;
                                 }
                             }
                             // Example with no fixed leaf: l 1200, b 60, d 60, inserts 8 and 8,
