@@ -45,11 +45,11 @@ namespace Canvas.MyDrawTools.Dxf
         public static void WriterDxfleafWard(Leaf leaf, DxfDocument dxf)
         {//Left Right Up Down LeftUp LeftDown RightUp RightDown
             LeafOpenWay opWay = leaf.LeafOpenWay;
-            // The flag is true only when the setting equals 2; any other value, including 0 and 1,
-            // gives false. Plain directions pass its negation and the Back forms pass it
-            // unchanged. WriterDxf2Point draws true as dashed, so with setting 0 the plain
-            // directions come out dashed and their Back forms solid, and setting 2 swaps the two.
-            Boolean leftOutward = Program.CurrentUserEntity.Parameters.cc_leafAuxLineType == 2;// 左开门辅助线方向【0-外开、1-内开、2-遵从背景色】
+            // The flag is false only for setting 0 (outward); 1 (inward) and 2 give true. Plain
+            // directions pass its negation and the Back forms pass it unchanged. WriterDxf2Point
+            // draws true as dashed, so with setting 0 the plain directions come out dashed and
+            // their Back forms solid, and settings 1 and 2 swap the two.
+            Boolean leftOutward = Program.CurrentUserEntity.Parameters.cc_leafAuxLineType != 0;// 左开门辅助线方向【0-外开、1-内开、2-遵从背景色】
             switch (opWay)
             {
                 case LeafOpenWay.Right: // 
