@@ -164,7 +164,7 @@ namespace Canvas.MyDrawTools
                         float height = leafRect.Height;
                         // The step count is fractional, so the loop below compares against it as a
                         // float; a leaf narrower than one step gets only the start point, and
-                        // DrawLines needs at least two points.
+                        // DrawLines needs at least two points, so such a leaf gets no zigzag.
                         float stepCount = leafRect.Width / step;
                         // shift is already part of leafRect.X, so the zigzag is offset by it a
                         // second time relative to the drawn box.
@@ -177,7 +177,7 @@ namespace Canvas.MyDrawTools
                         {
                             zigzag.Add(new PointF(zigzagLeft + i * step + shift, (i % 2 == 0) ? y : (y + height)));
                         }
-                        owner.canvas.Graphics.DrawLines(owner.pen, zigzag.ToArray());
+                        if (zigzag.Count > 1) owner.canvas.Graphics.DrawLines(owner.pen, zigzag.ToArray());
                         if (ls.LeafOpenWay == LeafOpenWay.固定)
                         {
                             string label = (Program.CurrentUserEntity.Parameters.cc_vipCustomer == 12) ? "FIXED" : "纱固定";
@@ -239,7 +239,8 @@ namespace Canvas.MyDrawTools
                     {
                         zigzag.Add(new PointF(zigzagLeft + i * step, (i % 2 == 0) ? y : (y + height)));
                     }
-                    owner.canvas.Graphics.DrawLines(owner.pen, zigzag.ToArray());
+                    // A leaf narrower than one step has the start point only, too few for DrawLines.
+                    if (zigzag.Count > 1) owner.canvas.Graphics.DrawLines(owner.pen, zigzag.ToArray());
                     if (ls.LeafOpenWay == LeafOpenWay.固定)
                     {
                         string label = (Program.CurrentUserEntity.Parameters.cc_vipCustomer == 12) ? "FIXED" : "固定";
@@ -361,7 +362,7 @@ namespace Canvas.MyDrawTools
                         List<PointF> zigzag = new List<PointF>();
                         float step = owner.view.MyToScreen(owner.canvas, 80.0);
                         // A leaf narrower than one step leaves the zigzag with a single point,
-                        // which is fewer than DrawLines accepts.
+                        // which is fewer than DrawLines accepts, so it gets no zigzag.
                         float stepCount = leafRect.Width / step;
                         // The shift is already inside leafRect.X and is added again here, so the
                         // zigzag sits one shift further right than the box in the non-simple view;
@@ -371,7 +372,7 @@ namespace Canvas.MyDrawTools
                         {
                             zigzag.Add(new PointF(leafRect.X + i * step + shift, (i % 2 == 0) ? leafRect.Y : (leafRect.Y + leafRect.Height)));
                         }
-                        owner.canvas.Graphics.DrawLines(owner.pen, zigzag.ToArray());
+                        if (zigzag.Count > 1) owner.canvas.Graphics.DrawLines(owner.pen, zigzag.ToArray());
                         if (ls.LeafOpenWay == LeafOpenWay.固定)
                         {
                             string label = (Program.CurrentUserEntity.Parameters.cc_vipCustomer == 12) ? "FIXED" : "纱固定";
