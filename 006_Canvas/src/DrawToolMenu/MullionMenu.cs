@@ -182,13 +182,16 @@ namespace Canvas.DrawToolMenu
             }
         }
         /// <summary>
-        /// Example: 84 plus ceBilateralSeal's 19 gives 103.
+        /// The group under the two check-box rows, with the layout's padding: 5 above the rows and
+        /// 2 above and below each of the three items. Example: 84 plus 19 and 19 plus 17 gives 139.
         /// </summary>
         private void CalculateHeight()
         {
             int height = 0;
             height += _getNavBarGroupHeight(this.nbgConnectType_yx);
             height += this.ceBilateralSeal.Height;
+            height += this.ceIsBackerMullion.Height;
+            height += 5 + 3 * 4;
             this.Height = height;
         }
         #endregion
