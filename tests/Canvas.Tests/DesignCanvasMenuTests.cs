@@ -95,6 +95,21 @@ namespace Canvas.Tests
         }
 
         [Fact]
+        public void TheTopViewDrawsAScreenLeafNarrowerThanOneStepOfItsZigzag()
+        {
+            CydeTo.Program.CurrentUserEntity = new CydeTo.UserEntity { Parameters = new CydeTo.DataTools.ParameterData() };
+            var canvas = ClickDesignCanvas.WindowWith(Sash.ObjectType, 100, 500, 200);
+            ClickSashMenu(canvas, i => i.Text == "两扇 01_10_220", 100);
+            Assert.True(canvas.WindowFrames.Single().SashList.Single().ScreenLeafs.Single().TotalWidth < 80);
+
+            canvas.CommandSelectDrawTool(TopView.ObjectType);
+            canvas.Click(0, 1300);
+            canvas.CommandEscape();
+            Assert.NotNull(canvas.ExportWindowImageWithNotTopView(false));
+            canvas.Dispose();
+        }
+
+        [Fact]
         public void AFoldScreenLeafsWidthTypedOnItsLabelIsDrawnAgain()
         {
             CydeTo.Program.CurrentUserEntity = new CydeTo.UserEntity { Parameters = new CydeTo.DataTools.ParameterData() };
@@ -196,9 +211,9 @@ namespace Canvas.Tests
             angleAnswer.Dispose();
         }
 
-        private static void ClickSashMenu(ClickDesignCanvas canvas, System.Func<ToolStripMenuItem, bool> pick)
+        private static void ClickSashMenu(ClickDesignCanvas canvas, System.Func<ToolStripMenuItem, bool> pick, double x = 700)
         {
-            canvas.Click(700, 500, MouseButtons.Right);
+            canvas.Click(x, 500, MouseButtons.Right);
             var strip = (ContextMenuStrip)typeof(PopupMenuBase).GetField("shown", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(canvas.Field<PopupMenu>("pmSashMenu"));
             Items(strip.Items).Single(pick).PerformClick();
         }
