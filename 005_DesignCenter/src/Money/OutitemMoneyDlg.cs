@@ -187,7 +187,9 @@ namespace DesignCenter.Money
         /// </summary>
         private async void sbOK_Click(object sender, EventArgs e)
         {
-            double discount = string.IsNullOrEmpty(textBoxDiscount.Text) ? 10 : double.Parse(textBoxDiscount.Text);
+            // A discount that is no number is reported, and nothing is written or saved.
+            double discount;
+            if (!TryGetDiscount(out discount)) return;
 
             Action<DesignData> designMoneyDataSaveHandler = null;
             // Totals are summed from price, quantity and discount, not from the money column. A
@@ -225,12 +227,33 @@ namespace DesignCenter.Money
         /// </summary>
         public void RefreshData()
         {
-            // An empty list shows 0.00, and an empty discount box counts as 10.
+            // An empty list shows 0.00, and an empty discount box counts as 10. A discount that is
+            // no number is reported and leaves the discounted total as it was.
             var totalMoney = _allMoneys.Sum(m => m.price * m.quantity * m.discount * 0.1);
             textBoxTotalBefore.Text = totalMoney.ToString("f2");
 
-            double discount = string.IsNullOrEmpty(textBoxDiscount.Text) ? 10 : double.Parse(textBoxDiscount.Text);
+            double discount;
+            if (!TryGetDiscount(out discount)) return;
             textBoxTotalAfter.Text = (totalMoney * discount * 0.1).ToString("f2");
+        }
+
+        /// <summary>
+        /// The discount box's value, an empty box counting as 10. Text that is no number shows the
+        /// format error and gives false.
+        /// </summary>
+        private bool TryGetDiscount(out double discount)
+        {
+            try
+            {
+                discount = string.IsNullOrEmpty(textBoxDiscount.Text) ? 10 : double.Parse(textBoxDiscount.Text);
+                return true;
+            }
+            catch
+            {
+                discount = 10;
+                labelInfo.Text = "折扣输入格式错误,请输入一个整数";
+                return false;
+            }
         }
 
         protected override bool ProcessDialogKey(Keys keyData)
