@@ -119,9 +119,19 @@ namespace DesignCenter.Money
             {
                 var strVal = e.Value.ToString();
                 // The price cell accepts an NCalc expression, so "12*3" stores a price of 36. A
-                // quantity of 0 becomes 1.
-                var vStr = new Expression(strVal).Evaluate();
-                money.price = double.Parse(vStr.ToString());
+                // quantity of 0 becomes 1. A price that gives no number is reported, and the line's
+                // money and note are not worked out from it.
+                try
+                {
+                    var vStr = new Expression(strVal).Evaluate();
+                    money.price = double.Parse(vStr.ToString());
+                    labelInfo.Text = "";
+                }
+                catch
+                {
+                    labelInfo.Text = "单价输入格式错误,请输入一个数或算式";
+                    return;
+                }
                 if (money.quantity == 0)
                     money.quantity = 1;
             }
