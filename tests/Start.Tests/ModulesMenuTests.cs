@@ -194,6 +194,7 @@ public class ModulesMenuTests
     public void ATemplatesPriceLinesAreSavedFromTheDesignLibraryAndChangedWhenOpenedAgain()
     {
         var template = JObject.Parse(Server.PostAsync("api/CCDesign/Postcc_design", new StringContent("{\"name\":\"Library W\"}", System.Text.Encoding.UTF8, "application/json")).Result.Content.ReadAsStringAsync().Result);
+        string priceError = null;
 
         InMenu("Design library",
             Step<DesignCenter.Order.DesignLibraryDlg>(d => Rows(d) > 0, d =>
@@ -206,6 +207,10 @@ public class ModulesMenuTests
                 var lines = Field<GridView>(d, "gridView");
                 lines.FocusedRowHandle = 0;
                 lines.SetRowCellValue(0, lines.Columns.ColumnByFieldName("name"), "Handle");
+                // A price that is no number, and a discount typed wrong, are reported on the dialog.
+                Field<TextBox>(d, "textBoxDiscount").Text = "abc";
+                lines.SetRowCellValue(0, lines.Columns.ColumnByFieldName("price"), double.NaN);
+                priceError = Field<Label>(d, "labelInfo").Text;
                 lines.SetRowCellValue(0, lines.Columns.ColumnByFieldName("price"), 20);
                 lines.SetRowCellValue(0, lines.Columns.ColumnByFieldName("quantity"), 3);
                 lines.SetRowCellValue(0, lines.Columns.ColumnByFieldName("discount"), 8);
@@ -216,6 +221,7 @@ public class ModulesMenuTests
 
         var saved = JObject.Parse(Server.GetStringAsync("api/CCDesign/Getcc_design/" + template["id"]).Result);
         Assert.Equal(48, (double)saved["money_sum"], 3);
+        Assert.Equal("单价输入格式错误,请输入一个数或算式", priceError);
         Assert.Equal("Handle", (string)saved["DesignMoneyList"].Single()["name"]);
 
         // Opened again, the lines show with the stored discount, and a line's new price is saved on it.
