@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
 using System.Net.Http.Formatting;
+using System.Threading.Tasks;
 using System.Windows;
 using Canvas.MyDrawTools;
 using DevExpress.XtraEditors;
@@ -221,7 +222,7 @@ if (_sealedGasketList == null) {
             LogWriter.LogWrite("_FillTag end");
         }
 
-        private async void _FillProcessStepPrice(List<Frame> frames)
+        private async Task _FillProcessStepPrice(List<Frame> frames)
         {
             LogWriter.LogWrite("_FillProcessStepPrice start");
             var compiler = GetCompiler(frames);

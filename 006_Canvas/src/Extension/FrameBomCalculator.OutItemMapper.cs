@@ -89,7 +89,7 @@ namespace Canvas.Extension
                 }
 
                 await _FillTag(_designModel.WindowFrames);
-                _FillProcessStepPrice(_designModel.WindowFrames);
+                await _FillProcessStepPrice(_designModel.WindowFrames);
                 _FillSeparator();
                 await FillOutitemAddonDefault(_designModel.WindowFrames);
                 // Wall-container rows are attached to the first frame's Guid, or to "" when there
