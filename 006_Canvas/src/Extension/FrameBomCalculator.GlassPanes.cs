@@ -355,7 +355,7 @@ namespace Canvas.Extension
                                         wh_id = guangKaWangItemData.wh_id,
                                         ccbar_id = guangKaWangItemData.ccbarId,
                                         code = guangKaWangItemData.code,
-                                        count = Convert.ToInt32(compiler.ParseValue(guangKaWangItemData.count, true)),
+                                        count = Convert.ToInt32(compiler.ParseValue(guangKaWangItemData.count, true)) * count,
                                         length = Convert.ToDouble(compiler.ParseValue(guangKaWangItemData.calc_formula, true)),
                                         profile_type = BarType.铝材,
                                         bar_usage = BomUsage.金钢网配件,
