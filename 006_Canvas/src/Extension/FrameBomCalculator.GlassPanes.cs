@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using netDxf;
 using CydeTo.DataTools;
@@ -361,6 +362,7 @@ namespace Canvas.Extension
                                         bar_usage = BomUsage.金钢网配件,
                                         optimizerable = guangKaWangItemData.optimizerable,
                                         note = string.Format("来自纱网[" + flyScreen.Mark + "] 位置[" + EnumConvertorHelper.GetDescription(guangKaWangItemData.face_type) + "]"),
+                                        cc_outitem_bom_item = new List<OutitemBomItemData>(),
                                     };
                                 this._outItemBomList.Add(outitemBomData);
                         }
