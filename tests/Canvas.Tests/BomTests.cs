@@ -18,6 +18,7 @@ namespace Canvas.Tests
     // The bill of materials of a frame 1500 x 1200 with a mullion at x = 700, a sash in the right cell and glass in
     // the left one, by the profiles and glass of the main server seed's series 801 (ids 801 on) and a script whose
     // variable 压线扣减 is 20.
+    [Collection("main server")]
     public class BomTests
     {
         // The seed's records of a kind (those numbered from 801, or those given), as the main server hands them to the loaders.
@@ -51,7 +52,8 @@ namespace Canvas.Tests
             {
                 Script = new ScriptData { id = 8, name = "平开窗下料" },
                 Variables = new List<ScriptVarData> { new ScriptVarData { id = 81, name = "压线扣减", priority = 1,
-                    ScriptVarItems = new List<ScriptVarItemData> { new ScriptVarItemData { id = 81, formula = "20", priority = 1 } } } }
+                    ScriptVarItems = new List<ScriptVarItemData> { new ScriptVarItemData { id = 81, formula = "20", priority = 1 } } } },
+                ScriptProcessStepPriceData = new List<ScriptProcessStepPriceData> { new ScriptProcessStepPriceData { step_id = 3, step_name = "切割", step_price = "2", quantity = "5", son_count = "1" } }
             };
             ScriptInfoDataHelper.ScriptInfoDatas.RemoveAll(s => s.Script.id == script.Script.id);
             ScriptInfoDataHelper.ScriptInfoDatas.Add(script);
@@ -59,6 +61,8 @@ namespace Canvas.Tests
             DataLoaderFactory.Instance.Register(new SeedLoader<AddonData>("CCAddon"));
             DataLoaderFactory.Instance.Register(new SeedLoader<AddonSolutionItemData>("CCAddonSolutionItem"));
             DataLoaderFactory.Instance.Register(new SeedLoader<CCGlassSolutionItem>("CCGlassSolutionItem"));
+            // The parameters are first fetched from the server while the process steps are priced.
+            DataLoaderFactory.Instance.Register(new DataLoader<ParamData>("api/Param/Getparam"));
             await DataLoaderFactory.Instance.GetLoader<ProfileData>().Load(true);
             await DataLoaderFactory.Instance.GetLoader<AddonData>().Load(true);
             await DataLoaderFactory.Instance.GetLoader<CCGlassSolutionItem>().Load(true);
@@ -85,7 +89,7 @@ namespace Canvas.Tests
         }
 
         // The bill, with the messages the calculator showed on the way (each closed as it opens).
-        private static async Task<Tuple<OrderOutitemMapper, List<string>>> Bom(DesignModel model, ScriptInfoData script)
+        private static async Task<Tuple<OrderOutitemMapper, List<string>>> Bom(DesignModel model, ScriptInfoData script, int count = 1)
         {
             var messages = new List<string>();
             var closeMessages = new Timer { Interval = 200 };
@@ -99,7 +103,11 @@ namespace Canvas.Tests
             };
             closeMessages.Start();
             var order = new OrderInfoControlData { color = "白", innerColor = "白", outterColor = "白" };
-            var bom = await new FrameBomCalculator(order, new CustomerData(), 1, "", script, 0, new List<OrderAttrData>(), model).FillOutItemMapper();
+            var filling = new FrameBomCalculator(order, new CustomerData(), count, "", script, 0, new List<OrderAttrData>(), model).FillOutItemMapper();
+            // Its awaits resume on the WinForms message loop of the canvas's thread, which this pumps until done.
+            while (!filling.IsCompleted)
+                Application.DoEvents();
+            var bom = await filling;
             closeMessages.Stop();
             return Tuple.Create(bom, messages);
         }
@@ -127,6 +135,22 @@ namespace Canvas.Tests
             // No pane was given a steel type, so none is marked steel.
             Assert.DoesNotContain(bom.OutitemGlassList, g => g.is_steel);
             Assert.Equal(8, bom.OutitemAddonList.Where(a => a.name == "角码").Sum(a => a.quantity));
+            // The script's one process step: 2 a piece for 5 pieces.
+            Assert.Equal(new double?[] { 10 }, bom.ProcessStepPriceList.Select(p => p.money));
+        }
+
+        [Fact]
+        public async Task AFlyScreensAccessoriesAreCountedForEachWindowOrdered()
+        {
+            var script = await Load();
+            var model = Design();
+            new ClickCanvas(model).Draw(FlyScreen.ObjectType, 350, 500);
+            model.WindowFrames.Single().FlyScreenList.Single().GlassData = new GlassData { name = "纱网",
+                cc_glass_items = new List<GlassItemData> { new GlassItemData { name = "纱网压条", code = "SY", count = "2", calc_formula = "[玻璃宽]" } } };
+
+            var bom = (await Bom(model, script, 2)).Item1;
+
+            Assert.Equal(4, bom.OutitemBomList.Where(b => b.name == "纱网压条").Sum(b => b.count));
         }
 
         [Fact]
