@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using netDxf;
 using CydeTo.DataTools;
@@ -355,12 +356,13 @@ namespace Canvas.Extension
                                         wh_id = guangKaWangItemData.wh_id,
                                         ccbar_id = guangKaWangItemData.ccbarId,
                                         code = guangKaWangItemData.code,
-                                        count = Convert.ToInt32(compiler.ParseValue(guangKaWangItemData.count, true)),
+                                        count = Convert.ToInt32(compiler.ParseValue(guangKaWangItemData.count, true)) * count,
                                         length = Convert.ToDouble(compiler.ParseValue(guangKaWangItemData.calc_formula, true)),
                                         profile_type = BarType.铝材,
                                         bar_usage = BomUsage.金钢网配件,
                                         optimizerable = guangKaWangItemData.optimizerable,
                                         note = string.Format("来自纱网[" + flyScreen.Mark + "] 位置[" + EnumConvertorHelper.GetDescription(guangKaWangItemData.face_type) + "]"),
+                                        cc_outitem_bom_item = new List<OutitemBomItemData>(),
                                     };
                                 this._outItemBomList.Add(outitemBomData);
                         }
