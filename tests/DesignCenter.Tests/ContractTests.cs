@@ -320,7 +320,8 @@ public class ContractTests
             // The dialog's 删除 is pressed; a message shown meanwhile is read and closed, and so is the dialog then.
             var messages = new List<string>();
             bool done = false;
-            Func<Task> confirm = async () => (await Until(() => Application.OpenForms.OfType<OrderDeleteDlg>().FirstOrDefault())).Controls.OfType<Button>().Single().PerformClick();
+            // Its button is pressed once it can be: a click on a dialog not yet shown is dropped.
+            Func<Task> confirm = async () => (await Until(() => Application.OpenForms.OfType<OrderDeleteDlg>().SelectMany(f => f.Controls.OfType<Button>()).FirstOrDefault(b => b.CanSelect))).PerformClick();
             Func<Task> read = async () =>
             {
                 for (; !done; await Task.Delay(200))
