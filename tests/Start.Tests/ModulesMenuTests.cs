@@ -286,6 +286,12 @@ public class ModulesMenuTests
                     .Invoke(Field<DevExpress.XtraBars.BarManager>(view, "barManager").Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Caption == "复制方案"), new object[] { null });
             });
         };
+        Func<bool> copied = () =>
+        {
+            var view = Application.OpenForms.OfType<MainWindow>().Single().MdiChildren.SelectMany(f => f.Controls.OfType<CydeTo.ProductSeriesTreeView>()).Single();
+            var tree = Field<DevExpress.XtraTreeList.TreeList>(view, "treeList");
+            return tree.AllNodes().Any(n => (tree.GetDataRecordByNode(n) as ProductSerisesTreeObject)?.ProfileSolution?.solution_name == "复制的方案");
+        };
         InMenu("Product series",
             copy,
             () => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").Select(f => (Action)(() => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "OK").PerformClick())).FirstOrDefault(),
@@ -294,7 +300,8 @@ public class ModulesMenuTests
                 Field<TextEdit>(d, "teName").Text = "复制的方案";
                 d.Controls.OfType<SimpleButton>().Single().PerformClick();
             }),
-            () => ProfileSolutionHelper.ProfileSolutionDatas.Any(s => s.solution_name == "复制的方案") ? (Action)(() => { }) : null);
+            // Done once the tree, loaded again, shows the copy: no load of it is left to come back after the test.
+            () => copied() ? (Action)(() => { }) : null);
 
         var made = JArray.Parse(Server.GetStringAsync("api/CCProfileSolution/Getcc_profile_solution").Result).Single(s => (string)s["solution_name"] == "复制的方案");
         Assert.Equal(new[] { 1, 1, 2 }, new[] { (int)made["product_series_id"], (int)made["cc_profile_solution_item"][0]["profile_id"], (int)made["cc_profile_solution_item"][1]["profile_id"] });
