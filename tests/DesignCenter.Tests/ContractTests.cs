@@ -242,6 +242,8 @@ public class ContractTests
             Choose(window, "Contracts");
             var list = window.MdiChildren.SelectMany(f => f.Controls.OfType<OrderGroupListControl>()).Single();
             var rows = await Rows(list, "gvMain", "GroupCode", saved.group_code);
+            // Returned once the list has its print logs, which are sent from the list's rows as it loads.
+            await Until(() => ((List<FinanceOrderGroup>)Field<DevExpress.XtraGrid.GridControl>(list, "gc_Main").DataSource).All(g => g.foGroup != null) ? rows : null);
             rows.ClearSelection();
             var returned = new TaskCompletionSource<bool>();
             var answers = AnswerOK(returned.Task);
